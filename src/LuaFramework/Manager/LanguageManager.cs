@@ -1,0 +1,10 @@
+namespace LuaFramework.Manager
+{
+  public class LanguageManager : View
+  {
+    public void OnInit()
+    {
+
+    }
+  }
+}

@@ -1,0 +1,40 @@
+using Fight;
+using UnityEngine;
+
+/// <summary>
+/// Screen overlay for a skill. The background parts are moved under the battle parent, while the
+/// screen parts stay under this object.
+/// </summary>
+public class SkillScreen : MonoBehaviour
+{
+    public Camp m_Camp;
+    public GameObject m_Background;
+    public GameObject m_BackgroundRotation;
+    public GameObject m_Screen;
+    public GameObject m_ScreenRotation;
+
+    public void Init( Camp camp, GameObject parent, Vector3 pos )
+    {
+        m_Camp = camp;
+
+        m_Screen.transform.localScale = Vector3.one;
+        m_Screen.transform.localPosition = Vector3.zero;
+        m_ScreenRotation.transform.localScale = Vector3.one;
+        m_ScreenRotation.transform.localPosition = Vector3.zero;
+
+        m_Background.transform.parent = parent.transform;
+        m_Background.transform.localScale = Vector3.one;
+        m_Background.transform.localPosition = Vector3.zero;
+
+        m_BackgroundRotation.transform.parent = parent.transform;
+        m_BackgroundRotation.transform.localScale = Vector3.one;
+        m_BackgroundRotation.transform.localPosition = Vector3.zero;
+        // Enemy casts mirror the rotation parts horizontally. Vector3.left is (-1,0,0), so y and z
+        // scale become zero as well.
+        if ( m_Camp == Camp.Enemy )
+        {
+            m_ScreenRotation.transform.localScale = Vector3.left;
+            m_BackgroundRotation.transform.localScale = Vector3.left;
+        }
+    }
+}
