@@ -4,7 +4,9 @@
 /// </summary>
 public class CompositeData
 {
-	public int compositeId;                                    
+	public int Id;
+	public int ItemId1;
+	public int CoItemId;
 	public int composite_type;                                    
 	public int max_bonus;                                    
 	public int level;                                    

@@ -13,7 +13,7 @@ public static partial class DelegateFactory {
         // The lambda captures this local, so the returned delegate keeps the script function
         // reachable for as long as the delegate itself lives.
         LuaFunction luafunc = func;
-        Action <TypeDB.FallingDeviceDB> dele = (param0) =>{
+        Action <FallingDeviceDB> dele = (param0) =>{
 		// BeginPCall returns the stack height to restore afterwards. Every later step is measured
 		// from it, so it must be taken before anything is pushed.
 		int top=luafunc.BeginPCall();
@@ -40,7 +40,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_FallingDeviceDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.FallingDeviceDB> dele = (param0,param1) =>{
+        Comparison <FallingDeviceDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		// Push order decides argument order: param0 becomes the script's first argument and param1
@@ -66,7 +66,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_FallingBuilderDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.FallingBuilderDB> dele = (param0) =>{
+        Predicate <FallingBuilderDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -88,7 +88,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_FallingBuilderDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.FallingBuilderDB> dele = (param0) =>{
+        Action <FallingBuilderDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -105,7 +105,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_FallingBuilderDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.FallingBuilderDB> dele = (param0,param1) =>{
+        Comparison <FallingBuilderDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -123,7 +123,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_FallingItemDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.FallingItemDB> dele = (param0) =>{
+        Predicate <FallingItemDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -141,7 +141,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_FallingItemDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.FallingItemDB> dele = (param0) =>{
+        Action <FallingItemDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -158,7 +158,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_FallingItemDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.FallingItemDB> dele = (param0,param1) =>{
+        Comparison <FallingItemDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -176,7 +176,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_CheckNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.CheckNameDB> dele = (param0) =>{
+        Predicate <CheckNameDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -195,7 +195,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_CheckNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.CheckNameDB> dele = (param0) =>{
+        Action <CheckNameDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -211,7 +211,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_CheckNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.CheckNameDB> dele = (param0,param1) =>{
+        Comparison <CheckNameDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -229,7 +229,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_GiveNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.GiveNameDB> dele = (param0) =>{
+        Predicate <GiveNameDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -247,7 +247,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_GiveNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.GiveNameDB> dele = (param0) =>{
+        Action <GiveNameDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -263,7 +263,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_GiveNameDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.GiveNameDB> dele = (param0,param1) =>{
+        Comparison <GiveNameDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -276,8 +276,7 @@ public static partial class DelegateFactory {
 	    return dele;
     }
     /// <summary>
-    /// Filter for ActivityEventData. Unlike the TypeDB entries, this type is referenced without a
-    /// namespace prefix.
+    /// Filter for ActivityEventData.
     /// </summary>
     static public Delegate Predicate_ActivityEventData(LuaFunction func)
     {
@@ -334,7 +333,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_TaskDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.TaskDB> dele = (param0) =>{
+        Predicate <TaskDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -352,7 +351,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_TaskDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.TaskDB> dele = (param0) =>{
+        Action <TaskDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -369,7 +368,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_TaskDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.TaskDB> dele = (param0,param1) =>{
+        Comparison <TaskDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -387,7 +386,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_GuideChildDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.GuideChildDB> dele = (param0) =>{
+        Predicate <GuideChildDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -405,7 +404,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_GuideChildDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.GuideChildDB> dele = (param0) =>{
+        Action <GuideChildDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -421,7 +420,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_GuideChildDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.GuideChildDB> dele = (param0,param1) =>{
+        Comparison <GuideChildDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -595,7 +594,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_SoldierFamilyDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.SoldierFamilyDB> dele = (param0) =>{
+        Predicate <SoldierFamilyDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -613,7 +612,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_SoldierFamilyDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.SoldierFamilyDB> dele = (param0) =>{
+        Action <SoldierFamilyDB> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -629,7 +628,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_SoldierFamilyDB(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.SoldierFamilyDB> dele = (param0,param1) =>{
+        Comparison <SoldierFamilyDB> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -647,7 +646,7 @@ public static partial class DelegateFactory {
     static public Delegate Predicate_CommonItem(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Predicate <TypeDB.CommonItem> dele = (param0) =>{
+        Predicate <CommonItem> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -665,7 +664,7 @@ public static partial class DelegateFactory {
     static public Delegate Action_CommonItem(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Action <TypeDB.CommonItem> dele = (param0) =>{
+        Action <CommonItem> dele = (param0) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);
@@ -681,7 +680,7 @@ public static partial class DelegateFactory {
     static public Delegate Comparison_CommonItem(LuaFunction func)
     {
         LuaFunction luafunc = func;
-        Comparison <TypeDB.CommonItem> dele = (param0,param1) =>{
+        Comparison <CommonItem> dele = (param0,param1) =>{
 		int top=luafunc.BeginPCall();
         IntPtr l=luafunc.GetLuaState();
 		LuaScriptMgr.PushObject(l,param0);

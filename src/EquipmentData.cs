@@ -39,7 +39,7 @@ public class EquipmentAttData
 /// Id, KeyId, Type, Level and SoldierId all read through _itemData, so Init must run before any of
 /// them.
 /// </summary>
-public class EquipmentData
+public class EquipmentData : ItemData
 {
     EquipmentDataDB m_BaseData;
 

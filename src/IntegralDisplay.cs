@@ -33,7 +33,7 @@ public class IntegralDisplay : MonoBehaviour
         if (eventName == "Integral")
         {
             int Integral = ev.GetInt("Integral");
-            if (ConfigManager.language == SystemLanguage.Chinese)
+            if (ConfigManager.language == ConfigManager.LanguageType.Chinese)
             {
                 // Above 10000 in Chinese the score is shown in units of 10000, so 25000 shows as 2
                 // plus the suffix. Other languages divide by 1000, so it shows as 25.

@@ -222,7 +222,7 @@ namespace Fight
                     _popuped = true;
                     FightData.GetInstance().IsPause = true;
                     Time.timeScale = 0f;
-                    DBDataManager db = ManagerHelper.GetDBDataManager();
+                    LuaFramework.Manager.DBDataManager db = ManagerHelper.GetDBDataManager();
                     var packDb = db.GetFightPacksData(100007);
                     var args = new object[]
                     {

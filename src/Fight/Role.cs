@@ -137,7 +137,7 @@ namespace Fight
 			
 		}
 
-		public virtual void ChangeHP(DamageType type, TrackLine line, Camp camp, int damage, int hitSound, int hitEffect)
+		public virtual void ChangeHP(DamageType type, TrackLine line, Camp camp, int damage, int hitSound = -1, int hitEffect = -1)
 		{
 			
 		}

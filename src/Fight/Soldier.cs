@@ -146,7 +146,7 @@ namespace Fight
 			m_RoleInfo.MaxHP									=	(float)soldier.HP;
 			m_RoleInfo.CurHP									=	hp == 0 ? m_RoleInfo.MaxHP : hp;
 			m_RoleInfo.AtkDistance								=	(float)m_SoldierModel.AtkD;
-			m_RoleInfo.Volume									=	(float)m_SoldierModel.Volume;
+			m_RoleInfo.Volume									=	(int)m_SoldierModel.Volume;
 			m_RoleInfo.MoveSpeed								=	(float)m_SoldierModel.WS;
 			m_RoleInfo.Sort										=	m_SoldierModel.Sort;
 			m_RoleInfo.m_IsBoss									=	isBoss;

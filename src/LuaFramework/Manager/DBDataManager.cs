@@ -150,19 +150,19 @@ namespace LuaFramework.Manager
             ResetGuideChildData();
         }
         /// <summary>
-        /// Picks the language table by ConfigManager.language. CN reads "language", and any other
-        /// language reads "language_" plus the enum name. Only non-CN languages also load
+        /// Picks the language table by ConfigManager.language. Chinese reads "language", and any other
+        /// language reads "language_" plus the enum name. Only non-Chinese languages also load
         /// "&lt;language&gt;Custom.json", grouped by Prefab.
         /// </summary>
         public void LoadLanguageJson()
         {
             string name = "language";
-            if (ConfigManager.language != ConfigManager.Language.CN)
+            if (ConfigManager.language != ConfigManager.LanguageType.Chinese)
             {
                 name += "_" + ConfigManager.language;
             }
             _listLanguage = LoadDataApi<LanguageData>(name);
-            if(ConfigManager.language != ConfigManager.Language.CN)
+            if(ConfigManager.language != ConfigManager.LanguageType.Chinese)
             {
                 string json = string.Empty;
                 // If this asset is missing, json stays empty and is still passed to JsonMapper.
@@ -962,6 +962,14 @@ namespace LuaFramework.Manager
             }
 
             return null;
+        }
+        public List<TreasureDB> GetTreasureList()
+        {
+            return m_treasure;
+        }
+        public List<TreasureFragment> GetTreasureFragmentList()
+        {
+            return m_treasureFraments;
         }
         public TreasureFragment GetTreasureFragmentData(int id)
         {

@@ -1,0 +1,7 @@
+/// <summary>
+/// Row of table "country".
+/// </summary>
+public class CountryInfoDB
+{
+    public int Id { get; set; }
+}

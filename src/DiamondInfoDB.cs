@@ -1,0 +1,7 @@
+/// <summary>
+/// Row of table "commodity".
+/// </summary>
+public class DiamondInfoDB
+{
+    public int Id { get; set; }
+}

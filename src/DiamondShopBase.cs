@@ -1,0 +1,6 @@
+/// <summary>
+/// Diamond-shop entry kept by PlayerDataManager.
+/// </summary>
+public class DiamondShopBase
+{
+}

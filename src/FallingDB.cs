@@ -1,0 +1,6 @@
+/// <summary>
+/// Falling row of the gold fight; it is only handed between Lua and C#.
+/// </summary>
+public class FallingDB
+{
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Features that open once a condition is met (FeatureManager).
+/// </summary>
+public enum Feature
+{
+    UpGrade,
+    Treasure,
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Gold-shop entry kept by PlayerDataManager.
+/// </summary>
+public class GoldShopBase
+{
+}

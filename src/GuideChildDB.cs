@@ -1,0 +1,6 @@
+/// <summary>
+/// Guide step row; it is only handed between Lua and C#.
+/// </summary>
+public class GuideChildDB
+{
+}

@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds ItemBase to Lua as "ItemBase". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class ItemBaseWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "ItemBase", typeof(ItemBase), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(ItemBase));
+		return 1;
+	}
+}

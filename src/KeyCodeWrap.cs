@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds UnityEngine.KeyCode to Lua as "KeyCode". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class KeyCodeWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "KeyCode", typeof(UnityEngine.KeyCode), regs, fields, typeof(System.Enum));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(UnityEngine.KeyCode));
+		return 1;
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds System.Collections.Generic.List<MailData> to Lua as "List_MailData". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class List_MailDataWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "List_MailData", typeof(System.Collections.Generic.List<MailData>), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<MailData>));
+		return 1;
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds System.Collections.Generic.List<int> to Lua as "List_int". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class List_intWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "List_int", typeof(System.Collections.Generic.List<int>), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<int>));
+		return 1;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Row of table "lotteryequipment".
+/// </summary>
+public class LotteryEquipmentDB
+{
+}

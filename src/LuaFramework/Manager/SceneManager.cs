@@ -1,0 +1,195 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace LuaFramework.Manager
+{
+    /// <summary>
+    /// Changes between the game's scenes (GameScene). No engine scenes exist here: a scene is a root
+    /// object built on the change, named after the scene, holding the scene's UI camera (tagged
+    /// MainCamera, which panels are put under), a LuaBehaviour for the scene's Lua table with
+    /// GetLuaBehaviour (the prefabs screens ask Lua for), and the screen controller of the scene when
+    /// C# has one, its inspector references as blank children (the art is not shipped). Changing
+    /// scene destroys the objects of the scene left, as loading a scene does; DontDestroyOnLoad
+    /// objects (GameManager, LoadingDataTip) stay.
+    /// </summary>
+    public class SceneManager : View
+    {
+        /// <summary>
+        /// The C# screen of each scene that has one; the others are Lua screens (or, for the battle
+        /// scenes, built by the fight code).
+        /// </summary>
+        static readonly Dictionary<string, Type> s_SceneControllers = new Dictionary<string, Type>
+        {
+            { GameScene.Login, typeof(LoginController) },
+            { GameScene.Lobby, typeof(LobbyController) },
+            { GameScene.Instance, typeof(InstanceScene) },
+            { GameScene.InstancePVP, typeof(InstancePVP) },
+            { GameScene.Arena, typeof(ArenaController) },
+            { GameScene.EndLess, typeof(EndLessController) },
+            { GameScene.BossFight, typeof(BossFightController) },
+            { GameScene.BattlePrepare, typeof(SupportSelectController) },
+            { GameScene.BattleSettle, typeof(BattleSettleController) },
+            { GameScene.Team, typeof(TeamController) },
+            { GameScene.SoldierCompound, typeof(SoldierEvolveController) },
+            { GameScene.Recipe, typeof(RecipeController) },
+            { GameScene.Lottery, typeof(LotteryController) },
+        };
+
+        private object[] m_PendingScene;
+
+        public string CurScene { get; private set; }
+
+        public string LastScene { get; private set; }
+
+        /// <summary>
+        /// The root object of the current scene.
+        /// </summary>
+        public GameObject SceneRoot { get; private set; }
+
+        /// <summary>
+        /// The first scene once the game has started: the login screen.
+        /// </summary>
+        public void OnInit()
+        {
+            ChangeScene(GameScene.Login);
+        }
+
+        /// <summary>
+        /// args[0] is the scene; the change happens when the transition has covered the screen, at the
+        /// end of this frame (or earlier, when Lua calls LoadScene). A later request in the same frame
+        /// wins.
+        /// </summary>
+        public void ChangeSceneWithAnim(params object[] args)
+        {
+            m_PendingScene = args;
+            StartCoroutine(PlayChangeAnim());
+        }
+
+        IEnumerator PlayChangeAnim()
+        {
+            yield return new WaitForEndOfFrame();
+            LoadScene();
+        }
+
+        /// <summary>
+        /// Loads the scene ChangeSceneWithAnim asked for, if it is still pending.
+        /// </summary>
+        public void LoadScene()
+        {
+            if (m_PendingScene == null)
+            {
+                return;
+            }
+            object[] args = m_PendingScene;
+            m_PendingScene = null;
+            ChangeScene(args);
+        }
+
+        public void ChangeLastScene()
+        {
+            ChangeSceneWithAnim(LastScene);
+        }
+
+        /// <summary>
+        /// Leaves the current scene for args[0] at once. Further arguments are for the screen, which
+        /// reads its data from the managers.
+        /// </summary>
+        public void ChangeScene(params object[] args)
+        {
+            string scene = (string)args[0];
+            UnloadScene();
+            LastScene = CurScene;
+            CurScene = scene;
+            SceneRoot = OpenScene(scene);
+        }
+
+        /// <summary>
+        /// Every root object but the DontDestroyOnLoad ones is taken out now and destroyed.
+        /// </summary>
+        void UnloadScene()
+        {
+            GameObject[] roots = UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects();
+            for (int i = 0; i < roots.Length; i++)
+            {
+                roots[i].SetActive(false);
+                Destroy(roots[i]);
+            }
+            SceneRoot = null;
+        }
+
+        GameObject OpenScene(string scene)
+        {
+            // Built inactive, so that Awake runs once the references are in place, as for a loaded
+            // scene.
+            GameObject root = new GameObject(scene);
+            root.SetActive(false);
+
+            GameObject camera = new GameObject("Camera");
+            camera.tag = "MainCamera";
+            camera.layer = LayerMask.NameToLayer("UI");
+            camera.transform.parent = root.transform;
+            camera.AddComponent<Camera>();
+            camera.AddComponent<UICamera>();
+
+            LuaBehaviour luaBehaviour = root.AddComponent<LuaBehaviour>();
+            root.AddComponent<GetLuaBehaviour>();
+
+            Type controller;
+            if (s_SceneControllers.TryGetValue(scene, out controller))
+            {
+                MakeReferences(root.AddComponent(controller), 0);
+            }
+
+            root.SetActive(true);
+            luaBehaviour.OnInit(scene);
+            return root;
+        }
+
+        /// <summary>
+        /// Sets each unset public GameObject or component field of c to a blank child named after the
+        /// field, carrying a component of the field's type; the game's own components made so get
+        /// their references too (one level down).
+        /// </summary>
+        static void MakeReferences(Component c, int depth)
+        {
+            FieldInfo[] fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
+            for (int i = 0; i < fields.Length; i++)
+            {
+                FieldInfo f = fields[i];
+                Type t = f.FieldType;
+                if (f.IsInitOnly || (t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract)
+                {
+                    continue;
+                }
+                if (f.GetValue(c) as UnityEngine.Object != null)
+                {
+                    continue;
+                }
+
+                GameObject child = new GameObject(f.Name);
+                child.layer = c.gameObject.layer;
+                child.transform.parent = c.transform;
+                if (t == typeof(GameObject))
+                {
+                    f.SetValue(c, child);
+                }
+                else if (t == typeof(Transform))
+                {
+                    f.SetValue(c, child.transform);
+                }
+                else
+                {
+                    Component part = child.AddComponent(t);
+                    f.SetValue(c, part);
+                    if (depth == 0 && t.Assembly == typeof(SceneManager).Assembly)
+                    {
+                        MakeReferences(part, depth + 1);
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds LuckySlotRender to Lua as "LuckySlotRender". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class LuckySlotRenderWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "LuckySlotRender", typeof(LuckySlotRender), regs, fields, typeof(UnityEngine.MonoBehaviour));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(LuckySlotRender));
+		return 1;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Message row; it is only handed between Lua and C#.
+/// </summary>
+public class MessageInfo
+{
+}

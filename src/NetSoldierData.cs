@@ -1,0 +1,19 @@
+/// <summary>
+/// Reply of connector.soldierHandler.addSoldierExp: the soldier's new experience and level.
+/// </summary>
+public class NetUpdataSodlierExpData
+{
+    public int Exp { get; set; }
+
+    public int Level { get; set; }
+}
+
+/// <summary>
+/// Reply of connector.soldierHandler.upSoldierStar: the soldier raised and its new star.
+/// </summary>
+public class NetSoldierEvolveData
+{
+    public int Id { get; set; }
+
+    public int Star { get; set; }
+}

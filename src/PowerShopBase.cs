@@ -1,0 +1,6 @@
+/// <summary>
+/// Power-shop entry kept by PlayerDataManager.
+/// </summary>
+public class PowerShopBase
+{
+}

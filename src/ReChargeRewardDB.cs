@@ -1,0 +1,6 @@
+/// <summary>
+/// Row of table "rechargereward".
+/// </summary>
+public class ReChargeRewardDB
+{
+}

@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// Binds SoldierFamilyInfo to Lua as "SoldierFamilyInfo". No shipped script calls its members, so the type itself is registered, with
+/// its base type's members reachable through it.
+/// </summary>
+public class SoldierFamilyInfoWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "SoldierFamilyInfo", typeof(SoldierFamilyInfo), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(SoldierFamilyInfo));
+		return 1;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Special group row; it is only handed between Lua and C#.
+/// </summary>
+public class SpecialGroupBase
+{
+}

@@ -1,0 +1,19 @@
+-- Lua side of the start. The C# GameManager (a LuaBehaviour on the "GameManager" object) runs this
+-- file after Logic/Network, then calls GameManager.LuaScriptPanel and, once its managers are up,
+-- GameManager.OnInitOK.
+require "Logic/CtrlManager"
+require "Logic/UIHelper"
+require "Controller/StoryAnimationCtrl"
+
+GameManager = {}
+
+-- The names of the shared panels whose scripts (View/Shared/<name>Panel.lua) the start runs, one
+-- value each. No shared panel script ships, so there are none.
+function GameManager.LuaScriptPanel()
+end
+
+-- The C# managers are initialised: set up the controllers.
+function GameManager.OnInitOK()
+    CtrlManager.Init()
+    print('GameManager.OnInitOK')
+end

@@ -1,0 +1,32 @@
+-- Shared boxes the C# code opens through Util.CallMethod("UIHelper", ...). Each box is a Shared
+-- controller (see CtrlManager); its arguments are what the box shows and the callbacks it calls.
+UIHelper = {}
+
+-- The items just gained (a List<CommonItem>).
+function UIHelper.ShowRewardBox(items)
+    return CtrlManager.CreateCtrl('Shared', 'RewardBox', items)
+end
+
+-- The items won in a battle; onClose (an EventDelegate) runs when the box reports back.
+function UIHelper.ShowBattleRewardBox(items, onClose)
+    return CtrlManager.CreateCtrl('Shared', 'BattleRewardBox', items, onClose)
+end
+
+-- The details of one item.
+function UIHelper.ShowItemInfo(item)
+    return CtrlManager.CreateCtrl('Shared', 'ItemInfo', item)
+end
+
+-- A short message for the player.
+function UIHelper.ShowTipMessage(text)
+    print('Tip: ' .. tostring(text))
+    return CtrlManager.CreateCtrl('Shared', 'TipMessage', text)
+end
+
+-- Buying a fight pack (packId, or the items of itemStr for cost) needs a purchase; no purchase
+-- channel is available here, so nothing is bought and onBought is not called.
+function UIHelper.BuyFightPack(behaviour, packId, itemStr, cost, onBought)
+    print('UIHelper.BuyFightPack pack ' .. tostring(packId) .. ' "' .. tostring(itemStr) .. '" cost ' ..
+        tostring(cost) .. ': no purchase channel, nothing bought')
+    return false
+end

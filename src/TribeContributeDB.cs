@@ -1,0 +1,7 @@
+/// <summary>
+/// Row of table "tribedonate".
+/// </summary>
+public class TribeContributeDB
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Row of table "tribeinfo".
+/// </summary>
+public class TribeInfoDB
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Row of table "tribejournal".
+/// </summary>
+public class TribeLogDB
+{
+}

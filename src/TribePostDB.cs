@@ -1,0 +1,6 @@
+/// <summary>
+/// Row of table "tribepost".
+/// </summary>
+public class TribePostDB
+{
+}

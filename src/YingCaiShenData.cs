@@ -1,0 +1,7 @@
+/// <summary>
+/// Row of table "yingcaishen".
+/// </summary>
+public class YingCaiShenData
+{
+    public int ID { get; set; }
+}
