@@ -90,15 +90,16 @@ public class BattleResult
         }
         else
         {
-            result.SettlePlayer = new BattleSettlePlayer(ManagerHelper.GetGameDataManager().GetPlayerInfo());
+            PlayerInfo info = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+            result.SettlePlayer = new BattleSettlePlayer(info);
         }
         return result;
     }
 
     /// <summary>
-    /// Result of a ranked fight (boss, arena, friend fight). It changes nothing of the player; the
-    /// caller adds the rank gold. The player is unchanged, so SettlePlayer is the current player and
-    /// no items or soldier changes come with it.
+    /// Result of a ranked fight (boss, arena, friend fight). It changes nothing of the player;
+    /// the caller adds the rank gold. SettlePlayer is therefore the current player, and no items
+    /// or soldier changes come with it.
     /// </summary>
     public static BattleResult Create(SettleType type, PVPSettleData data)
     {
@@ -112,7 +113,8 @@ public class BattleResult
         result.RankGold = data.RankGold;
         result.Reward = data.Reward != null ? data.Reward : new List<CommonItem>();
         result.Soldiers = new List<BattleSettleSoldier>();
-        result.SettlePlayer = new BattleSettlePlayer(ManagerHelper.GetGameDataManager().GetPlayerInfo());
+        PlayerInfo info = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+        result.SettlePlayer = new BattleSettlePlayer(info);
         return result;
     }
 

@@ -23,10 +23,4 @@ public class FeatureManager
     {
         m_MeetCondition[feature] = value;
     }
-
-    public bool IsMeetCondition(Feature feature)
-    {
-        bool value;
-        return m_MeetCondition.TryGetValue(feature, out value) && value;
-    }
 }

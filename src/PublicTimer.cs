@@ -25,14 +25,6 @@ public class PublicTimer : MonoBehaviour
         timer.m_Elapsed = 0;
     }
 
-    /// <summary>
-    /// The server time in seconds, as counted since the last ResetServerTime.
-    /// </summary>
-    public long ServerTime
-    {
-        get { return m_ServerTime + (long)m_Elapsed; }
-    }
-
     void Update()
     {
         m_Elapsed += Time.unscaledDeltaTime;

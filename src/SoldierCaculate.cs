@@ -53,7 +53,8 @@ public static class SoldierCaculate
     /// PlayerSoldier counts them), with its stats rebuilt. The soldier itself is not changed. The
     /// cost is the gold of the soldier's current evolve row.
     /// </summary>
-    public static CompoundResult CompoundSoldier(PlayerSoldier soldier, List<PlayerSoldier> materials)
+    public static CompoundResult CompoundSoldier(PlayerSoldier soldier,
+        List<PlayerSoldier> materials)
     {
         CompoundResult compound = new CompoundResult();
         PlayerSoldier result = (PlayerSoldier)soldier.Clone();

@@ -8,11 +8,6 @@ public class TimerEx
 {
     private float m_Time;
 
-    public float time
-    {
-        get { return m_Time; }
-    }
-
     public void Update()
     {
         m_Time += Time.deltaTime;

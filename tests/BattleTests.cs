@@ -5,6 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Fight;
+using LuaFramework;
+using LuaFramework.Manager;
 using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
@@ -451,17 +453,19 @@ public class BattleTests : IDisposable
         RecordingRole enemyFar = MakeRole<RecordingRole>("EnemyFar", Camp.Enemy, 300f);
         RecordingRole friendFront = MakeRole<RecordingRole>("FriendFront", Camp.Friend, 50f);
         RecordingRole friendBack = MakeRole<RecordingRole>("FriendBack", Camp.Friend, -200f);
-        RecordingRole food = MakeRole<RecordingRole>("Food", Camp.Neutral, 0f);
+        RecordingRole food = MakeRole<RecordingRole>("Food", Camp.Neutral, 75f);
         foreach (RecordingRole r in new[] { enemyNear, enemyFar, friendFront, friendBack })
         {
             line.AddObject(r.Info.RoleCamp, r);
         }
-        line.AddObject(Camp.Neutral, food);
 
         Assert.Same(enemyNear, line.GetNewTarget(Camp.Friend));
         Assert.Same(friendFront, line.GetNewTarget(Camp.Enemy));
-        Assert.Contains(food, line.LeftRoleList);
-        Assert.Contains(food, line.RightRoleList);
+
+        // A neutral food tower between the armies is the front target of both sides.
+        line.AddObject(Camp.Neutral, food);
+        Assert.Same(food, line.GetNewTarget(Camp.Friend));
+        Assert.Same(food, line.GetNewTarget(Camp.Enemy));
 
         enemyFar.Info.m_IsBoss = true;
         Assert.Same(enemyFar, line.GetNewTargetWithSort(Camp.Friend));
@@ -513,5 +517,457 @@ public class BattleTests : IDisposable
         walker.m_isCanAttack = true;
         EngineLoop.Step(0.1f);
         Assert.False(walker.m_isCanAttack);
+    }
+}
+
+/// <summary>
+/// A whole campaign battle on the frame loop: the stage's entry reply from the game-server stand-in
+/// sets the battle up (FightData.Init), the battle scene is built as its scene file would build it,
+/// and the player's barracks produce a soldier that walks to the enemy wall and knocks it down; the
+/// battle then ends with the settlement request. The static tables are this test's own rows (the
+/// game ships empty tables), and the art objects (soldier model, wall skins) are the blank
+/// placeholders the stand-in loads, given the components their prefabs carry.
+/// </summary>
+public class BattleRunTests : IDisposable
+{
+    private const int StageId = 101;
+    private const int SoldierKeyId = 500101;
+    private const string ModelName = "BattleTestModel";
+
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly string _dataPath;
+    private NetworkManager _net;
+    private readonly List<int> _stateCodes = new List<int>();
+
+    public BattleRunTests()
+    {
+        _dataPath = Path.Combine(Path.GetTempPath(), "BattleRunTests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        FreshPlayerStatics();
+        _server.Start(0);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _server.Stop();
+    }
+
+    /// <summary>
+    /// A new player process starts with fresh statics; these classes keep their state in statics.
+    /// </summary>
+    private static void FreshPlayerStatics()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+        FightDataManager.ResetInstance();
+        FightData.m_fightData = null;
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // static data: the shipped sharedconfig bundle with this test's rows, and SQLite rows
+
+    private static string Json(params string[] rows)
+    {
+        return "[" + string.Join(",", rows) + "]";
+    }
+
+    private void InstallBundles()
+    {
+        string source = Path.Combine(Application.streamingAssetsPath, "bundle");
+        string target = Path.Combine(Application.persistentDataPath, "bundle");
+        Directory.CreateDirectory(target);
+        foreach (string file in Directory.GetFiles(source))
+        {
+            File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+        }
+
+        Dictionary<string, string> tables = new Dictionary<string, string>();
+        tables["soldier"] = Json(
+            Soldier(SoldierKeyId, 3, 2.0),
+            Soldier(500201, 4, 2.0),
+            Soldier(501101, 5, 2.0));
+        tables["soldiermodel"] = Json(
+            "{\"Id\":1,\"Type\":1,\"Sort\":2,\"Grade\":1,\"Skl\":\"" + ModelName + "\",\"AtlasName\":\"x\",\"Volume\":0," +
+            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":200.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}");
+        tables["soldierevolve"] = Json("{\"Id\":1,\"SId\":" + SoldierKeyId + ",\"Star\":0,\"AttrAdd\":0.1,\"DevoItems\":\"\",\"DevoNum\":0,\"EvolveLevel\":0,\"EvolveGold\":0}");
+        tables["upgrade"] = Json("{\"Id\":7,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}", "{\"Id\":8,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}");
+        tables["copies"] = Json("{\"Id\":" + StageId + ",\"CopiesType\":1,\"DupChap\":1,\"DupDiff\":1,\"GdsType\":0,\"UsePower\":6,\"ArmsExp\":0,\"EneBlood\":50,\"ModelId\":1}");
+        // Map size 1 reads rows 1-4: the left and right wall points.
+        tables["miscellaneous"] = Json("{\"Id\":1,\"Value\":-400}", "{\"Id\":2,\"Value\":-100}", "{\"Id\":3,\"Value\":400}", "{\"Id\":4,\"Value\":-100}");
+
+        string bundlePath = Path.Combine(target, "sharedconfig");
+        using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.Open(bundlePath, System.IO.Compression.ZipArchiveMode.Update))
+        {
+            foreach (KeyValuePair<string, string> table in tables)
+            {
+                string entryName = table.Key + ".json.bytes";
+                System.IO.Compression.ZipArchiveEntry old = zip.GetEntry(entryName);
+                if (old != null)
+                {
+                    old.Delete();
+                }
+                System.IO.Compression.ZipArchiveEntry entry = zip.CreateEntry(entryName);
+                using (StreamWriter writer = new StreamWriter(entry.Open()))
+                {
+                    writer.Write(table.Value);
+                }
+            }
+        }
+    }
+
+    private static string Soldier(int id, int food, double cd)
+    {
+        return "{\"Id\":" + id + ",\"BaseId\":" + id + ",\"ModelId\":1,\"Atk\":20,\"HP\":100,\"Crit\":0,\"CritHurt\":1.5,\"Dodge\":0," +
+            "\"Prefix\":\"\",\"Name\":\"s\",\"Star\":1,\"MaxLv\":10,\"MaxStar\":5,\"Food\":" + food + ",\"CD\":" + cd.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            ",\"FoodStep\":0,\"ProExp\":0,\"SkillId\":-1,\"Set1\":0,\"Set1Star\":0,\"Set2\":0,\"Set2Star\":0,\"Set3\":0,\"Set3Star\":0,\"Set4\":0,\"Set4Star\":0,\"Family\":\"-1\"}";
+    }
+
+    private void InsertSqliteRows()
+    {
+        string[] inserts =
+        {
+            "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 1, 'BattleMap_1')",
+            // Food: max 10 (type 2), 2 per second (type 1); left wall HP 500 (type 4); cannon CD (type 6).
+            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (1, 1, 1, 2)",
+            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (2, 1, 2, 10)",
+            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (3, 1, 4, 500)",
+            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (4, 1, 6, 0)",
+            "INSERT INTO artillery (Id, Level, AtkRange, CD) VALUES (1, 1, 100, 30)",
+            // The soldier's melee attack: single target, damage coefficient 1.
+            "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
+        };
+        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            foreach (string sql in inserts)
+            {
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // managers and player
+
+    private void CreateManagers()
+    {
+        new GameObject(ManagerName.Game);
+        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
+        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
+        GameDataManager gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
+        _net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => _stateCodes.Add(ev.GetInt("StateCode")));
+
+        db.OnInit();
+        InsertSqliteRows();
+
+        PlayerInfo info = new PlayerInfo();
+        info.GUID = "10001";
+        info.Id = 10001;
+        info.Level = 10;
+        info.MainArms = 0;
+        info.ATeamList = new List<int> { 1, -1, -1, -1, -1 };
+        info.BTeamList = new List<int> { -1, -1, -1, -1, -1 };
+        info.UpSpLv = 1;
+        info.UpMaxLv = 1;
+        info.UpSkLv = 1;
+        info.UpCdLv = 1;
+        info.UpCityLv = 1;
+        gameData.SetPlayerInfo(info);
+
+        NetPlayerSoldier soldier = new NetPlayerSoldier
+        {
+            Id = 1, KeyId = SoldierKeyId, Star = 1, Level = 1, MaxLv = 10, Evolve = 0, IsTeam = 11,
+            WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1
+        };
+        PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier> { PlayerSoldier.Create(soldier) });
+    }
+
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            System.Threading.Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // the battle scene
+
+    private static TextAsset Text(string name, string text)
+    {
+        using (MemoryStream stream = new MemoryStream())
+        {
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(stream, System.IO.Compression.ZipArchiveMode.Create, true))
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
+                {
+                    writer.Write(text);
+                }
+            }
+            return AssetBundle.LoadFromMemory(stream.ToArray()).LoadAsset<TextAsset>(name);
+        }
+    }
+
+    /// <summary>
+    /// A skeleton asset with its atlas material; skeletonJson lists the animations that matter.
+    /// </summary>
+    private static SkeletonDataAsset SkeletonData(string name, string skeletonJson)
+    {
+        AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
+        atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
+        SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+        data.atlasAsset = atlas;
+        if (skeletonJson != null)
+        {
+            data.skeletonJSON = Text(name + ".json", skeletonJson);
+        }
+        return data;
+    }
+
+    /// <summary>
+    /// The loaded placeholder of an art prefab, given the components that prefab carries.
+    /// </summary>
+    private static GameObject ArtPrefab(string name, string skeletonJson)
+    {
+        GameObject prefab = Resources.Load<GameObject>(name);
+        SkeletonAnimation anim = prefab.AddComponent<SkeletonAnimation>();
+        anim.skeletonDataAsset = SkeletonData(name, skeletonJson);
+        prefab.AddComponent<ChangeLayer>();
+        return prefab;
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    private static T WithChild<T>(GameObject parent, string name) where T : Component
+    {
+        return Child(parent, name).AddComponent<T>();
+    }
+
+    private GameObject _barrack;
+
+    private void BuildBattleScene()
+    {
+        // Art: the soldier model's attack swings at 0.2 s of a 0.5 s animation.
+        GameObject model = ArtPrefab(ModelName,
+            "{\"events\":{\"attack\":{}},\"animations\":{\"attack1_1\":{\"events\":[{\"time\":0.2,\"name\":\"attack\"}]," +
+            "\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":0.5,\"angle\":0}]}}}}}");
+        model.AddComponent<SoldierAnimation>();
+        ArtPrefab("WallLeft1", null);
+        ArtPrefab("WallRight1", null);
+
+        GameObject root = new GameObject("Fight");
+
+        GameObject managers = Child(root, "Managers");
+        managers.AddComponent<RoleAnimManager>();
+        managers.AddComponent<GhostManager>();
+
+        // The soldier prefab the role pool clones.
+        GameObject rolePrefab = Child(root, "RolePrefab");
+        rolePrefab.SetActive(false);
+        rolePrefab.AddComponent<RoleInfo>();
+        rolePrefab.AddComponent<StateMachine>();
+        rolePrefab.AddComponent<ActionManager>();
+        SoldierColorChange color = rolePrefab.AddComponent<SoldierColorChange>();
+        BuffSystem buffs = rolePrefab.AddComponent<BuffSystem>();
+        for (int i = 0; i < 3; i++)
+        {
+            buffs.mBuffEffectList.Add(WithChild<BuffEffect>(rolePrefab, "Buff" + i));
+        }
+        Fight.Soldier soldierPrefab = rolePrefab.AddComponent<Fight.Soldier>();
+        soldierPrefab.m_SoldierColor = color;
+        soldierPrefab.m_BuffSystem = buffs;
+
+        GameObject roles = Child(root, "Roles");
+        roles.SetActive(false);
+        RoleManager roleManager = roles.AddComponent<RoleManager>();
+        roleManager.m_RoleBaseObj = rolePrefab;
+        roles.SetActive(true);
+
+        // The wall prefab TowerManager clones for both walls.
+        GameObject wallPrefab = Child(root, "WallPrefab");
+        wallPrefab.SetActive(false);
+        wallPrefab.AddComponent<RoleInfo>();
+        wallPrefab.AddComponent<StateMachine>();
+        wallPrefab.AddComponent<ActionManager>();
+        wallPrefab.AddComponent<RoleColorChange>();
+        CityWall wall = wallPrefab.AddComponent<CityWall>();
+        GameObject hp = Child(wallPrefab, "HP");
+        hp.AddComponent<UISlider>();
+        wall.m_HPDisplay = hp.AddComponent<DisplayHP>();
+        wall.m_BloodText = Child(wallPrefab, "Blood");
+        wall.m_BloodText.AddComponent<UILabel>();
+
+        GameObject towers = Child(roles, "Towers");
+        TowerManager towerManager = towers.AddComponent<TowerManager>();
+        towerManager.m_CityWall = wallPrefab;
+
+        GameObject main = Child(root, "FightMain");
+        FightMain fightMain = main.AddComponent<FightMain>();
+        fightMain.m_Camera = Child(root, "Camera");
+        fightMain.m_Camera.AddComponent<Camera>();
+        fightMain.m_OpponentPlayer = Child(root, "Opponent");
+
+        Child(root, "Player").AddComponent<LocalPlayer>();
+
+        GameObject winObj = Child(root, "Win");
+        Win win = winObj.AddComponent<Win>();
+        win.m_Background = Child(winObj, "Background");
+        win.m_Wintext = Child(winObj, "WinText");
+        win.m_Wintext.AddComponent<SkeletonAnimation>();
+        win.m_Losetext = Child(winObj, "LoseText");
+        win.m_Losetext.AddComponent<SkeletonAnimation>();
+
+        // The battle panel with one barracks button.
+        GameObject ui = Child(root, "BattleUI");
+        BattleUIController controller = ui.AddComponent<BattleUIController>();
+        FoodDisplay food = WithChild<FoodDisplay>(ui, "Food");
+        food.m_food = Child(food.gameObject, "Value");
+        food.m_food.AddComponent<UILabel>();
+        food.m_maxfood = Child(food.gameObject, "Max");
+        food.m_maxfood.AddComponent<UILabel>();
+        controller.m_Food = food;
+
+        _barrack = Child(ui, "Barrack0");
+        _barrack.AddComponent<BoxCollider>();
+        ProduceSoldierFrame frame = _barrack.AddComponent<ProduceSoldierFrame>();
+        frame.m_barrackIndex = 0;
+        frame.m_KuangFrame = WithChild<UISprite>(_barrack, "Kuang");
+        frame.m_HeadFrame = WithChild<UISprite>(_barrack, "Head");
+        frame.m_JobFrame = WithChild<UISprite>(_barrack, "JobFrame");
+        frame.m_JobSprite = WithChild<UISprite>(_barrack, "Job");
+        frame.m_Black = Child(_barrack, "Black");
+        frame.m_ProgressBar = WithChild<UIProgressBar>(_barrack, "Progress");
+        frame.m_Food = Child(_barrack, "FoodIcon");
+        frame.m_FoodLabel = WithChild<UILabel>(_barrack, "FoodLabel");
+        frame.m_Lock = Child(_barrack, "Lock");
+        frame.m_ABuffSystem = WithChild<ProduceBuffSystem>(_barrack, "BuffA");
+        frame.m_ABuffSystem.m_BuffEffect = WithChild<BuffEffect>(frame.m_ABuffSystem.gameObject, "Effect");
+        frame.m_BBuffSystem = WithChild<ProduceBuffSystem>(_barrack, "BuffB");
+        frame.m_BBuffSystem.m_BuffEffect = WithChild<BuffEffect>(frame.m_BBuffSystem.gameObject, "Effect");
+        GameObject star = Child(_barrack, "Star");
+        StarExController stars = star.AddComponent<StarExController>();
+        stars.mFiveObj = Child(star, "Five");
+        stars.mFiveObj.AddComponent<UIGrid>();
+        stars.mSixObj = Child(star, "Six");
+        stars.mSevenObj = Child(star, "Seven");
+        stars.mEightObj = Child(star, "Eight");
+        stars.m_spriteList = new List<UISprite>();
+        for (int i = 0; i < 5; i++)
+        {
+            stars.m_spriteList.Add(WithChild<UISprite>(stars.mFiveObj, "Star" + i));
+        }
+        frame.m_Star = star;
+        controller.m_BarrackList.Add(frame);
+    }
+
+    // ----------------------------------------------------------------------------------------
+
+    [Fact]
+    public void CampaignBattle_FromItsEntryReply_SoldierFromTheBarracksTakesTheWall_AndTheBattleIsSettled()
+    {
+        InstallBundles();
+        CreateManagers();
+
+        // The stage is chosen and its entry requested; the reply sets the battle up.
+        FightDataManager.Instance().Init();
+        FightDataManager.Instance().SetBattle(NormalFight.Name);
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        battle.LevelID = StageId;
+        battle.Reset(StageId);
+        Assert.Equal(6, battle.Cost);
+
+        _server.SetReply("connector.battleHandler.entryCopies",
+            "{\"code\":200,\"errcode\":-1,\"data\":{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0," +
+            "\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
+            "\"monster\":{\"Monster1\":\"-1\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}}");
+        _net.SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)), "state codes: " + string.Join(",", _stateCodes));
+        battle.SendRequest();
+        Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
+        FightDataInfo fightInfo = FightData.GetInstance().FightInfo;
+        Assert.Equal(StageId, fightInfo.BattleId);
+        Assert.Equal(50f, fightInfo.CityWalMaxHp);
+        Assert.Equal(-400f, fightInfo.LeftPoint.x);
+        Assert.Equal(400f, fightInfo.RightPoint.x);
+
+        BuildBattleScene();
+        EngineLoop.Step();
+
+        // Both walls stand, with the player's wall HP from the city upgrade.
+        RoleInfo wallL = RoleManager.Instance.CityWallL.GetComponent<RoleInfo>();
+        RoleInfo wallR = RoleManager.Instance.CityWallR.GetComponent<RoleInfo>();
+        Assert.Equal(500f, wallL.CurHP);
+        Assert.Equal(50f, wallR.CurHP);
+
+        // Food grows at 2 per second.
+        LocalPlayer player = LocalPlayer.Instance;
+        Assert.Equal(10, player.MaxFood);
+        float food0 = player.Food;
+        EngineLoop.Run(30);
+        Assert.InRange(player.Food - food0, 1.9f, 2.1f);
+
+        // With food for the soldier (3), a click on the barracks produces it.
+        Assert.True(EngineLoop.RunUntil(() => player.Food >= 3f, 300));
+        UICamera.Notify(_barrack, "OnClick", null);
+        // The enemy's targets are now the player's wall and the new soldier.
+        List<Role> friends = RoleManager.Instance.mLineTarget.RightRoleList;
+        Assert.Equal(2, friends.Count);
+        Fight.Soldier soldier = Assert.IsType<Fight.Soldier>(friends.Find(r => r is Fight.Soldier));
+        Assert.InRange(player.Food, 0f, 1f);
+        Assert.False(player.GetBattleSoldier(0).IsCDComplete);
+        Assert.Equal(-350f, soldier.ThisTransform.localPosition.x, 1);
+
+        // It walks right...
+        EngineLoop.Run(15);
+        Assert.Equal(WalkState.ClassName(), soldier.GetCurrentName());
+        Assert.InRange(soldier.ThisTransform.localPosition.x, -260f, -240f);
+
+        // ...stops in reach of the enemy wall, attacks it and takes 20 HP per hit.
+        Assert.True(EngineLoop.RunUntil(() => wallR.CurHP < 50f, 300));
+        Assert.Equal(30f, wallR.CurHP);
+        Assert.InRange(soldier.ThisTransform.localPosition.x, 340f, 400f);
+        Assert.Same(soldier.mTarget.Self, RoleManager.Instance.CityWallR.GetComponent<CityWall>());
+
+        // The wall falls on the third hit and the battle ends as a win.
+        Assert.True(EngineLoop.RunUntil(() => FightData.GetInstance().m_isGameOver, 300));
+        Assert.Equal(0f, wallR.CurHP);
+        Assert.True(FightData.GetInstance().m_isLeftWin);
+        Assert.Equal(500f, FightData.GetInstance().CityWallHPL);
+        Assert.Equal(ControlState.ClassName(), soldier.GetCurrentName());
+
+        // When the win animation has played, the settlement goes to the server.
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement")));
+        GameServerStandIn.Message settle = _server.Received.Find(m => m.Route == "connector.battleHandler.settlement");
+        Assert.Contains("\"GUID\":\"10001\"", settle.Body);
+        Assert.Contains("\"BATTLEID\":" + StageId, settle.Body);
+        Assert.Contains("\"ISWIN\":1", settle.Body);
+        Assert.Contains("\"CITYHP\":500", settle.Body);
     }
 }

@@ -91,9 +91,11 @@ public class FrameworkTests : IDisposable
         Assert.Equal(GameScene.Login, login.name);
         Assert.NotNull(login.GetComponent<LoginController>());
         Assert.Same(LoginController.Instance, login.GetComponent<LoginController>());
-        Assert.Equal(login.transform, GameObject.FindWithTag("MainCamera").transform.parent);
-        // The boot scene's camera went with the boot scene; GameManager is kept.
+        Assert.NotNull(UICamera.mainCamera);
+        Assert.Same(UICamera.mainCamera.gameObject, GameObject.FindWithTag("MainCamera"));
+        // The boot scene's objects went with the boot scene; GameManager is kept.
         Assert.Null(GameObject.Find("GlobalGenerator"));
+        Assert.Single(GameObject.FindGameObjectsWithTag("MainCamera"));
     }
 
     [Fact]

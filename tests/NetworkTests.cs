@@ -131,8 +131,11 @@ public class NetworkTests : IDisposable
         Assert.Equal(10001, player.Id);
         Assert.True(PlayerDataManager.GetInstance().GetServerLongTime() > 0);
 
-        // 101 before each connection, 102 once the login server and once the game server is reached.
+        // The login then opens the Loading scene (at the end of that frame).
         EngineLoop.Step();
+        Assert.Equal(GameScene.Loading, ManagerHelper.GetSceneManager().CurScene);
+
+        // 101 before each connection, 102 once the login server and once the game server is reached.
         int first101 = _stateCodes.IndexOf(101);
         int first102 = _stateCodes.IndexOf(102);
         Assert.True(first101 >= 0 && first102 > first101, "state codes: " + string.Join(",", _stateCodes));

@@ -35,7 +35,8 @@ namespace NetManager
 
         /// <summary>
         /// The bag is rebuilt from the reply; equipment is kept as EquipmentData so that
-        /// GetEquipmentData can hand it out.
+        /// GetEquipmentData can hand it out. An EquipmentData reads its values through the
+        /// ItemData it wraps, so it wraps its own ItemData part, which the bag's lookups read.
         /// </summary>
         public static void OnResponeGetItemData(NetEventBase ev)
         {
@@ -50,7 +51,14 @@ namespace NetManager
                     if (item.Type == (int)ItemType.Equipment)
                     {
                         EquipmentData equipment = new EquipmentData();
-                        equipment.Init(item);
+                        ItemData itemPart = equipment;
+                        itemPart.Id = item.Id;
+                        itemPart.ItemId = item.ItemId;
+                        itemPart.Type = item.Type;
+                        itemPart.Num = item.Num;
+                        itemPart.Level = item.Level;
+                        itemPart.SoldierId = item.SoldierId;
+                        equipment.Init(itemPart);
                         gameData.AddEquipmentData(equipment);
                     }
                     else

@@ -161,8 +161,8 @@ return B
         static readonly LuaCSFunction arrayLenFunc = ArrayLength;
 
         static MethodInfo binderMethod;
-        static HashSet<string> namespaces;
-        static int namespacesAssemblyCount;
+        static readonly HashSet<string> namespaces = new HashSet<string>();
+        static readonly HashSet<Assembly> scannedAssemblies = new HashSet<Assembly>();
 
         public readonly IntPtr L;
         public bool closed;
@@ -697,37 +697,33 @@ return B
 
         static bool IsNamespace(string name)
         {
-            Assembly[] asms = AppDomain.CurrentDomain.GetAssemblies();
-            if (namespaces == null || namespacesAssemblyCount != asms.Length)
+            // Assemblies load while the game runs; each is scanned once, when first seen here.
+            foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
             {
-                HashSet<string> set = new HashSet<string>();
-                foreach (Assembly asm in asms)
+                if (!scannedAssemblies.Add(asm))
+                    continue;
+                Type[] types;
+                try
                 {
-                    Type[] types;
-                    try
+                    types = asm.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types;
+                }
+                foreach (Type t in types)
+                {
+                    if (t == null || t.Namespace == null)
+                        continue;
+                    string ns = t.Namespace;
+                    while (namespaces.Add(ns))
                     {
-                        types = asm.GetTypes();
-                    }
-                    catch (ReflectionTypeLoadException e)
-                    {
-                        types = e.Types;
-                    }
-                    foreach (Type t in types)
-                    {
-                        if (t == null || t.Namespace == null)
-                            continue;
-                        string ns = t.Namespace;
-                        while (set.Add(ns))
-                        {
-                            int dot = ns.LastIndexOf('.');
-                            if (dot < 0)
-                                break;
-                            ns = ns.Substring(0, dot);
-                        }
+                        int dot = ns.LastIndexOf('.');
+                        if (dot < 0)
+                            break;
+                        ns = ns.Substring(0, dot);
                     }
                 }
-                namespaces = set;
-                namespacesAssemblyCount = asms.Length;
             }
             return namespaces.Contains(name);
         }

@@ -81,8 +81,11 @@ namespace UnityEngine
 
         public void Play() { m_Playing = clip != null; m_StartedAt = Time.unscaledTime; }
         public void Stop() { m_Playing = false; }
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        /// Stand-in: the clips PlayOneShot was given, in order (nothing is heard).
+        public readonly System.Collections.Generic.List<AudioClip> oneShotsPlayed = new System.Collections.Generic.List<AudioClip>();
+
+        public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { if (clip != null) oneShotsPlayed.Add(clip); }
     }
 
     public class AudioListener : Behaviour

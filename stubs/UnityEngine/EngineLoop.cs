@@ -56,7 +56,7 @@ namespace UnityEngine
             {
                 s_QuitSent = true;
                 foreach (MonoBehaviour mb in s_Behaviours.ToArray())
-                    if (!mb.m_Destroyed) CallMessage(mb, "OnApplicationQuit", null);
+                    if (!mb.m_Destroyed && mb.m_Awoken) CallMessage(mb, "OnApplicationQuit", null);
             }
             s_Live.RemoveAll(g => g.m_Destroyed);
             s_Behaviours.RemoveAll(b => b.m_Destroyed);

@@ -71,6 +71,10 @@ namespace LuaFramework.Manager
         /// </summary>
         public AssetBundle LoadBundle(string name, bool isShared)
         {
+            if (string.IsNullOrEmpty(name))
+            {
+                return null;
+            }
             string bundleName = name.ToLower();
             AssetBundle bundle;
             if (!m_Bundles.TryGetValue(bundleName, out bundle) || bundle == null)

@@ -7,9 +7,9 @@ using UnityEngine;
 namespace LuaFramework.Manager
 {
     /// <summary>
-    /// Changes between the game's scenes (GameScene). No engine scenes exist here: a scene is a root
-    /// object built on the change, named after the scene, holding the scene's UI camera (tagged
-    /// MainCamera, which panels are put under), a LuaBehaviour for the scene's Lua table with
+    /// Changes between the game's scenes (GameScene). No engine scenes exist here: a scene is its UI
+    /// camera (tagged MainCamera, which panels are put under) and a root object built on the change,
+    /// named after the scene, holding a LuaBehaviour for the scene's Lua table with
     /// GetLuaBehaviour (the prefabs screens ask Lua for), and the screen controller of the scene when
     /// C# has one, its inspector references as blank children (the art is not shipped). Changing
     /// scene destroys the objects of the scene left, as loading a scene does; DontDestroyOnLoad
@@ -122,17 +122,18 @@ namespace LuaFramework.Manager
 
         GameObject OpenScene(string scene)
         {
-            // Built inactive, so that Awake runs once the references are in place, as for a loaded
-            // scene.
-            GameObject root = new GameObject(scene);
-            root.SetActive(false);
-
+            // The UI camera first, so that the screen finds it when it wakes.
             GameObject camera = new GameObject("Camera");
             camera.tag = "MainCamera";
             camera.layer = LayerMask.NameToLayer("UI");
-            camera.transform.parent = root.transform;
             camera.AddComponent<Camera>();
             camera.AddComponent<UICamera>();
+
+            // Built inactive, so that Awake runs once the references are in place, as for a loaded
+            // scene.
+            GameObject root = new GameObject(scene);
+            root.layer = camera.layer;
+            root.SetActive(false);
 
             LuaBehaviour luaBehaviour = root.AddComponent<LuaBehaviour>();
             root.AddComponent<GetLuaBehaviour>();

@@ -1,0 +1,456 @@
+// The game's services and meta screens run for real: stamina timers, local reminders, sounds, UI
+// widgets, the 7-day login rewards, tasks, collection, technology, guide, options, mail and the
+// roulette. The screens' requests go over the game's own connection to the game-server stand-in
+// (in-process, on a free port of 127.0.0.1), whose replies come from the reply table the test
+// gives; the static tables come from a "sharedconfig" bundle built from the shipped tables plus
+// the test's rows; the Lua boot scripts answer the calls into Lua.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Threading;
+using LuaFramework;
+using LuaFramework.Manager;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+public class ServiceJobsTests : IDisposable
+{
+    private readonly string _dataPath;
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<int> _stateCodes = new List<int>();
+    private LuaScriptMgr _lua;
+    private NetworkManager _net;
+    private GameDataManager _gameData;
+
+    public ServiceJobsTests()
+    {
+        _dataPath = Path.Combine(Path.GetTempPath(), "ServiceJobsTests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        FreshStatics();
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        if (_lua != null)
+        {
+            _lua.Destroy();
+        }
+        _server.Stop();
+        try { Directory.Delete(_dataPath, true); } catch (IOException) { }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J66 7-day login rewards
+
+    private static Reword RewardCell(string name)
+    {
+        GameObject cell = new GameObject(name);
+        Reword reword = cell.AddComponent<Reword>();
+        reword.mSprite = WithChild<UISprite>(cell, "Icon");
+        reword.mNumLabel = WithChild<UILabel>(cell, "Num");
+        reword.mReciviedAnim = Child(cell, "Received");
+        reword.soldierBack = WithChild<UISprite>(cell, "SoldierBack");
+        reword.selectedBack = Child(cell, "Selected");
+        reword.txtNum = WithChild<UILabel>(cell, "TxtNum");
+        reword.spStar = WithChild<UISprite>(cell, "Star");
+        reword.txtName = WithChild<UILabel>(cell, "Name");
+        return reword;
+    }
+
+    [Fact]
+    public void LoginReward_OnlyTheReachedDayIsClaimable_ClaimAddsItAndOpensTheRewardBox()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.activityHandler.sendPlayerLoginReward", Ok(@"{""day"":3,""rewardInfo"":[
+                {""Day"":1,""GetR"":0,""ItemType"":3,""ItemId"":0,""ItemNum"":100},
+                {""Day"":3,""GetR"":1,""ItemType"":2,""ItemId"":0,""ItemNum"":20},
+                {""Day"":4,""GetR"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500}]}") },
+            { "connector.activityHandler.getLoginReward", Ok(@"[{""Type"":2,""KeyId"":0,""Num"":20}]") },
+        });
+        NetManager.DaysRewardDataReq.SendReqeustGetDaysRewardData();
+        Assert.Equal(-1, AwaitReply("connector.activityHandler.sendPlayerLoginReward"));
+        List<RewardInfo> rewards = _gameData.GetLoginRewardList();
+        Assert.Equal(3, _gameData.GetLogin7Day());
+
+        Reword day1 = RewardCell("Day1");
+        day1.Init(rewards[0], rewards[0].ItemType, rewards[0].ItemId, rewards[0].ItemNum);
+        Reword day3 = RewardCell("Day3");
+        day3.Init(rewards[1], rewards[1].ItemType, rewards[1].ItemId, rewards[1].ItemNum);
+        Reword day4 = RewardCell("Day4");
+        day4.Init(rewards[2], rewards[2].ItemType, rewards[2].ItemId, rewards[2].ItemNum);
+        Assert.True(day1.mReciviedAnim.activeSelf);
+        Assert.False(day1.selectedBack.activeSelf);
+        Assert.True(day3.selectedBack.activeSelf);
+        Assert.False(day3.mReciviedAnim.activeSelf);
+        Assert.Equal("MailReward_1", day3.mSprite.spriteName);
+        Assert.Equal("20", day3.txtNum.text);
+        Assert.False(day4.selectedBack.activeSelf);
+
+        // Day 4 is not reached and day 1 is taken: nothing is sent.
+        day4.OnBtnGetClick();
+        day1.OnBtnGetClick();
+        day3.OnBtnGetClick();
+        Assert.True(RunFramesUntil(() => rewards[1].GetR == 0));
+        Assert.Single(_server.Received.FindAll(m => m.Route == "connector.activityHandler.getLoginReward"));
+        Assert.Contains("\"DAY\":3", Sent("connector.activityHandler.getLoginReward"));
+        Assert.Equal(70, _gameData.GetPlayerInfo().Diamond);
+
+        // The stamp plays, then the reward box shows the day's reward.
+        Assert.True(day3.mReciviedAnim.activeSelf);
+        Assert.False(day3.selectedBack.activeSelf);
+        Assert.True(RunFramesUntil(() => (bool)Lua("return CtrlManager.GetCtrl('RewardBox') ~= nil")[0]));
+        List<CommonItem> shown = (List<CommonItem>)Lua("return CtrlManager.GetCtrl('RewardBox').args[1]")[0];
+        Assert.Equal(2, shown[0].Type);
+        Assert.Equal(20, shown[0].Num);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J71 options and profile
+
+    [Fact]
+    public void OptionHead_PickedHeadIsSentAndShownOnceTheServerAccepts()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.playerHandler.resetHead", Ok("{}") },
+        });
+        // The head page as its prefab holds it: ten head nodes, each with its highlight.
+        GameObject page = new GameObject("OptionHead");
+        page.SetActive(false);
+        OptionHeadController heads = page.AddComponent<OptionHeadController>();
+        heads.OPtionHead = WithChild<UITexture>(page, "OptionHeadTexture");
+        heads.LobbyHead = WithChild<UITexture>(page, "LobbyHeadTexture");
+        heads.m_HeadTexture = new List<UITexture>();
+        GameObject nodes = Child(page, "HeadNode");
+        string[] names = { "11", "22", "33", "44", "55", "66", "77", "88", "99", "00" };
+        foreach (string n in names)
+        {
+            GameObject node = Child(nodes, "HeadNode" + n);
+            heads.m_HeadTexture.Add(node.AddComponent<UITexture>());
+            Child(node, "SpriteLight3").SetActive(false);
+        }
+        page.SetActive(true);
+        EngineLoop.Step();
+        Assert.True(nodes.transform.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
+
+        GameObject third = nodes.transform.GetChild(2).gameObject;
+        UICamera.Notify(third, "OnClick", null);
+        Assert.True(third.transform.FindChild("SpriteLight3").gameObject.activeSelf);
+        Assert.False(nodes.transform.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
+        heads.ClickConfrim();
+
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().HeadId == 1003));
+        Assert.Contains("\"HEADID\":1003", Sent("connector.playerHandler.resetHead"));
+        Assert.NotNull(heads.LobbyHead.mainTexture);
+        Assert.Equal("PlayerHead1003", heads.LobbyHead.mainTexture.name);
+        Assert.Equal("MessageBox", Lua("return CtrlManager.GetCtrl('MessageBox').name")[0]);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
+
+    /// <summary>
+    /// Each Unity play starts with fresh static state; these classes keep theirs in statics.
+    /// </summary>
+    private static void FreshStatics()
+    {
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
+        typeof(PowRecover).GetField("s_Instance", flags).SetValue(null, null);
+        typeof(GuideHelpManager).GetField("s_Instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+    }
+
+    /// <summary>
+    /// The shipped tables with the given ones in their place, zipped as the bundle
+    /// persistentDataPath/bundle/sharedconfig that the resources manager opens.
+    /// </summary>
+    private void InstallSharedConfig(Dictionary<string, string> tables)
+    {
+        string bundleDir = Path.Combine(_dataPath, "bundle");
+        Directory.CreateDirectory(bundleDir);
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundlesrc", "sharedconfig");
+        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
+        {
+            foreach (string file in Directory.GetFiles(shipped))
+            {
+                if (!tables.ContainsKey(Path.GetFileName(file)))
+                {
+                    zip.CreateEntryFromFile(file, Path.GetFileName(file));
+                }
+            }
+            foreach (KeyValuePair<string, string> table in tables)
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key).Open()))
+                {
+                    writer.Write(table.Value);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The boot scene's UI camera and the GameManager object with the managers, registered as
+    /// StartUpCommand registers them, the tables loaded (DBDataManager.OnInit), the Lua boot
+    /// scripts run, and a logged-in player of level 10.
+    /// </summary>
+    private void CreateManagers(Dictionary<string, string> tables = null)
+    {
+        InstallSharedConfig(tables ?? new Dictionary<string, string>());
+
+        GameObject camera = new GameObject("Camera");
+        camera.tag = "MainCamera";
+        camera.layer = LayerMask.NameToLayer("UI");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+
+        new GameObject(ManagerName.Game);
+        _lua = new LuaScriptMgr();
+        _lua.Start();
+        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
+        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
+        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
+        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
+        _net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
+        AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+        db.OnInit();
+        Assert.NotNull(_lua.DoFile("Logic/Network"));
+        Assert.NotNull(_lua.DoFile("Logic/GameManager"));
+        Util.CallMethod("GameManager", "OnInitOK");
+
+        PlayerInfo player = new PlayerInfo();
+        player.Id = 7;
+        player.GUID = "guid-7";
+        player.Nick = "tester";
+        player.Level = 10;
+        player.CurExp = 37;
+        player.Gold = 1000;
+        player.Diamond = 50;
+        player.HeadId = 1001;
+        _gameData.SetPlayerInfo(player);
+
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => _stateCodes.Add(ev.GetInt("StateCode")));
+    }
+
+    /// <summary>
+    /// Starts the server stand-in with the given replies (route → reply body) and connects the
+    /// game to it.
+    /// </summary>
+    private void Connect(Dictionary<string, string> replies)
+    {
+        foreach (KeyValuePair<string, string> reply in replies)
+        {
+            _server.SetReply(reply.Key, reply.Value);
+        }
+        _server.Start(0);
+        _net.SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)), "not connected: " + string.Join(",", _stateCodes));
+    }
+
+    /// <summary>
+    /// A successful reply body carrying data.
+    /// </summary>
+    private static string Ok(string data)
+    {
+        return "{\"code\":200,\"errcode\":-1,\"data\":" + data + "}";
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    /// <summary>
+    /// Waits for the reply of route to reach its handler and returns its error code (-1 is success).
+    /// </summary>
+    private int AwaitReply(string route)
+    {
+        int errCode = 0;
+        EventListener listener = EventDispatcher.GetInstance().RegisterFixedEventListener(route, ev => errCode = ev.GetInt("ErrCode"));
+        Assert.True(RunFramesUntil(() => errCode != 0), "no reply on " + route);
+        EventDispatcher.GetInstance().UnRegisterFixedEventListener(listener);
+        return errCode;
+    }
+
+    /// <summary>
+    /// The body of the last request the server received on route.
+    /// </summary>
+    private string Sent(string route)
+    {
+        GameServerStandIn.Message last = _server.Received.FindLast(m => m.Route == route);
+        Assert.True(last != null, "nothing sent on " + route);
+        return last.Body;
+    }
+
+    /// <summary>
+    /// Puts a row into the game's SQLite database (built by DBDataManager.OnInit); values go as
+    /// parameters.
+    /// </summary>
+    private static void Insert(string sql, params object[] values)
+    {
+        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            using (SqliteCommand command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+
+    private object[] Lua(string chunk)
+    {
+        return _lua.DoString(chunk);
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    private static T WithChild<T>(GameObject parent, string name) where T : Component
+    {
+        return Child(parent, name).AddComponent<T>();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J16 stamina and arena stamina
+
+    [Fact]
+    public void Login_StartsBothStaminaTimers_OnTheSharedServerClock()
+    {
+        CreateManagers();
+        // The connector entry: stamina 10 of 60, arena stamina 2 of 10 whose last tick was 5400 s
+        // before the server time, so the arena hour is half gone.
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
+                ""CurPower"":10,""MaxPower"":60,""SpPower"":2,""MaxSp"":10,""SpTime"":94600}}") },
+        });
+        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData { ID = 902, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port });
+        GameConfig.GetInstance().LastServerID1 = 902;
+        PlayerLogin.Connect();
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().GUID == "10001"));
+        EngineLoop.Step();
+
+        Assert.Equal(1800, LuaHelper.GetSpPowerNextTime());
+        Assert.Equal(300, LuaHelper.GetPowerNextTime());
+
+        // 300 s of frames: one stamina point; the arena hour goes on.
+        EngineLoop.Run(300, 1f);
+        PlayerInfo player = _gameData.GetPlayerInfo();
+        Assert.Equal(11, player.CurPower);
+        Assert.Equal(2, player.SpPower);
+        Assert.Equal(1500, LuaHelper.GetSpPowerNextTime());
+
+        // The rest of the arena hour: one arena point, and four more stamina points.
+        EngineLoop.Run(1500, 1f);
+        Assert.Equal(3, player.SpPower);
+        Assert.Equal(16, player.CurPower);
+        Assert.Equal(3600, LuaHelper.GetSpPowerNextTime());
+
+        // At the limit nothing more comes and the count starts again from zero.
+        player.CurPower = 60;
+        EngineLoop.Run(600, 1f);
+        Assert.Equal(60, player.CurPower);
+        Assert.Equal(300, LuaHelper.GetPowerNextTime());
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J17 local reminders
+
+    [Fact]
+    public void Pause_SchedulesTheReminderTable_AndResumeCancelsThem()
+    {
+        CreateManagers(new Dictionary<string, string>
+        {
+            { "notifications.json.bytes", @"[
+                {""Id"":1,""Time"":1230,""LoopTime"":86400,""Message"":""lunch stamina""},
+                {""Id"":2,""Time"":2105,""LoopTime"":86400,""Message"":""evening stamina""}]" },
+        });
+        // A reminder left from an earlier run goes when the manager wakes.
+        LocalNotification.SendRepeatingNotification(9, 8, 0, 60, "old", "old", new Color32(0, 0, 0, 0), false, false, false, string.Empty);
+        NotificationManager notifications = AppFacade.Instance.AddManager<NotificationManager>(ManagerName.Notification);
+        Assert.Empty(LocalNotification.Pending);
+        notifications.OnInit();
+
+        EngineLoop.SendApplicationPause(true);
+        Assert.Equal(2, LocalNotification.Pending.Count);
+        LocalNotification.Notification evening = LocalNotification.Pending[1];
+        Assert.Equal(2, evening.id);
+        Assert.Equal(21, evening.hour);
+        Assert.Equal(5, evening.minute);
+        Assert.Equal(86400, evening.loopTime);
+        Assert.Equal("evening stamina", evening.message);
+
+        EngineLoop.SendApplicationPause(false);
+        Assert.Empty(LocalNotification.Pending);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J18 sound
+
+    [Fact]
+    public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
+    {
+        CreateManagers();
+        Insert("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
+        GameObject fight = new GameObject("Fight");
+        fight.AddComponent<SoundManager>();
+        Fight.SoundSystem sounds = fight.AddComponent<Fight.SoundSystem>();
+        SoundPlayer attack = WithChild<SoundPlayer>(fight, "AttackSound");
+        sounds.m_SoundList.Add(attack);
+
+        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        AudioSource source = attack.GetComponent<AudioSource>();
+        Assert.Single(source.oneShotsPlayed);
+        Assert.Equal("sword_hit", source.oneShotsPlayed[0].name);
+        // The clip is kept: the same id gives the same clip.
+        Assert.Same(source.oneShotsPlayed[0], SoundManager.Instance.GetAudioClip(501));
+
+        // No sound for -1 or an id without a row; none while the option screen's sound is off.
+        sounds.PlaySound(Fight.SoundType.Attack, -1);
+        sounds.PlaySound(Fight.SoundType.Attack, 502);
+        PlayerPrefs.SetInt(AppConst.AppPrefix + "SoundEffect", 0);
+        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        Assert.Single(source.oneShotsPlayed);
+    }
+}
