@@ -114,11 +114,11 @@ public static partial class DelegateFactory
 
     public static Delegate Predicate_int(LuaFunction func)
     {
-        Predicate<System.Int32> d = (System.Int32 param0) =>
+        Predicate<int> d = (int param0) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
+            LuaScriptMgr.Push(l, param0);
             func.PCall(top, 1);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
@@ -129,11 +129,11 @@ public static partial class DelegateFactory
 
     public static Delegate Action_int(LuaFunction func)
     {
-        Action<System.Int32> d = (System.Int32 param0) =>
+        Action<int> d = (int param0) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
+            LuaScriptMgr.Push(l, param0);
             func.PCall(top, 1);
             func.EndPCall(top);
         };
@@ -142,12 +142,12 @@ public static partial class DelegateFactory
 
     public static Delegate Comparison_int(LuaFunction func)
     {
-        Comparison<System.Int32> d = (System.Int32 param0, System.Int32 param1) =>
+        Comparison<int> d = (int param0, int param1) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
-            LuaScriptMgr.PushObject(l, param1);
+            LuaScriptMgr.Push(l, param0);
+            LuaScriptMgr.Push(l, param1);
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
@@ -158,11 +158,11 @@ public static partial class DelegateFactory
 
     public static Delegate Predicate_string(LuaFunction func)
     {
-        Predicate<System.String> d = (System.String param0) =>
+        Predicate<string> d = (string param0) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
+            LuaScriptMgr.Push(l, param0);
             func.PCall(top, 1);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
@@ -173,11 +173,11 @@ public static partial class DelegateFactory
 
     public static Delegate Action_string(LuaFunction func)
     {
-        Action<System.String> d = (System.String param0) =>
+        Action<string> d = (string param0) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
+            LuaScriptMgr.Push(l, param0);
             func.PCall(top, 1);
             func.EndPCall(top);
         };
@@ -186,12 +186,12 @@ public static partial class DelegateFactory
 
     public static Delegate Comparison_string(LuaFunction func)
     {
-        Comparison<System.String> d = (System.String param0, System.String param1) =>
+        Comparison<string> d = (string param0, string param1) =>
         {
             int top = func.BeginPCall();
             IntPtr l = func.GetLuaState();
-            LuaScriptMgr.PushObject(l, param0);
-            LuaScriptMgr.PushObject(l, param1);
+            LuaScriptMgr.Push(l, param0);
+            LuaScriptMgr.Push(l, param1);
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);

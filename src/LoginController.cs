@@ -49,7 +49,7 @@ public class LoginController : MonoBehaviour {
 	/// </summary>
 	public void OnSDKLogin(GameObject btn)
 	{
-		btnSDKLogin.gameObject.SetActive(false);
+		gridButtons.gameObject.SetActive(false);
 		// The login listener is added only if none is held, so repeat clicks do not stack
 		// listeners.
 		if(_listener==null){

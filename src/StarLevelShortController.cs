@@ -26,8 +26,8 @@ public class StarLevelShortController : MonoBehaviour {
 		}
 		else
 		{
-			m_one2FiveStarObj.gameObject.SetActive(true);
-            m_six2EightStarObj.gameObject.SetActive(false);
+			m_one2FiveStarObj.gameObject.SetActive(false);
+            m_six2EightStarObj.gameObject.SetActive(true);
 
 			// Levels above 8 keep whatever sprite name was set before.
 			switch(starLevel)

@@ -64,6 +64,7 @@ public class BattleTests : IDisposable
     public void Dispose()
     {
         EngineLoop.Reset();
+        Fight.FightData.m_fightData = null;
     }
 
     // ----------------------------------------------------------------------------------------
@@ -538,9 +539,11 @@ public class BattleRunTests : IDisposable
     private readonly string _dataPath;
     private NetworkManager _net;
     private readonly List<int> _stateCodes = new List<int>();
+    private readonly List<string> _errors = new List<string>();
 
     public BattleRunTests()
     {
+        Application.logMessageReceived += OnLog;
         _dataPath = Path.Combine(Path.GetTempPath(), "BattleRunTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
@@ -550,8 +553,27 @@ public class BattleRunTests : IDisposable
 
     public void Dispose()
     {
+        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _server.Stop();
+        FightDataManager.ResetInstance();
+        FightData.m_fightData = null;
+    }
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Error || type == LogType.Exception)
+        {
+            _errors.Add(condition + "\n" + stackTrace);
+        }
+    }
+
+    /// <summary>
+    /// The errors the game logged so far (shown when an assertion fails).
+    /// </summary>
+    private string Errors()
+    {
+        return string.Join("\n", _errors);
     }
 
     /// <summary>
@@ -692,7 +714,7 @@ public class BattleRunTests : IDisposable
 
         NetPlayerSoldier soldier = new NetPlayerSoldier
         {
-            Id = 1, KeyId = SoldierKeyId, Star = 1, Level = 1, MaxLv = 10, Evolve = 0, IsTeam = 11,
+            Id = 1, KeyId = SoldierKeyId, Star = 1, Level = 1, MaxLv = 10, Evolve = 0, IsTeam = 10,
             WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1
         };
         PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier> { PlayerSoldier.Create(soldier) });
@@ -938,7 +960,7 @@ public class BattleRunTests : IDisposable
         UICamera.Notify(_barrack, "OnClick", null);
         // The enemy's targets are now the player's wall and the new soldier.
         List<Role> friends = RoleManager.Instance.mLineTarget.RightRoleList;
-        Assert.Equal(2, friends.Count);
+        Assert.True(friends.Count == 2, Errors());
         Fight.Soldier soldier = Assert.IsType<Fight.Soldier>(friends.Find(r => r is Fight.Soldier));
         Assert.InRange(player.Food, 0f, 1f);
         Assert.False(player.GetBattleSoldier(0).IsCDComplete);

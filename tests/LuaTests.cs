@@ -60,7 +60,7 @@ public class LuaTests : IDisposable
             Assert.Equal("abc", ConfigManager.sdk);
             Assert.Equal(ConfigManager.ClientType.Vietnam, ConfigManager.type);
             Assert.True(ConfigManager.facebook);
-            Assert.Equal(new object[] { 12.0, 33.5, "abc", ConfigManager.ClientType.Vietnam, true }, r);
+            Assert.Equal(new object[] { 12, 33.5, "abc", ConfigManager.ClientType.Vietnam, true }, r);
         }
         finally
         {
@@ -77,16 +77,31 @@ public class LuaTests : IDisposable
     {
         // No Register call: naming the global makes the runtime ask LuaBinder for ConfigManagerWrap.
         object[] r = Run("return ConfigManager.defaultShowHP, type(ConfigManager.SetValue), SomethingNobodyDefined == nil");
-        Assert.Equal((double)ConfigManager.defaultShowHP, r[0]);
+        Assert.Equal(ConfigManager.defaultShowHP, r[0]);
         Assert.Equal("function", r[1]);
         Assert.Equal(true, r[2]);
+    }
+
+    [Fact]
+    public void LuaFunctionBecomesACSharpDelegateThroughDelegateFactory()
+    {
+        // From Lua through DelegateFactoryWrap, and from C# where a delegate parameter is given a function.
+        object[] r = Run("return DelegateFactory.Predicate_int(function(x) return x > 2 end), function(a, b) return b - a end");
+        Predicate<int> p = (Predicate<int>)r[0];
+        Assert.True(p(3));
+        Assert.False(p(1));
+        LuaScriptMgr.Push(mgr.lua.L, (LuaFunction)r[1]);
+        Comparison<int> c = (Comparison<int>)LuaScriptMgr.GetNetObject(mgr.lua.L, -1, typeof(Comparison<int>));
+        List<int> list = new List<int> { 1, 3, 2 };
+        list.Sort(c);
+        Assert.Equal(new List<int> { 3, 2, 1 }, list);
     }
 
     [Fact]
     public void DottedLibrariesAreNestedGlobalTables()
     {
         object[] r = Run("return LuaFramework.LuaHelper.getStringLength('ab\u4e2d'), type(NetManager.TeamDataReq), type(NetManager.TeamDataReq.New)");
-        Assert.Equal(4.0, r[0]);
+        Assert.Equal(4, r[0]);
         Assert.Equal("table", r[1]);
         Assert.Equal("function", r[2]);
     }
@@ -98,7 +113,7 @@ public class LuaTests : IDisposable
             local list = List_VipDB.New()
             local ok, err = pcall(function() list.Count = 3 end)
             return list.Count, ok, err");
-        Assert.Equal(0.0, r[0]);
+        Assert.Equal(0, r[0]);
         Assert.Equal(false, r[1]);
         Assert.Contains("Count is read-only", (string)r[2]);
     }
@@ -118,7 +133,7 @@ public class LuaTests : IDisposable
 
         Assert.Same(list, r[0]);
         Assert.Same(second, r[1]);
-        Assert.Equal(2.0, r[2]);
+        Assert.Equal(2, r[2]);
         Assert.Equal(true, r[3]);
     }
 
@@ -140,7 +155,7 @@ public class LuaTests : IDisposable
         Assert.Null(func.Call());
         func.Dispose();
         Assert.Equal(2, errors.FindAll(e => e.Contains("takes '2' arguments") && e.Contains("stack traceback")).Count);
-        Assert.Equal(new object[] { 3.0 }, Run("return 1 + 2"));
+        Assert.Equal(new object[] { 3 }, Run("return 1 + 2"));
     }
 
     [Fact]
@@ -160,7 +175,7 @@ public class LuaTests : IDisposable
     {
         Run("Calc = {} function Calc.Sum(a, b) return a + b, 'sum', nil, a < b end");
 
-        Assert.Equal(new object[] { 5.0, "sum", null, true }, mgr.CallLuaFunction("Calc.Sum", 2, 3));
+        Assert.Equal(new object[] { 5, "sum", null, true }, mgr.CallLuaFunction("Calc.Sum", 2, 3));
 
         LuaFunction func = mgr.GetLuaFunction("Calc.Sum");
         int top = func.BeginPCall();
@@ -208,7 +223,7 @@ public class LuaTests : IDisposable
         Util.CallMethod("CtrlManager", "CreateCtrl", "Shared", "MessageBox", "text", onClose);
         object[] ctrl = Run("local c = CtrlManager.GetCtrl('MessageBox') return c.module, c.args.n, c.args[1], c.args[2]");
         Assert.Equal("Shared", ctrl[0]);
-        Assert.Equal(2.0, ctrl[1]);
+        Assert.Equal(2, ctrl[1]);
         Assert.Equal("text", ctrl[2]);
         Assert.Same(onClose, ctrl[3]);
 
@@ -223,7 +238,7 @@ public class LuaTests : IDisposable
         Util.CallMethod("StoryAnimationCtrl", "End");
         Assert.Equal(new object[] { true }, Run("return StoryAnimationCtrl.ended"));
 
-        Assert.Equal(new object[] { 9.0 }, Run("local got Network.AddListener('r', function(d) got = d end) Network.OnSocket('r', 9) return got"));
+        Assert.Equal(new object[] { 9 }, Run("local got Network.AddListener('r', function(d) got = d end) Network.OnSocket('r', 9) return got"));
         Assert.Empty(errors);
     }
 }

@@ -21,6 +21,7 @@ public class MetaScreenJobsTests : IDisposable
     private LuaScriptMgr _lua;
     private GameDataManager _gameData;
     private SceneManager _scenes;
+    private readonly List<string> _errors = new List<string>();
 
     // Soldier kinds 1001 (star 2) and 1002 (star 3, evolve to star 1 for 500 gold at level 20).
     private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
@@ -39,6 +40,8 @@ public class MetaScreenJobsTests : IDisposable
             {""Id"":3,""SId"":1002,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0}]" },
         // The base attack and HP technologies open at level 99, so they add nothing here.
         { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":1,""SmallIcon"":1},{""Id"":8,""Level"":99,""Icon"":1,""SmallIcon"":1}]" },
+        // Draw 2: one soldier for 100 diamonds, no daily limit.
+        { "lottery", @"[{""Id"":2,""Name"":""lot2"",""CostType"":2,""Cost"":100,""DiscCost"":0,""Quantity"":1,""Time"":-1,""Weight"":1,""Open"":1,""SN"":1}]" },
         // A level-3 soldier sells for 30 gold at star 2 and 45 at star 3.
         { "soldierprice", @"[{""Id"":3,""Star1"":20,""Star2"":30,""Star3"":45,""Star4"":60,""Star5"":80,""Star6"":100,""Star7"":120,""Star8"":150}]" },
     };
@@ -48,6 +51,7 @@ public class MetaScreenJobsTests : IDisposable
         _dataPath = Path.Combine(Path.GetTempPath(), "MetaScreenJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
+        Application.logMessageReceived += OnLog;
         FreshPlayerStatics();
         InstallSharedConfig();
         _server.Start(0);
@@ -56,6 +60,7 @@ public class MetaScreenJobsTests : IDisposable
 
     public void Dispose()
     {
+        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _lua.Destroy();
         _server.Stop();
@@ -63,6 +68,19 @@ public class MetaScreenJobsTests : IDisposable
 
     // ----------------------------------------------------------------------------------------
     // helpers
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Error || type == LogType.Exception)
+        {
+            _errors.Add(condition + "\n" + stackTrace);
+        }
+    }
+
+    private void AssertNoErrors()
+    {
+        Assert.True(_errors.Count == 0, string.Join("\n", _errors));
+    }
 
     /// <summary>
     /// A new player process starts with fresh statics; these classes keep their state in them.
@@ -118,7 +136,8 @@ public class MetaScreenJobsTests : IDisposable
     /// </summary>
     private void CreateManagers()
     {
-        new GameObject(ManagerName.Game);
+        // Kept through scene changes, as GlobalGenerator keeps it.
+        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
         _lua = new LuaScriptMgr();
         AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
         _lua.Start();
@@ -142,8 +161,11 @@ public class MetaScreenJobsTests : IDisposable
         player.Diamond = 50;
         _gameData.SetPlayerInfo(player);
 
+        bool connected = false;
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => connected |= ev.GetInt("StateCode") == 102);
         net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
+        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
     }
 
     /// <summary>
@@ -211,16 +233,237 @@ public class MetaScreenJobsTests : IDisposable
             ]}"));
     }
 
+    /// <summary>
+    /// A screen as its scene holds it: T on an inactive root under the scene's camera, the
+    /// references the test sets, the other inspector references blank children (as the scene
+    /// manager makes them), then activated so that Awake sees them.
+    /// </summary>
+    private T OpenScreen<T>(Action<T> setReferences) where T : Component
+    {
+        GameObject root = new GameObject(typeof(T).Name);
+        root.SetActive(false);
+        GameObject camera = new GameObject("Camera");
+        camera.tag = "MainCamera";
+        camera.layer = LayerMask.NameToLayer("UI");
+        camera.transform.parent = root.transform;
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+        T screen = root.AddComponent<T>();
+        setReferences(screen);
+        Blank(screen);
+        root.SetActive(true);
+        EngineLoop.Step();
+        return screen;
+    }
+
+    private static void Blank(Component c)
+    {
+        typeof(SceneManager).GetMethod("MakeReferences", BindingFlags.Static | BindingFlags.NonPublic)
+            .Invoke(null, new object[] { c, 0 });
+    }
+
+    private static T Part<T>(Component parent, string name) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        T part = go.AddComponent<T>();
+        Blank(part);
+        return part;
+    }
+
+    /// <summary>
+    /// A star row holds eight star sprites.
+    /// </summary>
+    private static void Stars(StarLevelController stars)
+    {
+        stars.m_spriteList = new List<UISprite>();
+        for (int i = 0; i < 8; i++)
+        {
+            stars.m_spriteList.Add(Part<UISprite>(stars, "Star" + i));
+        }
+    }
+
     // ----------------------------------------------------------------------------------------
     // J59 team formation, soldier list, sell
 
+    /// <summary>
+    /// The team screen with its five slots and a horizontal list of four recycled cards.
+    /// </summary>
+    private TeamController OpenTeamScreen()
+    {
+        return OpenScreen<TeamController>(team =>
+        {
+            team.members = new List<TeamMember>();
+            for (int i = 0; i < 5; i++)
+            {
+                TeamMember member = Part<TeamMember>(team, "Member" + i);
+                member.memberIndex = i;
+                member.gameObject.AddComponent<UIEventListener>();
+                member.gameObject.AddComponent<UIPlaySound>();
+                Stars(member.m_Level);
+                team.members.Add(member);
+            }
+            team.scrollView = Part<UIScrollView>(team, "scrollView");
+            team.scrollView.gameObject.AddComponent<UIPanel>();
+            team.scrollView.movement = UIScrollView.Movement.Horizontal;
+            team.wrapContent = Part<UIWrapContent>(team.scrollView, "wrapContent");
+            for (int i = 0; i < 4; i++)
+            {
+                SoldierCard card = Part<SoldierCard>(team.wrapContent, "Card" + i);
+                card.gameObject.AddComponent<UIDragScrollView>();
+                card.gameObject.AddComponent<UIPlaySound>();
+                Stars(card.m_starSprite);
+            }
+        });
+    }
+
     [Fact]
-    public void J59_TeamScene_Opens()
+    public void J59_TeamScreen_DragIntoSlots_SavesFormationWhenLeaving()
     {
         LoadSoldiers();
-        _scenes.ChangeScene(GameScene.Team);
+        TeamController team = OpenTeamScreen();
+        AssertNoErrors();
+        Assert.Same(_gameData.GetPlayerSoldier(1), team.members[0].GetSoldier());
+        Assert.Same(_gameData.GetPlayerSoldier(2), team.members[1].GetSoldier());
+        Assert.Null(team.members[2].GetSoldier());
+        Assert.Equal("3/250", team.totalLabel.text);
+
+        // Soldier 3 dragged up from the list onto slot 2: its kind already stands in slot 0.
+        SoldierCard card3 = Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 3);
+        card3.OnDrag(new Vector2(0, 20));
+        team.members[2].OnDrop(card3.gameObject);
+        Assert.Null(team.members[2].GetSoldier());
+        Assert.Equal("TeamController_warn3", CtrlArg("MessageBox", 1));
+
+        // Soldier 1 dragged from slot 0 onto slot 3.
+        team.members[0].OnDragStart();
+        team.members[3].OnDrop(team.members[0].gameObject);
+        Assert.Null(team.members[0].GetSoldier());
+        Assert.Same(_gameData.GetPlayerSoldier(1), team.members[3].GetSoldier());
+
+        // Leaving asks to save; the player confirms and the screen leaves once the server agrees.
+        _server.SetReply("connector.soldierHandler.saveFormation", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
+        team.OnReturnButtonClick();
+        Assert.Equal("TeamController_tips2", CtrlArg("MessageBox", 1));
+        ((Action<bool, string>)CtrlArg("MessageBox", 2))(true, null);
+        string body = Sent("connector.soldierHandler.saveFormation");
+        Assert.Contains("\"TEAMA\":[-1,2,-1,1,-1]", body);
+        Assert.Contains("\"TEAMB\":[-1,-1,-1,-1,-1]", body);
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lobby));
+        Assert.Equal(new List<int> { -1, 2, -1, 1, -1 }, _gameData.GetPlayerInfo().ATeamList);
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J63 lottery and the recipe hub
+
+    [Fact]
+    public void J63_RecipeHubOpensLottery_DrawGoesToResultScene()
+    {
+        LoadSoldiers();
+        _scenes.ChangeScene(GameScene.Recipe);
         EngineLoop.Step();
-        TeamController team = _scenes.SceneRoot.GetComponent<TeamController>();
-        Assert.NotNull(team);
+
+        // The hub asks for the draw counters and opens the lottery screen with the reply.
+        Answer("connector.lotteryHandler.getLottery", "{\"SoldierFriendTime\":1,\"EquipFriendTime\":0}");
+        _scenes.SceneRoot.GetComponent<RecipeController>().OnClickLottery();
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
+        Assert.Equal(1, _gameData.GetLotteryTimeData().SoldierFriendTime);
+
+        // The screen's draw node for draw 2; a click draws and the result scene shows the gain.
+        GameObject nodeObject = new GameObject("LotteryNode2");
+        nodeObject.SetActive(false);
+        nodeObject.transform.parent = _scenes.SceneRoot.transform;
+        nodeObject.AddComponent<LotteryNode>().m_LotteryId = 2;
+        nodeObject.SetActive(true);
+        Answer("connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
+        UICamera.Notify(nodeObject, "OnClick", null);
+
+        string body = Sent("connector.lotteryHandler.lottery");
+        Assert.Contains("\"ID\":2", body);
+        Assert.Contains("\"DISCOUNT\":0", body);
+        Assert.Equal(2, SceneShardData.GetInstance().GetInt("LotteryDataId"));
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.LotteryResult));
+        Assert.Equal(1250, _gameData.GetPlayerInfo().Gold);
+        Assert.Single(PlayerDataManager.GetInstance().LotteryResultData.Value);
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J64 limited-time card shop
+
+    [Fact]
+    public void J64_CardShop_PushOpensIt_RefreshAndBuy()
+    {
+        // 5 of material 201 in the bag.
+        NetManager.ItemDataReq.OnResponeGetItemData(Reply("connector.itemHandler.sendPlayerItem",
+            "[{\"Id\":102,\"ItemId\":201,\"Type\":7,\"Num\":5,\"Level\":0,\"SoldierId\":-1}]"));
+
+        // The server announces the shop.
+        _server.Push("onOpenLimitTimeShop", "{\"code\":200,\"errcode\":-1,\"data\":3600}");
+        Assert.True(RunFramesUntil(() => SceneShardData.GetInstance().GetInt("CardShopMark") == 1));
+        Assert.Equal(3600, _gameData.GetPlayerInfo().ShopCountdown);
+
+        // A paid refresh: the goods and the balances of the reply.
+        Answer("connector.shopHandler.getLimitTimeShop", @"{""Goods"":[
+            {""Id"":1,""ItemType"":7,""ItemId"":201,""ItemNum"":2,""CostType"":2,""CostNum"":30,""State"":0},
+            {""Id"":2,""ItemType"":7,""ItemId"":202,""ItemNum"":1,""CostType"":3,""CostNum"":99,""State"":0}],
+            ""Cost"":20,""CostType"":2,""NextCost"":40,""NextCostType"":2,""Countdown"":3000,""Diamond"":30,""Gold"":900,""Discount"":1.0}");
+        NetManager.CardShopDataReq.SendRequestCardShop(1);
+        Assert.Contains("\"REFRESH\":1", Sent("connector.shopHandler.getLimitTimeShop"));
+        Assert.True(RunFramesUntil(() => _gameData.GetCardShopList().Count == 2));
+        Assert.Equal(30, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(900, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(3000, _gameData.GetPlayerInfo().ShopCountdown);
+
+        // Buying goods 1 (Lua hands over its items first): the items reach the bag and the reward
+        // box, the goods are sold out and the balances are the reply's.
+        LuaHelper.CardShopCommonItem(new CommonItem { Type = 7, KeyId = 201, Num = 2, BackId = -1 });
+        Answer("connector.shopHandler.buyLimitTimeShop", "{\"Id\":1,\"Goods\":null,\"Diamond\":0,\"Gold\":900}");
+        NetManager.CardShopDataReq.SendRequestCardBuy(1);
+        Assert.Contains("\"GOODSID\":1", Sent("connector.shopHandler.buyLimitTimeShop"));
+        Assert.True(RunFramesUntil(() => _gameData.GetCardShop(1).State == 1));
+        Assert.Equal(7, _gameData.GetItemDataByKeyId(201).Num);
+        Assert.Equal(0, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(0, _gameData.GetCardShop(2).State);
+        List<CommonItem> shown = (List<CommonItem>)CtrlArg("RewardBox", 1);
+        Assert.Single(shown);
+        Assert.Equal(201, shown[0].KeyId);
+        Assert.Single(PlayerDataManager.GetInstance().CardShopData.Value);
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J65 month card, VIP, fund
+
+    [Fact]
+    public void J65_VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
+    {
+        PlayerDataManager.GetInstance().SetServerLongTime(1000000);
+        VIP vip = OpenScreen<VIP>(panel =>
+        {
+            panel.m_transforms = new List<Transform> { Part<Transform>(panel, "Buy"), Part<Transform>(panel, "Active") };
+            Part<UILabel>(panel.m_transforms[1], "ActivityDesc");
+        });
+        // No VIP yet: the buy view.
+        Assert.True(vip.m_transforms[0].gameObject.activeSelf);
+        Assert.False(vip.m_transforms[1].gameObject.activeSelf);
+
+        // 50 diamonds do not pay for it: no request, a warning.
+        vip.OnBuyButtonClick();
+        Assert.Equal("warn_money", CtrlArg("MessageBox", 1));
+        Assert.DoesNotContain(_server.Received, m => m.Route == "connector.shopHandler.buyVIP");
+
+        // With 300 the request goes out; the reply's end time (a day and more ahead) is shown.
+        _gameData.GetPlayerInfo().Diamond = 300;
+        Answer("connector.shopHandler.buyVIP", "1090000");
+        vip.OnBuyButtonClick();
+        Sent("connector.shopHandler.buyVIP");
+        Assert.True(RunFramesUntil(() => vip.m_transforms[1].gameObject.activeSelf));
+        Assert.False(vip.m_transforms[0].gameObject.activeSelf);
+        Assert.Equal(100, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(1090000, _gameData.GetPlayerInfo().VIP);
+        Assert.Equal("Activity_VIP_buy_success", CtrlArg("MessageBox", 1));
+        AssertNoErrors();
     }
 }

@@ -155,6 +155,319 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
+    // J67 tasks
+
+    [Fact]
+    public void TaskList_FirstTabShowsItsTasks_FinishedFirst_AndClaimingEndsTheTask()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.taskHandler.getTaskData", Ok(@"{""task"":[
+                {""id"":11,""Type"":2,""status"":0,""progress"":3},
+                {""id"":12,""Type"":2,""status"":1,""progress"":5},
+                {""id"":13,""Type"":1,""status"":1,""progress"":1}],
+                ""endTask"":[],""monthDay"":4}") },
+            { "connector.taskHandler.getTaskReward", Ok(@"[{""Type"":3,""KeyId"":0,""Num"":100}]") },
+        });
+        NetManager.TaskDataReq.SendRequestTask();
+        Assert.Equal(-1, AwaitReply("connector.taskHandler.getTaskData"));
+
+        // The task panel as its prefab holds it: the tab marks and a wrapped list of three rows.
+        GameObject panel = new GameObject("TaskPanel");
+        panel.SetActive(false);
+        TaskPanelController tasks = panel.AddComponent<TaskPanelController>();
+        tasks.m_oneNew = Child(panel, "OneNew");
+        tasks.m_twoNew = Child(panel, "TwoNew");
+        GameObject scroll = Child(panel, "Scroll");
+        scroll.AddComponent<UIPanel>();
+        UIScrollView view = scroll.AddComponent<UIScrollView>();
+        view.movement = UIScrollView.Movement.Vertical;
+        TaskScrollWarpController list = scroll.AddComponent<TaskScrollWarpController>();
+        list.m_scrollView = view;
+        list.m_WrapContent = WithChild<UIWrapContent>(scroll, "Wrap");
+        List<TaskModelController> rows = new List<TaskModelController>();
+        for (int i = 0; i < 3; i++)
+        {
+            TaskModelController row = WithChild<TaskModelController>(list.m_WrapContent.gameObject, "Task" + i);
+            row.m_NameLabel = WithChild<UILabel>(row.gameObject, "Name");
+            row.m_ProgressLabel = WithChild<UILabel>(row.gameObject, "Progress");
+            row.m_GetButton = Child(row.gameObject, "Get");
+            Child(row.gameObject, "Node");
+            tasks.m_TaskModelList.Add(row.gameObject);
+            rows.Add(row);
+        }
+        panel.SetActive(true);
+        EngineLoop.Step();
+
+        // System 34 is open (no row holds it back): the type-2 tasks show, finished task 12 before
+        // 11; the other list's finished task 13 keeps its mark.
+        Assert.True(tasks.m_twoNew.activeSelf);
+        Assert.Equal("5", rows[0].m_ProgressLabel.text);
+        Assert.True(rows[0].m_GetButton.activeSelf);
+        Assert.Equal("3", rows[1].m_ProgressLabel.text);
+        Assert.False(rows[1].m_GetButton.activeSelf);
+
+        rows[1].OnClickGet();
+        rows[0].OnClickGet();
+        Assert.Equal(-1, AwaitReply("connector.taskHandler.getTaskReward"));
+        Assert.Contains("\"ID\":12", Sent("connector.taskHandler.getTaskReward"));
+        Assert.Single(_server.Received.FindAll(m => m.Route == "connector.taskHandler.getTaskReward"));
+        Assert.Equal(1100, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(new List<int> { 12 }, PlayerDataManager.GetInstance().endtaskData.Value);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J68 collection
+
+    [Fact]
+    public void Collection_RewardsAddDiamondsAndMarkTheSoldierAndGroup_AFriendsAlbumLocksTheMonsterTab()
+    {
+        CollectionDataManager.ResetInstance();
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.soldierHandler.getCollectionData", Ok(@"{""soldierData"":[{""SId"":1001,""Reward"":1},{""SId"":1002,""Reward"":0}],
+                ""groupData"":[{""GroupId"":1}]}") },
+            { "connector.soldierHandler.getMaxLevelReward", Ok(@"{""Id"":1001,""Reward"":30}") },
+            { "connector.soldierHandler.getGroupReward", Ok(@"{""GroupId"":2,""Reward"":50}") },
+            { "connector.friendHandler.friendCollection", Ok(@"{""soldierData"":[{""SId"":1003,""Reward"":0}]}") },
+        });
+        NetManager.CollectionDataReq.SendRequestCollectionData();
+        Assert.Equal(-1, AwaitReply("connector.soldierHandler.getCollectionData"));
+        Assert.True(CollectionDataManager.GetInstance().GetSoldierGroupData(1).IsGetReward);
+        Assert.Null(CollectionDataManager.GetInstance().GetSoldierGroupData(2));
+        Assert.False(CollectionDataManager.GetInstance().IsFriend);
+
+        NetManager.CollectionDataReq.SendRequestGetSoldierAward(1001);
+        Assert.Equal(-1, AwaitReply("connector.soldierHandler.getMaxLevelReward"));
+        Assert.Equal(2, PlayerDataManager.GetInstance().CollectionDataList.Value[0].Reward);
+        Assert.Equal(0, PlayerDataManager.GetInstance().CollectionDataList.Value[1].Reward);
+        NetManager.CollectionDataReq.SendRequestGetSpecialGroupAward(2);
+        Assert.Equal(-1, AwaitReply("connector.soldierHandler.getGroupReward"));
+        Assert.Contains("\"GROUPID\":2", Sent("connector.soldierHandler.getGroupReward"));
+        Assert.Equal(130, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(2, PlayerDataManager.GetInstance().CollectionGroupDataList.Value.Count);
+
+        // A friend's album: the monster tab can't be clicked; the tabs switch by click.
+        NetManager.FriendDataReq.SendRequestFriendTCollectInfoData(20001);
+        Assert.Equal(-1, AwaitReply("connector.friendHandler.friendCollection"));
+        Assert.True(CollectionDataManager.GetInstance().IsFriend);
+        GameObject strip = new GameObject("Tabs");
+        TabController tabs = strip.AddComponent<TabController>();
+        for (int i = 0; i < 2; i++)
+        {
+            tabs.m_ButtonList.Add(Child(strip, "Button" + i));
+            tabs.m_NormalState.Add(Child(strip, "Normal" + i));
+            tabs.m_SelectState.Add(Child(strip, "Select" + i));
+            tabs.m_TabWindow.Add(Child(strip, "Window" + i));
+        }
+        tabs.m_MonsterCollect = tabs.m_ButtonList[1];
+        BoxCollider monsterCollider = tabs.m_MonsterCollect.AddComponent<BoxCollider>();
+        EngineLoop.Step();
+        Assert.False(monsterCollider.enabled);
+        Assert.True(tabs.m_TabWindow[0].activeSelf);
+        UICamera.Notify(tabs.m_ButtonList[1], "OnClick", null);
+        Assert.True(tabs.m_TabWindow[1].activeSelf);
+        Assert.False(tabs.m_TabWindow[0].activeSelf);
+        Assert.True(tabs.m_NormalState[0].activeSelf);
+        Assert.True(tabs.m_SelectState[1].activeSelf);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J69 technology
+
+    [Fact]
+    public void Technology_LevelsFromTheServer_AndAnUpgradeRaisesOnlyItsOption()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.upgradeHandler.getTechnologyData", Ok(@"{""UpSpLv"":1,""UpMaxLv"":2,""UpSkLv"":3,""UpCityLv"":4,""UpPlLv"":5,""UpCdLv"":6,""UpAtkLv"":7,""UpPoLv"":8}") },
+            { "connector.upgradeHandler.clickUpgrade", Ok("{}") },
+        });
+        NetManager.CommonDataReq.SendReqeustGetTechnologyData();
+        Assert.Equal(-1, AwaitReply("connector.upgradeHandler.getTechnologyData"));
+        PlayerDataManager data = PlayerDataManager.GetInstance();
+        Assert.Equal(4, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
+        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
+
+        // From Lua, as the technology screen asks: the wall HP option.
+        Lua("NetManager.UpgradeDataReq.SendRequestUpgrade(" + (int)UpgradeOptionType.CityHp + ")");
+        Assert.Equal(-1, AwaitReply("connector.upgradeHandler.clickUpgrade"));
+        Assert.Contains("\"TYPE\":4", Sent("connector.upgradeHandler.clickUpgrade"));
+        Assert.Equal(5, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
+        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
+        Assert.Equal(8, data.GetUpgradeOptionLevel(UpgradeOptionType.SoldierHp));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J70 guide
+
+    [Fact]
+    public void Guide_DoneStepsComeFromTheServer_AndAFinishedStepIsReported()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.playerHandler.sendGuide", Ok("[1,2]") },
+            { "connector.playerHandler.addGuide", Ok("{}") },
+        });
+        NetManager.CommonDataReq.SendRequestGetGuideData();
+        Assert.Equal(-1, AwaitReply("connector.playerHandler.sendGuide"));
+        GuideHelpManager guide = GuideHelpManager.GetInstance();
+        Assert.Equal(new List<int> { 1, 2 }, guide.GetGuideDate());
+
+        guide.StartGuide(3);
+        guide.FinishGuide();
+        Assert.Equal(-1, AwaitReply("connector.playerHandler.addGuide"));
+        Assert.Contains("\"KEYID\":[3]", Sent("connector.playerHandler.addGuide"));
+        Assert.Equal(new List<int> { 1, 2, 3 }, guide.GetGuideDate());
+        Assert.Equal(0, guide.currentId);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J72 mail
+
+    [Fact]
+    public void Mail_ListFromLua_ReceiveOneThenAll_GivesTheAttachments()
+    {
+        CreateManagers();
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.mailHandler.getMailData", Ok(@"{""MailVersion"":2,""Mails"":[
+                {""Id"":1,""Type"":1,""AddTime"":100,""ItemType"":3,""ItemId"":0,""Num"":10},
+                {""Id"":2,""Type"":1,""AddTime"":200,""ItemType"":2,""ItemId"":0,""Num"":5},
+                {""Id"":3,""Type"":1,""AddTime"":300,""ItemType"":2,""ItemId"":0,""Num"":6}]}") },
+        });
+        Lua("LuaFramework.LuaNetworkHelper.SendRequestGetMailData()");
+        Assert.Equal(-1, AwaitReply("connector.mailHandler.getMailData"));
+        Assert.Equal(3, _gameData.GetMailDataList().Count);
+
+        _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":0,""MailId"":2,""Items"":[{""Type"":2,""KeyId"":0,""Num"":5}]}"));
+        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveMail(2)");
+        Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
+        Assert.Contains("\"MAILID\":2", Sent("connector.mailHandler.receiveMail"));
+        Assert.Equal(55, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(new[] { 1, 3 }, _gameData.GetMailDataList().ConvertAll(m => m.Id).ToArray());
+
+        _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":1,""MailId"":-1,""Items"":[{""Type"":3,""KeyId"":0,""Num"":10},{""Type"":2,""KeyId"":0,""Num"":6}]}"));
+        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveAllMail()");
+        Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
+        Assert.Contains("\"ISALL\":1", Sent("connector.mailHandler.receiveMail"));
+        Assert.Equal(61, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(1010, _gameData.GetPlayerInfo().Gold);
+        Assert.Empty(_gameData.GetMailDataList());
+        Assert.Empty(PlayerDataManager.GetInstance().MailDataList);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J73 roulette
+
+    [Fact]
+    public void Roulette_WheelFromLuaHoldsTheTableRows_ASpinSetsTheDiamondsAndGivesTheItem()
+    {
+        CreateManagers(new Dictionary<string, string>
+        {
+            { "roulette.json.bytes", @"[
+                {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500},
+                {""Id"":2,""ItemType"":7,""ItemId"":201,""ItemNum"":2}]" },
+        });
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.rouletteHandler.getData", Ok(@"{""OpenTime"":3600,""Items"":[1,2,9],""GetItems"":[]}") },
+            { "connector.rouletteHandler.turnOne", Ok(@"{""ItemId"":1,""Diamond"":40,""Items"":[{""Type"":3,""KeyId"":0,""Num"":500}]}") },
+        });
+        Lua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+        Assert.Equal(-1, AwaitReply("connector.rouletteHandler.getData"));
+        RouletteData wheel = _gameData.GetRouletteData();
+        Assert.Equal(3600, wheel.OpenTime);
+        Assert.Equal(new[] { 1, 2 }, wheel.Items.ConvertAll(r => r.Id).ToArray());
+        Assert.Equal(500, wheel.Items[0].ItemNum);
+
+        Lua("LuaFramework.LuaNetworkHelper.SendRequestTurnOneRoulette()");
+        Assert.Equal(-1, AwaitReply("connector.rouletteHandler.turnOne"));
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.rouletteHandler.turnOne"));
+        Assert.Equal(40, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(1500, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(new List<int> { 1 }, wheel.GetItems);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J19 pooled projectiles
+
+    [Fact]
+    public void CastPool_ClonesTheBaseOncePerObjectInUse_AndHandsAStoredOneBackReset()
+    {
+        GameObject fight = new GameObject("CastObjs");
+        fight.SetActive(false);
+        CastObjManager casts = fight.AddComponent<CastObjManager>();
+        casts.m_CastBaseObj = Child(fight, "Arrow");
+        casts.m_BoomBaseObj = Child(fight, "Boom");
+        fight.SetActive(true);
+        Assert.Same(casts, CastObjManager.Instance);
+
+        int inits = 0;
+        int resets = 0;
+        Action<GameObject> init = go => inits++;
+        Action<GameObject> reset = go => resets++;
+        GameObject first = casts.GetNewObj(5, init, reset);
+        GameObject second = casts.GetNewObj(5, init, reset);
+        Assert.NotSame(first, second);
+        Assert.Equal("Arrow(Clone)", first.name);
+        Assert.Equal(2, inits);
+
+        casts.StoreObj(5, first);
+        Assert.False(first.activeSelf);
+        Assert.Same(first, casts.GetNewObj(5, init, reset));
+        Assert.Equal(1, resets);
+        Assert.Equal(2, inits);
+
+        // Explosions have pools of their own, cloned from the explosion base.
+        GameObject boom = casts.GetNewObj("fire");
+        Assert.Equal("Boom(Clone)", boom.name);
+        casts.StoreObj("fire", boom);
+        Assert.Equal("Arrow(Clone)", casts.GetNewObj(5, init, reset).name);
+        Assert.Same(boom, casts.GetNewObj("fire"));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J20 generic widgets
+
+    [Fact]
+    public void StarWidgets_ShowTheStarsOfTheLevel()
+    {
+        // The short badge: a count for one to five stars, its own sprite for six to eight.
+        GameObject badge = new GameObject("StarLevelShort");
+        StarLevelShortController shortStars = badge.AddComponent<StarLevelShortController>();
+        shortStars.m_one2FiveStarObj = Child(badge, "OneToFive").transform;
+        UILabel count = WithChild<UILabel>(shortStars.m_one2FiveStarObj.gameObject, "Count");
+        shortStars.m_six2EightStarObj = WithChild<UISprite>(badge, "SixToEight");
+        shortStars.SetLevel(3);
+        Assert.Equal("3", count.text);
+        Assert.True(shortStars.m_one2FiveStarObj.gameObject.activeSelf);
+        Assert.False(shortStars.m_six2EightStarObj.gameObject.activeSelf);
+        shortStars.SetLevel(7);
+        Assert.Equal("Public_stars_03", shortStars.m_six2EightStarObj.spriteName);
+        Assert.True(shortStars.m_six2EightStarObj.gameObject.activeSelf);
+        Assert.False(shortStars.m_one2FiveStarObj.gameObject.activeSelf);
+
+        // The star row: the first stars show, laid out without gaps.
+        GameObject row = new GameObject("Stars");
+        UIGrid grid = row.AddComponent<UIGrid>();
+        grid.cellWidth = 30f;
+        SetStar stars = row.AddComponent<SetStar>();
+        for (int i = 0; i < 5; i++)
+        {
+            Child(row, "Star" + i);
+        }
+        stars.SetStarLvl(2);
+        Assert.True(row.transform.GetChild(1).gameObject.activeSelf);
+        Assert.False(row.transform.GetChild(2).gameObject.activeSelf);
+        Assert.Equal(30f, row.transform.GetChild(1).localPosition.x);
+    }
+
+    // ----------------------------------------------------------------------------------------
     // helpers
 
     /// <summary>
@@ -184,14 +497,19 @@ public class ServiceJobsTests : IDisposable
     {
         string bundleDir = Path.Combine(_dataPath, "bundle");
         Directory.CreateDirectory(bundleDir);
-        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundlesrc", "sharedconfig");
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
+        using (ZipArchive source = ZipFile.OpenRead(shipped))
         using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
         {
-            foreach (string file in Directory.GetFiles(shipped))
+            foreach (ZipArchiveEntry entry in source.Entries)
             {
-                if (!tables.ContainsKey(Path.GetFileName(file)))
+                if (!tables.ContainsKey(entry.Name))
                 {
-                    zip.CreateEntryFromFile(file, Path.GetFileName(file));
+                    using (Stream from = entry.Open())
+                    using (Stream to = zip.CreateEntry(entry.Name).Open())
+                    {
+                        from.CopyTo(to);
+                    }
                 }
             }
             foreach (KeyValuePair<string, string> table in tables)

@@ -603,9 +603,9 @@ namespace LuaFramework
         /// </summary>
         public static void DealWithCardShop(NetCardBuy data,int _goodsId)
         {
-            // The static itemList is handed over by reference, so the closing Clear also empties
-            // data.Goods and the list saved to CardShopData.
-            data.Goods = itemList;
+            // A copy of the static itemList is handed over, so the closing Clear leaves data.Goods
+            // and the list saved to CardShopData as they were.
+            data.Goods = new List<CommonItem>(itemList);
             ManagerHelper.GetGameDataManager().SetCardItemData(new CardItemBuy(data));
             List<CommonItem> temp = data.Goods;
             for (int i = 0; i < temp.Count; i++)

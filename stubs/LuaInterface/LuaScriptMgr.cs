@@ -454,6 +454,33 @@ public class LuaScriptMgr
     }
 
     /// <summary>Converts the value at pos to type t; false when it can't be one.</summary>
+    static System.Reflection.MethodInfo createDelegate;
+
+    /// <summary>DelegateFactory.CreateDelegate(t, func) of the game assembly (found by reflection, as LuaBinder is).</summary>
+    static object CreateDelegate(Type t, LuaFunction func)
+    {
+        if (createDelegate == null)
+        {
+            foreach (System.Reflection.Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type factory = asm.GetType("DelegateFactory", false);
+                if (factory != null)
+                {
+                    createDelegate = factory.GetMethod("CreateDelegate");
+                    break;
+                }
+            }
+        }
+        try
+        {
+            return createDelegate.Invoke(null, new object[] { t, func });
+        }
+        catch (System.Reflection.TargetInvocationException e)
+        {
+            throw new LuaException(e.InnerException.Message);
+        }
+    }
+
     static bool TryGetAs(IntPtr L, int pos, Type t, out object value)
     {
         value = null;
@@ -495,9 +522,15 @@ public class LuaScriptMgr
                 value = LuaNative.lua_toboolean(L, pos) != 0;
                 return true;
             case LuaTypes.LUA_TFUNCTION:
-                if (t != typeof(LuaFunction))
+                if (t == typeof(LuaFunction))
+                {
+                    value = ToLuaFunction(L, pos);
+                    return true;
+                }
+                if (!typeof(Delegate).IsAssignableFrom(t))
                     return false;
-                value = ToLuaFunction(L, pos);
+                // A function where a delegate is asked becomes one through the game's DelegateFactory.
+                value = CreateDelegate(t, ToLuaFunction(L, pos));
                 return true;
             case LuaTypes.LUA_TTABLE:
                 if (u == typeof(Vector3))
@@ -535,12 +568,20 @@ public class LuaScriptMgr
         return f;
     }
 
-    /// <summary>The value at pos by its Lua type: nil null, number double, string, bool, C# object, LuaFunction; tables null.</summary>
+    /// <summary>
+    /// The value at pos by its Lua type: nil null, an integer int (long when it doesn't fit), any other number
+    /// double, string, bool, C# object, LuaFunction; tables null. Callers cast a script's integer result with (int).
+    /// </summary>
     internal static object GetVarObject(IntPtr L, int stackPos)
     {
         switch ((LuaTypes)LuaNative.lua_type(L, stackPos))
         {
             case LuaTypes.LUA_TNUMBER:
+                if (LuaNative.lua_isinteger(L, stackPos) != 0)
+                {
+                    long n = LuaNative.ToInteger(L, stackPos);
+                    return n >= int.MinValue && n <= int.MaxValue ? (object)(int)n : n;
+                }
                 return LuaDLL.lua_tonumber(L, stackPos);
             case LuaTypes.LUA_TSTRING:
                 return LuaNative.ToString(L, stackPos);

@@ -107,7 +107,9 @@ namespace LuaFramework.Manager
         }
 
         /// <summary>
-        /// Every root object but the DontDestroyOnLoad ones is taken out now and destroyed.
+        /// Every root object but the DontDestroyOnLoad ones is taken out and destroyed now, so that,
+        /// as in a scene load, the screens left run OnDestroy (and drop their net listeners, one
+        /// per route) before the new scene's screens wake and register theirs.
         /// </summary>
         void UnloadScene()
         {
@@ -115,7 +117,7 @@ namespace LuaFramework.Manager
             for (int i = 0; i < roots.Length; i++)
             {
                 roots[i].SetActive(false);
-                Destroy(roots[i]);
+                DestroyImmediate(roots[i]);
             }
             SceneRoot = null;
         }
@@ -151,8 +153,9 @@ namespace LuaFramework.Manager
 
         /// <summary>
         /// Sets each unset public GameObject or component field of c to a blank child named after the
-        /// field, carrying a component of the field's type; the game's own components made so get
-        /// their references too (one level down).
+        /// field, carrying a component of the field's type (the game's own components made so get
+        /// their references too, one level down), and each unset list, array or string to an empty
+        /// one.
         /// </summary>
         static void MakeReferences(Component c, int depth)
         {
@@ -161,7 +164,17 @@ namespace LuaFramework.Manager
             {
                 FieldInfo f = fields[i];
                 Type t = f.FieldType;
-                if (f.IsInitOnly || (t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract)
+                if (f.IsInitOnly)
+                {
+                    continue;
+                }
+                // Unset lists, arrays and strings load empty, as the engine deserialises them.
+                if (f.GetValue(c) == null && (t == typeof(string) || t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))))
+                {
+                    f.SetValue(c, t == typeof(string) ? (object)string.Empty : t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
+                    continue;
+                }
+                if ((t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract)
                 {
                     continue;
                 }

@@ -1,0 +1,634 @@
+// Boot, infrastructure and the Lua bridge (jobs J01-J15), the parts the other test classes leave
+// open: the client configuration of the boot scene (J02), the bundle update at start (J03), the frame
+// calls into Lua (J04), the language's custom text and table (J06), Lua panels opened from a C#
+// controller call (J07), the LuaHelper API (J09), a Lua request whose reply reaches the Lua panel
+// (J11), Lua drag/button/timer callbacks (J12) and the network-wait overlay (J14). The game is started
+// as the Player starts it (boot scene → Login scene); a panel script that the game would ship under
+// lua/View is written by the test; the game server is the stand-in over TCP (127.0.0.1, free port).
+// Covered elsewhere: J01 and J03's first install (FrameworkTests), J04/J08/J10 (LuaTests),
+// J05 (StaticDataTests), J13 (NetworkTests), J15 (PlayerDataTests).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Threading;
+using LuaFramework;
+using LuaFramework.Manager;
+using UnityEngine;
+using Xunit;
+
+public class InfraJobsTests : IDisposable
+{
+    private const string PanelModule = "JobsInfra";
+
+    // A panel script as the game ships them: the table named after the panel gets the LuaBehaviour's
+    // Awake (with the panel object) and Start.
+    private const string ProbePanelScript = @"
+ProbePanel = { started = false }
+
+function ProbePanel.Awake(go)
+    ProbePanel.gameObject = go
+    ProbePanel.behaviour = LuaFramework.LuaHelper.GetParentLuaBehaviour(go)
+end
+
+function ProbePanel.Start()
+    ProbePanel.started = true
+end
+";
+
+    private readonly string _dataPath;
+    private readonly string _panelScriptDir;
+    private readonly List<string> _errors = new List<string>();
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+
+    public InfraJobsTests()
+    {
+        _dataPath = Path.Combine(Path.GetTempPath(), "InfraJobsTests-" + Guid.NewGuid().ToString("N"));
+        _panelScriptDir = Path.Combine(Application.streamingAssetsPath, "lua", "View", PanelModule);
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        FreshPlayerStatics();
+        Application.logMessageReceived += OnLog;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        EngineLoop.Reset();
+        _server.Stop();
+        try { Directory.Delete(_panelScriptDir, true); } catch (IOException) { }
+        try { Directory.Delete(_dataPath, true); } catch (IOException) { }
+    }
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert)
+        {
+            _errors.Add(condition);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
+
+    /// <summary>
+    /// A new player process starts with fresh statics; these classes keep their state in them.
+    /// </summary>
+    private static void FreshPlayerStatics()
+    {
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
+        typeof(ServerDataManager).GetField("m_Instance", flags).SetValue(null, null);
+        typeof(GameConfig).GetField("m_Instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+        LoadingDataTip.Instance = null;
+    }
+
+    /// <summary>
+    /// The boot scene as the Player opens it (stubs/Player BootScene), run until the Login scene is up.
+    /// </summary>
+    private static LoadingDataTip StartGame()
+    {
+        GameObject camera = new GameObject("Camera");
+        camera.tag = "MainCamera";
+        camera.layer = LayerMask.NameToLayer("UI");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+
+        GameObject boot = new GameObject("GlobalGenerator");
+        boot.SetActive(false);
+        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
+        tip.m_LoadingPanel = Child(boot, "LoadingPanel");
+        tip.mMessageBox = Child(boot, "MessageBox");
+        tip.mConnectState = Child(tip.mMessageBox, "ConnectState");
+        tip.mExitGameState = Child(tip.mMessageBox, "ExitGameState");
+        tip.mLoginState = Child(tip.mMessageBox, "LoginState");
+        boot.AddComponent<ConfigBehaviour>();
+        boot.AddComponent<SDKListener>();
+        boot.AddComponent<GlobalGenerator>();
+        boot.SetActive(true);
+
+        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
+        return tip;
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        go.SetActive(false);
+        return go;
+    }
+
+    private static string CurScene()
+    {
+        SceneManager scenes = ManagerHelper.GetSceneManager();
+        return scenes != null ? scenes.CurScene : null;
+    }
+
+    private static LuaScriptMgr Lua
+    {
+        get { return AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua); }
+    }
+
+    /// <summary>A Lua number as C# gets it back (an integer or a double).</summary>
+    private static double Num(object value)
+    {
+        return Convert.ToDouble(value);
+    }
+
+    private object[] RunLua(string chunk)
+    {
+        object[] r = Lua.DoString(chunk);
+        Assert.True(r != null, "chunk failed: " + string.Join("\n", _errors));
+        return r;
+    }
+
+    /// <summary>
+    /// Installs bundles as an earlier run (or update) left them: every shipped bundle, with the given
+    /// entries added or replaced, and the version index naming them under the given version line.
+    /// </summary>
+    private static void InstallBundles(string versionLine, Dictionary<string, Dictionary<string, string>> entries)
+    {
+        Directory.CreateDirectory(ResourcesManager.bundleDataPath);
+        string index = versionLine;
+        foreach (string shipped in Directory.GetFiles(Path.Combine(Application.streamingAssetsPath, "bundle")))
+        {
+            string name = Path.GetFileName(shipped);
+            string target = ResourcesManager.bundleDataPath + name;
+            File.Copy(shipped, target, true);
+            Dictionary<string, string> files;
+            if (entries.TryGetValue(name, out files))
+            {
+                using (ZipArchive zip = ZipFile.Open(target, ZipArchiveMode.Update))
+                {
+                    foreach (KeyValuePair<string, string> file in files)
+                    {
+                        ZipArchiveEntry old = zip.GetEntry(file.Key);
+                        if (old != null)
+                        {
+                            old.Delete();
+                        }
+                        using (StreamWriter writer = new StreamWriter(zip.CreateEntry(file.Key).Open()))
+                        {
+                            writer.Write(file.Value);
+                        }
+                    }
+                }
+            }
+            index += "\n" + name + ",0,bundle/" + name + ",0";
+        }
+        File.WriteAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text", index);
+    }
+
+    private static Dictionary<string, Dictionary<string, string>> ConfigManagerEntry(string config)
+    {
+        return new Dictionary<string, Dictionary<string, string>>
+        {
+            { "sharedconfig", new Dictionary<string, string> { { "configmanager.txt.bytes", config } } },
+        };
+    }
+
+    /// <summary>Writes the panel script View/JobsInfra/ProbePanel.lua where the game's scripts ship.</summary>
+    private void ShipProbePanelScript()
+    {
+        Directory.CreateDirectory(_panelScriptDir);
+        File.WriteAllText(Path.Combine(_panelScriptDir, "ProbePanel.lua"), ProbePanelScript);
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    /// <summary>
+    /// ConfigManager's settings live in statics for the whole process; a test that sets them puts
+    /// them back.
+    /// </summary>
+    private sealed class SavedConfig : IDisposable
+    {
+        private readonly Dictionary<FieldInfo, object> _values = new Dictionary<FieldInfo, object>();
+
+        public SavedConfig()
+        {
+            foreach (FieldInfo field in typeof(ConfigManager).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (!field.IsLiteral && !field.IsInitOnly)
+                {
+                    _values[field] = field.GetValue(null);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<FieldInfo, object> value in _values)
+            {
+                value.Key.SetValue(null, value.Value);
+            }
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J02 client configuration
+
+    [Fact]
+    public void J02_BootConfig_InspectorValuesThenTheBuildStringThenTheSavedLanguage()
+    {
+        using (new SavedConfig())
+        {
+            ResourcesManager.PlayerPrefsSetString("Language", "English");
+            GameObject boot = new GameObject("GlobalGenerator");
+            boot.SetActive(false);
+            ConfigBehaviour config = boot.AddComponent<ConfigBehaviour>();
+            config.type = ConfigManager.ClientType.China;
+            config.language = ConfigManager.LanguageType.Turkish;
+            config.fightPackage = false;
+            boot.SetActive(true);
+            EngineLoop.Step();
+
+            // The build's config string overrides the inspector's client type; its keys set their fields.
+            Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
+            Assert.Equal(5, ConfigManager.serverId);
+            Assert.Equal(1, ConfigManager.defaultShowHP);
+            Assert.Equal("dianxin", ConfigManager.sdk);
+            Assert.False(ConfigManager.fightPackage);
+            // The language the player saved wins over both.
+            Assert.Equal(ConfigManager.LanguageType.English, ConfigManager.language);
+        }
+    }
+
+    [Fact]
+    public void J02_WhileTheLanguageIsLocked_NeitherTheBuildStringNorTheSavedChoiceChangesIt()
+    {
+        using (new SavedConfig())
+        {
+            ConfigManager.allowedChangedLanguage = false;
+            ResourcesManager.PlayerPrefsSetString("Language", "English");
+            GameObject boot = new GameObject("GlobalGenerator");
+            boot.SetActive(false);
+            boot.AddComponent<ConfigBehaviour>().language = ConfigManager.LanguageType.Vietnamese;
+            boot.SetActive(true);
+            EngineLoop.Step();
+
+            Assert.Equal(ConfigManager.LanguageType.Vietnamese, ConfigManager.language);
+            Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J03 bundle install/update at start
+
+    [Fact]
+    public void J03_InstalledBundlesOfAnOlderVersionAreReplacedByTheShippedOnes()
+    {
+        using (new SavedConfig())
+        {
+            InstallBundles("0,0.9.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/old/"));
+
+            StartGame();
+
+            string shippedIndex = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "bundlesfiles.text"));
+            Assert.Equal(shippedIndex, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
+            Assert.Equal(1, ConfigManager.serverId);
+            Assert.Equal("http://127.0.0.1/", ConfigManager.updateWebUrl);
+        }
+    }
+
+    [Fact]
+    public void J03_InstalledBundlesOfANewerVersionAreKept()
+    {
+        using (new SavedConfig())
+        {
+            InstallBundles("5,2.0.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/new/"));
+            string index = File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text");
+
+            StartGame();
+
+            Assert.Equal(index, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
+            Assert.Equal(9, ConfigManager.serverId);
+            Assert.Equal("http://127.0.0.1/new/", ConfigManager.updateWebUrl);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J04 Lua VM: the frame calls after the start
+
+    [Fact]
+    public void J04_OnceStarted_EveryFrameCallsLuasUpdateAndLateUpdate()
+    {
+        using (new SavedConfig())
+        {
+            StartGame();
+            RunLua("frames, late, lastDt = 0, 0, 0 " +
+                   "function Update(dt) frames = frames + 1 lastDt = dt end " +
+                   "function LateUpdate() late = late + 1 end");
+
+            EngineLoop.Run(3);
+
+            object[] r = RunLua("return frames, late, lastDt");
+            Assert.Equal(3.0, Num(r[0]));
+            Assert.Equal(3.0, Num(r[1]));
+            Assert.Equal(1.0 / 30.0, Num(r[2]), 4);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J06 localisation and custom text
+
+    [Fact]
+    public void J06_TheSavedLanguagesTablesAndCustomTextAreUsed()
+    {
+        using (new SavedConfig())
+        {
+            ResourcesManager.PlayerPrefsSetString("Language", "English");
+            InstallBundles("5,2.0.0", new Dictionary<string, Dictionary<string, string>>
+            {
+                { "sharedconfig", new Dictionary<string, string>
+                    {
+                        { "language_English.json.bytes", "[{\"Id\":1,\"Path\":\"soldier_1001\",\"Content\":\"Archer\"}]" },
+                    } },
+                { "language", new Dictionary<string, string>
+                    {
+                        { "English.txt", "LoadBundlesFinish = Resources loaded\ncopy = Copying {0}\n" },
+                        { "EnglishCustom.json", "[{\"Id\":1,\"Prefab\":\"ShopPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":18},"
+                            + "{\"Id\":2,\"Prefab\":\"ShopPanel\",\"Name\":\"Tab/Icon\",\"Type\":1,\"Value\":96},"
+                            + "{\"Id\":3,\"Prefab\":\"BagPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":30}]" },
+                    } },
+            });
+
+            StartGame();
+
+            Assert.Equal("Resources loaded", Localization.Get("LoadBundlesFinish"));
+            Assert.Equal("Copying sharedconfig", Localization.Format("copy", "sharedconfig"));
+            Assert.Equal("Archer", ManagerHelper.GetDBDataManager().GetLanguage("soldier_1001"));
+
+            // A prefab carrying LCustomBase gets its language's sizes on the widgets named for it.
+            GameObject shop = new GameObject("ShopPanel");
+            shop.SetActive(false);
+            UILabel title = Child(shop, "Title").AddComponent<UILabel>();
+            title.fontSize = 24;
+            title.gameObject.SetActive(true);
+            GameObject tab = Child(shop, "Tab");
+            tab.SetActive(true);
+            UISprite icon = Child(tab, "Icon").AddComponent<UISprite>();
+            icon.width = 64;
+            icon.gameObject.SetActive(true);
+            shop.AddComponent<LCustomBase>();
+            shop.SetActive(true);
+            EngineLoop.Step();
+
+            Assert.Equal(18, title.fontSize);
+            Assert.Equal(96, icon.width);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J07 Lua panels (opened through a C# controller call, J08)
+
+    [Fact]
+    public void J07_AControllerWhosePanelScriptShipsOpensItsPanelUnderTheUICamera()
+    {
+        using (new SavedConfig())
+        {
+            StartGame();
+            ShipProbePanelScript();
+
+            ManagerHelper.GetControlManager().CreateCtrl(PanelModule, "Probe", "hello");
+            EngineLoop.Step();
+
+            GameObject panel = GameObject.FindWithTag("MainCamera").transform.FindChild("ProbePanel").gameObject;
+            LuaBehaviour behaviour = panel.GetComponent<LuaBehaviour>();
+            Assert.NotNull(behaviour);
+            Assert.True(behaviour.initialize);
+            Assert.Equal(LayerMask.NameToLayer("UI"), panel.layer);
+            object[] r = RunLua("local c = CtrlManager.GetCtrl('Probe') return c.gameObject, c.args[1], ProbePanel.gameObject, ProbePanel.behaviour");
+            Assert.Same(panel, r[0]);
+            Assert.Equal("hello", r[1]);
+            Assert.Same(panel, r[2]);
+            Assert.Same(behaviour, r[3]);
+
+            EngineLoop.Step();
+            Assert.Equal(new object[] { true }, RunLua("return ProbePanel.started"));
+            Assert.Empty(_errors);
+        }
+    }
+
+    [Fact]
+    public void J07_TwoRequestsForOnePanelInAFrameMakeOnePanel()
+    {
+        using (new SavedConfig())
+        {
+            StartGame();
+            ShipProbePanelScript();
+
+            RunLua("opened = 0 local pm = LuaFramework.LuaHelper.GetPanelManager() " +
+                   "for i = 1, 2 do pm:CreatePanel('" + PanelModule + "', 'Probe', function(go) opened = opened + 1 end) end");
+            EngineLoop.Run(2);
+
+            Assert.Single(GameObject.FindGameObjectsWithTag("MainCamera")[0].GetComponentsInChildren<LuaBehaviour>());
+            Assert.Equal(1.0, Num(RunLua("return opened")[0]));
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J09 LuaHelper
+
+    [Fact]
+    public void J09_CostCheckFromLua_PassesWithinTheBalance_ElseOpensTheNotEnoughBox()
+    {
+        using (new SavedConfig())
+        {
+            StartGame();
+            PlayerInfo player = new PlayerInfo();
+            player.Diamond = 50;
+            player.Gold = 1000;
+            ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+
+            object[] r = RunLua("local H = LuaFramework.LuaHelper " +
+                                "return H.isNotCostEnough(3, 1000), CtrlManager.GetCtrl('CostNotEnoughMessageBox'), " +
+                                "H.isNotCostEnough(2, 80), CtrlManager.GetCtrl('CostNotEnoughMessageBox').args[1]");
+
+            Assert.Equal(true, r[0]);
+            Assert.Null(r[1]);
+            Assert.Equal(false, r[2]);
+            Assert.Equal(2.0, Num(r[3]));
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J11 a Lua request; its reply reaches the Lua panel
+
+    [Fact]
+    public void J11_ALuaRequestGoesOutWithThePlayersGuid_TheReplyReachesThePanelsSocketListener()
+    {
+        using (new SavedConfig())
+        {
+            _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
+            _server.Start(0);
+            StartGame();
+            ShipProbePanelScript();
+            ConnectLoggedInPlayer();
+            RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
+            EngineLoop.Step();
+
+            RunLua("ProbePanel.behaviour:AddOnSocket('connector.rouletteHandler.getData', function(data) ProbePanel.reply = data end) " +
+                   "LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+
+            Assert.True(RunFramesUntil(() => RunLua("return ProbePanel.reply")[0] != null));
+            GameServerStandIn.Message sent = _server.Received.FindLast(m => m.Route == "connector.rouletteHandler.getData");
+            Assert.Contains("\"GUID\":\"guid-7\"", sent.Body);
+            Assert.Contains("1003", (string)RunLua("return ProbePanel.reply")[0]);
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J12 Lua drag, button and timer callbacks
+
+    [Fact]
+    public void J12_DragMessagesButtonClickAndPanelTimerCallLua()
+    {
+        using (new SavedConfig())
+        {
+            StartGame();
+            ShipProbePanelScript();
+            RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
+            EngineLoop.Step();
+            GameObject card = new GameObject("Card");
+            GameObject slot = new GameObject("Slot");
+            GameObject button = new GameObject("Button");
+
+            RunLua(@"
+                got = { clicks = 0, ticks = 0 }
+                function Setup(card, button)
+                    local drag = LuaFramework.LuaHelper.AddLuaDragBehaviour(card)
+                    drag:AddPress(function(go, down) got.press = down got.pressGo = go end)
+                    drag:AddDrag(function(go, delta) got.dx = delta.x got.dy = delta.y end)
+                    drag:AddDrop(function(go, other) got.drop = other end)
+                    LuaFramework.LuaHelper.AddButtonLisenter(button, function() got.clicks = got.clicks + 1 end)
+                    ProbePanel.behaviour:AddTimer(0.5, 2, function() got.ticks = got.ticks + 1 end)
+                end");
+            Lua.CallLuaFunction("Setup", card, button);
+
+            UICamera.Notify(card, "OnPress", true);
+            UICamera.Notify(card, "OnDrag", new Vector2(3f, -4f));
+            UICamera.Notify(card, "OnDrop", slot);
+            UICamera.Notify(button, "OnClick", null);
+            UICamera.Notify(button, "OnClick", null);
+            EngineLoop.Run(60);
+
+            object[] r = RunLua("return got.press, got.pressGo, got.dx, got.dy, got.drop, got.clicks, got.ticks");
+            Assert.Equal(true, r[0]);
+            Assert.Same(card, r[1]);
+            Assert.Equal(new[] { 3.0, -4.0 }, new[] { Num(r[2]), Num(r[3]) });
+            Assert.Same(slot, r[4]);
+            Assert.Equal(new[] { 1.0, 2.0 }, new[] { Num(r[5]), Num(r[6]) });
+            Assert.Null(button.GetComponent<ButtonLisenter>());
+        }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J14 network-wait overlay, reconnect, back key
+
+    /// <summary>
+    /// The player logged in as the login leaves it: the player's data and the game server connection
+    /// (gate, then connector) to the stand-in, whose address is the chosen server's.
+    /// </summary>
+    private void ConnectLoggedInPlayer()
+    {
+        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
+        {
+            ID = 901, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port
+        });
+        GameConfig.GetInstance().LastServerID1 = 901;
+        PlayerInfo player = new PlayerInfo();
+        player.GUID = "guid-7";
+        ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+        ManagerHelper.GetNetManager().SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1 && ManagerHelper.GetNetManager().IsLoginGateServer));
+        EngineLoop.Run(2);
+    }
+
+    [Fact]
+    public void J14_LuaWaitShowsTheOverlay_AnUnansweredRequestOpensTheConnectBox_ItsButtonReconnects_BackKeyQuits()
+    {
+        using (new SavedConfig())
+        {
+            _server.Start(0);
+            LoadingDataTip tip = StartGame();
+            ConnectLoggedInPlayer();
+
+            // A Lua wait shows the overlay until Lua removes it.
+            RunLua("LuaFramework.LuaHelper.RegisterLoading('shop')");
+            EngineLoop.Step();
+            Assert.True(tip.m_LoadingPanel.activeSelf);
+            RunLua("LuaFramework.LuaHelper.UnRegisterLoading('shop')");
+            EngineLoop.Step();
+            Assert.False(tip.m_LoadingPanel.activeSelf);
+
+            // The server goes away; the next request gets no answer: the overlay, then after 8 s the
+            // connect box.
+            int port = _server.Port;
+            _server.Stop();
+            RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+            EngineLoop.Run(2);
+            Assert.True(tip.m_LoadingPanel.activeSelf);
+            EngineLoop.Run(7 * 30);
+            Assert.False(tip.mMessageBox.activeSelf);
+            EngineLoop.Run(2 * 30);
+            Assert.True(tip.mMessageBox.activeSelf);
+            Assert.True(tip.mConnectState.activeSelf);
+            Assert.False(tip.m_LoadingPanel.activeSelf);
+
+            // Its button closes the box and connects to the chosen server's gate again.
+            _server.Start(port);
+            tip.OnConnectServer();
+            Assert.False(tip.mMessageBox.activeSelf);
+            Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
+
+            Input.SimulateKeyDown(KeyCode.Escape);
+            EngineLoop.Step();
+            Assert.True(EngineLoop.QuitRequested);
+        }
+    }
+
+    [Fact]
+    public void J14_ARequestAnsweredInTimeLeavesNoConnectBox()
+    {
+        using (new SavedConfig())
+        {
+            _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
+            _server.Start(0);
+            LoadingDataTip tip = StartGame();
+            ConnectLoggedInPlayer();
+
+            RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+            Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.rouletteHandler.getData")));
+            Thread.Sleep(200);
+            EngineLoop.Run(9 * 30);
+
+            Assert.False(tip.m_LoadingPanel.activeSelf);
+            Assert.False(tip.mMessageBox.activeSelf);
+        }
+    }
+}

@@ -1,0 +1,482 @@
+// Login and account, platform SDKs and money (jobs J21-J32): the server list and choice on the Login
+// screen, the SDK login in front of the server login, the version label and the return to the lobby,
+// the opening story, the post-login data sync, log out and quit, the Android SDK bridge with its pay
+// results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers.
+// The game is started as the Player starts it (boot scene → Login scene); the SDK answers come from
+// the Android/UC stand-ins (never signed in, never paid unless the test's own TestAnswer says so),
+// the server's from the game-server stand-in over TCP.
+// The J22 login chain (gate → login → connector) is NetworkTests.LoginChain_*.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using LuaFramework;
+using LuaFramework.Manager;
+using UnityEngine;
+using Xunit;
+
+public class LoginJobsTests : IDisposable
+{
+    private readonly string _dataPath;
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _sdkEvents = new List<string>();
+
+    // EventDefine (internal): the events SDKListener raises for the SDK's results.
+    private const string SDK_INIT = "sdk_init";
+    private const string SDK_LOGIN = "sdk_login";
+    private const string SDK_BUY_SUCCESS = "sdk_buy_success";
+
+    public LoginJobsTests()
+    {
+        _dataPath = Path.Combine(Path.GetTempPath(), "LoginJobsTests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        FreshPlayerStatics();
+        Analytics.Reset();
+        _server.Start(0);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _server.Stop();
+        AndroidSdkActivity.TestAnswer("-1", "-1");
+        AndroidSdkActivity.TestQueryAnswer("GetChannelName", null);
+        UCGameSdk.TestAnswer("-1", "-1");
+        try { Directory.Delete(_dataPath, true); } catch (IOException) { }
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
+
+    /// <summary>
+    /// A new player process starts with fresh statics; these classes keep their state in them.
+    /// SDKHelp's static constructor registers its pay-result listener with the dispatcher of the
+    /// process (it runs once per process), so that registration is made again for the fresh one, and
+    /// its cached SDK answers are cleared.
+    /// </summary>
+    private static void FreshPlayerStatics()
+    {
+        RuntimeHelpers.RunClassConstructor(typeof(SDKHelp).TypeHandle);
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
+        typeof(ServerDataManager).GetField("m_Instance", flags).SetValue(null, null);
+        typeof(GameConfig).GetField("m_Instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+        MethodInfo payResult = typeof(SDKHelp).GetMethod("SDKBuySuccessHandler", flags);
+        EventDispatcher.GetInstance().RegisterFixedEventListener(SDK_BUY_SUCCESS,
+            (Action<EventCustom>)Delegate.CreateDelegate(typeof(Action<EventCustom>), payResult));
+        typeof(SDKHelp).GetField("_channelName", flags).SetValue(null, null);
+        typeof(SDKHelp).GetField("_operators", flags).SetValue(null, string.Empty);
+    }
+
+    /// <summary>
+    /// The boot scene as the Player opens it, run until the Login scene is up and its screen started.
+    /// </summary>
+    private static LoginController StartGame()
+    {
+        GameObject camera = new GameObject("Camera");
+        camera.tag = "MainCamera";
+        camera.layer = LayerMask.NameToLayer("UI");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+
+        GameObject boot = new GameObject("GlobalGenerator");
+        boot.SetActive(false);
+        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
+        tip.m_LoadingPanel = Child(boot, "LoadingPanel");
+        tip.mMessageBox = Child(boot, "MessageBox");
+        tip.mConnectState = Child(tip.mMessageBox, "ConnectState");
+        tip.mExitGameState = Child(tip.mMessageBox, "ExitGameState");
+        tip.mLoginState = Child(tip.mMessageBox, "LoginState");
+        boot.AddComponent<ConfigBehaviour>();
+        boot.AddComponent<SDKListener>();
+        boot.AddComponent<GlobalGenerator>();
+        boot.SetActive(true);
+
+        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
+        EngineLoop.Step();
+        return LoginController.Instance;
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        go.SetActive(false);
+        return go;
+    }
+
+    private static string CurScene()
+    {
+        SceneManager scenes = ManagerHelper.GetSceneManager();
+        return scenes != null ? scenes.CurScene : null;
+    }
+
+    /// <summary>
+    /// Records the SDK results the game dispatches (SDK_INIT, SDK_LOGIN, SDK_BUY_SUCCESS) with their code.
+    /// </summary>
+    private void ListenToSdk()
+    {
+        foreach (string name in new[] { SDK_INIT, SDK_LOGIN, SDK_BUY_SUCCESS })
+        {
+            string ev = name;
+            EventDispatcher.GetInstance().RegisterFixedEventListener(ev, e => _sdkEvents.Add(ev + ":" + e.GetInt("code")));
+        }
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    private List<string> Routes()
+    {
+        return _server.Received.ConvertAll(m => m.Route);
+    }
+
+    /// <summary>
+    /// The managers the in-game requests use, connected to the stand-in, with a logged-in player.
+    /// </summary>
+    private PlayerInfo LoggedInPlayer()
+    {
+        if (ManagerHelper.GetNetManager() == null)
+        {
+            new GameObject(ManagerName.Game);
+            AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+            AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
+            AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+        }
+        NetworkManager net = ManagerHelper.GetNetManager();
+        GameDataManager gameData = ManagerHelper.GetGameDataManager();
+        PlayerInfo player = new PlayerInfo();
+        player.Id = 7;
+        player.GUID = "guid-7";
+        gameData.SetPlayerInfo(player);
+        bool connected = false;
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => connected |= ev.GetInt("StateCode") == 102);
+        net.SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
+        return player;
+    }
+
+    /// <summary>The body of the last message on route; fails when the client sent none.</summary>
+    private string Sent(string route)
+    {
+        Assert.True(RunFramesUntil(() => Routes().Contains(route)), "no message " + route + "; seen: " + string.Join(", ", Routes()));
+        return _server.Received.FindLast(m => m.Route == route).Body;
+    }
+
+    /// <summary>A server row as the "ServerInfo" prefab holds it: name label and state icon.</summary>
+    private static ServerDataNode AddServerNode(GameObject go)
+    {
+        ServerDataNode node = go.AddComponent<ServerDataNode>();
+        node.m_ServerName = new GameObject("Name").AddComponent<UILabel>();
+        node.m_ServerName.transform.parent = go.transform;
+        node.m_ServerState = new GameObject("State").AddComponent<UISprite>();
+        node.m_ServerState.transform.parent = go.transform;
+        return node;
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J21 server list and choice
+
+    [Fact]
+    public void J21_ServerListFromTheShippedConfig_ChoiceIsShownRememberedAndUsedForTheLogin()
+    {
+        LoginController login = StartGame();
+        ServerData local = ServerDataManager.GetInstance().GetServerDataByID(1);
+        Assert.Equal("Local", local.Name);
+        Assert.Equal("127.0.0.1", local.IP);
+        Assert.Equal(3014, local.Port);
+        // A second server, the one this test answers on.
+        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
+        {
+            ID = 2, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port, State = ServerState.Hot
+        });
+
+        // The select-server panel as its prefab holds it, opened by the select button.
+        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject("ServerInfo");
+        AddServerNode(prefab);
+        SelectServerController select = login.m_SelectServer.AddComponent<SelectServerController>();
+        select.m_LastServerID1 = AddServerNode(Child(login.m_SelectServer, "Last1"));
+        select.m_LastServerID2 = AddServerNode(Child(login.m_SelectServer, "Last2"));
+        select.m_GridParent = new GameObject("Grid");
+        select.m_GridParent.transform.parent = login.m_SelectServer.transform;
+        select.m_GridParent.AddComponent<UIGrid>();
+        login.OnSelectServerClick(null);
+        EngineLoop.Step();
+
+        Assert.Equal("Local", select.m_LastServerID1.m_ServerName.text);
+        Assert.Equal(string.Empty, select.m_LastServerID2.m_ServerName.text);
+        Transform grid = select.m_GridParent.transform;
+        Assert.Equal(2, grid.childCount);
+        ServerDataNode row = grid.GetChild(1).GetComponent<ServerDataNode>();
+        Assert.Equal("stand-in", row.m_ServerName.text);
+        Assert.Equal("Login_6", row.m_ServerState.spriteName);
+
+        // Tapping the row selects it on the login screen and closes the list.
+        UICamera.Notify(row.gameObject, "OnClick", null);
+        Assert.Equal("stand-in", login.m_SelectServerNode.m_ServerName.text);
+        Assert.True(login.m_LoginServerBtn.isEnabled);
+        Assert.False(login.m_SelectServer.activeSelf);
+
+        // Logging in remembers the choice (the old one moves to slot 2) and connects to it; the
+        // shipped config's debug server id (which would override the choice) is off in this build.
+        ConfigManager.serverId = 0;
+        login.OnLogin(null);
+        Assert.Equal(2, Util.GetInt("LastServerID1"));
+        Assert.Equal(1, Util.GetInt("LastServerID2"));
+        Assert.Equal(SystemInfo.deviceUniqueIdentifier, Util.GetString("AccountName"));
+        Assert.True(RunFramesUntil(() => Routes().Contains("gate.gateHandler.entry")));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J22 / J27 the SDK login in front of the server login (the server chain itself: NetworkTests)
+
+    [Fact]
+    public void J27_SdkInitShowsTheLogin_SdkLoginFailsUntilTheTestSignsIn_ThenTheServerLoginRuns()
+    {
+        ListenToSdk();
+        LoginController login = StartGame();
+        // The server list entry the login uses (the shipped config's server 1) points at the stand-in.
+        ServerDataManager.GetInstance().GetServerDataByID(1).Port = _server.Port;
+
+        // SDKHelp.Init (LoginController.Start) → the activity's init → SDKListener → SDK_INIT 0.
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
+        Assert.True(login.btnSDKLogin.gameObject.activeSelf);
+
+        // No platform account: the buttons hide while the SDK login is open; it fails, the buttons
+        // come back for another try and nothing is sent.
+        UICamera.Notify(login.btnSDKLogin.gameObject, "OnClick", null);
+        Assert.False(login.gridButtons.gameObject.activeSelf);
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
+        Assert.True(login.gridButtons.gameObject.activeSelf);
+        Assert.True(login.btnSDKLogin.gameObject.activeInHierarchy);
+        EngineLoop.Run(5);
+        Assert.Empty(_server.Received);
+        Assert.Equal(GameScene.Login, CurScene());
+
+        // Signed in by the test's own answer: the server login runs to the Loading scene.
+        AndroidSdkActivity.TestAnswer("0", "-1");
+        UICamera.Notify(login.btnSDKLogin.gameObject, "OnClick", null);
+        Assert.True(RunFramesUntil(() => CurScene() == GameScene.Loading), "seen: " + string.Join(", ", Routes()));
+        Assert.Equal(new[] { "gate.gateHandler.entry", "login.loginHandler.entry", "connector.entryHandler.entry" },
+            Routes().ToArray());
+        Assert.Equal(1, Util.GetInt("LastServerID1"));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J23 version label and the return to the lobby
+
+    [Fact]
+    public void J23_VersionLabelShowsThePackagedVersion_VersionRequestWithSceneStoresFlagsAndOpensTheLobby()
+    {
+        StartGame();
+        GameObject node = new GameObject("Version");
+        node.SetActive(false);
+        VersionNode version = node.AddComponent<VersionNode>();
+        version.m_Version = new GameObject("Label").AddComponent<UILabel>();
+        node.SetActive(true);
+        EngineLoop.Step();
+        Assert.Equal("本地版本：1.4.0.0", version.m_Version.text);
+
+        LoggedInPlayer();
+        _server.SetReply("connector.playerHandler.getDataVersion",
+            "{\"code\":200,\"errcode\":-1,\"data\":{\"activityVersion\":1,\"taskVersion\":0,\"mailVersion\":2}}");
+        NetManager.VersionReq.SendRequestVersionWithScene();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.playerHandler.getDataVersion"));
+        Assert.True(RunFramesUntil(() => CurScene() == GameScene.Lobby));
+        NetVersionData flags = PlayerDataManager.GetInstance().VersionData.Value;
+        Assert.Equal(1, flags.activityVersion);
+        Assert.Equal(2, flags.mailVersion);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J24 opening story
+
+    [Fact]
+    public void J24_StoryShowsTimedSubtitlesAndHandsBackToLuaWhenTheAnimationEnds()
+    {
+        StartGame();
+        LuaScriptMgr lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
+        GameObject go = new GameObject("LoginAniStart");
+        go.SetActive(false);
+        LoginAniStart story = go.AddComponent<LoginAniStart>();
+        story.starPlay = go.AddComponent<SkeletonAnimation>();
+        story.label = new GameObject("Label").AddComponent<UILabel>();
+        go.SetActive(true);
+
+        EngineLoop.Run(18);     // 0.6 s: the first subtitle
+        Assert.Equal(Localization.Get("LoginAniStart_label0"), story.label.text);
+        Assert.Equal(new object[] { false }, lua.DoString("return StoryAnimationCtrl.ended"));
+        // The one-shot "stand" animation ends (the stand-in's default length without the art).
+        EngineLoop.Run(30);
+        Assert.Equal(new object[] { true }, lua.DoString("return StoryAnimationCtrl.ended"));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J25 post-login data sync
+
+    [Fact]
+    public void J25_FriendDataRequestFillsThePlayersFriendList()
+    {
+        LoggedInPlayer();
+        _server.SetReply("connector.friendHandler.getFriendData",
+            "{\"code\":200,\"errcode\":-1,\"data\":[{\"playerId\":5,\"nick\":\"ally\",\"level\":9,\"canHelp\":1}]}");
+        NetManager.CommonDataReq.SendRequestGetFriendInfoData();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.friendHandler.getFriendData"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate() != null));
+        Friend friend = Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
+        Assert.Equal(5, friend.playerId);
+        Assert.Equal("ally", friend.nick);
+        Assert.Equal(1, friend.canHelp);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J26 log out / quit
+
+    [Fact]
+    public void J26_LogoutTellsTheServer_QuitButtonQuitsTheApp()
+    {
+        LoggedInPlayer();
+        NetManager.GameExitReq.SendRequestGameExit();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.entryHandler.logout"));
+        Assert.False(EngineLoop.QuitRequested);
+
+        GameObject panel = new GameObject("Option");
+        panel.SetActive(false);
+        panel.AddComponent<OptionController>().ClickQuitGame();
+        Assert.True(EngineLoop.QuitRequested);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J28 / J30 in-app purchase: unpaid unless the test pays; carrier spending; the purchase report
+
+    [Fact]
+    public void J28_PayIsUnpaidUnlessTheTestPays_PaidCarrierPurchaseAddsToDailyAndMonthlySpend()
+    {
+        ListenToSdk();
+        StartGame();
+        PlayerInfo player = new PlayerInfo();
+        ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+        AndroidSdkActivity.TestQueryAnswer("GetChannelName", "unipay");
+
+        SDKHelp.Pay("order-1", 1, "6", "60 diamonds", 6, 1);
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":-1")));
+        Assert.Equal(0.0, player.DailyExpense);
+        Assert.Equal(0.0, player.MonthExpense);
+        // Every result is reported to analytics (GameListener.BuyEvent).
+        Analytics.TrackedEvent report = Analytics.Events.FindLast(e => e.Name == "purchase");
+        Assert.Equal("order-1", report.Values["orderId"]);
+        Assert.Equal("6", report.Values["price"]);
+
+        AndroidSdkActivity.TestAnswer("-1", "0");
+        SDKHelp.Pay("order-2", 1, "6", "60 diamonds", 6, 1);
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":0")));
+        Assert.Equal(6.0, player.DailyExpense);
+        Assert.Equal(6.0, player.MonthExpense);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J29 share / invite / like
+
+    [Fact]
+    public void J29_ShareInviteAndLikeReportTheirTaskTypeToTheServer()
+    {
+        LoggedInPlayer();
+        SDKHelp.Share("title");
+        SDKHelp.Invites();
+        SDKHelp.Like();
+        Assert.True(RunFramesUntil(() => Routes().FindAll(r => r == "connector.taskHandler.shareGameTask").Count == 3));
+        List<string> bodies = _server.Received.FindAll(m => m.Route == "connector.taskHandler.shareGameTask").ConvertAll(m => m.Body);
+        Assert.Contains("\"TYPE\":2", bodies[0]);
+        Assert.Contains("\"TYPE\":1", bodies[1]);
+        Assert.Contains("\"TYPE\":3", bodies[2]);
+        Assert.All(bodies, b => Assert.Contains("\"GUID\":\"guid-7\"", b));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J31 UC SDK test menu
+
+    [Fact]
+    public void J31_UcMenuInitsTheSdk_HelperLoginIsNotSignedIn()
+    {
+        ListenToSdk();
+        new GameObject("SDKListener").AddComponent<SDKListener>();
+        new GameObject("MainMenu").AddComponent<MainMenu>();
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
+
+        UCGameSdkHelper.Login();
+        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
+        Assert.DoesNotContain(SDK_LOGIN + ":0", _sdkEvents);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J32 Xiaomi and TorteLio helpers
+
+    [Fact]
+    public void J32_XiaomiCallsReachTheActivityAndFail_TorteLioSidIsKeptFromTheSdk()
+    {
+        ListenToSdk();
+        SDKListener listener = new GameObject("SDKListener").AddComponent<SDKListener>();
+        SDK_xiaomi xiaomi = SDK_xiaomi.mInstance;
+        Assert.Equal("com.missugame.stonego.7", xiaomi.getProductCode("7"));
+        Assert.NotEqual(xiaomi.getOrderId(), xiaomi.getOrderId());
+
+        xiaomi.login();
+        xiaomi.pay(xiaomi.getProductCode("7"), "6", xiaomi.getOrderId(), "1");
+        Assert.True(RunFramesUntil(() => _sdkEvents.Count == 2));
+        Assert.Equal(new[] { SDK_LOGIN + ":-1", SDK_BUY_SUCCESS + ":-1" }, _sdkEvents.ToArray());
+
+        torteLioSdkHelp.mTorteLioSid = string.Empty;
+        listener.OnGetSid("sid-42");
+        listener.OnGetSid(string.Empty);
+        Assert.Equal("sid-42", torteLioSdkHelp.mTorteLioSid);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // rules the jobs rest on
+
+    [Fact]
+    public void AServerInMaintenanceCannotBeChosenOrLoggedInto()
+    {
+        LoginController login = StartGame();
+        ServerData maintained = new ServerData { ID = 3, Name = "closed", State = ServerState.Maintain };
+        ServerData open = ServerDataManager.GetInstance().GetServerDataByID(1);
+
+        GameObject go = new GameObject("Row");
+        AddServerNode(go).Refresh(maintained);
+        Assert.Equal("Login_8", go.GetComponent<ServerDataNode>().m_ServerState.spriteName);
+        login.Refresh(open);
+        UICamera.Notify(go, "OnClick", null);
+        Assert.Equal("Local", login.m_SelectServerNode.m_ServerName.text);
+        Assert.True(login.m_LoginServerBtn.isEnabled);
+
+        // Shown as the current choice (the last server went into maintenance): login is off.
+        login.Refresh(maintained);
+        Assert.False(login.m_LoginServerBtn.isEnabled);
+    }
+}

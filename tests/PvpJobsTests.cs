@@ -1,0 +1,626 @@
+// PvP, events and special modes (jobs J49-J58): the PvP/event hub, the arena (rank lists, records,
+// rewards, revenge), the arena shop, endless mode, the world boss, the ancient battlefield and the
+// tribe boss, the real-time lane PvP, the friend room and friend fight, buying attempts and the
+// friends screen. Each screen is opened as the game opens it (the scene change, or its component
+// with the inspector references set as its prefab sets them), its buttons pressed, its requests
+// answered by the game-server stand-in over TCP, and the Lua boxes it opens read back from the
+// shipped CtrlManager.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Threading;
+using LuaFramework;
+using LuaFramework.Manager;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+public class PvpJobsTests : IDisposable
+{
+    private readonly string _dataPath;
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private LuaScriptMgr _lua;
+    private GameDataManager _gameData;
+    private SceneManager _scenes;
+    private readonly List<string> _errors = new List<string>();
+
+    // Systems 13 (boss) and 14 (endless) open at level 20, the arena (10) at level 5; the player is
+    // level 10. Arena grades 1 and 2; item 1003 is the diamond.
+    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
+    {
+        { "opensystem", @"[{""Id"":10,""Level"":5},{""Id"":13,""Level"":20},{""Id"":14,""Level"":20},{""Id"":15,""Level"":5}]" },
+        { "pvpreward", @"[{""Id"":1,""Name"":""Gold"",""Grade"":1,""Icon"":1203,""MinScore"":3000,""MaxScore"":-1},
+                          {""Id"":2,""Name"":""Silver"",""Grade"":2,""Icon"":2102,""MinScore"":1000,""MaxScore"":2999}]" },
+    };
+
+    // Rows of the local SQLite database: the activity copies of the arena, endless, the ancient
+    // battlefield, and the boss (id 5) with its copies row.
+    private static readonly string[] SqliteRows =
+    {
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300201, 1, 1, 2)",
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300101, 1, 1, 3)",
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300401, 1, 1, 4)",
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
+        "INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (5, 'Ogre', 0, 2)",
+    };
+
+    public PvpJobsTests()
+    {
+        _dataPath = Path.Combine(Path.GetTempPath(), "PvpJobsTests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        Application.logMessageReceived += OnLog;
+        FreshPlayerStatics();
+        InstallSharedConfig();
+        _server.Start(0);
+        CreateManagers();
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        EngineLoop.Reset();
+        _lua.Destroy();
+        _server.Stop();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Exception || type == LogType.Error)
+        {
+            lock (_errors)
+            {
+                _errors.Add(condition + "\n" + stackTrace);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Fails with the first exception a frame logged (a screen's Awake/Start/handler threw).
+    /// </summary>
+    private void NoErrors()
+    {
+        lock (_errors)
+        {
+            Assert.True(_errors.Count == 0, string.Join("\n", _errors));
+        }
+    }
+
+    /// <summary>
+    /// A new player process starts with fresh statics; these classes keep their state in them.
+    /// </summary>
+    private static void FreshPlayerStatics()
+    {
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        typeof(SceneShardData).GetField("m_Instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+        FightDataManager.ResetInstance();
+        Fight.FightData.m_fightData = null;
+    }
+
+    /// <summary>
+    /// The shipped tables with this test's rows, zipped as the installed sharedconfig bundle.
+    /// </summary>
+    private void InstallSharedConfig()
+    {
+        string bundleDir = Path.Combine(_dataPath, "bundle");
+        Directory.CreateDirectory(bundleDir);
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
+        using (ZipArchive source = ZipFile.OpenRead(shipped))
+        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
+        {
+            foreach (ZipArchiveEntry entry in source.Entries)
+            {
+                if (!Tables.ContainsKey(entry.Name.Replace(".json.bytes", string.Empty)))
+                {
+                    using (Stream from = entry.Open(), to = zip.CreateEntry(entry.Name).Open())
+                    {
+                        from.CopyTo(to);
+                    }
+                }
+            }
+            foreach (KeyValuePair<string, string> table in Tables)
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key + ".json.bytes").Open()))
+                {
+                    writer.Write(table.Value);
+                }
+            }
+        }
+    }
+
+    private void InsertSqliteRows()
+    {
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
+        {
+            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
+        };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            foreach (string row in SqliteRows)
+            {
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = row;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The managers as StartUpCommand registers them, the Lua controllers loaded, the battle modes
+    /// registered, the connection to the stand-in open, and a player of level 10.
+    /// </summary>
+    private void CreateManagers()
+    {
+        // GameManager.Awake keeps the managers' object across scene changes.
+        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
+        _lua = new LuaScriptMgr();
+        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
+        _lua.Start();
+        _lua.DoFile("Logic/CtrlManager");
+        _lua.DoFile("Logic/UIHelper");
+        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
+        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
+        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
+        NetworkManager net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
+        _scenes = AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+        db.OnInit();
+        InsertSqliteRows();
+        FightDataManager.Instance().Init();
+
+        PlayerInfo player = new PlayerInfo();
+        player.Id = 7;
+        player.GUID = "guid-7";
+        player.Nick = "tester";
+        player.Type = 1;
+        player.Level = 10;
+        player.Gold = 1000;
+        player.Diamond = 50;
+        _gameData.SetPlayerInfo(player);
+
+        bool connected = false;
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => connected |= ev.GetInt("StateCode") == 102);
+        net.SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    /// <summary>
+    /// Sets the reply of route (errcode -1 is success) before the request is sent.
+    /// </summary>
+    private void Answer(string route, string data, int errcode = -1)
+    {
+        _server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
+    }
+
+    /// <summary>
+    /// The body of the last request on route; fails when the client sent none.
+    /// </summary>
+    private string Sent(string route)
+    {
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == route)), "no request " + route);
+        return _server.Received.FindLast(m => m.Route == route).Body;
+    }
+
+    /// <summary>
+    /// Runs frames until the scene has changed to scene (the reply handled, the transition done);
+    /// its screen has woken but not started.
+    /// </summary>
+    private void WaitForScene(string scene)
+    {
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == scene), "scene is " + _scenes.CurScene + ", not " + scene
+            + "\n" + string.Join("\n", _errors));
+    }
+
+    /// <summary>
+    /// Argument n (1-based) of the Lua controller name opened last; null when none was opened.
+    /// </summary>
+    private object CtrlArg(string name, int n)
+    {
+        object[] r = _lua.DoString("local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
+        return r == null || r.Length == 0 ? null : r[0];
+    }
+
+    private void WaitForCtrl(string name)
+    {
+        Assert.True(RunFramesUntil(() => _lua.DoString("return CtrlManager.GetCtrl('" + name + "') ~= nil")[0] is true),
+            "no ctrl " + name);
+    }
+
+    /// <summary>
+    /// Sets each public GameObject or component field of c to a child named after it, as the prefab
+    /// holds it: a GameObject part carries the components given, a component part is of the field's
+    /// type (the game's own components get their parts too, one level down).
+    /// </summary>
+    private static void FillParts(Component c, Type[] partComponents, int depth = 0)
+    {
+        foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            Type t = f.FieldType;
+            if ((t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract
+                || f.GetValue(c) as UnityEngine.Object != null)
+            {
+                continue;
+            }
+            GameObject part = Child(c.gameObject, f.Name);
+            if (t == typeof(GameObject))
+            {
+                foreach (Type pt in partComponents)
+                {
+                    part.AddComponent(pt);
+                }
+                f.SetValue(c, part);
+            }
+            else
+            {
+                Component pc = t == typeof(Transform) ? part.transform : part.AddComponent(t);
+                f.SetValue(c, pc);
+                if (depth == 0 && t.Assembly == typeof(InstancePVP).Assembly)
+                {
+                    FillParts(pc, partComponents, depth + 1);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The loaded placeholder of a row prefab, given the row component T with its parts.
+    /// </summary>
+    private static T RowPrefab<T>(string name, params Type[] partComponents) where T : Component
+    {
+        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject(name);
+        T row = prefab.AddComponent<T>();
+        FillParts(row, partComponents);
+        return row;
+    }
+
+    /// <summary>
+    /// A screen component on its own object with its parts set, woken as the prefab is opened.
+    /// </summary>
+    private static T Screen<T>(params Type[] partComponents) where T : Component
+    {
+        GameObject go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T screen = go.AddComponent<T>();
+        FillParts(screen, partComponents);
+        go.SetActive(true);
+        return screen;
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    private const string ArenaData = @"{
+        ""own"":{""PlayerId"":7,""Nick"":""tester"",""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
+        ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Rank"":1,""Score"":5000,""Grade"":1,""Lv"":30},
+                      {""PlayerId"":12,""Nick"":""bob"",""Rank"":2,""Score"":1500,""Grade"":2,""Lv"":20}],
+        ""ownFriend"":{""PlayerId"":7,""Rank"":1,""Score"":3200,""Grade"":1},
+        ""friendList"":[{""PlayerId"":11,""Nick"":""ann"",""Rank"":1,""Score"":5000,""Grade"":1}],
+        ""settleTime"":1700000000,""shopTime"":90061,""rewardFlag"":1,""winTimes"":3}";
+
+    /// <summary>
+    /// The hub screen as the scene opens it.
+    /// </summary>
+    private InstancePVP OpenHub()
+    {
+        _scenes.ChangeScene(GameScene.InstancePVP);
+        EngineLoop.Step();
+        return _scenes.SceneRoot.GetComponent<InstancePVP>();
+    }
+
+    /// <summary>
+    /// The arena opened from the hub's arena button, with its rank rows as their prefabs hold them.
+    /// </summary>
+    private ArenaController OpenArena()
+    {
+        InstancePVP hub = OpenHub();
+        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        Answer("connector.battleHandler.getArenaData", ArenaData);
+        hub.OnArenaButton();
+        WaitForScene(GameScene.Arena);
+        // The parts of the arena prefab the screen finds by name or type.
+        ArenaController arena = _scenes.SceneRoot.GetComponent<ArenaController>();
+        arena.mEarthRankList.AddComponent<UIGrid>();
+        arena.mFriendRankList.AddComponent<UIGrid>();
+        Child(arena.mGradeInfo, "background");
+        Child(arena.RecordScrollView, "Grid");
+        Child(arena.RewardScrollView, "Grid");
+        arena.battleRecord.SetActive(false);
+        arena.battleReward.SetActive(false);
+        EngineLoop.Step();
+        NoErrors();
+        return arena;
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J49 PvP/event hub
+
+    [Fact]
+    public void J49_Hub_ShowsOpenModes_ArenaButtonFetchesRanksAndOpensTheArena_ShopOpensWithItsCountdown()
+    {
+        InstancePVP hub = OpenHub();
+        // Level 10: the arena and the ancient battlefield are open, boss and endless (level 20) not.
+        Assert.True(hub.mBtnPVP.activeSelf);
+        Assert.True(hub.mBtnAncientBattle.activeSelf);
+        Assert.False(hub.mBtnBoss.activeSelf);
+        Assert.False(hub.mBtnEndless.activeSelf);
+
+        // A closed mode tells when it opens and asks nothing.
+        hub.OnBossButton();
+        Assert.Equal("SystemHelper_tips2", CtrlArg("MessageBox", 1));
+
+        // The shop: its countdown (seconds) is shown as days, hours, minutes.
+        Answer("connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
+        hub.OnClickArenaShop();
+        WaitForCtrl("ArenaShop");
+        Assert.Contains("\"REFRESH\":0", Sent("connector.shopHandler.getArenaShopData"));
+
+        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        Answer("connector.battleHandler.getArenaData", ArenaData);
+        hub.OnArenaButton();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.battleHandler.getArenaData"));
+        WaitForScene(GameScene.Arena);
+        Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.NotNull(_scenes.SceneRoot.GetComponent<ArenaController>());
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J50 arena
+
+    [Fact]
+    public void J50_Arena_ShowsOwnGradeAndRankLists_RecordsAndRevengeLeadToTheBattlePrepare()
+    {
+        ArenaController arena = OpenArena();
+        Assert.Equal("tester", arena.mNameLabel.text);
+        Assert.Equal("4", arena.mRankLabel.text);
+        Assert.Equal("3200", arena.mScoreLabel.text);
+        // Grade 1, icon 1203: Arena_Dan2 with three marks.
+        Assert.Equal("Arena_Dan2", arena.mGradeSprite.spriteName);
+        Assert.Equal("III", arena.mGradeLabel.text);
+        Assert.True(arena.m_iconNew.gameObject.activeSelf);
+
+        Transform world = arena.mEarthRankList.transform;
+        Assert.Equal(2, world.childCount);
+        ArenaEveryInfo second = world.GetChild(1).GetComponent<ArenaEveryInfo>();
+        Assert.Equal("bob", second.m_rankName.GetComponent<UILabel>().text);
+        Assert.Equal("Arena_Dan1", second.m_levelIcon.GetComponent<UISprite>().spriteName);
+        Assert.Equal(1, arena.mFriendRankList.transform.childCount);
+    }
+
+    [Fact]
+    public void J50_ArenaRecordsRewardsAndRevenge()
+    {
+        ArenaController arena = OpenArena();
+
+        // Records: newest first; the revenge button shows where revenge is possible.
+        RowPrefab<ArenaRecordInfo>("ArenaBattleInfo", typeof(UILabel), typeof(UITexture));
+        Answer("connector.battleHandler.getArenaRecord", @"[
+            {""OpponentName"":""old"",""IsWin"":1,""Challenge"":0,""Revenge"":0,""GetScore"":12,""Time"":100},
+            {""OpponentName"":""new"",""IsWin"":0,""Challenge"":1,""Revenge"":1,""GetScore"":-8,""Time"":200}]");
+        arena.OnClickRecordButton();
+        Assert.True(RunFramesUntil(() => arena.battleRecord.activeSelf));
+        Transform records = arena.RecordScrollView.transform.Find("Grid");
+        Assert.Equal(2, records.childCount);
+        ArenaRecordInfo newest = records.GetChild(0).GetComponent<ArenaRecordInfo>();
+        Assert.Equal("new", newest.m_rankName.GetComponent<UILabel>().text);
+        Assert.Equal("-8", newest.m_RankScore.GetComponent<UILabel>().text);
+        Assert.True(newest.m_Button.activeSelf);
+        Assert.Equal("+12", records.GetChild(1).GetComponent<ArenaRecordInfo>().m_RankScore.GetComponent<UILabel>().text);
+
+        // Rewards: a row per unclaimed reward; claiming sends its id and the items reach the player.
+        RowPrefab<ArenaRewardInfo>("ArenaReward");
+        Answer("connector.battleHandler.getArenaRewardData", @"[
+            {""Id"":31,""Type"":1,""Score"":3100,""Time"":90061,""Reward"":[{""ItemType"":2,""ItemNum"":20}]}]");
+        arena.OnClickRewardButton();
+        Assert.True(RunFramesUntil(() => arena.battleReward.activeSelf));
+        Assert.False(arena.m_iconNew.gameObject.activeSelf);
+        Transform rewards = arena.RewardScrollView.transform.Find("Grid");
+        Assert.Equal(1, rewards.childCount);
+        ArenaRewardInfo reward = rewards.GetChild(0).GetComponent<ArenaRewardInfo>();
+        Assert.Equal("Arena_Dan1", reward.m_rankIcon.spriteName);
+        Assert.Equal("20", reward.m_LeftValue.text);
+        Answer("connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
+        reward.OnClickRec();
+        Assert.Contains("\"ID\":31", Sent("connector.battleHandler.getReward"));
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
+        Assert.Empty(PlayerDataManager.GetInstance().PVPRewardList.Value);
+        NoErrors();
+
+        // Revenge (asked by the Lua record box): the arena battle is chosen and the friend list
+        // fetched for the battle preparation.
+        FightDataManager.Instance().SetBattle(NoneFight.Name);
+        Answer("connector.battleHandler.revenge", "{}");
+        Answer("connector.friendHandler.getFriendData", "[]");
+        _lua.DoString("NetManager.PVPDataReq.SendRequestPvpRevenge(44)");
+        Assert.Contains("\"ID\":44", Sent("connector.battleHandler.revenge"));
+        WaitForScene(GameScene.BattlePrepare);
+        Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J51 arena shop
+
+    [Fact]
+    public void J51_ArenaShop_OpensFromTheArenaWithItsGoods_BuyingSendsTheGoodsId()
+    {
+        ArenaController arena = OpenArena();
+        Answer("connector.shopHandler.getArenaShopData", @"{""goods"":[
+            {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0},
+            {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":1}],
+            ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
+        arena.OnClickShopButton();
+        WaitForCtrl("ArenaShop");
+        // The ctrl gets the shop countdown the arena shows.
+        Assert.Equal(arena.mShopTimeLabel.text, CtrlArg("ArenaShop", 1));
+
+        // The Lua shop reads the goods and buys one.
+        object[] goods = _lua.DoString(@"
+            local list = LuaFramework.LuaHelper.GetGameDataManager():GetArenaShopList()
+            return list.Count, list:get_Item(1).CostNum");
+        Assert.Equal(2.0, Convert.ToDouble(goods[0]));
+        Assert.Equal(90.0, Convert.ToDouble(goods[1]));
+        Assert.Equal(3600, _gameData.GetArenaShopLocal().countdown);
+        Answer("connector.shopHandler.buyArenaGoods", "{}");
+        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPvpBuy(2)");
+        Assert.Contains("\"GOODSID\":2", Sent("connector.shopHandler.buyArenaGoods"));
+        Assert.True(RunFramesUntil(() => _gameData.GetArenaItemData() != null));
+        NoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J52 endless mode
+
+    private const string EndlessData = @"{""curTime"":0,
+        ""friend"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":500,""Lv"":30}],
+        ""myEndless"":{""Score"":800,""Count"":2,""BuyEndlessC"":0}}";
+
+    private EndLessController OpenEndless()
+    {
+        _gameData.GetPlayerInfo().Level = 25;
+        InstancePVP hub = OpenHub();
+        Assert.True(hub.mBtnEndless.activeSelf);
+        RowPrefab<ArenaEveryInfo>("EndLessRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        Answer("connector.battleHandler.getEndlessData", EndlessData);
+        hub.OnEndlessModeButton();
+        WaitForScene(GameScene.EndLess);
+        EndLessController endless = _scenes.SceneRoot.GetComponent<EndLessController>();
+        Child(endless.EarthScrollView, "Grid");
+        endless.myIconShow.AddComponent<UITexture>();
+        endless.myRankShow.AddComponent<UILabel>();
+        endless.myScoreShow.AddComponent<UILabel>();
+        endless.myNameShow.AddComponent<UILabel>();
+        EngineLoop.Step();
+        NoErrors();
+        return endless;
+    }
+
+    [Fact]
+    public void J52_Endless_ShowsFriendsRankingAndOwnAttempts_FightGoesToTheBattlePrepare()
+    {
+        EndLessController endless = OpenEndless();
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        Assert.Equal(EndLessFight.Name, battle.InstanceName);
+        Assert.Equal(3, battle.Cost);
+
+        // The player (800) ranks above the friend (500).
+        Assert.Equal("1", endless.myRankShow.GetComponent<UILabel>().text);
+        Assert.Equal("800", endless.myScoreShow.GetComponent<UILabel>().text);
+        Assert.Equal("2", endless.m_countLabel.text);
+        Transform rows = endless.EarthScrollView.transform.Find("Grid");
+        Assert.Equal(2, rows.childCount);
+        Assert.Equal("tester", rows.GetChild(0).GetComponent<ArenaEveryInfo>().m_rankName.GetComponent<UILabel>().text);
+        Assert.Equal("ann", rows.GetChild(1).GetComponent<ArenaEveryInfo>().m_rankName.GetComponent<UILabel>().text);
+        Assert.False(endless.boxEmpty.activeSelf);
+
+        // The buy button opens the Lua buy box for endless attempts (7).
+        endless.OnPlusClick();
+        Assert.Equal(7.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
+
+        Answer("connector.friendHandler.getFriendData", @"[{""playerId"":11,""nick"":""ann"",""level"":30}]");
+        endless.OnClickFightAction();
+        WaitForScene(GameScene.BattlePrepare);
+        Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J53 world boss
+
+    [Fact]
+    public void J53_Boss_ShowsTheBossOwnDamageAndRanking_FightNeedsAttemptsAndAnOpenBoss()
+    {
+        _gameData.GetPlayerInfo().Level = 25;
+        InstancePVP hub = OpenHub();
+        Answer("connector.battleHandler.getBossData", @"{
+            ""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
+            ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},
+            ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":5000,""Rank"":0},
+                          {""PlayerId"":7,""Nick"":""tester"",""Score"":1000,""Rank"":1}]}");
+        hub.OnBossButton();
+        WaitForScene(GameScene.BossFight);
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        Assert.Equal(BossFight.Name, battle.InstanceName);
+        Assert.Equal(6, battle.Cost);
+
+        // The screen as its prefab holds it (the scene's blank parts carry no labels).
+        UnityEngine.Object.DestroyImmediate(_scenes.SceneRoot.GetComponent<BossFightController>());
+        lock (_errors)
+        {
+            _errors.Clear();
+        }
+        GameObject row = null;
+        BossFightController boss = Screen<BossFightController>(typeof(UILabel), typeof(UITexture));
+        // The ranking's wrap content sits in a vertical scroll view.
+        boss.m_bossrank.gameObject.AddComponent<UIPanel>();
+        boss.m_bossrank.gameObject.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+        for (int i = 0; i < 2; i++)
+        {
+            row = Child(boss.m_bossrank.m_WrapContent.gameObject, "Row" + i);
+            Child(Child(row, "Node"), "BorderLine");
+            FillParts(row.AddComponent<BossEveryInfo>(), new[] { typeof(UILabel), typeof(UITexture) });
+        }
+        NoErrors();
+        Assert.Equal("Ogre", boss.m_bossNameLabel.text);
+        Assert.Equal("tester", boss.myNameShow.GetComponent<UILabel>().text);
+        // Ranks are shown from 1.
+        Assert.Equal("2", boss.myRankShow.GetComponent<UILabel>().text);
+        Assert.Equal("1000", boss.myScoreShow.GetComponent<UILabel>().text);
+        Assert.Equal("1", boss.m_countValue.text);
+
+        boss.OnClickBossRank();
+        Assert.True(boss.m_rankBossPanel.activeSelf);
+        Assert.Equal("1", boss.m_bossrank.m_WrapContent.transform.GetChild(0).GetComponent<BossEveryInfo>().m_Rank.GetComponent<UILabel>().text);
+        Assert.Equal("tester", row.GetComponent<BossEveryInfo>().m_rankName.GetComponent<UILabel>().text);
+        Assert.False(row.transform.Find("Node/BorderLine").gameObject.activeSelf);
+
+        // The buy box for boss attempts.
+        boss.OnPlusClick();
+        Assert.Equal(6.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
+
+        Answer("connector.friendHandler.getFriendData", "[]");
+        boss.OnClickFightAction();
+        WaitForScene(GameScene.BattlePrepare);
+
+        // With no attempts left the fight is refused with a message.
+        PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 0;
+        boss.OnClickFightAction();
+        Assert.Equal("Boss_BossFightController_warn1", CtrlArg("MessageBox", 1));
+    }
+}
