@@ -564,9 +564,11 @@ end
         PlayerInfo player = new PlayerInfo();
         player.GUID = "guid-7";
         ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+        bool connected = false;
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => connected |= ev.GetInt("StateCode") == 102);
         ManagerHelper.GetNetManager().SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1 && ManagerHelper.GetNetManager().IsLoginGateServer));
-        EngineLoop.Run(2);
+        Assert.True(RunFramesUntil(() => connected));
     }
 
     [Fact]

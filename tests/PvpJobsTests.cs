@@ -33,6 +33,14 @@ public class PvpJobsTests : IDisposable
         { "opensystem", @"[{""Id"":10,""Level"":5},{""Id"":13,""Level"":20},{""Id"":14,""Level"":20},{""Id"":15,""Level"":5}]" },
         { "pvpreward", @"[{""Id"":1,""Name"":""Gold"",""Grade"":1,""Icon"":1203,""MinScore"":3000,""MaxScore"":-1},
                           {""Id"":2,""Name"":""Silver"",""Grade"":2,""Icon"":2102,""MinScore"":1000,""MaxScore"":2999}]" },
+        // Battle map points of map size 1, and tribe boss copy 900 (type 3, map 1).
+        { "miscellaneous", @"[{""Id"":1,""Value"":-400},{""Id"":2,""Value"":-100},{""Id"":3,""Value"":400},{""Id"":4,""Value"":-100}]" },
+        { "tribebosscopies", @"[{""Id"":900,""Type"":3,""ModelId"":1}]" },
+        { "soldier", @"[
+            {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
+             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",
+             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1001""}]" },
+        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
     };
 
     // Rows of the local SQLite database: the activity copies of the arena, endless, the ancient
@@ -44,6 +52,9 @@ public class PvpJobsTests : IDisposable
         "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300401, 1, 1, 4)",
         "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
         "INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (5, 'Ogre', 0, 2)",
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300202, 1, 1, 2)",
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300203, 1, 1, 2)",
+        "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 2, 'BattleMap_1')",
     };
 
     public PvpJobsTests()
@@ -622,5 +633,98 @@ public class PvpJobsTests : IDisposable
         PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 0;
         boss.OnClickFightAction();
         Assert.Equal("Boss_BossFightController_warn1", CtrlArg("MessageBox", 1));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J54 ancient battlefield and tribe boss
+
+    private const string EnemyData = @"{""enemyInfo"":{""Id"":21,""Nick"":""foe"",""UpCityLv"":3},
+        ""enemyS"":[],""treasure"":[],""friendSoldier"":[]}";
+
+    [Fact]
+    public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
+    {
+        InstancePVP hub = OpenHub();
+        hub.OnAncientButton();
+        WaitForScene(GameScene.AncientBattle);
+
+        FightDataManager.Instance().SetBattle(AncientFight.Name);
+        Battle ancient = FightDataManager.Instance().CurrentBattle;
+        ancient.Reset(Fight.FightData.AncientCopiesID);
+        Assert.Equal(4, ancient.Cost);
+        Answer("connector.battleHandler.entryBattlefield", EnemyData);
+        ancient.SendRequest();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.battleHandler.entryBattlefield"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().pvpOtherId.Value == 21));
+        Fight.FightData fight = Fight.FightData.GetInstance();
+        Assert.Equal(Fight.FightData.AncientCopiesID, fight.FightInfo.BattleId);
+        Assert.Equal("WallLeft1", fight.FightInfo.CityWallSkin);
+        // The opponent's city level 3 gives a wall of 1800 * 3 * 4 / 2.
+        Assert.Equal(10800f, fight.FightInfo.CityWalMaxHp);
+
+        Answer("connector.arenaHandler.checkoutArena", @"{""IsWin"":1,""Score"":1300,""AddScore"":20,""Rank"":9,""RankGold"":50,""Reward"":[]}");
+        ancient.SendSettleRequest(Fight.FightData.AncientCopiesID, 21, true, new List<int>(), new List<int>());
+        Assert.Contains("\"ISWIN\":1", Sent("connector.arenaHandler.checkoutArena"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+        Assert.Equal(1050, _gameData.GetPlayerInfo().Gold);
+
+        // The tribe boss: its entry goes to its own route, and the boss hp is the wall.
+        FightDataManager.Instance().SetBattle(TribeBossFight.Name);
+        Battle tribe = FightDataManager.Instance().CurrentBattle;
+        tribe.LevelID = 900;
+        Answer("connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":900,""skillUseNum"":0,""bossHp"":25000,
+            ""power"":{""type"":0,""num"":12},""friendSoldier"":[]}");
+        tribe.SendRequest();
+        Sent("connector.battleHandler.entryTribeBossBattle");
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().battleId.Value == 8));
+        Assert.Equal(900, fight.FightInfo.BattleId);
+        Assert.Equal(25000f, fight.FightInfo.CityWalMaxHp);
+        Assert.Equal(12, _gameData.GetPlayerInfo().CurPower);
+        NoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J56 friend room and friend fight
+
+    [Fact]
+    public void J56_FriendRoom_SplitsTheFriendsTeams_FightAndSettleMarkTheFriendFought()
+    {
+        ArenaController arena = OpenArena();
+        // The friend list as the login sync left it.
+        PlayerDataManager.GetInstance().SetFriendDate(new List<Friend> { new Friend { playerId = 11, nick = "ann", level = 30, canHelp = 1 } });
+
+        // A ranking row's room button (Lua) visits the friend's room.
+        arena.m_RankBaseDataTemp = PlayerDataManager.GetInstance().PVPRankDataList.Value[0];
+        Answer("connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""headId"":2,""level"":30,
+            ""levelType"":1,""mainArm"":1001,""serverTime"":1700000000,""teamList"":[
+            {""Id"":1,""KeyId"":1001,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
+            {""Id"":2,""KeyId"":1001,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
+            {""Id"":3,""KeyId"":1001,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
+        _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
+        Assert.Contains("\"FRIENDID\":11", Sent("connector.friendHandler.entryFriendRoom"));
+        WaitForScene(GameScene.FriendFight);
+        FriendInfoData room = PlayerDataManager.GetInstance().GetFriendInfoData();
+        Assert.Equal("ann", room.playerName);
+        Assert.Equal(new[] { 5, 7 }, room.teamA.ConvertAll(x => x.lv).ToArray());
+        Assert.Single(room.teamB);
+        Assert.Equal("ann", PlayerDataManager.GetInstance().GetRankBase().Nick);
+        Assert.Equal(11, PlayerDataManager.GetInstance().GetFriendSignleData().playerId);
+
+        // The fight: the friend's team is the opponent.
+        FightDataManager.Instance().SetBattle(FriendFight.Name);
+        Answer("connector.battleHandler.entryFriend", EnemyData);
+        NetManager.FriendDataReq.SendRequestFriendFight(11, new List<int> { 4 }, -1);
+        string body = Sent("connector.battleHandler.entryFriend");
+        Assert.Contains("\"FRIENDID\":11", body);
+        Assert.Contains("\"PROPS\":[4]", body);
+        Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().OtherPlayer != null
+            && Fight.FightData.GetInstance().OtherPlayer.Info.Id == 21));
+        Assert.Equal(FriendFight.Name, Fight.FightData.GetInstance().FightInfo.BattleType);
+
+        Answer("connector.friendHandler.fightOver", @"{""IsWin"":1,""Score"":0,""AddScore"":0,""Rank"":0,""RankGold"":-1,""Reward"":[]}");
+        NetManager.FriendDataReq.SendRequestSettleFight(11, 1, new List<int>());
+        Assert.Contains("\"ISWIN\":1", Sent("connector.friendHandler.fightOver"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate()[0].isBattle == 10));
+        Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
     }
 }

@@ -468,6 +468,109 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
+    // J16 stamina and arena stamina
+
+    [Fact]
+    public void Login_StartsBothStaminaTimers_OnTheSharedServerClock()
+    {
+        CreateManagers();
+        // The connector entry: stamina 10 of 60, arena stamina 2 of 10 whose last tick was 5400 s
+        // before the server time, so the arena hour is half gone.
+        Connect(new Dictionary<string, string>
+        {
+            { "connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
+                ""CurPower"":10,""MaxPower"":60,""SpPower"":2,""MaxSp"":10,""SpTime"":94600}}") },
+        });
+        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData { ID = 902, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port });
+        GameConfig.GetInstance().LastServerID1 = 902;
+        PlayerLogin.Connect();
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().GUID == "10001"));
+        EngineLoop.Step();
+
+        Assert.Equal(1800, LuaHelper.GetSpPowerNextTime());
+        Assert.Equal(300, LuaHelper.GetPowerNextTime());
+
+        // 300 s of frames: one stamina point; the arena hour goes on.
+        EngineLoop.Run(300, 1f);
+        PlayerInfo player = _gameData.GetPlayerInfo();
+        Assert.Equal(11, player.CurPower);
+        Assert.Equal(2, player.SpPower);
+        Assert.Equal(1500, LuaHelper.GetSpPowerNextTime());
+
+        // The rest of the arena hour: one arena point, and four more stamina points.
+        EngineLoop.Run(1500, 1f);
+        Assert.Equal(3, player.SpPower);
+        Assert.Equal(16, player.CurPower);
+        Assert.Equal(3600, LuaHelper.GetSpPowerNextTime());
+
+        // At the limit nothing more comes and the count starts again from zero.
+        player.CurPower = 60;
+        EngineLoop.Run(600, 1f);
+        Assert.Equal(60, player.CurPower);
+        Assert.Equal(300, LuaHelper.GetPowerNextTime());
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J17 local reminders
+
+    [Fact]
+    public void Pause_SchedulesTheReminderTable_AndResumeCancelsThem()
+    {
+        CreateManagers(new Dictionary<string, string>
+        {
+            { "notifications.json.bytes", @"[
+                {""Id"":1,""Time"":1230,""LoopTime"":86400,""Message"":""lunch stamina""},
+                {""Id"":2,""Time"":2105,""LoopTime"":86400,""Message"":""evening stamina""}]" },
+        });
+        // A reminder left from an earlier run goes when the manager wakes.
+        LocalNotification.SendRepeatingNotification(9, 8, 0, 60, "old", "old", new Color32(0, 0, 0, 0), false, false, false, string.Empty);
+        NotificationManager notifications = AppFacade.Instance.AddManager<NotificationManager>(ManagerName.Notification);
+        Assert.Empty(LocalNotification.Pending);
+        notifications.OnInit();
+
+        EngineLoop.SendApplicationPause(true);
+        Assert.Equal(2, LocalNotification.Pending.Count);
+        LocalNotification.Notification evening = LocalNotification.Pending[1];
+        Assert.Equal(2, evening.id);
+        Assert.Equal(21, evening.hour);
+        Assert.Equal(5, evening.minute);
+        Assert.Equal(86400, evening.loopTime);
+        Assert.Equal("evening stamina", evening.message);
+
+        EngineLoop.SendApplicationPause(false);
+        Assert.Empty(LocalNotification.Pending);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J18 sound
+
+    [Fact]
+    public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
+    {
+        CreateManagers();
+        Insert("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
+        GameObject fight = new GameObject("Fight");
+        fight.AddComponent<SoundManager>();
+        Fight.SoundSystem sounds = fight.AddComponent<Fight.SoundSystem>();
+        SoundPlayer attack = WithChild<SoundPlayer>(fight, "AttackSound");
+        sounds.m_SoundList.Add(attack);
+
+        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        AudioSource source = attack.GetComponent<AudioSource>();
+        Assert.Single(source.oneShotsPlayed);
+        Assert.Equal("sword_hit", source.oneShotsPlayed[0].name);
+        // The clip is kept: the same id gives the same clip.
+        Assert.Same(source.oneShotsPlayed[0], SoundManager.Instance.GetAudioClip(501));
+
+        // No sound for -1 or an id without a row; none while the option screen's sound is off.
+        sounds.PlaySound(Fight.SoundType.Attack, -1);
+        sounds.PlaySound(Fight.SoundType.Attack, 502);
+        PlayerPrefs.SetInt(AppConst.AppPrefix + "SoundEffect", 0);
+        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        Assert.Single(source.oneShotsPlayed);
+    }
+
+    // ----------------------------------------------------------------------------------------
     // helpers
 
     /// <summary>
@@ -667,108 +770,5 @@ public class ServiceJobsTests : IDisposable
     private static T WithChild<T>(GameObject parent, string name) where T : Component
     {
         return Child(parent, name).AddComponent<T>();
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // J16 stamina and arena stamina
-
-    [Fact]
-    public void Login_StartsBothStaminaTimers_OnTheSharedServerClock()
-    {
-        CreateManagers();
-        // The connector entry: stamina 10 of 60, arena stamina 2 of 10 whose last tick was 5400 s
-        // before the server time, so the arena hour is half gone.
-        Connect(new Dictionary<string, string>
-        {
-            { "connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
-                ""CurPower"":10,""MaxPower"":60,""SpPower"":2,""MaxSp"":10,""SpTime"":94600}}") },
-        });
-        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData { ID = 902, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port });
-        GameConfig.GetInstance().LastServerID1 = 902;
-        PlayerLogin.Connect();
-        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().GUID == "10001"));
-        EngineLoop.Step();
-
-        Assert.Equal(1800, LuaHelper.GetSpPowerNextTime());
-        Assert.Equal(300, LuaHelper.GetPowerNextTime());
-
-        // 300 s of frames: one stamina point; the arena hour goes on.
-        EngineLoop.Run(300, 1f);
-        PlayerInfo player = _gameData.GetPlayerInfo();
-        Assert.Equal(11, player.CurPower);
-        Assert.Equal(2, player.SpPower);
-        Assert.Equal(1500, LuaHelper.GetSpPowerNextTime());
-
-        // The rest of the arena hour: one arena point, and four more stamina points.
-        EngineLoop.Run(1500, 1f);
-        Assert.Equal(3, player.SpPower);
-        Assert.Equal(16, player.CurPower);
-        Assert.Equal(3600, LuaHelper.GetSpPowerNextTime());
-
-        // At the limit nothing more comes and the count starts again from zero.
-        player.CurPower = 60;
-        EngineLoop.Run(600, 1f);
-        Assert.Equal(60, player.CurPower);
-        Assert.Equal(300, LuaHelper.GetPowerNextTime());
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // J17 local reminders
-
-    [Fact]
-    public void Pause_SchedulesTheReminderTable_AndResumeCancelsThem()
-    {
-        CreateManagers(new Dictionary<string, string>
-        {
-            { "notifications.json.bytes", @"[
-                {""Id"":1,""Time"":1230,""LoopTime"":86400,""Message"":""lunch stamina""},
-                {""Id"":2,""Time"":2105,""LoopTime"":86400,""Message"":""evening stamina""}]" },
-        });
-        // A reminder left from an earlier run goes when the manager wakes.
-        LocalNotification.SendRepeatingNotification(9, 8, 0, 60, "old", "old", new Color32(0, 0, 0, 0), false, false, false, string.Empty);
-        NotificationManager notifications = AppFacade.Instance.AddManager<NotificationManager>(ManagerName.Notification);
-        Assert.Empty(LocalNotification.Pending);
-        notifications.OnInit();
-
-        EngineLoop.SendApplicationPause(true);
-        Assert.Equal(2, LocalNotification.Pending.Count);
-        LocalNotification.Notification evening = LocalNotification.Pending[1];
-        Assert.Equal(2, evening.id);
-        Assert.Equal(21, evening.hour);
-        Assert.Equal(5, evening.minute);
-        Assert.Equal(86400, evening.loopTime);
-        Assert.Equal("evening stamina", evening.message);
-
-        EngineLoop.SendApplicationPause(false);
-        Assert.Empty(LocalNotification.Pending);
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // J18 sound
-
-    [Fact]
-    public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
-    {
-        CreateManagers();
-        Insert("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
-        GameObject fight = new GameObject("Fight");
-        fight.AddComponent<SoundManager>();
-        Fight.SoundSystem sounds = fight.AddComponent<Fight.SoundSystem>();
-        SoundPlayer attack = WithChild<SoundPlayer>(fight, "AttackSound");
-        sounds.m_SoundList.Add(attack);
-
-        sounds.PlaySound(Fight.SoundType.Attack, 501);
-        AudioSource source = attack.GetComponent<AudioSource>();
-        Assert.Single(source.oneShotsPlayed);
-        Assert.Equal("sword_hit", source.oneShotsPlayed[0].name);
-        // The clip is kept: the same id gives the same clip.
-        Assert.Same(source.oneShotsPlayed[0], SoundManager.Instance.GetAudioClip(501));
-
-        // No sound for -1 or an id without a row; none while the option screen's sound is off.
-        sounds.PlaySound(Fight.SoundType.Attack, -1);
-        sounds.PlaySound(Fight.SoundType.Attack, 502);
-        PlayerPrefs.SetInt(AppConst.AppPrefix + "SoundEffect", 0);
-        sounds.PlaySound(Fight.SoundType.Attack, 501);
-        Assert.Single(source.oneShotsPlayed);
     }
 }
