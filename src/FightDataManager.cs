@@ -8,22 +8,22 @@ public class FightDataManager
     static private FightDataManager m_fightDataManager = null;
     public Battle CurrentBattle { get { return m_CurrentBattle; } }
     /// <summary>
-    /// Creates the instance on first call; this check is not locked, so it assumes calls come from
-    /// a single thread.
+    /// Creates the instance, with its table filled, on first call; this check is not locked, so it
+    /// assumes calls come from a single thread.
     /// </summary>
     public static FightDataManager Instance()
     {
         if (m_fightDataManager == null)
         {
             m_fightDataManager = new FightDataManager();
+            m_fightDataManager.Init();
         }
 
         return m_fightDataManager;
     }
 
     /// <summary>
-    /// Drops the instance so the next Instance() call builds a new one. Init must then be called
-    /// again before battles are registered.
+    /// Drops the instance so the next Instance() call builds a new one (with a new table).
     /// </summary>
     public static void ResetInstance()
     {

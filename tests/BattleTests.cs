@@ -55,6 +55,7 @@ public class BattleTests : IDisposable
 
     public BattleTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "BattleTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
@@ -543,6 +544,7 @@ public class BattleRunTests : IDisposable
 
     public BattleRunTests()
     {
+        TestWorld.Reset();
         Application.logMessageReceived += OnLog;
         _dataPath = Path.Combine(Path.GetTempPath(), "BattleRunTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);

@@ -18,6 +18,7 @@ public class FrameworkTests : IDisposable
 
     public FrameworkTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "framework-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();

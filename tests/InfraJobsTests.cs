@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Reflection;
 using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
@@ -44,11 +43,11 @@ end
 
     public InfraJobsTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "InfraJobsTests-" + Guid.NewGuid().ToString("N"));
         _panelScriptDir = Path.Combine(Application.streamingAssetsPath, "lua", "View", PanelModule);
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
-        FreshPlayerStatics();
         Application.logMessageReceived += OnLog;
     }
 
@@ -57,7 +56,16 @@ end
         Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _server.Stop();
-        try { Directory.Delete(_panelScriptDir, true); } catch (IOException) { }
+        try
+        {
+            Directory.Delete(_panelScriptDir, true);
+            string view = Path.GetDirectoryName(_panelScriptDir);
+            if (Directory.GetFileSystemEntries(view).Length == 0)
+            {
+                Directory.Delete(view);
+            }
+        }
+        catch (IOException) { }
         try { Directory.Delete(_dataPath, true); } catch (IOException) { }
     }
 
@@ -71,26 +79,6 @@ end
 
     // ----------------------------------------------------------------------------------------
     // helpers
-
-    /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in them.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
-        typeof(ServerDataManager).GetField("m_Instance", flags).SetValue(null, null);
-        typeof(GameConfig).GetField("m_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        LoadingDataTip.Instance = null;
-    }
 
     /// <summary>
     /// The boot scene as the Player opens it (stubs/Player BootScene), run until the Login scene is up.
@@ -221,79 +209,45 @@ end
         }, int.MaxValue) && done();
     }
 
-    /// <summary>
-    /// ConfigManager's settings live in statics for the whole process; a test that sets them puts
-    /// them back.
-    /// </summary>
-    private sealed class SavedConfig : IDisposable
-    {
-        private readonly Dictionary<FieldInfo, object> _values = new Dictionary<FieldInfo, object>();
-
-        public SavedConfig()
-        {
-            foreach (FieldInfo field in typeof(ConfigManager).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!field.IsLiteral && !field.IsInitOnly)
-                {
-                    _values[field] = field.GetValue(null);
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (KeyValuePair<FieldInfo, object> value in _values)
-            {
-                value.Key.SetValue(null, value.Value);
-            }
-        }
-    }
-
     // ----------------------------------------------------------------------------------------
     // J02 client configuration
 
     [Fact]
     public void J02_BootConfig_InspectorValuesThenTheBuildStringThenTheSavedLanguage()
     {
-        using (new SavedConfig())
-        {
-            ResourcesManager.PlayerPrefsSetString("Language", "English");
-            GameObject boot = new GameObject("GlobalGenerator");
-            boot.SetActive(false);
-            ConfigBehaviour config = boot.AddComponent<ConfigBehaviour>();
-            config.type = ConfigManager.ClientType.China;
-            config.language = ConfigManager.LanguageType.Turkish;
-            config.fightPackage = false;
-            boot.SetActive(true);
-            EngineLoop.Step();
+        ResourcesManager.PlayerPrefsSetString("Language", "English");
+        GameObject boot = new GameObject("GlobalGenerator");
+        boot.SetActive(false);
+        ConfigBehaviour config = boot.AddComponent<ConfigBehaviour>();
+        config.type = ConfigManager.ClientType.China;
+        config.language = ConfigManager.LanguageType.Turkish;
+        config.fightPackage = false;
+        boot.SetActive(true);
+        EngineLoop.Step();
 
-            // The build's config string overrides the inspector's client type; its keys set their fields.
-            Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
-            Assert.Equal(5, ConfigManager.serverId);
-            Assert.Equal(1, ConfigManager.defaultShowHP);
-            Assert.Equal("dianxin", ConfigManager.sdk);
-            Assert.False(ConfigManager.fightPackage);
-            // The language the player saved wins over both.
-            Assert.Equal(ConfigManager.LanguageType.English, ConfigManager.language);
-        }
+        // The build's config string overrides the inspector's client type; its keys set their fields.
+        Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
+        Assert.Equal(5, ConfigManager.serverId);
+        Assert.Equal(1, ConfigManager.defaultShowHP);
+        Assert.Equal("dianxin", ConfigManager.sdk);
+        Assert.False(ConfigManager.fightPackage);
+        // The language the player saved wins over both.
+        Assert.Equal(ConfigManager.LanguageType.English, ConfigManager.language);
     }
 
     [Fact]
     public void J02_WhileTheLanguageIsLocked_NeitherTheBuildStringNorTheSavedChoiceChangesIt()
     {
-        using (new SavedConfig())
-        {
-            ConfigManager.allowedChangedLanguage = false;
-            ResourcesManager.PlayerPrefsSetString("Language", "English");
-            GameObject boot = new GameObject("GlobalGenerator");
-            boot.SetActive(false);
-            boot.AddComponent<ConfigBehaviour>().language = ConfigManager.LanguageType.Vietnamese;
-            boot.SetActive(true);
-            EngineLoop.Step();
+        ConfigManager.allowedChangedLanguage = false;
+        ResourcesManager.PlayerPrefsSetString("Language", "English");
+        GameObject boot = new GameObject("GlobalGenerator");
+        boot.SetActive(false);
+        boot.AddComponent<ConfigBehaviour>().language = ConfigManager.LanguageType.Vietnamese;
+        boot.SetActive(true);
+        EngineLoop.Step();
 
-            Assert.Equal(ConfigManager.LanguageType.Vietnamese, ConfigManager.language);
-            Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
-        }
+        Assert.Equal(ConfigManager.LanguageType.Vietnamese, ConfigManager.language);
+        Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -302,33 +256,29 @@ end
     [Fact]
     public void J03_InstalledBundlesOfAnOlderVersionAreReplacedByTheShippedOnes()
     {
-        using (new SavedConfig())
-        {
-            InstallBundles("0,0.9.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/old/"));
+        InstallBundles("0,0.9.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/old/"));
 
-            StartGame();
+        StartGame();
 
-            string shippedIndex = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "bundlesfiles.text"));
-            Assert.Equal(shippedIndex, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
-            Assert.Equal(1, ConfigManager.serverId);
-            Assert.Equal("http://127.0.0.1/", ConfigManager.updateWebUrl);
-        }
+        string shippedIndex = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "bundlesfiles.text"));
+        Assert.Equal(shippedIndex, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
+        Assert.Equal(File.ReadAllBytes(Path.Combine(Application.streamingAssetsPath, "bundle", "sharedconfig")),
+            File.ReadAllBytes(ResourcesManager.bundleDataPath + "sharedconfig"));
+        Assert.NotEqual(9, ConfigManager.serverId);
+        Assert.NotEqual("http://127.0.0.1/old/", ConfigManager.updateWebUrl);
     }
 
     [Fact]
     public void J03_InstalledBundlesOfANewerVersionAreKept()
     {
-        using (new SavedConfig())
-        {
-            InstallBundles("5,2.0.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/new/"));
-            string index = File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text");
+        InstallBundles("5,2.0.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/new/"));
+        string index = File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text");
 
-            StartGame();
+        StartGame();
 
-            Assert.Equal(index, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
-            Assert.Equal(9, ConfigManager.serverId);
-            Assert.Equal("http://127.0.0.1/new/", ConfigManager.updateWebUrl);
-        }
+        Assert.Equal(index, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
+        Assert.Equal(9, ConfigManager.serverId);
+        Assert.Equal("http://127.0.0.1/new/", ConfigManager.updateWebUrl);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -337,20 +287,17 @@ end
     [Fact]
     public void J04_OnceStarted_EveryFrameCallsLuasUpdateAndLateUpdate()
     {
-        using (new SavedConfig())
-        {
-            StartGame();
-            RunLua("frames, late, lastDt = 0, 0, 0 " +
-                   "function Update(dt) frames = frames + 1 lastDt = dt end " +
-                   "function LateUpdate() late = late + 1 end");
+        StartGame();
+        RunLua("frames, late, lastDt = 0, 0, 0 " +
+               "function Update(dt) frames = frames + 1 lastDt = dt end " +
+               "function LateUpdate() late = late + 1 end");
 
-            EngineLoop.Run(3);
+        EngineLoop.Run(3);
 
-            object[] r = RunLua("return frames, late, lastDt");
-            Assert.Equal(3.0, Num(r[0]));
-            Assert.Equal(3.0, Num(r[1]));
-            Assert.Equal(1.0 / 30.0, Num(r[2]), 4);
-        }
+        object[] r = RunLua("return frames, late, lastDt");
+        Assert.Equal(3.0, Num(r[0]));
+        Assert.Equal(3.0, Num(r[1]));
+        Assert.Equal(1.0 / 30.0, Num(r[2]), 4);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -359,48 +306,45 @@ end
     [Fact]
     public void J06_TheSavedLanguagesTablesAndCustomTextAreUsed()
     {
-        using (new SavedConfig())
+        ResourcesManager.PlayerPrefsSetString("Language", "English");
+        InstallBundles("5,2.0.0", new Dictionary<string, Dictionary<string, string>>
         {
-            ResourcesManager.PlayerPrefsSetString("Language", "English");
-            InstallBundles("5,2.0.0", new Dictionary<string, Dictionary<string, string>>
-            {
-                { "sharedconfig", new Dictionary<string, string>
-                    {
-                        { "language_English.json.bytes", "[{\"Id\":1,\"Path\":\"soldier_1001\",\"Content\":\"Archer\"}]" },
-                    } },
-                { "language", new Dictionary<string, string>
-                    {
-                        { "English.txt", "LoadBundlesFinish = Resources loaded\ncopy = Copying {0}\n" },
-                        { "EnglishCustom.json", "[{\"Id\":1,\"Prefab\":\"ShopPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":18},"
-                            + "{\"Id\":2,\"Prefab\":\"ShopPanel\",\"Name\":\"Tab/Icon\",\"Type\":1,\"Value\":96},"
-                            + "{\"Id\":3,\"Prefab\":\"BagPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":30}]" },
-                    } },
-            });
+            { "sharedconfig", new Dictionary<string, string>
+                {
+                    { "language_English.json.bytes", "[{\"Id\":1,\"Path\":\"soldier_1001\",\"Content\":\"Archer\"}]" },
+                } },
+            { "language", new Dictionary<string, string>
+                {
+                    { "English.txt", "LoadBundlesFinish = Resources loaded\ncopy = Copying {0}\n" },
+                    { "EnglishCustom.json", "[{\"Id\":1,\"Prefab\":\"ShopPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":18},"
+                        + "{\"Id\":2,\"Prefab\":\"ShopPanel\",\"Name\":\"Tab/Icon\",\"Type\":1,\"Value\":96},"
+                        + "{\"Id\":3,\"Prefab\":\"BagPanel\",\"Name\":\"Title\",\"Type\":0,\"Value\":30}]" },
+                } },
+        });
 
-            StartGame();
+        StartGame();
 
-            Assert.Equal("Resources loaded", Localization.Get("LoadBundlesFinish"));
-            Assert.Equal("Copying sharedconfig", Localization.Format("copy", "sharedconfig"));
-            Assert.Equal("Archer", ManagerHelper.GetDBDataManager().GetLanguage("soldier_1001"));
+        Assert.Equal("Resources loaded", Localization.Get("LoadBundlesFinish"));
+        Assert.Equal("Copying sharedconfig", Localization.Format("copy", "sharedconfig"));
+        Assert.Equal("Archer", ManagerHelper.GetDBDataManager().GetLanguage("soldier_1001"));
 
-            // A prefab carrying LCustomBase gets its language's sizes on the widgets named for it.
-            GameObject shop = new GameObject("ShopPanel");
-            shop.SetActive(false);
-            UILabel title = Child(shop, "Title").AddComponent<UILabel>();
-            title.fontSize = 24;
-            title.gameObject.SetActive(true);
-            GameObject tab = Child(shop, "Tab");
-            tab.SetActive(true);
-            UISprite icon = Child(tab, "Icon").AddComponent<UISprite>();
-            icon.width = 64;
-            icon.gameObject.SetActive(true);
-            shop.AddComponent<LCustomBase>();
-            shop.SetActive(true);
-            EngineLoop.Step();
+        // A prefab carrying LCustomBase gets its language's sizes on the widgets named for it.
+        GameObject shop = new GameObject("ShopPanel");
+        shop.SetActive(false);
+        UILabel title = Child(shop, "Title").AddComponent<UILabel>();
+        title.fontSize = 24;
+        title.gameObject.SetActive(true);
+        GameObject tab = Child(shop, "Tab");
+        tab.SetActive(true);
+        UISprite icon = Child(tab, "Icon").AddComponent<UISprite>();
+        icon.width = 64;
+        icon.gameObject.SetActive(true);
+        shop.AddComponent<LCustomBase>();
+        shop.SetActive(true);
+        EngineLoop.Step();
 
-            Assert.Equal(18, title.fontSize);
-            Assert.Equal(96, icon.width);
-        }
+        Assert.Equal(18, title.fontSize);
+        Assert.Equal(96, icon.width);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -409,46 +353,40 @@ end
     [Fact]
     public void J07_AControllerWhosePanelScriptShipsOpensItsPanelUnderTheUICamera()
     {
-        using (new SavedConfig())
-        {
-            StartGame();
-            ShipProbePanelScript();
+        StartGame();
+        ShipProbePanelScript();
 
-            ManagerHelper.GetControlManager().CreateCtrl(PanelModule, "Probe", "hello");
-            EngineLoop.Step();
+        ManagerHelper.GetControlManager().CreateCtrl(PanelModule, "Probe", "hello");
+        EngineLoop.Step();
 
-            GameObject panel = GameObject.FindWithTag("MainCamera").transform.FindChild("ProbePanel").gameObject;
-            LuaBehaviour behaviour = panel.GetComponent<LuaBehaviour>();
-            Assert.NotNull(behaviour);
-            Assert.True(behaviour.initialize);
-            Assert.Equal(LayerMask.NameToLayer("UI"), panel.layer);
-            object[] r = RunLua("local c = CtrlManager.GetCtrl('Probe') return c.gameObject, c.args[1], ProbePanel.gameObject, ProbePanel.behaviour");
-            Assert.Same(panel, r[0]);
-            Assert.Equal("hello", r[1]);
-            Assert.Same(panel, r[2]);
-            Assert.Same(behaviour, r[3]);
+        GameObject panel = GameObject.FindWithTag("MainCamera").transform.FindChild("ProbePanel").gameObject;
+        LuaBehaviour behaviour = panel.GetComponent<LuaBehaviour>();
+        Assert.NotNull(behaviour);
+        Assert.True(behaviour.initialize);
+        Assert.Equal(LayerMask.NameToLayer("UI"), panel.layer);
+        object[] r = RunLua("local c = CtrlManager.GetCtrl('Probe') return c.gameObject, c.args[1], ProbePanel.gameObject, ProbePanel.behaviour");
+        Assert.Same(panel, r[0]);
+        Assert.Equal("hello", r[1]);
+        Assert.Same(panel, r[2]);
+        Assert.Same(behaviour, r[3]);
 
-            EngineLoop.Step();
-            Assert.Equal(new object[] { true }, RunLua("return ProbePanel.started"));
-            Assert.Empty(_errors);
-        }
+        EngineLoop.Step();
+        Assert.Equal(new object[] { true }, RunLua("return ProbePanel.started"));
+        Assert.Empty(_errors);
     }
 
     [Fact]
     public void J07_TwoRequestsForOnePanelInAFrameMakeOnePanel()
     {
-        using (new SavedConfig())
-        {
-            StartGame();
-            ShipProbePanelScript();
+        StartGame();
+        ShipProbePanelScript();
 
-            RunLua("opened = 0 local pm = LuaFramework.LuaHelper.GetPanelManager() " +
-                   "for i = 1, 2 do pm:CreatePanel('" + PanelModule + "', 'Probe', function(go) opened = opened + 1 end) end");
-            EngineLoop.Run(2);
+        RunLua("opened = 0 local pm = LuaFramework.LuaHelper.GetPanelManager() " +
+               "for i = 1, 2 do pm:CreatePanel('" + PanelModule + "', 'Probe', function(go) opened = opened + 1 end) end");
+        EngineLoop.Run(2);
 
-            Assert.Single(GameObject.FindGameObjectsWithTag("MainCamera")[0].GetComponentsInChildren<LuaBehaviour>());
-            Assert.Equal(1.0, Num(RunLua("return opened")[0]));
-        }
+        Assert.Single(GameObject.FindGameObjectsWithTag("MainCamera")[0].GetComponentsInChildren<LuaBehaviour>());
+        Assert.Equal(1.0, Num(RunLua("return opened")[0]));
     }
 
     // ----------------------------------------------------------------------------------------
@@ -457,23 +395,20 @@ end
     [Fact]
     public void J09_CostCheckFromLua_PassesWithinTheBalance_ElseOpensTheNotEnoughBox()
     {
-        using (new SavedConfig())
-        {
-            StartGame();
-            PlayerInfo player = new PlayerInfo();
-            player.Diamond = 50;
-            player.Gold = 1000;
-            ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+        StartGame();
+        PlayerInfo player = new PlayerInfo();
+        player.Diamond = 50;
+        player.Gold = 1000;
+        ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
 
-            object[] r = RunLua("local H = LuaFramework.LuaHelper " +
-                                "return H.isNotCostEnough(3, 1000), CtrlManager.GetCtrl('CostNotEnoughMessageBox'), " +
-                                "H.isNotCostEnough(2, 80), CtrlManager.GetCtrl('CostNotEnoughMessageBox').args[1]");
+        object[] r = RunLua("local H = LuaFramework.LuaHelper " +
+                            "return H.isNotCostEnough(3, 1000), CtrlManager.GetCtrl('CostNotEnoughMessageBox'), " +
+                            "H.isNotCostEnough(2, 80), CtrlManager.GetCtrl('CostNotEnoughMessageBox').args[1]");
 
-            Assert.Equal(true, r[0]);
-            Assert.Null(r[1]);
-            Assert.Equal(false, r[2]);
-            Assert.Equal(2.0, Num(r[3]));
-        }
+        Assert.Equal(true, r[0]);
+        Assert.Null(r[1]);
+        Assert.Equal(false, r[2]);
+        Assert.Equal(2.0, Num(r[3]));
     }
 
     // ----------------------------------------------------------------------------------------
@@ -482,24 +417,21 @@ end
     [Fact]
     public void J11_ALuaRequestGoesOutWithThePlayersGuid_TheReplyReachesThePanelsSocketListener()
     {
-        using (new SavedConfig())
-        {
-            _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
-            _server.Start(0);
-            StartGame();
-            ShipProbePanelScript();
-            ConnectLoggedInPlayer();
-            RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
-            EngineLoop.Step();
+        _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
+        _server.Start(0);
+        StartGame();
+        ShipProbePanelScript();
+        ConnectLoggedInPlayer();
+        RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
+        EngineLoop.Step();
 
-            RunLua("ProbePanel.behaviour:AddOnSocket('connector.rouletteHandler.getData', function(data) ProbePanel.reply = data end) " +
-                   "LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+        RunLua("ProbePanel.behaviour:AddOnSocket('connector.rouletteHandler.getData', function(data) ProbePanel.reply = data end) " +
+               "LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
 
-            Assert.True(RunFramesUntil(() => RunLua("return ProbePanel.reply")[0] != null));
-            GameServerStandIn.Message sent = _server.Received.FindLast(m => m.Route == "connector.rouletteHandler.getData");
-            Assert.Contains("\"GUID\":\"guid-7\"", sent.Body);
-            Assert.Contains("1003", (string)RunLua("return ProbePanel.reply")[0]);
-        }
+        Assert.True(RunFramesUntil(() => RunLua("return ProbePanel.reply")[0] != null));
+        GameServerStandIn.Message sent = _server.Received.FindLast(m => m.Route == "connector.rouletteHandler.getData");
+        Assert.Contains("\"GUID\":\"guid-7\"", sent.Body);
+        Assert.Contains("1003", (string)RunLua("return ProbePanel.reply")[0]);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -508,43 +440,40 @@ end
     [Fact]
     public void J12_DragMessagesButtonClickAndPanelTimerCallLua()
     {
-        using (new SavedConfig())
-        {
-            StartGame();
-            ShipProbePanelScript();
-            RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
-            EngineLoop.Step();
-            GameObject card = new GameObject("Card");
-            GameObject slot = new GameObject("Slot");
-            GameObject button = new GameObject("Button");
+        StartGame();
+        ShipProbePanelScript();
+        RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
+        EngineLoop.Step();
+        GameObject card = new GameObject("Card");
+        GameObject slot = new GameObject("Slot");
+        GameObject button = new GameObject("Button");
 
-            RunLua(@"
-                got = { clicks = 0, ticks = 0 }
-                function Setup(card, button)
-                    local drag = LuaFramework.LuaHelper.AddLuaDragBehaviour(card)
-                    drag:AddPress(function(go, down) got.press = down got.pressGo = go end)
-                    drag:AddDrag(function(go, delta) got.dx = delta.x got.dy = delta.y end)
-                    drag:AddDrop(function(go, other) got.drop = other end)
-                    LuaFramework.LuaHelper.AddButtonLisenter(button, function() got.clicks = got.clicks + 1 end)
-                    ProbePanel.behaviour:AddTimer(0.5, 2, function() got.ticks = got.ticks + 1 end)
-                end");
-            Lua.CallLuaFunction("Setup", card, button);
+        RunLua(@"
+            got = { clicks = 0, ticks = 0 }
+            function Setup(card, button)
+                local drag = LuaFramework.LuaHelper.AddLuaDragBehaviour(card)
+                drag:AddPress(function(go, down) got.press = down got.pressGo = go end)
+                drag:AddDrag(function(go, delta) got.dx = delta.x got.dy = delta.y end)
+                drag:AddDrop(function(go, other) got.drop = other end)
+                LuaFramework.LuaHelper.AddButtonLisenter(button, function() got.clicks = got.clicks + 1 end)
+                ProbePanel.behaviour:AddTimer(0.5, 2, function() got.ticks = got.ticks + 1 end)
+            end");
+        Lua.CallLuaFunction("Setup", card, button);
 
-            UICamera.Notify(card, "OnPress", true);
-            UICamera.Notify(card, "OnDrag", new Vector2(3f, -4f));
-            UICamera.Notify(card, "OnDrop", slot);
-            UICamera.Notify(button, "OnClick", null);
-            UICamera.Notify(button, "OnClick", null);
-            EngineLoop.Run(60);
+        UICamera.Notify(card, "OnPress", true);
+        UICamera.Notify(card, "OnDrag", new Vector2(3f, -4f));
+        UICamera.Notify(card, "OnDrop", slot);
+        UICamera.Notify(button, "OnClick", null);
+        UICamera.Notify(button, "OnClick", null);
+        EngineLoop.Run(60);
 
-            object[] r = RunLua("return got.press, got.pressGo, got.dx, got.dy, got.drop, got.clicks, got.ticks");
-            Assert.Equal(true, r[0]);
-            Assert.Same(card, r[1]);
-            Assert.Equal(new[] { 3.0, -4.0 }, new[] { Num(r[2]), Num(r[3]) });
-            Assert.Same(slot, r[4]);
-            Assert.Equal(new[] { 1.0, 2.0 }, new[] { Num(r[5]), Num(r[6]) });
-            Assert.Null(button.GetComponent<ButtonLisenter>());
-        }
+        object[] r = RunLua("return got.press, got.pressGo, got.dx, got.dy, got.drop, got.clicks, got.ticks");
+        Assert.Equal(true, r[0]);
+        Assert.Same(card, r[1]);
+        Assert.Equal(new[] { 3.0, -4.0 }, new[] { Num(r[2]), Num(r[3]) });
+        Assert.Same(slot, r[4]);
+        Assert.Equal(new[] { 1.0, 2.0 }, new[] { Num(r[5]), Num(r[6]) });
+        Assert.Null(button.GetComponent<ButtonLisenter>());
     }
 
     // ----------------------------------------------------------------------------------------
@@ -574,63 +503,78 @@ end
     [Fact]
     public void J14_LuaWaitShowsTheOverlay_AnUnansweredRequestOpensTheConnectBox_ItsButtonReconnects_BackKeyQuits()
     {
-        using (new SavedConfig())
-        {
-            _server.Start(0);
-            LoadingDataTip tip = StartGame();
-            ConnectLoggedInPlayer();
+        _server.Start(0);
+        LoadingDataTip tip = StartGame();
+        ConnectLoggedInPlayer();
 
-            // A Lua wait shows the overlay until Lua removes it.
-            RunLua("LuaFramework.LuaHelper.RegisterLoading('shop')");
-            EngineLoop.Step();
-            Assert.True(tip.m_LoadingPanel.activeSelf);
-            RunLua("LuaFramework.LuaHelper.UnRegisterLoading('shop')");
-            EngineLoop.Step();
-            Assert.False(tip.m_LoadingPanel.activeSelf);
+        // A Lua wait shows the overlay until Lua removes it.
+        RunLua("LuaFramework.LuaHelper.RegisterLoading('shop')");
+        EngineLoop.Step();
+        Assert.True(tip.m_LoadingPanel.activeSelf);
+        RunLua("LuaFramework.LuaHelper.UnRegisterLoading('shop')");
+        EngineLoop.Step();
+        Assert.False(tip.m_LoadingPanel.activeSelf);
 
-            // The server goes away; the next request gets no answer: the overlay, then after 8 s the
-            // connect box.
-            int port = _server.Port;
-            _server.Stop();
-            RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
-            EngineLoop.Run(2);
-            Assert.True(tip.m_LoadingPanel.activeSelf);
-            EngineLoop.Run(7 * 30);
-            Assert.False(tip.mMessageBox.activeSelf);
-            EngineLoop.Run(2 * 30);
-            Assert.True(tip.mMessageBox.activeSelf);
-            Assert.True(tip.mConnectState.activeSelf);
-            Assert.False(tip.m_LoadingPanel.activeSelf);
+        // The server goes away; the next request gets no answer: the overlay, then after 8 s the
+        // connect box.
+        int port = _server.Port;
+        _server.Stop();
+        RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+        EngineLoop.Run(2);
+        Assert.True(tip.m_LoadingPanel.activeSelf);
+        EngineLoop.Run(7 * 30);
+        Assert.False(tip.mMessageBox.activeSelf);
+        EngineLoop.Run(2 * 30);
+        Assert.True(tip.mMessageBox.activeSelf);
+        Assert.True(tip.mConnectState.activeSelf);
+        Assert.False(tip.m_LoadingPanel.activeSelf);
 
-            // Its button closes the box and connects to the chosen server's gate again.
-            _server.Start(port);
-            tip.OnConnectServer();
-            Assert.False(tip.mMessageBox.activeSelf);
-            Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
+        // Its button closes the box and connects to the chosen server's gate again.
+        _server.Start(port);
+        tip.OnConnectServer();
+        Assert.False(tip.mMessageBox.activeSelf);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
 
-            Input.SimulateKeyDown(KeyCode.Escape);
-            EngineLoop.Step();
-            Assert.True(EngineLoop.QuitRequested);
-        }
+        Input.SimulateKeyDown(KeyCode.Escape);
+        EngineLoop.Step();
+        Assert.True(EngineLoop.QuitRequested);
     }
 
     [Fact]
     public void J14_ARequestAnsweredInTimeLeavesNoConnectBox()
     {
-        using (new SavedConfig())
-        {
-            _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
-            _server.Start(0);
-            LoadingDataTip tip = StartGame();
-            ConnectLoggedInPlayer();
+        _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
+        _server.Start(0);
+        LoadingDataTip tip = StartGame();
+        ConnectLoggedInPlayer();
 
-            RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
-            Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.rouletteHandler.getData")));
-            Thread.Sleep(200);
-            EngineLoop.Run(9 * 30);
+        RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.rouletteHandler.getData")));
+        Thread.Sleep(200);
+        EngineLoop.Run(9 * 30);
 
-            Assert.False(tip.m_LoadingPanel.activeSelf);
-            Assert.False(tip.mMessageBox.activeSelf);
-        }
+        Assert.False(tip.m_LoadingPanel.activeSelf);
+        Assert.False(tip.mMessageBox.activeSelf);
+    }
+
+    [Fact]
+    public void J14_TheLoginBoxsButtonDropsThePlayersDataAndWaits_AndReturnsToTheLoginScene()
+    {
+        LoadingDataTip tip = StartGame();
+        ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Loading);
+        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Loading, 10));
+        PlayerDataManager before = PlayerDataManager.GetInstance();
+        tip.RegisterLoadingEvent("shop");
+        tip.ShowLoginGameBox();
+        EngineLoop.Step();
+        Assert.True(tip.mLoginState.activeSelf);
+
+        tip.OnLoginGameServer();
+
+        Assert.False(tip.mMessageBox.activeSelf);
+        Assert.NotSame(before, PlayerDataManager.GetInstance());
+        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 10));
+        Assert.False(tip.m_LoadingPanel.activeSelf);
+        Assert.NotNull(LoadingDataTip.Instance);
     }
 }

@@ -30,6 +30,7 @@ public class LoginJobsTests : IDisposable
 
     public LoginJobsTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "LoginJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();

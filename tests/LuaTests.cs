@@ -14,6 +14,7 @@ public class LuaTests : IDisposable
 
     public LuaTests()
     {
+        TestWorld.Reset();
         Application.logMessageReceived += OnLog;
         mgr = new LuaScriptMgr();
         mgr.Start();

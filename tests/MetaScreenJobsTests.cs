@@ -48,6 +48,7 @@ public class MetaScreenJobsTests : IDisposable
 
     public MetaScreenJobsTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "MetaScreenJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();

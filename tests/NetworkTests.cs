@@ -20,6 +20,7 @@ public class NetworkTests : IDisposable
 
     public NetworkTests()
     {
+        TestWorld.Reset();
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH",
             Path.Combine(Path.GetTempPath(), "NetworkTests-" + Guid.NewGuid().ToString("N")));
         EngineLoop.Reset();

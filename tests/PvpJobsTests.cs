@@ -35,6 +35,9 @@ public class PvpJobsTests : IDisposable
                           {""Id"":2,""Name"":""Silver"",""Grade"":2,""Icon"":2102,""MinScore"":1000,""MaxScore"":2999}]" },
         // Battle map points of map size 1, and tribe boss copy 900 (type 3, map 1).
         { "miscellaneous", @"[{""Id"":1,""Value"":-400},{""Id"":2,""Value"":-100},{""Id"":3,""Value"":400},{""Id"":4,""Value"":-100}]" },
+        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":0,""SmallIcon"":0},{""Id"":8,""Level"":99,""Icon"":0,""SmallIcon"":0}]" },
+        { "roleexp", @"[{""Id"":10,""Level"":10,""MaxExp"":500,""PType"":1}]" },
+        { "iteminfo", @"[{""Id"":1003,""Name"":""Diamond"",""Icon"":""d"",""AtlasName"":""a"",""Star"":1,""Diamond"":0}]" },
         { "tribebosscopies", @"[{""Id"":900,""Type"":3,""ModelId"":1}]" },
         { "soldier", @"[
             {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
@@ -55,15 +58,17 @@ public class PvpJobsTests : IDisposable
         "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300202, 1, 1, 2)",
         "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300203, 1, 1, 2)",
         "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 2, 'BattleMap_1')",
+        "INSERT INTO friendapplyreward (Id, Num, ItemType, ItemId, ItemNum, Icon) VALUES (1, 3, 2, 0, 50, 2)",
+        "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
     };
 
     public PvpJobsTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "PvpJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
         Application.logMessageReceived += OnLog;
-        FreshPlayerStatics();
         InstallSharedConfig();
         _server.Start(0);
         CreateManagers();
@@ -100,24 +105,6 @@ public class PvpJobsTests : IDisposable
         {
             Assert.True(_errors.Count == 0, string.Join("\n", _errors));
         }
-    }
-
-    /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in them.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(SceneShardData).GetField("m_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        FightDataManager.ResetInstance();
-        Fight.FightData.m_fightData = null;
     }
 
     /// <summary>
@@ -417,7 +404,7 @@ public class PvpJobsTests : IDisposable
     // J50 arena
 
     [Fact]
-    public void J50_Arena_ShowsOwnGradeAndRankLists_RecordsAndRevengeLeadToTheBattlePrepare()
+    public void J50_Arena_ShowsOwnGradeAndTheWorldAndFriendRankings()
     {
         ArenaController arena = OpenArena();
         Assert.Equal("tester", arena.mNameLabel.text);
@@ -726,5 +713,198 @@ public class PvpJobsTests : IDisposable
         Assert.Contains("\"ISWIN\":1", Sent("connector.friendHandler.fightOver"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate()[0].isBattle == 10));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J57 buying and resetting attempts
+
+    // EventDefine (internal): the money refresh and the attempt counts' events.
+    private const string RefreshMoney = "refresh_money";
+    private const string BattleCount = "battle_count";
+
+    [Fact]
+    public void J57_BuySpecialEntriesAndResetAStage_TheBoughtEndlessAttemptsShowOnTheScreen()
+    {
+        int moneyRefreshes = 0;
+        EventDispatcher.GetInstance().RegisterCustomEventListener(RefreshMoney, ev => moneyRefreshes++);
+        SpecialCopiesData special = new SpecialCopiesData { copiesId = 301, hasEnt = 0, buyCount = 0 };
+        _gameData.SetSpecialCopiesList(new List<SpecialInfoData>
+        {
+            new SpecialInfoData { chapter = 1, entry = new List<SpecialCopiesData> { special } }
+        });
+        Answer("connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":301,""Diamond"":30,""HasEnt"":2,""BuyCount"":1}");
+        _lua.DoString("NetManager.CommonDataReq.SendRequestBuySpecialTimes(301)");
+        Assert.Contains("\"COPIESID\":301", Sent("connector.battleHandler.buyEntrySpecialCopies"));
+        Assert.True(RunFramesUntil(() => special.buyCount == 1));
+        Assert.Equal(2, special.hasEnt);
+        Assert.Equal(30, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(1, moneyRefreshes);
+
+        // Stage 101 fought three times today, as the login sync left it.
+        PlayerDataManager.GetInstance().SetPlayerCopiesData(new PlayerCopiesData
+        {
+            chapter = new List<int>(), specialInfo = new List<SpecialInfoData>(),
+            star = new List<NormalCopiesData> { new NormalCopiesData { copiesId = 101, star = 3, battleCount = 3 } }
+        });
+        Answer("connector.battleHandler.resetBattleCount", @"{""CopiesId"":101,""BattleCount"":0,""ResetCount"":1,""Diamond"":10}");
+        _lua.DoString("NetManager.CommonDataReq.SendRequestResetBattleCount(101)");
+        Assert.Contains("\"COPIESID\":101", Sent("connector.battleHandler.resetBattleCount"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetNormalCopiesData(101).resetCount == 1));
+        Assert.Equal(0, PlayerDataManager.GetInstance().GetNormalCopiesData(101).battleCount);
+        Assert.Equal(10, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(2, moneyRefreshes);
+
+        // The Lua buy box leaves the new counts in the shared scene data and announces them; the
+        // endless screen shows them and keeps them for its fight check.
+        EndLessController endless = OpenEndless();
+        _lua.DoString("SceneShardData.GetInstance():SetInt('Count', 5) SceneShardData.GetInstance():SetInt('BuyCount', 1)");
+        EventDispatcher.GetInstance().DispatchEvent(new EventCustom(BattleCount));
+        Assert.Equal("5", endless.m_countLabel.text);
+        Assert.Equal(1, PlayerDataManager.GetInstance().EndLessOwnRank.Value.BuyEndlessC);
+
+        // With none left, the fight asks nothing and says so.
+        SceneShardData.GetInstance().SetInt("Count", 0);
+        EventDispatcher.GetInstance().DispatchEvent(new EventCustom(BattleCount));
+        endless.OnClickFightAction();
+        Assert.Equal("warn_fight_limit_times", CtrlArg("MessageBox", 1));
+        EngineLoop.Run(5);
+        Assert.DoesNotContain(_server.Received, m => m.Route == "connector.friendHandler.getFriendData");
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J58 friends screen
+
+    private static GameObject WithChildren(GameObject parent, string name, params string[] children)
+    {
+        GameObject go = Child(parent, name);
+        foreach (string c in children)
+        {
+            Child(go, c);
+        }
+        return go;
+    }
+
+    [Fact]
+    public void J58_FriendsScreen_ListsHelpsAcceptsDeletesAndVisits()
+    {
+        OpenHub();
+        _gameData.GetPlayerInfo().InNum = 3;
+        PlayerDataManager.GetInstance().VersionDataTemp.SetValue(new VersionDataTemp { fApplyIsNotOpen = true });
+        PlayerDataManager.GetInstance().SetFriendDate(new List<Friend>
+        {
+            new Friend { playerId = 12, nick = "bob", level = 40, canHelp = 0 },
+            new Friend { playerId = 11, nick = "ann", level = 30, canHelp = 1 },
+        });
+        PlayerDataManager.GetInstance().SetFriendApplyDate(new List<FriendApply>());
+        RowPrefab<FriendEveryInfo>("FriendNew");
+        RowPrefab<FriendEveryInfo>("ApplyInfo");
+        GameObject apply = GetLuaBehaviour.LuaInstance.GetGameObject("ApplyInfo");
+        Child(apply, "CancleBut");
+        Child(apply, "AcceptBut");
+
+        // The screen as its prefab holds it.
+        GameObject go = new GameObject("Friend");
+        go.SetActive(false);
+        FriendController friends = go.AddComponent<FriendController>();
+        FillParts(friends, new Type[0]);
+        WithChildren(friends.RightShow, "NoBindingPanel");
+        WithChildren(friends.RightShow, "ShowInfo");
+        WithChildren(friends.RightShow, "SupportView");
+        GameObject reward = WithChildren(friends.LeftShow, "Reward1", "RewardHead", "RewardShow");
+        Child(reward, "RewardValue").AddComponent<UISprite>();
+        Child(reward, "OneShow").AddComponent<UISprite>();
+        Child(reward, "NumValue").AddComponent<UILabel>();
+        Child(reward, "Value").AddComponent<UILabel>();
+        go.SetActive(true);
+        EngineLoop.Step();
+        NoErrors();
+
+        // Friends by level, then the bind cell; the invite reward of 3 invites is reached.
+        Transform grid = friends.friendGrid.transform;
+        Assert.Equal(3, grid.childCount);
+        FriendEveryInfo ann = grid.GetChild(0).GetComponent<FriendEveryInfo>();
+        Assert.Equal("ann", ann.m_NameLabel.text);
+        Assert.True(ann.SelectHelp.activeSelf);
+        Assert.Equal("2", friends.ApplyFriendNum.text);
+        Assert.Equal("Shop_zuanshi_1", reward.transform.Find("RewardValue").GetComponent<UISprite>().spriteName);
+        Assert.Equal("DiamondX50", reward.transform.Find("Value").GetComponent<UILabel>().text);
+        Assert.True(reward.transform.Find("RewardShow").gameObject.activeSelf);
+        Assert.True(friends.friendHeartShow.activeSelf);
+
+        // Helping ann: the reward reaches the player and the box, and she can't be helped again.
+        Answer("connector.friendHandler.helpFriend", @"[{""Type"":2,""KeyId"":0,""Num"":5,""BackId"":-1}]");
+        ann.OnClickHelp();
+        Assert.Contains("\"FRIENDID\":11", Sent("connector.friendHandler.helpFriend"));
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 55));
+        Assert.True(ann.NoSelectHelp.activeSelf);
+        Assert.False(ann.SelectHelp.activeSelf);
+        Assert.Equal(1, _gameData.GetPlayerInfo().FHTime);
+        Assert.Equal(0, PlayerDataManager.GetInstance().GetFriendDate()[0].canHelp);
+        Assert.NotNull(CtrlArg("RewardBox", 1));
+
+        // Applications: accepting one makes him a friend.
+        Answer("connector.friendHandler.sendApplyData", @"[{""friendId"":13,""nick"":""cid"",""headId"":1,""level"":5}]");
+        friends.ClickClickFriendApply();
+        Assert.True(RunFramesUntil(() => friends.friendApplyGrid.transform.childCount == 1));
+        Assert.True(friends.ClickFriendPanel.activeSelf);
+        Assert.False(friends.friendHeartShow.activeSelf);
+        FriendEveryInfo cid = friends.friendApplyGrid.transform.GetChild(0).GetComponent<FriendEveryInfo>();
+        Answer("connector.friendHandler.disposeApplication", "{}");
+        cid.OnClickAccept();
+        Assert.Contains("\"MARK\":1", Sent("connector.friendHandler.disposeApplication"));
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate().Count == 3));
+        Assert.Empty(PlayerDataManager.GetInstance().GetFriendApplyDate());
+        Assert.True(cid.SelectHelp.activeSelf);
+
+        // Deleting bob (the Lua row menu) takes his row away.
+        friends.FriendTempObj = grid.GetChild(1).GetComponent<FriendEveryInfo>();
+        Answer("connector.friendHandler.deleteFriend", "{}");
+        _lua.DoString("NetManager.FriendDataReq.SendRequestDelFriendData(12)");
+        Assert.True(RunFramesUntil(() => grid.childCount == 2));
+        Assert.DoesNotContain(PlayerDataManager.GetInstance().GetFriendDate(), f => f.playerId == 12);
+        NoErrors();
+
+        // Visiting ann's room opens it as a friend fight.
+        Answer("connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""teamList"":[]}");
+        _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
+        WaitForScene(GameScene.FriendFight);
+        Assert.Equal(FriendFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.True(PlayerDataManager.GetInstance().isNotFriend.Value);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J55 real-time lane PvP
+
+    [Fact]
+    public void J55_TrackPvp_HubButtonIsStayTuned_MatchPushesReachTheBattleScreen_SoldierDropIsNotified()
+    {
+        InstancePVP hub = OpenHub();
+        hub.OnTrackPVPAniButton();
+        Assert.Equal("敬请期待", CtrlArg("MessageBox", 1));
+
+        // The battle screen as its prefab holds it, waiting behind its mask for the match.
+        Fight.TrackPVPUIController ui = Screen<Fight.TrackPVPUIController>();
+        // (its lanes and card producers only act once the battle runs)
+        TrackPVPManager manager = new GameObject("TrackPVP").AddComponent<TrackPVPManager>();
+        EngineLoop.Step();
+        Assert.Same(manager, TrackPVPManager.Instance);
+
+        NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.trackPVPHandler.matchOpponent"));
+        _server.Push("onTrackPVPBattleData", @"{""code"":200,""errcode"":-1,""data"":{""BattleId"":3,""Players"":[
+            {""Id"":7,""Name"":""tester"",""Level"":10},{""Id"":10021,""Name"":""rival"",""Level"":12}]}}");
+        Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
+        Assert.Equal(3, _gameData.GetTrackPVPBattleData().BattleId);
+        Assert.Equal("rival", _gameData.GetTrackPVPBattleData().Players[1].Name);
+
+        _server.Push("onTrackPVPEntry", @"{""code"":200,""errcode"":-1}");
+        Assert.True(RunFramesUntil(() => !ui.mWaitMask.activeSelf));
+
+        // A card dropped on the bottom lane is told to the server.
+        NetManager.TrackPVPDataReq.SendNotifyTrackPVPPutSoldier(2, 1001);
+        string body = Sent("connector.trackPVPHandler.putSoldier");
+        Assert.Contains("\"LINE\":2", body);
+        Assert.Contains("\"SOLDIERID\":1001", body);
+        NoErrors();
     }
 }

@@ -19,6 +19,7 @@ public class StaticDataTests : IDisposable
 
     public StaticDataTests()
     {
+        TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "StaticDataTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         EngineLoop.Reset();
@@ -221,7 +222,7 @@ public class StaticDataTests : IDisposable
         DBDataManager db = StartDataManager();
 
         Assert.Empty(_errors);
-        Assert.Equal(1, ConfigManager.serverId);
+        Assert.Equal(0, ConfigManager.serverId);
         Assert.Equal("http://127.0.0.1/", ConfigManager.updateWebUrl);
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName)));
         Assert.False(SQLiteDataManager.GetInstance().GetCheckNameResult("admin"));

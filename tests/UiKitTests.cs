@@ -10,6 +10,7 @@ public class UiKitTests
 {
     public UiKitTests()
     {
+        TestWorld.Reset();
         EngineLoop.Reset();
     }
 

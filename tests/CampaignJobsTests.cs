@@ -1,0 +1,983 @@
+// The PvE campaign around the battle (jobs J33-J37, J45-J48): the chapter map with its difficulty
+// tabs and stage nodes, chapter star rewards, starting a campaign or gold-vault stage, the battle
+// mode registry, the pre-battle support picker, the pause menu, the pack offers, the end of a battle
+// with its settlement, and the result screens. Screens are opened as the game opens them (the scene
+// change, with the art prefabs the screens load given the components their prefabs carry), their
+// buttons pressed, their requests answered by the game-server stand-in over TCP, and the Lua boxes
+// they open read back from the shipped CtrlManager.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Threading;
+using Fight;
+using LuaFramework;
+using LuaFramework.Manager;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+public class CampaignJobsTests : IDisposable
+{
+    private readonly string _dataPath;
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private LuaScriptMgr _lua;
+    private GameDataManager _gameData;
+    private SceneManager _scenes;
+    private readonly List<string> _errors = new List<string>();
+
+    // Rows of the local SQLite database: the battle map of the stages (map size 2 reads misc 5-8).
+    private static readonly string[] SqliteRows =
+    {
+        "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 2, 1, 'BattleMap_1')",
+    };
+
+    // Normal stages 1-3 form chapter 1 (2 is the gold vault), 4 opens chapter 2; the hard stages
+    // 20001-20004 mirror them. Misc 1: chapters with chest rewards + 1; 23: last chapter; 24: last
+    // stage number; 33: the revive price; 5-8: the wall points of map size 2. The boss event (12) opens at level 50, formation (16) at
+    // level 5 and the support picker's restart check (17) at level 5; the player is level 10.
+    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
+    {
+        { "copies", "[" + string.Join(",",
+            Copies(1, 1, 1, 1), Copies(2, 2, 1, 1), Copies(3, 1, 1, 1), Copies(4, 1, 2, 1),
+            Copies(20001, 1, 1, 2), Copies(20002, 2, 1, 2), Copies(20003, 1, 1, 2), Copies(20004, 1, 2, 2)) + "]" },
+        { "miscellaneous", @"[{""Id"":1,""Value"":3},{""Id"":23,""Value"":2},{""Id"":24,""Value"":4},{""Id"":33,""Value"":60},
+                             {""Id"":5,""Value"":-600},{""Id"":6,""Value"":-100},{""Id"":7,""Value"":600},{""Id"":8,""Value"":-100}]" },
+        { "opensystem", @"[{""Id"":12,""Level"":50},{""Id"":16,""Level"":5},{""Id"":17,""Level"":5}]" },
+        { "fightpacks", @"[{""Id"":100001,""Items"":""3:0:500"",""Price"":6},{""Id"":100003,""Items"":""3:0:900"",""Price"":12},
+                          {""Id"":100007,""Items"":""2:0:60"",""Price"":6},{""Id"":100008,""Items"":""2:0:90"",""Price"":18}]" },
+        { "roleexp", @"[{""Id"":10,""Level"":10,""PType"":1,""MaxExp"":100,""Power"":5,""Diamond"":10},
+                       {""Id"":11,""Level"":11,""PType"":1,""MaxExp"":200,""Power"":6,""Diamond"":20}]" },
+        { "propskill", @"[{""Id"":1,""Type"":2,""Level"":1}]" },
+    };
+
+    private static string Copies(int id, int type, int chapter, int diff)
+    {
+        return "{\"Id\":" + id + ",\"CopiesType\":" + type + ",\"DupChap\":" + chapter + ",\"DupDiff\":" + diff +
+            ",\"GdsType\":0,\"UsePower\":6,\"ArmsExp\":100,\"EneBlood\":50,\"ModelId\":1}";
+    }
+
+    public CampaignJobsTests()
+    {
+        TestWorld.Reset();
+        _dataPath = Path.Combine(Path.GetTempPath(), "CampaignJobsTests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
+        EngineLoop.Reset();
+        Time.timeScale = 1f;
+        Application.logMessageReceived += OnLog;
+        FreshPlayerStatics();
+        InstallSharedConfig();
+        _server.Start(0);
+        CreateManagers();
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        Time.timeScale = 1f;
+        EngineLoop.Reset();
+        _lua.Destroy();
+        _server.Stop();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
+
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Exception || type == LogType.Error)
+        {
+            lock (_errors)
+            {
+                _errors.Add(condition + "\n" + stackTrace);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Fails with the first exception a frame logged (a screen's Awake/Start/handler threw).
+    /// </summary>
+    private void NoErrors()
+    {
+        lock (_errors)
+        {
+            Assert.True(_errors.Count == 0, string.Join("\n", _errors));
+        }
+    }
+
+    /// <summary>
+    /// A new player process starts with fresh statics; these classes keep their state in them.
+    /// </summary>
+    private static void FreshPlayerStatics()
+    {
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
+        {
+            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
+            collection.GetType().GetMethod("Clear").Invoke(collection, null);
+        }
+        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
+        typeof(SceneShardData).GetField("m_Instance", flags).SetValue(null, null);
+        PlayerDataManager.ResetInstance();
+        FightDataManager.ResetInstance();
+        FightData.m_fightData = null;
+        GuideHelpManager.GetInstance().currentId = 0;
+        ConfigManager.fightPackage = true;
+    }
+
+    /// <summary>
+    /// The shipped tables with this test's rows, zipped as the installed sharedconfig bundle.
+    /// </summary>
+    private void InstallSharedConfig()
+    {
+        string bundleDir = Path.Combine(_dataPath, "bundle");
+        Directory.CreateDirectory(bundleDir);
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
+        using (ZipArchive source = ZipFile.OpenRead(shipped))
+        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
+        {
+            foreach (ZipArchiveEntry entry in source.Entries)
+            {
+                if (!Tables.ContainsKey(entry.Name.Replace(".json.bytes", string.Empty)))
+                {
+                    using (Stream from = entry.Open(), to = zip.CreateEntry(entry.Name).Open())
+                    {
+                        from.CopyTo(to);
+                    }
+                }
+            }
+            foreach (KeyValuePair<string, string> table in Tables)
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key + ".json.bytes").Open()))
+                {
+                    writer.Write(table.Value);
+                }
+            }
+        }
+    }
+
+    private void InsertSqliteRows()
+    {
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
+        {
+            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
+        };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            foreach (string row in SqliteRows)
+            {
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = row;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The managers as StartUpCommand registers them, the Lua controllers loaded, the connection to
+    /// the stand-in open, and a level-10 player who has reached normal stage 3 with 3 stars on
+    /// stage 1.
+    /// </summary>
+    private void CreateManagers()
+    {
+        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
+        _lua = new LuaScriptMgr();
+        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
+        _lua.Start();
+        _lua.DoFile("Logic/CtrlManager");
+        _lua.DoFile("Logic/UIHelper");
+        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
+        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
+        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
+        NetworkManager net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
+        _scenes = AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+        db.OnInit();
+        InsertSqliteRows();
+
+        PlayerInfo player = new PlayerInfo();
+        player.Id = 7;
+        player.GUID = "guid-7";
+        player.Nick = "tester";
+        player.Type = 1;
+        player.Level = 10;
+        player.Gold = 1000;
+        player.Diamond = 50;
+        player.DupNow = 3;
+        player.DiffProgress = 0;
+        _gameData.SetPlayerInfo(player);
+        PlayerDataManager.GetInstance().SetPlayerCopiesData(new PlayerCopiesData
+        {
+            chapter = new List<int>(),
+            specialInfo = new List<SpecialInfoData>(),
+            star = new List<NormalCopiesData> { new NormalCopiesData { copiesId = 1, star = 3 } },
+        });
+
+        bool connected = false;
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => connected |= ev.GetInt("StateCode") == 102);
+        net.SendConnect(GameServerStandIn.Host, _server.Port);
+        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    /// <summary>
+    /// Sets the reply of route (errcode -1 is success) before the request is sent.
+    /// </summary>
+    private void Answer(string route, string data, int errcode = -1)
+    {
+        _server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
+    }
+
+    /// <summary>
+    /// The body of the last request on route once more than before were sent; fails when the
+    /// client sent no more.
+    /// </summary>
+    private string Sent(string route, int before = 0)
+    {
+        Assert.True(RunFramesUntil(() => Count(route) > before), "no request " + route);
+        return _server.Received.FindLast(m => m.Route == route).Body;
+    }
+
+    private int Count(string route)
+    {
+        return _server.Received.FindAll(m => m.Route == route).Count;
+    }
+
+    private void WaitForScene(string scene)
+    {
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == scene), "scene is " + _scenes.CurScene + ", not " + scene
+            + "\n" + string.Join("\n", _errors));
+    }
+
+    /// <summary>
+    /// Argument n (1-based) of the Lua controller name opened last; null when none was opened.
+    /// </summary>
+    private object CtrlArg(string name, int n)
+    {
+        object[] r = _lua.DoString("local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
+        return r == null || r.Length == 0 ? null : r[0];
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    private static T WithChild<T>(GameObject parent, string name) where T : Component
+    {
+        return Child(parent, name).AddComponent<T>();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // the campaign map
+
+    /// <summary>
+    /// The art prefab "Map_&lt;chapter&gt;" as it is built (its chapter set in the inspector): a node
+    /// per normal stage, each with its
+    /// background, number, three stars and button; the cloud and the difficulty mask.
+    /// </summary>
+    private static void MapPrefab(int chapter, params int[] levelIds)
+    {
+        GameObject prefab = Resources.Load<GameObject>("Map_" + chapter);
+        ChapterMap map = prefab.AddComponent<ChapterMap>();
+        map.chapter = chapter;
+        map.levelNodeRoot = Child(prefab, "Levels").transform;
+        map.cloudMask = Child(prefab, "Cloud");
+        map.spModeMask = WithChild<UISprite>(prefab, "ModeMask");
+        foreach (int id in levelIds)
+        {
+            GameObject go = Child(map.levelNodeRoot.gameObject, "Level" + id);
+            LevelNode node = go.AddComponent<LevelNode>();
+            node.levelID = id;
+            node.background = WithChild<UISprite>(go, "Background");
+            node.levelLabel = WithChild<UILabel>(go, "Label");
+            node.starGrid = WithChild<UIGrid>(go, "Stars");
+            for (int i = 0; i < 3; i++)
+            {
+                Child(node.starGrid.gameObject, "Star" + i);
+            }
+            node.levelButton = WithChild<UIButton>(go, "Button");
+            node.levelButton.gameObject.AddComponent<BoxCollider>();
+        }
+    }
+
+    /// <summary>
+    /// The unlock effect prefab (bundle "LevelUnlockAnim").
+    /// </summary>
+    private static void UnlockAnimPrefab()
+    {
+        GameObject prefab = Resources.Load<GameObject>("LevelUnlockAnim");
+        LevelUnlockAnim anim = prefab.AddComponent<LevelUnlockAnim>();
+        anim.lightAnim = WithChild<UISpriteAnimation>(prefab, "Light");
+        anim.lightAnim.gameObject.SetActive(false);
+        anim.breakAnim = WithChild<SkeletonAnimation>(prefab, "Break");
+        anim.labelLevel = WithChild<UILabel>(prefab, "Label");
+    }
+
+    /// <summary>
+    /// The campaign scene on difficulty tab type, opened as the lobby opens it, started.
+    /// </summary>
+    private InstanceScene OpenCampaign(int type = 1)
+    {
+        MapPrefab(1, 1, 2, 3);
+        MapPrefab(2, 4);
+        UnlockAnimPrefab();
+        SceneShardData.GetInstance().SetInt("SceneInstanceType", type);
+        _scenes.ChangeScene(GameScene.Instance);
+        InstanceScene scene = _scenes.SceneRoot.GetComponent<InstanceScene>();
+        // The map scroll view is a clipped panel.
+        scene.mapManager.mapView.gameObject.AddComponent<UIPanel>();
+        EngineLoop.Step();
+        NoErrors();
+        return scene;
+    }
+
+    private static LevelNode Node(InstanceScene scene, int chapter, int levelId)
+    {
+        foreach (ChapterMap map in scene.mapManager.mapView.GetComponentsInChildren<ChapterMap>(true))
+        {
+            if (map.chapter == chapter)
+            {
+                return map.levelNodeRoot.Find("Level" + levelId).GetComponent<LevelNode>();
+            }
+        }
+        return null;
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J33 campaign map
+
+    [Fact]
+    public void J33_CampaignMap_ShowsChaptersAroundTheCurrentStage_LocksAndStars_HardTabSwapsTheMaps()
+    {
+        InstanceScene scene = OpenCampaign();
+
+        // Chapters 1 and 2 are loaded; chapter 2 lies under the cloud, chapter 1 is open.
+        ChapterMap[] maps = scene.mapManager.mapView.GetComponentsInChildren<ChapterMap>(true);
+        Assert.Equal(2, maps.Length);
+        LevelNode stage1 = Node(scene, 1, 1);
+        LevelNode stage3 = Node(scene, 1, 3);
+        LevelNode stage4 = Node(scene, 2, 4);
+        Assert.False(stage1.GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.True(stage4.GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.Equal(1136f, stage4.GetComponentInParent<ChapterMap>().transform.localPosition.x);
+
+        // Stage 1: three stars, its number, the normal background; stage 3 (the current one) is
+        // open; stage 4 is locked.
+        Assert.Equal("1", stage1.levelLabel.text);
+        Assert.Equal(3, CountActive(stage1.starGrid.transform));
+        Assert.Equal(0, CountActive(stage3.starGrid.transform));
+        Assert.Equal("Instance_Checkpoint_1", stage1.background.spriteName);
+        Assert.True(stage3.unlockState);
+        Assert.False(stage4.unlockState);
+        Assert.False(stage4.levelButton.GetComponent<BoxCollider>().enabled);
+        // The gold vault keeps its own button look.
+        Assert.Equal("Instance_Checkpoint_7", Node(scene, 1, 2).levelButton.normalSprite);
+        // The current stage plays the jump effect over its node, whose button turns see-through.
+        LevelUnlockAnim jump = stage3.GetComponentInChildren<LevelUnlockAnim>();
+        Assert.NotNull(jump);
+        Assert.Equal("active1_1", jump.breakAnim.AnimationName);
+        Assert.Equal(0f, stage3.levelButton.defaultColor.a);
+        Assert.Equal(1, scene.mapManager.GetCurChapter());
+
+        // The hard tab needs DiffProgress past 20015 only for tab 3: tab 3 is refused with a message.
+        scene.ChangeType(3);
+        Assert.Equal("BoxTipsNode_StangeWarn", CtrlArg("MessageBox", 1));
+        // Tab 2: behind the cloud the hard maps replace the normal ones; hard stage 20001 is reached.
+        _gameData.GetPlayerInfo().DiffProgress = 20001;
+        scene.ChangeType(2);
+        Assert.True(EngineLoop.RunUntil(() => Node(scene, 1, 1) != null && Node(scene, 1, 1).GetCopiesId() == 20001, 300));
+        Assert.Equal("Instance_checkpoint_kunnan", Node(scene, 1, 1).background.spriteName);
+        Assert.Equal("Instance_kunnana_mengban", Node(scene, 1, 1).GetComponentInParent<ChapterMap>().spModeMask.spriteName);
+        // Only the first hard stage is open.
+        Assert.True(Node(scene, 1, 1).unlockState);
+        Assert.False(Node(scene, 1, 3).unlockState);
+        // A hard stage waits for its normal chapter to be cleared (the player is still in chapter 1).
+        Node(scene, 1, 1).OnLevelButtonClick();
+        Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
+        Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        NoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J35 start a campaign or gold-vault battle
+
+    private const string EntryReply = @"{""battleId"":77,""keyId"":3,""skillUseNum"":0,""power"":{""type"":0,""num"":24},
+        ""friendSoldier"":[],""monster"":{""Monster1"":""-1"",""Monster2"":""-1"",""Monster3"":""-1""}}";
+
+    [Fact]
+    public void J35_StageClick_OpensThePrepareBox_GoldVaultFetchesItsData_WithoutFormationTheStageIsEntered()
+    {
+        InstanceScene scene = OpenCampaign();
+
+        // Formation is open (level 10): a normal stage becomes the current battle and opens the Lua
+        // prepare box.
+        Node(scene, 1, 1).OnLevelButtonClick();
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        Assert.Equal(NormalFight.Name, battle.InstanceName);
+        Assert.Equal(1, battle.LevelID);
+        Assert.Equal(6, battle.Cost);
+        Assert.Equal(1, PlayerDataManager.GetInstance().GetBattleStageID());
+        Assert.Equal(1, Convert.ToInt32(CtrlArg("InstancePrepare", 1)));
+
+        // The gold vault asks for its records, then opens its prepare scene.
+        Answer("connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":2,""GoldRecord"":800,""DiamondRecord"":5}");
+        Node(scene, 1, 2).OnLevelButtonClick();
+        Assert.Contains("\"COPIESID\":2", Sent("connector.battleHandler.getGoldCopiesData"));
+        WaitForScene(GameScene.GoldFightPrepare);
+        Assert.Equal(GoldFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.Equal(2, PropDataManager.Instance().CopiesId);
+        Assert.Equal(800, _gameData.GetGoldCopiesData().GoldRecord);
+
+        // Below the formation level the stage is entered at once, with no props and no helper; the
+        // reply sets the stamina and the battle up and opens the battle scene.
+        _gameData.GetPlayerInfo().Level = 3;
+        scene = OpenCampaign();
+        Answer("connector.battleHandler.entryCopies", EntryReply);
+        Node(scene, 1, 3).OnLevelButtonClick();
+        string entry = Sent("connector.battleHandler.entryCopies");
+        Assert.Contains("\"COPIESID\":3", entry);
+        Assert.Contains("\"PROPS\":[]", entry);
+        Assert.Contains("\"FRIEND\":-1", entry);
+        WaitForScene(GameScene.Fight);
+        Assert.Equal(24, _gameData.GetPlayerInfo().CurPower);
+        Assert.Equal(3, FightData.GetInstance().FightInfo.BattleId);
+        Assert.Equal(NormalFight.Name, FightData.GetInstance().FightInfo.BattleType);
+        NoErrors();
+    }
+
+    private static int CountActive(Transform parent)
+    {
+        int n = 0;
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            n += parent.GetChild(i).gameObject.activeSelf ? 1 : 0;
+        }
+        return n;
+    }
+
+    private void WaitForCtrl(string name)
+    {
+        Assert.True(RunFramesUntil(() => _lua.DoString("return CtrlManager.GetCtrl('" + name + "') ~= nil")[0] is true),
+            "no ctrl " + name);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J34 chapter star rewards
+
+    [Fact]
+    public void J34_ChapterChest_ShowsTheChaptersStars_ClaimSendsTheChestAndAddsItsItems()
+    {
+        InstanceScene scene = OpenCampaign();
+        scene.OnClickChapterReward();
+        Assert.True(scene.m_uiChapterRewardPanel.activeSelf);
+        Assert.Equal("3", scene.chapterReward.m_StarLabel.text);
+
+        // A chest is named after its reward id.
+        Answer("connector.activityHandler.getChapterReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
+        scene.chapterReward.OnClickBox(Child(scene.chapterReward.gameObject, "101"));
+        Assert.Contains("\"KEYID\":101", Sent("connector.activityHandler.getChapterReward"));
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
+        WaitForCtrl("RewardBox");
+        NoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J36 battle-mode registry
+
+    [Fact]
+    public void J36_ModeRegistry_IsFilledForTheGame_EachModeKnowsItsReturnSceneCostAndRequests()
+    {
+        // The registry is ready without a caller filling it; an unknown mode keeps the current one.
+        FightDataManager.Instance().SetBattle(GoldFight.Name);
+        Battle gold = FightDataManager.Instance().CurrentBattle;
+        Assert.Equal(GoldFight.Name, gold.InstanceName);
+        FightDataManager.Instance().SetBattle("NoSuchFight");
+        Assert.Same(gold, FightDataManager.Instance().CurrentBattle);
+        Assert.Equal(GameScene.Instance, FightDataManager.Instance().GetBattle(NormalFight.Name).LastScene);
+        Assert.Equal(GameScene.SpecialLevel, FightDataManager.Instance().GetBattle(SpecialFight.Name).LastScene);
+        Assert.Equal(GameScene.Lobby, FightDataManager.Instance().GetBattle(NoneFight.Name).LastScene);
+        Assert.Equal(1, FightDataManager.Instance().GetBattle(NoFriend.Name).Cost);
+
+        // The gold vault: its cost from its stage row, its entry, and a settlement that reports the
+        // gold and diamonds picked up.
+        FightDataManager.Instance().SetBattle(GoldFight.Name);
+        gold.Reset(2);
+        Assert.Equal(6, gold.Cost);
+        gold.LevelID = 2;
+        gold.PropSkills = new List<int> { 1 };
+        gold.SupportPlayerID = 11;
+        gold.SendRequest();
+        string entry = Sent("connector.battleHandler.entryCopies");
+        Assert.Contains("\"COPIESID\":2", entry);
+        Assert.Contains("\"PROPS\":[1]", entry);
+        Assert.Contains("\"FRIEND\":11", entry);
+        FightData.GetInstance().Gold = 300;
+        FightData.GetInstance().Diamond = 4;
+        FightData.GetInstance().CityWallHPL = 420f;
+        gold.SendSettleRequest(2, -1, true, new List<int> { 1 }, new List<int>());
+        string settle = Sent("connector.battleHandler.settlement");
+        Assert.Contains("\"GOLD\":300", settle);
+        Assert.Contains("\"DIAMOND\":4", settle);
+        Assert.Contains("\"CITYHP\":420", settle);
+
+        // A campaign stage reports none.
+        int sent = Count("connector.battleHandler.settlement");
+        FightDataManager.Instance().GetBattle(NormalFight.Name).SendSettleRequest(1, -1, false, new List<int>(), new List<int>());
+        settle = Sent("connector.battleHandler.settlement", sent);
+        Assert.Contains("\"ISWIN\":0", settle);
+        Assert.Contains("\"GOLD\":0", settle);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J37 pre-battle support selection
+
+    /// <summary>
+    /// A support box prefab (friend or mercenary) with its parts; "SelectLight" is its light.
+    /// </summary>
+    private static void SupportBoxPrefab<T>(string name) where T : MercenarySupportBox
+    {
+        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject(name);
+        T box = prefab.AddComponent<T>();
+        box.background = WithChild<UISprite>(prefab, "Background");
+        box.light = WithChild<UISprite>(prefab, "SelectLight");
+        box.headImage = WithChild<UITexture>(prefab, "Head");
+        box.levelLabel = WithChild<UILabel>(prefab, "Level");
+        box.nameLabel = WithChild<UILabel>(prefab, "Name");
+        box.costLabel = WithChild<UILabel>(prefab, "Cost");
+        box.selectTag = WithChild<UISprite>(prefab, "SelectTag");
+        box.selectTagBg = WithChild<UISprite>(prefab, "SelectTagBg");
+        box.completeNode = Child(prefab, "Complete");
+        box.surplusHour = WithChild<UILabel>(box.completeNode, "Hour");
+        box.surplusMin = WithChild<UILabel>(box.completeNode, "Min");
+    }
+
+    /// <summary>
+    /// The support picker of the battle preparation, reached from the current mode's screen after
+    /// the friend list came back, with the parts its Start finds by name.
+    /// </summary>
+    private SupportSelectController OpenSupportPicker(string friends)
+    {
+        Answer("connector.friendHandler.getFriendData", friends);
+        NetManager.CommonDataReq.SendRequestGetFriendInfoData();
+        WaitForScene(GameScene.BattlePrepare);
+        SupportSelectController picker = _scenes.SceneRoot.GetComponent<SupportSelectController>();
+        foreach (string button in new[] { "ReturnButton", "ReturnFriend", "ReturnPVP", "ReturnSpecial", "ReturnEndLess", "ReturnBoss", "ReturnAncient" })
+        {
+            Child(picker.gameObject, button);
+        }
+        GameObject cost = Child(picker.gameObject, "Cost");
+        picker.powCostLabel.transform.parent = cost.transform;
+        Child(cost, "Icon");
+        Child(cost, "IconArena");
+        GameObject pow = Child(Child(picker.gameObject, "Pow"), "Value");
+        picker.m_powShow.transform.parent = pow.transform;
+        Child(pow.transform.parent.gameObject, "Label");
+        SupportBoxPrefab<FriendSupportBox>("FriendSelectBox");
+        SupportBoxPrefab<MercenarySupportBox>("MercenarySelectBox");
+        EngineLoop.Run(2);
+        NoErrors();
+        return picker;
+    }
+
+    [Fact]
+    public void J37_SupportPicker_ListsFriendsByLevel_SelectingOneHandsItToTheStart_MercenaryWarnsOnGold()
+    {
+        InstanceScene scene = OpenCampaign();
+        Node(scene, 1, 1).OnLevelButtonClick();
+        SupportSelectController picker = OpenSupportPicker(@"[
+            {""playerId"":11,""nick"":""ann"",""level"":20,""headId"":1},
+            {""playerId"":12,""nick"":""bob"",""level"":30,""headId"":1}]");
+
+        // A campaign stage: its return button and its stamina cost.
+        Assert.True(picker.transform.Find("ReturnButton").gameObject.activeSelf);
+        Assert.False(picker.transform.Find("ReturnPVP").gameObject.activeSelf);
+        Assert.Equal("x 6", picker.m_powShow.text);
+        Assert.True(picker.friendNode.activeSelf);
+        Assert.False(picker.mercenaryNode.activeSelf);
+
+        // After the tip box, the friends by level, highest first.
+        Transform grid = picker.friendGrid.transform;
+        Assert.Equal(3, grid.childCount);
+        FriendSupportBox first = grid.GetChild(1).GetComponent<FriendSupportBox>();
+        FriendSupportBox second = grid.GetChild(2).GetComponent<FriendSupportBox>();
+        Assert.Equal("bob", first.nameLabel.text);
+        Assert.Equal("Lv.30", first.levelLabel.text);
+
+        // Selecting one clears the other; the start hands the selected friend to the screen's owner.
+        SupportPlayer started = null;
+        bool startedCalled = false;
+        picker.supportSelectCallback = s => { started = s; startedCalled = true; };
+        first.OnClick();
+        second.OnClick();
+        Assert.False(first.GetSelectState());
+        Assert.True(second.light.gameObject.activeSelf);
+        Assert.Equal("Instance_diban_2", second.background.spriteName);
+        picker.OnStartButtonClick();
+        Assert.True(startedCalled);
+        Assert.Equal(11, started.playerID);
+
+        // Switching shows the mercenaries; a mercenary dearer than the player's gold only warns.
+        picker.OnSupportSwitchClick();
+        Assert.True(picker.mercenaryNode.activeSelf);
+        Assert.True(picker.mercenaryTag.gameObject.activeSelf);
+        MercenarySupportBox hired = MercenarySupportBox.Create(picker.mercenaryGrid.gameObject,
+            new SupportPlayer { type = SupportType.Mercenary, playerID = 20001, nickName = "merc", level = 40, cost = 5000, surplusTime = 135 });
+        Assert.Equal("2", hired.surplusHour.text);
+        Assert.Equal("15", hired.surplusMin.text);
+        hired.OnClick();
+        Assert.True(hired.GetSelectState());
+        Assert.StartsWith("warn_money", (string)CtrlArg("MessageBox", 1));
+        Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
+
+        NoErrors();
+
+        // The arena's return button goes back to the arena.
+        picker.OnReturnPVPClick();
+        WaitForScene(GameScene.Arena);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J45 pause menu
+
+    /// <summary>
+    /// The battle panel's pause button with its menu, as the battle scene holds it.
+    /// </summary>
+    private Pause BattlePause()
+    {
+        GameObject button = Child(_scenes.SceneRoot, "Pause");
+        button.SetActive(false);
+        Pause pause = button.AddComponent<Pause>();
+        pause.m_pauseMenu = Child(button, "Menu");
+        pause.m_pauseMenu.SetActive(false);
+        pause.m_btnContinue = Child(pause.m_pauseMenu, "Continue");
+        pause.m_btnRestart = Child(pause.m_pauseMenu, "Restart");
+        pause.m_btnExit = Child(pause.m_pauseMenu, "Exit");
+        pause.m_frozen = Child(button, "Frozen");
+        button.SetActive(true);
+        EngineLoop.Step();
+        return pause;
+    }
+
+    [Fact]
+    public void J45_Pause_FreezesTime_ContinueResumes_NoPauseDuringAGuide_RestartAndExitLeaveTheBattle()
+    {
+        FightDataManager.Instance().SetBattle(NormalFight.Name);
+        _scenes.ChangeScene(GameScene.Fight);
+        Pause pause = BattlePause();
+
+        UICamera.Notify(pause.gameObject, "OnClick", null);
+        Assert.True(pause.m_pauseMenu.activeSelf);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(FightData.GetInstance().IsPause);
+        UICamera.Notify(pause.m_btnContinue, "OnClick", null);
+        Assert.False(pause.m_pauseMenu.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(FightData.GetInstance().IsPause);
+
+        // While a guide step runs, neither the button nor losing focus pauses; otherwise losing
+        // focus does.
+        GuideHelpManager.GetInstance().currentId = 5;
+        UICamera.Notify(pause.gameObject, "OnClick", null);
+        EngineLoop.SendApplicationFocus(false);
+        Assert.Equal(1f, Time.timeScale);
+        GuideHelpManager.GetInstance().currentId = 0;
+        EngineLoop.SendApplicationFocus(false);
+        Assert.Equal(0f, Time.timeScale);
+        NoErrors();
+
+        // Restart: time runs again and the mode's screen (the campaign map) opens.
+        UICamera.Notify(pause.m_btnRestart, "OnClick", null);
+        Assert.Equal(1f, Time.timeScale);
+        WaitForScene(GameScene.Instance);
+
+        // Exit: no mode is current, the data versions are fetched and the lobby opens.
+        _scenes.ChangeScene(GameScene.Fight);
+        pause = BattlePause();
+        pause.ClickSelf();
+        Answer("connector.playerHandler.getDataVersion", "{}");
+        UICamera.Notify(pause.m_btnExit, "OnClick", null);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.playerHandler.getDataVersion"));
+        WaitForScene(GameScene.Lobby);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J47 end of battle and settlement
+
+    [Fact]
+    public void J47_BattleEnd_WinAnimationThenSettlement_ReplyUsesUpThePropsAndOpensTheResult()
+    {
+        // The gold vault stage was entered with prop skill 1 (type 2, two in stock).
+        FightDataManager.Instance().SetBattle(GoldFight.Name);
+        _gameData.GetPlayerInfo().PropSk2 = 2;
+        Answer("connector.battleHandler.entryCopies", EntryReply.Replace("\"keyId\":3", "\"keyId\":2"));
+        NetManager.BattleDataReq.SendRequestNormalFight(2, new List<int> { 1 }, -1);
+        Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
+        _scenes.ChangeScene(GameScene.GoldFight);
+
+        // The result layer of the battle scene.
+        GameObject layer = Child(_scenes.SceneRoot, "Win");
+        Win win = layer.AddComponent<Win>();
+        win.m_Background = Child(layer, "Background");
+        win.m_Wintext = Child(layer, "WinText");
+        win.m_Wintext.AddComponent<SkeletonAnimation>();
+        win.m_Losetext = Child(layer, "LoseText");
+        win.m_Losetext.AddComponent<SkeletonAnimation>();
+        EngineLoop.Step();
+        Assert.False(win.m_Wintext.activeSelf);
+
+        // The battle used the prop once, picked up gold and diamonds, and kept 420 wall HP.
+        FightData.GetInstance().UseSkillList.Add(1);
+        FightData.GetInstance().Gold = 300;
+        FightData.GetInstance().Diamond = 4;
+        FightData.GetInstance().CityWallHPL = 420f;
+        FightData.GetInstance().m_isLeftWin = true;
+        Answer("connector.battleHandler.settlement", @"{""BattleId"":2,""IsWin"":1,""Star"":2,
+            ""SettleData"":{""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""Soldiers"":[]}}");
+        win.BattleSettle(true);
+        Assert.True(win.m_Background.activeSelf);
+        Assert.Equal("win1", win.m_Wintext.GetComponent<SkeletonAnimation>().AnimationName);
+        EngineLoop.Step();
+        Assert.Equal(0, Count("connector.battleHandler.settlement"));
+
+        // When the animation has played, the settlement reports the battle.
+        string settle = Sent("connector.battleHandler.settlement");
+        Assert.Contains("\"BATTLEID\":2", settle);
+        Assert.Contains("\"ISWIN\":1", settle);
+        Assert.Contains("\"CITYHP\":420", settle);
+        Assert.Contains("\"PROPS\":[1]", settle);
+        Assert.Contains("\"GOLD\":300", settle);
+        Assert.Contains("\"DIAMOND\":4", settle);
+        NoErrors();
+
+        // The reply: the used prop leaves the stock, the pick-ups are cleared, the result screen opens.
+        WaitForScene(GameScene.BattleSettle);
+        Assert.Equal(1, _gameData.GetPlayerInfo().PropSk2);
+        Assert.Equal(0, FightData.GetInstance().Gold);
+        Assert.Equal(2, PlayerDataManager.GetInstance().BattleResult.Value.BattleStar);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J48 result screens (and the J46 pack offer after a result)
+
+    /// <summary>
+    /// The settlement of normal stage 1 answered with reply data, as the battle sends it; the
+    /// result is stored for the result screen.
+    /// </summary>
+    private void Settle(string data)
+    {
+        FightDataManager.Instance().SetBattle(NormalFight.Name);
+        PlayerDataManager.GetInstance().SetBattleStageID(1);
+        Answer("connector.battleHandler.settlement", data);
+        NetManager.BattleSettleDataReq.SendRequestBattleSettle(1, 1, 100, 30, new List<int>(), new List<int>(), -1, -1, -1, -1, 0, 0);
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+    }
+
+    /// <summary>
+    /// A screen prefab with its component and each part as a child named after its field.
+    /// </summary>
+    private static T ScreenPrefab<T>(GameObject prefab) where T : Component
+    {
+        if (prefab.GetComponent<T>() != null)
+        {
+            return prefab.GetComponent<T>();
+        }
+        T screen = prefab.AddComponent<T>();
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (f.FieldType == typeof(GameObject))
+            {
+                f.SetValue(screen, Child(prefab, f.Name));
+            }
+            else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)
+            {
+                f.SetValue(screen, Child(prefab, f.Name).AddComponent(f.FieldType));
+            }
+        }
+        return screen;
+    }
+
+    /// <summary>
+    /// The result scene as the settlement opens it, its settle prefabs (which the scene's Lua
+    /// behaviour loads as the art placeholders) prepared; started with the
+    /// given roll for the pack offer (below 40 offers it).
+    /// </summary>
+    private BattleSettleController OpenResult(int roll)
+    {
+        WinSettleController win = ScreenPrefab<WinSettleController>(Resources.Load<GameObject>("WinSettle"));
+        if (win.m_Two.transform.childCount == 0)
+        {
+            WithChild<UILabel>(win.m_Two, "Label");
+            WithChild<UILabel>(win.m_Three, "Label");
+        }
+        ScreenPrefab<LoseSettleController>(Resources.Load<GameObject>("LoseSettle"));
+        ScreenPrefab<PlayerLevelUpNotice>(ManagerHelper.GetResManager().GetSharedGameObject("PlayerLevelUpNotice"));
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        for (int seed = 0; ; seed++)
+        {
+            UnityEngine.Random.InitState(seed);
+            if ((UnityEngine.Random.Range(0, 100) < 40) == (roll < 40))
+            {
+                UnityEngine.Random.InitState(seed);
+                break;
+            }
+        }
+        EngineLoop.Step();
+        NoErrors();
+        return _scenes.SceneRoot.GetComponent<BattleSettleController>();
+    }
+
+    [Fact]
+    public void J48_WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems_ThenBackToTheMap()
+    {
+        Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":0,
+            ""SettleData"":{""Player"":{""Type"":1,""Level"":11,""CurExp"":100,""MaxPower"":60,""Gold"":1500,""Diamond"":50},
+                ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
+        Assert.Equal(1500, _gameData.GetPlayerInfo().Gold);
+        BattleSettleController result = OpenResult(0);
+        // Three stars: no pack offer.
+        Assert.Null(CtrlArg("FightPackShop", 1));
+
+        WinSettleController win = result.m_BattleSettle.GetComponentInChildren<WinSettleController>();
+        Assert.NotNull(win);
+        Assert.Equal("WinSettle", win.gameObject.name);
+        Assert.Equal(1, result.m_Background.transform.childCount);
+        Assert.Equal("xing3", win.m_StarAnim.AnimationName);
+        Assert.Equal("500", win.m_GoldLabel.text);
+        // The bar fills once for the new level, then to 50 % of it.
+        Assert.True(EngineLoop.RunUntil(() => win.m_ExpLabel.text == "50%", 600), win.m_ExpLabel.text);
+        NoErrors();
+
+        // Clicks: the level-up notice with the level's stamina and diamonds, then the items won.
+        win.OnClick();
+        PlayerLevelUpNotice notice = result.m_BattleSettle.GetComponentInChildren<PlayerLevelUpNotice>();
+        Assert.NotNull(notice);
+        Assert.Equal("11", notice.LevelLabel.text);
+        Assert.Equal("6", notice.powLabel.text);
+        Assert.Equal("20", notice.diamondLabel.text);
+        notice.OnConfirmButtonClick();
+        WaitForCtrl("BattleRewardBox");
+        Assert.Equal(60, _gameData.GetPlayerInfo().MaxPower);
+
+        // The reward box reports back: the campaign map opens again.
+        ((EventDelegate)CtrlArg("BattleRewardBox", 2)).Execute();
+        WaitForScene(GameScene.Instance);
+    }
+
+    [Fact]
+    public void J46_J48_LoseResult_UnderThreeStarsOffersAPack_UnpaidBuysNothing_RetryGoesToTheSupportPicker()
+    {
+        Settle(@"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
+        BattleSettleController result = OpenResult(0);
+        Assert.NotNull(result.m_BattleSettle.GetComponentInChildren<LoseSettleController>());
+        Assert.Equal("Fight_background_04", result.m_Background.transform.GetChild(0).name.Replace("(Clone)", string.Empty));
+
+        // Chapter 1: the small pack, shown for 15 s; buying goes through a purchase, which does
+        // not happen here.
+        Assert.Equal("3:0:500", CtrlArg("FightPackShop", 1));
+        Assert.Equal(6, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
+        ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
+        Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
+        NoErrors();
+
+        // Retry: the friend list is fetched and the battle preparation opens.
+        LoseSettleController lose = result.m_BattleSettle.GetComponentInChildren<LoseSettleController>();
+        Answer("connector.friendHandler.getFriendData", "[]");
+        lose.OnReStartClick();
+        Sent("connector.friendHandler.getFriendData");
+        WaitForScene(GameScene.BattlePrepare);
+    }
+
+    [Fact]
+    public void J46_NoPackOffer_OnTheOtherRolls_OrWhenPacksAreSwitchedOff()
+    {
+        Settle(@"{""BattleId"":1,""IsWin"":0,""Star"":1,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
+        OpenResult(40);
+        Assert.Null(CtrlArg("FightPackShop", 1));
+        ConfigManager.fightPackage = false;
+        OpenResult(0);
+        Assert.Null(CtrlArg("FightPackShop", 1));
+    }
+
+    /// <summary>
+    /// The player's wall in the battle scene, as TowerManager builds it from its wall prefab, with
+    /// its skin art (a skeleton with its layer setter).
+    /// </summary>
+    private CityWall PlayerWall(int hp)
+    {
+        GameObject skin = Resources.Load<GameObject>("WallRight1");
+        if (skin.GetComponent<ChangeLayer>() == null)
+        {
+            skin.AddComponent<SkeletonAnimation>().skeletonDataAsset = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+            skin.AddComponent<ChangeLayer>();
+        }
+        GameObject roles = Child(_scenes.SceneRoot, "Roles");
+        roles.AddComponent<RoleManager>();
+        GameObject go = Child(roles, "Wall");
+        go.SetActive(false);
+        go.AddComponent<RoleInfo>();
+        go.AddComponent<StateMachine>();
+        go.AddComponent<ActionManager>();
+        go.AddComponent<RoleColorChange>();
+        CityWall wall = go.AddComponent<CityWall>();
+        wall.m_HPDisplay = WithChild<UISlider>(go, "HP").gameObject.AddComponent<DisplayHP>();
+        wall.m_BloodText = Child(go, "Blood");
+        wall.m_BloodText.AddComponent<UILabel>();
+        go.SetActive(true);
+        wall.Init(Camp.Friend, hp, "WallRight1");
+        EngineLoop.Step();
+        return wall;
+    }
+
+    [Fact]
+    public void J46_WallAboutToFallInABossFight_OffersARevive_ForMiscDiamonds_DecliningLetsItFall()
+    {
+        FightDataManager.Instance().SetBattle(BossFight.Name);
+        _scenes.ChangeScene(GameScene.Fight);
+        CityWall wall = PlayerWall(100);
+        RoleInfo info = wall.GetComponent<RoleInfo>();
+
+        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 40, -1, -1);
+        Assert.Equal(60f, info.CurHP);
+        // The blow that would knock it down pauses the battle and offers the revive.
+        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 80, -1, -1);
+        Assert.Equal(60f, info.CurHP);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(FightData.GetInstance().IsPause);
+        Assert.Equal(33, Convert.ToInt32(CtrlArg("FightRevivedShop", 1)));
+        Assert.Equal(60, Convert.ToInt32(CtrlArg("FightRevivedShop", 2)));
+        NoErrors();
+
+        // Declined: the wall falls and the battle goes on; the offer is not made again.
+        ((EventDelegate)CtrlArg("FightRevivedShop", 5)).Execute();
+        Assert.Equal(0f, info.CurHP);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(FightData.GetInstance().IsPause);
+    }
+}
