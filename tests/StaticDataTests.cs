@@ -222,7 +222,7 @@ public class StaticDataTests : IDisposable
         DBDataManager db = StartDataManager();
 
         Assert.Empty(_errors);
-        Assert.Equal(0, ConfigManager.serverId);
+        Assert.Equal(1, ConfigManager.serverId);
         Assert.Equal("http://127.0.0.1/", ConfigManager.updateWebUrl);
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName)));
         Assert.False(SQLiteDataManager.GetInstance().GetCheckNameResult("admin"));

@@ -17,7 +17,6 @@ public static class TestWorld
 
     public static void Reset()
     {
-        if (Environment.GetEnvironmentVariable("TW_OFF") == "1") return; // TEMP
         // A persistent data folder of its own (empty, so PlayerPrefs and the database start blank);
         // a test that wants another one sets GAME_PERSISTENT_PATH after this call.
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH",
@@ -25,6 +24,8 @@ public static class TestWorld
 
         // The engine world: every object destroyed, time (timeScale), input, loaded level, cached assets, PlayerPrefs.
         EngineLoop.Reset();
+        // No log listener of an earlier test (one whose constructor threw is never disposed).
+        typeof(Application).GetField("logMessageReceived", StaticFields).SetValue(null, null);
 
         // The game's own resets.
         PlayerDataManager.ResetInstance();

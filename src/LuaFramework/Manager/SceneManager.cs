@@ -117,7 +117,7 @@ namespace LuaFramework.Manager
             for (int i = 0; i < roots.Length; i++)
             {
                 roots[i].SetActive(false);
-                Destroy(roots[i]);
+                DestroyImmediate(roots[i]);
             }
             SceneRoot = null;
         }
