@@ -35,8 +35,9 @@ public class CampaignJobsTests : IDisposable
 
     // Normal stages 1-3 form chapter 1 (2 is the gold vault), 4 opens chapter 2; the hard stages
     // 20001-20004 mirror them. Misc 1: chapters with chest rewards + 1; 23: last chapter; 24: last
-    // stage number; 33: the revive price; 5-8: the wall points of map size 2. The boss event (12) opens at level 50, formation (16) at
-    // level 5 and the support picker's restart check (17) at level 5; the player is level 10.
+    // stage number; 33: the revive price; 5-8: the wall points of map size 2. The boss event (12)
+    // opens at level 50, formation (16) and the lose screen's retry through the support picker
+    // (17) at level 5; the player is level 10.
     private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
     {
         { "copies", "[" + string.Join(",",
