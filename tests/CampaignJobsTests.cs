@@ -132,50 +132,12 @@ public class CampaignJobsTests : IDisposable
     /// </summary>
     private void InstallSharedConfig()
     {
-        string bundleDir = Path.Combine(_dataPath, "bundle");
-        Directory.CreateDirectory(bundleDir);
-        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
-        using (ZipArchive source = ZipFile.OpenRead(shipped))
-        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
-        {
-            foreach (ZipArchiveEntry entry in source.Entries)
-            {
-                if (!Tables.ContainsKey(entry.Name.Replace(".json.bytes", string.Empty)))
-                {
-                    using (Stream from = entry.Open(), to = zip.CreateEntry(entry.Name).Open())
-                    {
-                        from.CopyTo(to);
-                    }
-                }
-            }
-            foreach (KeyValuePair<string, string> table in Tables)
-            {
-                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key + ".json.bytes").Open()))
-                {
-                    writer.Write(table.Value);
-                }
-            }
-        }
+        TestWorld.InstallSharedConfig(_dataPath, Tables);
     }
 
     private void InsertSqliteRows()
     {
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
-        {
-            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
-        };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
-            foreach (string row in SqliteRows)
-            {
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = row;
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
+        TestWorld.InsertSqliteRows(SqliteRows);
     }
 
     /// <summary>

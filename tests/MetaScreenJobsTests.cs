@@ -105,30 +105,7 @@ public class MetaScreenJobsTests : IDisposable
     /// </summary>
     private void InstallSharedConfig()
     {
-        string bundleDir = Path.Combine(_dataPath, "bundle");
-        Directory.CreateDirectory(bundleDir);
-        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
-        using (ZipArchive source = ZipFile.OpenRead(shipped))
-        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
-        {
-            foreach (ZipArchiveEntry entry in source.Entries)
-            {
-                if (!Tables.ContainsKey(entry.Name.Replace(".json.bytes", string.Empty)))
-                {
-                    using (Stream from = entry.Open(), to = zip.CreateEntry(entry.Name).Open())
-                    {
-                        from.CopyTo(to);
-                    }
-                }
-            }
-            foreach (KeyValuePair<string, string> table in Tables)
-            {
-                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key + ".json.bytes").Open()))
-                {
-                    writer.Write(table.Value);
-                }
-            }
-        }
+        TestWorld.InstallSharedConfig(_dataPath, Tables);
     }
 
     /// <summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using Microsoft.Data.Sqlite;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
@@ -132,5 +134,58 @@ public static class TestWorld
             state |= !field.IsInitOnly;
         }
         return state;
+    }
+
+    /// <summary>
+    /// The shipped tables with the given ones (table name → JSON) in their place, zipped as the installed
+    /// sharedconfig bundle in dataPath/bundle.
+    /// </summary>
+    public static void InstallSharedConfig(string dataPath, IDictionary<string, string> tables)
+    {
+        string bundleDir = Path.Combine(dataPath, "bundle");
+        Directory.CreateDirectory(bundleDir);
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
+        using (ZipArchive source = ZipFile.OpenRead(shipped))
+        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
+        {
+            foreach (ZipArchiveEntry entry in source.Entries)
+            {
+                if (!tables.ContainsKey(entry.Name.Replace(".json.bytes", string.Empty)))
+                {
+                    using (Stream from = entry.Open(), to = zip.CreateEntry(entry.Name).Open())
+                    {
+                        from.CopyTo(to);
+                    }
+                }
+            }
+            foreach (KeyValuePair<string, string> table in tables)
+            {
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key + ".json.bytes").Open()))
+                {
+                    writer.Write(table.Value);
+                }
+            }
+        }
+    }
+
+    /// <summary>Runs the given SQL rows on the game's SQLite database.</summary>
+    public static void InsertSqliteRows(IEnumerable<string> rows)
+    {
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
+        {
+            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
+        };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            foreach (string row in rows)
+            {
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = row;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
     }
 }
