@@ -7,7 +7,6 @@ using System.IO;
 using Fight;
 using LuaFramework;
 using LuaFramework.Manager;
-using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
@@ -58,14 +57,11 @@ public class BattleTests : IDisposable
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "BattleTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Fight.FightData.m_fightData = null;
     }
 
     public void Dispose()
     {
         EngineLoop.Reset();
-        Fight.FightData.m_fightData = null;
     }
 
     // ----------------------------------------------------------------------------------------
@@ -126,20 +122,7 @@ public class BattleTests : IDisposable
     private void LoadDatabase(params string[] inserts)
     {
         SQLiteDataManager.GetInstance().LoadConfig();
-        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
-            foreach (string sql in inserts)
-            {
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
+        TestWorld.InsertSqliteRows(inserts);
     }
 
     private static string BuffRow(int id, int type, int mount, float interval, int touchNum,
@@ -538,36 +521,21 @@ public class BattleRunTests : IDisposable
 
     private readonly GameServerStandIn _server = new GameServerStandIn();
     private readonly string _dataPath;
-    private NetworkManager _net;
-    private readonly List<int> _stateCodes = new List<int>();
-    private readonly List<string> _errors = new List<string>();
+    private readonly List<string> _errors;
 
     public BattleRunTests()
     {
         TestWorld.Reset();
-        Application.logMessageReceived += OnLog;
+        _errors = TestWorld.CaptureErrors(true);
         _dataPath = Path.Combine(Path.GetTempPath(), "BattleRunTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        FreshPlayerStatics();
         _server.Start(0);
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _server.Stop();
-        FightDataManager.ResetInstance();
-        FightData.m_fightData = null;
-    }
-
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Error || type == LogType.Exception)
-        {
-            _errors.Add(condition + "\n" + stackTrace);
-        }
     }
 
     /// <summary>
@@ -576,23 +544,6 @@ public class BattleRunTests : IDisposable
     private string Errors()
     {
         return string.Join("\n", _errors);
-    }
-
-    /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in statics.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        FightDataManager.ResetInstance();
-        FightData.m_fightData = null;
     }
 
     // ----------------------------------------------------------------------------------------
@@ -605,12 +556,16 @@ public class BattleRunTests : IDisposable
 
     private void InstallBundles()
     {
+        // The other shipped bundles as GameManager installs them; sharedconfig with this test's tables.
         string source = Path.Combine(Application.streamingAssetsPath, "bundle");
         string target = Path.Combine(Application.persistentDataPath, "bundle");
         Directory.CreateDirectory(target);
         foreach (string file in Directory.GetFiles(source))
         {
-            File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            if (Path.GetFileName(file) != "sharedconfig")
+            {
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            }
         }
 
         Dictionary<string, string> tables = new Dictionary<string, string>();
@@ -627,24 +582,7 @@ public class BattleRunTests : IDisposable
         // Map size 1 reads rows 1-4: the left and right wall points.
         tables["miscellaneous"] = Json("{\"Id\":1,\"Value\":-400}", "{\"Id\":2,\"Value\":-100}", "{\"Id\":3,\"Value\":400}", "{\"Id\":4,\"Value\":-100}");
 
-        string bundlePath = Path.Combine(target, "sharedconfig");
-        using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.Open(bundlePath, System.IO.Compression.ZipArchiveMode.Update))
-        {
-            foreach (KeyValuePair<string, string> table in tables)
-            {
-                string entryName = table.Key + ".json.bytes";
-                System.IO.Compression.ZipArchiveEntry old = zip.GetEntry(entryName);
-                if (old != null)
-                {
-                    old.Delete();
-                }
-                System.IO.Compression.ZipArchiveEntry entry = zip.CreateEntry(entryName);
-                using (StreamWriter writer = new StreamWriter(entry.Open()))
-                {
-                    writer.Write(table.Value);
-                }
-            }
-        }
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, tables);
     }
 
     private static string Soldier(int id, int food, double cd)
@@ -668,20 +606,7 @@ public class BattleRunTests : IDisposable
             // The soldier's melee attack: single target, damage coefficient 1.
             "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
         };
-        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
-            foreach (string sql in inserts)
-            {
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
+        TestWorld.InsertSqliteRows(inserts);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -689,15 +614,9 @@ public class BattleRunTests : IDisposable
 
     private void CreateManagers()
     {
-        new GameObject(ManagerName.Game);
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        GameDataManager gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        _net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => _stateCodes.Add(ev.GetInt("StateCode")));
-
-        db.OnInit();
+        TestWorld.AddManagers(ManagerName.Resource, ManagerName.DBData, ManagerName.GameData, ManagerName.Network);
+        GameDataManager gameData = ManagerHelper.GetGameDataManager();
+        ManagerHelper.GetDBDataManager().OnInit();
         InsertSqliteRows();
 
         PlayerInfo info = new PlayerInfo();
@@ -720,20 +639,6 @@ public class BattleRunTests : IDisposable
             WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1
         };
         PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier> { PlayerSoldier.Create(soldier) });
-    }
-
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            System.Threading.Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
     }
 
     // ----------------------------------------------------------------------------------------
@@ -782,18 +687,6 @@ public class BattleRunTests : IDisposable
         return prefab;
     }
 
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
-    private static T WithChild<T>(GameObject parent, string name) where T : Component
-    {
-        return Child(parent, name).AddComponent<T>();
-    }
-
     private GameObject _barrack;
 
     private void BuildBattleScene()
@@ -808,12 +701,12 @@ public class BattleRunTests : IDisposable
 
         GameObject root = new GameObject("Fight");
 
-        GameObject managers = Child(root, "Managers");
+        GameObject managers = TestWorld.Child(root, "Managers");
         managers.AddComponent<RoleAnimManager>();
         managers.AddComponent<GhostManager>();
 
         // The soldier prefab the role pool clones.
-        GameObject rolePrefab = Child(root, "RolePrefab");
+        GameObject rolePrefab = TestWorld.Child(root, "RolePrefab");
         rolePrefab.SetActive(false);
         rolePrefab.AddComponent<RoleInfo>();
         rolePrefab.AddComponent<StateMachine>();
@@ -822,90 +715,90 @@ public class BattleRunTests : IDisposable
         BuffSystem buffs = rolePrefab.AddComponent<BuffSystem>();
         for (int i = 0; i < 3; i++)
         {
-            buffs.mBuffEffectList.Add(WithChild<BuffEffect>(rolePrefab, "Buff" + i));
+            buffs.mBuffEffectList.Add(TestWorld.WithChild<BuffEffect>(rolePrefab, "Buff" + i));
         }
         Fight.Soldier soldierPrefab = rolePrefab.AddComponent<Fight.Soldier>();
         soldierPrefab.m_SoldierColor = color;
         soldierPrefab.m_BuffSystem = buffs;
 
-        GameObject roles = Child(root, "Roles");
+        GameObject roles = TestWorld.Child(root, "Roles");
         roles.SetActive(false);
         RoleManager roleManager = roles.AddComponent<RoleManager>();
         roleManager.m_RoleBaseObj = rolePrefab;
         roles.SetActive(true);
 
         // The wall prefab TowerManager clones for both walls.
-        GameObject wallPrefab = Child(root, "WallPrefab");
+        GameObject wallPrefab = TestWorld.Child(root, "WallPrefab");
         wallPrefab.SetActive(false);
         wallPrefab.AddComponent<RoleInfo>();
         wallPrefab.AddComponent<StateMachine>();
         wallPrefab.AddComponent<ActionManager>();
         wallPrefab.AddComponent<RoleColorChange>();
         CityWall wall = wallPrefab.AddComponent<CityWall>();
-        GameObject hp = Child(wallPrefab, "HP");
+        GameObject hp = TestWorld.Child(wallPrefab, "HP");
         hp.AddComponent<UISlider>();
         wall.m_HPDisplay = hp.AddComponent<DisplayHP>();
-        wall.m_BloodText = Child(wallPrefab, "Blood");
+        wall.m_BloodText = TestWorld.Child(wallPrefab, "Blood");
         wall.m_BloodText.AddComponent<UILabel>();
 
-        GameObject towers = Child(roles, "Towers");
+        GameObject towers = TestWorld.Child(roles, "Towers");
         TowerManager towerManager = towers.AddComponent<TowerManager>();
         towerManager.m_CityWall = wallPrefab;
 
-        GameObject main = Child(root, "FightMain");
+        GameObject main = TestWorld.Child(root, "FightMain");
         FightMain fightMain = main.AddComponent<FightMain>();
-        fightMain.m_Camera = Child(root, "Camera");
+        fightMain.m_Camera = TestWorld.Child(root, "Camera");
         fightMain.m_Camera.AddComponent<Camera>();
-        fightMain.m_OpponentPlayer = Child(root, "Opponent");
+        fightMain.m_OpponentPlayer = TestWorld.Child(root, "Opponent");
 
-        Child(root, "Player").AddComponent<LocalPlayer>();
+        TestWorld.Child(root, "Player").AddComponent<LocalPlayer>();
 
-        GameObject winObj = Child(root, "Win");
+        GameObject winObj = TestWorld.Child(root, "Win");
         Win win = winObj.AddComponent<Win>();
-        win.m_Background = Child(winObj, "Background");
-        win.m_Wintext = Child(winObj, "WinText");
+        win.m_Background = TestWorld.Child(winObj, "Background");
+        win.m_Wintext = TestWorld.Child(winObj, "WinText");
         win.m_Wintext.AddComponent<SkeletonAnimation>();
-        win.m_Losetext = Child(winObj, "LoseText");
+        win.m_Losetext = TestWorld.Child(winObj, "LoseText");
         win.m_Losetext.AddComponent<SkeletonAnimation>();
 
         // The battle panel with one barracks button.
-        GameObject ui = Child(root, "BattleUI");
+        GameObject ui = TestWorld.Child(root, "BattleUI");
         BattleUIController controller = ui.AddComponent<BattleUIController>();
-        FoodDisplay food = WithChild<FoodDisplay>(ui, "Food");
-        food.m_food = Child(food.gameObject, "Value");
+        FoodDisplay food = TestWorld.WithChild<FoodDisplay>(ui, "Food");
+        food.m_food = TestWorld.Child(food.gameObject, "Value");
         food.m_food.AddComponent<UILabel>();
-        food.m_maxfood = Child(food.gameObject, "Max");
+        food.m_maxfood = TestWorld.Child(food.gameObject, "Max");
         food.m_maxfood.AddComponent<UILabel>();
         controller.m_Food = food;
 
-        _barrack = Child(ui, "Barrack0");
+        _barrack = TestWorld.Child(ui, "Barrack0");
         _barrack.AddComponent<BoxCollider>();
         ProduceSoldierFrame frame = _barrack.AddComponent<ProduceSoldierFrame>();
         frame.m_barrackIndex = 0;
-        frame.m_KuangFrame = WithChild<UISprite>(_barrack, "Kuang");
-        frame.m_HeadFrame = WithChild<UISprite>(_barrack, "Head");
-        frame.m_JobFrame = WithChild<UISprite>(_barrack, "JobFrame");
-        frame.m_JobSprite = WithChild<UISprite>(_barrack, "Job");
-        frame.m_Black = Child(_barrack, "Black");
-        frame.m_ProgressBar = WithChild<UIProgressBar>(_barrack, "Progress");
-        frame.m_Food = Child(_barrack, "FoodIcon");
-        frame.m_FoodLabel = WithChild<UILabel>(_barrack, "FoodLabel");
-        frame.m_Lock = Child(_barrack, "Lock");
-        frame.m_ABuffSystem = WithChild<ProduceBuffSystem>(_barrack, "BuffA");
-        frame.m_ABuffSystem.m_BuffEffect = WithChild<BuffEffect>(frame.m_ABuffSystem.gameObject, "Effect");
-        frame.m_BBuffSystem = WithChild<ProduceBuffSystem>(_barrack, "BuffB");
-        frame.m_BBuffSystem.m_BuffEffect = WithChild<BuffEffect>(frame.m_BBuffSystem.gameObject, "Effect");
-        GameObject star = Child(_barrack, "Star");
+        frame.m_KuangFrame = TestWorld.WithChild<UISprite>(_barrack, "Kuang");
+        frame.m_HeadFrame = TestWorld.WithChild<UISprite>(_barrack, "Head");
+        frame.m_JobFrame = TestWorld.WithChild<UISprite>(_barrack, "JobFrame");
+        frame.m_JobSprite = TestWorld.WithChild<UISprite>(_barrack, "Job");
+        frame.m_Black = TestWorld.Child(_barrack, "Black");
+        frame.m_ProgressBar = TestWorld.WithChild<UIProgressBar>(_barrack, "Progress");
+        frame.m_Food = TestWorld.Child(_barrack, "FoodIcon");
+        frame.m_FoodLabel = TestWorld.WithChild<UILabel>(_barrack, "FoodLabel");
+        frame.m_Lock = TestWorld.Child(_barrack, "Lock");
+        frame.m_ABuffSystem = TestWorld.WithChild<ProduceBuffSystem>(_barrack, "BuffA");
+        frame.m_ABuffSystem.m_BuffEffect = TestWorld.WithChild<BuffEffect>(frame.m_ABuffSystem.gameObject, "Effect");
+        frame.m_BBuffSystem = TestWorld.WithChild<ProduceBuffSystem>(_barrack, "BuffB");
+        frame.m_BBuffSystem.m_BuffEffect = TestWorld.WithChild<BuffEffect>(frame.m_BBuffSystem.gameObject, "Effect");
+        GameObject star = TestWorld.Child(_barrack, "Star");
         StarExController stars = star.AddComponent<StarExController>();
-        stars.mFiveObj = Child(star, "Five");
+        stars.mFiveObj = TestWorld.Child(star, "Five");
         stars.mFiveObj.AddComponent<UIGrid>();
-        stars.mSixObj = Child(star, "Six");
-        stars.mSevenObj = Child(star, "Seven");
-        stars.mEightObj = Child(star, "Eight");
+        stars.mSixObj = TestWorld.Child(star, "Six");
+        stars.mSevenObj = TestWorld.Child(star, "Seven");
+        stars.mEightObj = TestWorld.Child(star, "Eight");
         stars.m_spriteList = new List<UISprite>();
         for (int i = 0; i < 5; i++)
         {
-            stars.m_spriteList.Add(WithChild<UISprite>(stars.mFiveObj, "Star" + i));
+            stars.m_spriteList.Add(TestWorld.WithChild<UISprite>(stars.mFiveObj, "Star" + i));
         }
         frame.m_Star = star;
         controller.m_BarrackList.Add(frame);
@@ -931,10 +824,9 @@ public class BattleRunTests : IDisposable
             "{\"code\":200,\"errcode\":-1,\"data\":{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0," +
             "\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
             "\"monster\":{\"Monster1\":\"-1\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}}");
-        _net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)), "state codes: " + string.Join(",", _stateCodes));
+        TestWorld.ConnectTo(_server);
         battle.SendRequest();
-        Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
+        Assert.True(TestWorld.RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
         FightDataInfo fightInfo = FightData.GetInstance().FightInfo;
         Assert.Equal(StageId, fightInfo.BattleId);
         Assert.Equal(50f, fightInfo.CityWalMaxHp);
@@ -987,7 +879,7 @@ public class BattleRunTests : IDisposable
         Assert.Equal(ControlState.ClassName(), soldier.GetCurrentName());
 
         // When the win animation has played, the settlement goes to the server.
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement")));
+        Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement")));
         GameServerStandIn.Message settle = _server.Received.Find(m => m.Route == "connector.battleHandler.settlement");
         Assert.Contains("\"GUID\":\"10001\"", settle.Body);
         Assert.Contains("\"BATTLEID\":" + StageId, settle.Body);

@@ -31,6 +31,8 @@ public class CampaignJobsTests : IDisposable
     private static readonly string[] SqliteRows =
     {
         "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 2, 1, 'BattleMap_1')",
+        // The world boss 5's activity copy.
+        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
     };
 
     // Normal stages 1-3 form chapter 1 (2 is the gold vault), 4 opens chapter 2; the hard stages
@@ -51,6 +53,13 @@ public class CampaignJobsTests : IDisposable
         { "roleexp", @"[{""Id"":10,""Level"":10,""PType"":1,""MaxExp"":100,""Power"":5,""Diamond"":10},
                        {""Id"":11,""Level"":11,""PType"":1,""MaxExp"":200,""Power"":6,""Diamond"":20}]" },
         { "propskill", @"[{""Id"":1,""Type"":2,""Level"":1}]" },
+        // A team soldier for the result screens' soldier cards, and treasure fragment 31.
+        { "soldier", @"[{""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
+            ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",""Name"":""s1001""}]" },
+        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":2,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
+        { "soldierevolve", @"[{""Id"":1,""SId"":1001,""Star"":0,""AttrAdd"":0.1,""DevoItems"":"""",""DevoNum"":0,""EvolveLevel"":0,""EvolveGold"":0}]" },
+        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":0,""SmallIcon"":0},{""Id"":8,""Level"":99,""Icon"":0,""SmallIcon"":0}]" },
+        { "fragment", @"[{""Id"":31,""Name"":""Crown shard"",""Icon"":7,""Star"":2,""BaseId"":3,""TrId"":3}]" },
     };
 
     private static string Copies(int id, int type, int chapter, int diff)
@@ -788,9 +797,9 @@ public class CampaignJobsTests : IDisposable
     /// <summary>
     /// The result scene as the settlement opens it, its settle prefabs (which the scene's Lua
     /// behaviour loads as the art placeholders) prepared; started with the
-    /// given roll for the pack offer (below 40 offers it).
+    /// given roll for the pack offer (below chance offers it).
     /// </summary>
-    private BattleSettleController OpenResult(int roll)
+    private BattleSettleController OpenResult(int roll, int chance = 40)
     {
         WinSettleController win = ScreenPrefab<WinSettleController>(Resources.Load<GameObject>("WinSettle"));
         if (win.m_Two.transform.childCount == 0)
@@ -804,7 +813,7 @@ public class CampaignJobsTests : IDisposable
         for (int seed = 0; ; seed++)
         {
             UnityEngine.Random.InitState(seed);
-            if ((UnityEngine.Random.Range(0, 100) < 40) == (roll < 40))
+            if ((UnityEngine.Random.Range(0, 100) < chance) == (roll < chance))
             {
                 UnityEngine.Random.InitState(seed);
                 break;
@@ -942,5 +951,182 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(0f, info.CurHP);
         Assert.Equal(1f, Time.timeScale);
         Assert.False(FightData.GetInstance().IsPause);
+    }
+
+    [Fact]
+    public void J46_NormalFight_FirstHitOnTheWall_OffersTheSmallPack_UnpaidBuysNothing_DecliningResumes()
+    {
+        FightDataManager.Instance().SetBattle(NormalFight.Name);
+        _scenes.ChangeScene(GameScene.Fight);
+        // The wall rolls below 5 of 1..99 for the offer.
+        for (int seed = 0; ; seed++)
+        {
+            UnityEngine.Random.InitState(seed);
+            if (UnityEngine.Random.Range(1, 100) < 5)
+            {
+                UnityEngine.Random.InitState(seed);
+                break;
+            }
+        }
+        CityWall wall = PlayerWall(100);
+        RoleInfo info = wall.GetComponent<RoleInfo>();
+
+        // The first blow on the full wall pauses the battle and offers pack 100007 for 15 s.
+        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 30, -1, -1);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(FightData.GetInstance().IsPause);
+        Assert.Equal("2:0:60", CtrlArg("FightPackShop", 1));
+        Assert.Equal(6, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
+        Assert.Equal(15, Convert.ToInt32(CtrlArg("FightPackShop", 3)));
+
+        // Buying goes through a purchase, which does not happen here: nothing is added and the
+        // battle stays paused behind the offer.
+        ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
+        Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
+        Assert.Equal(0f, Time.timeScale);
+        NoErrors();
+
+        // Declined: the battle goes on, and later blows hurt the wall without another offer.
+        ((EventDelegate)CtrlArg("FightPackShop", 5)).Execute();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(FightData.GetInstance().IsPause);
+        _lua.DoString("CtrlManager.RemoveCtrl('FightPackShop')");
+        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 30, -1, -1);
+        Assert.Equal(70f, info.CurHP);
+        Assert.Null(CtrlArg("FightPackShop", 1));
+    }
+
+    /// <summary>
+    /// The soldier card prefab of the result screens: head, experience label and node, level-up
+    /// particle and animation, and its sound.
+    /// </summary>
+    private static void SettleSoldierPrefab()
+    {
+        GameObject prefab = Resources.Load<GameObject>("SettleSoldier");
+        if (prefab.GetComponent<SettleSoldier>() != null)
+        {
+            return;
+        }
+        SettleSoldier card = prefab.AddComponent<SettleSoldier>();
+        card.image = WithChild<UISprite>(prefab, "Head");
+        GameObject expNode = Child(prefab, "ExpNode");
+        expNode.SetActive(false);
+        card.expLabel = WithChild<UILabel>(expNode, "Exp");
+        Child(prefab, "ParTicle").SetActive(false);
+        card.levelUpAnim = WithChild<SkeletonAnimation>(prefab, "LevelUp");
+        prefab.AddComponent<UIPlaySound>();
+    }
+
+    /// <summary>
+    /// The player's team: one soldier of level 5 with 20 experience into the level.
+    /// </summary>
+    private static void TeamSoldier()
+    {
+        PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier>
+        {
+            PlayerSoldier.Create(new NetPlayerSoldier { Id = 1, KeyId = 1001, Star = 2, Level = 5, MaxLv = 30, Exp = 20, IsTeam = 10,
+                WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1 })
+        });
+    }
+
+    [Fact]
+    public void J48_WinResult_SoldierCardsShowTheirExperience_ClickShowsTheTreasureFragment_ThenTheItems()
+    {
+        TeamSoldier();
+        SettleSoldierPrefab();
+        GameObject treasurePrefab = Resources.Load<GameObject>("RewardTreasureView");
+        RewardTreasureView treasure = ScreenPrefab<RewardTreasureView>(treasurePrefab);
+        for (int i = 0; i < 3; i++)
+        {
+            Child(treasure.starGrid.gameObject, "Star" + i);
+        }
+        Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":31,
+            ""SettleData"":{""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
+        BattleSettleController result = OpenResult(50);
+        WinSettleController win = result.m_BattleSettle.GetComponentInChildren<WinSettleController>();
+        EngineLoop.Run(2);
+        NoErrors();
+
+        // The team soldier's card: its head, the stage's 100 experience, and the level-up it
+        // brought (20 into the level now), played a second later.
+        Assert.Equal(1, win.m_SoldierGrid.transform.childCount);
+        SettleSoldier card = win.m_SoldierGrid.transform.GetChild(0).GetComponent<SettleSoldier>();
+        Assert.Equal("+100", card.expLabel.text);
+        Assert.True(card.transform.Find("ExpNode").gameObject.activeSelf);
+        Assert.True(card.transform.Find("ParTicle").gameObject.activeSelf);
+        Assert.Equal("Body_m1_2", card.image.spriteName);
+        Assert.True(EngineLoop.RunUntil(() => card.levelUpAnim.AnimationName == "figureupgrade2", 60));
+
+        // No level-up of the player: the first click shows the fragment won, its confirm the items.
+        win.OnClick();
+        RewardTreasureView shown = result.m_BattleSettle.GetComponentInChildren<RewardTreasureView>();
+        Assert.NotNull(shown);
+        Assert.Equal("Crown shard", shown.name.text);
+        Assert.Equal("bws_7", shown.icon.spriteName);
+        Assert.Equal(2, CountActive(shown.starGrid.transform));
+        shown.OnConfirmButtonClick();
+        WaitForCtrl("BattleRewardBox");
+        NoErrors();
+    }
+
+    [Fact]
+    public void J46_J48_BossResult_ShowsScoreGoldAndTheTeam_OffersTheBossPack_ClickReturnsToTheBoss()
+    {
+        TeamSoldier();
+        SettleSoldierPrefab();
+        FightDataManager.Instance().SetBattle(BossFight.Name);
+        // The boss screen's data as it was fetched before the fight.
+        PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
+        Answer("connector.bossHandler.checkoutBoss", @"{""IsWin"":1,""Score"":4200,""AddScore"":0,""Rank"":3,""RankGold"":80,
+            ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":80}]}");
+        NetManager.BossDataReq.SendRequestGetBossSettle(4200, new List<int>(), 0);
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+        Assert.Equal(1080, _gameData.GetPlayerInfo().Gold);
+
+        // The result scene opens the ranked-fight screen; the 30 % roll offers pack 100008.
+        PVPWinSettleController ranked = ScreenPrefab<PVPWinSettleController>(Resources.Load<GameObject>("OtherSettle"));
+        BattleSettleController result = OpenResult(0, 30);
+        Assert.Equal("2:0:90", CtrlArg("FightPackShop", 1));
+        Assert.Equal(18, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
+        ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
+        Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
+        ranked = result.m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
+        Assert.NotNull(ranked);
+        EngineLoop.Run(2);
+        NoErrors();
+
+        // The boss score and gold; no arena panel; the team's card shows no stage experience.
+        Assert.True(ranked.m_BossObj.activeSelf);
+        Assert.False(ranked.m_PVPWinObj.activeSelf);
+        Assert.Equal("4200", ranked.m_BossScore.text);
+        Assert.Equal("80", ranked.m_BossGold.text);
+        Assert.Equal(1, ranked.m_SoldierGrid.transform.childCount);
+        Assert.False(ranked.m_SoldierGrid.transform.GetChild(0).Find("ExpNode").gameObject.activeSelf);
+
+        // The click fetches the boss data and returns to the boss screen.
+        Answer("connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
+            ""myBoss"":{""Rank"":2,""Harm"":4200,""Count"":0,""BuyBossC"":0},""rankList"":[]}");
+        ranked.OnClick();
+        Sent("connector.battleHandler.getBossData");
+        WaitForScene(GameScene.BossFight);
+    }
+
+    [Fact]
+    public void J48_RankedResult_NoSecondShowRequest_OnASecondClick()
+    {
+        FightDataManager.Instance().SetBattle(BossFight.Name);
+        PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
+        Answer("connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":10,""AddScore"":0,""Rank"":9,""RankGold"":-1,""Reward"":[]}");
+        NetManager.BossDataReq.SendRequestGetBossSettle(10, new List<int>(), 0);
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+        Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
+        ScreenPrefab<PVPWinSettleController>(Resources.Load<GameObject>("OtherSettle"));
+        PVPWinSettleController ranked = OpenResult(99, 30).m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
+        Assert.Null(CtrlArg("FightPackShop", 1));
+        ranked.OnClick();
+        ranked.OnClick();
+        Sent("connector.battleHandler.getBossData");
+        EngineLoop.Run(5);
+        Assert.Equal(1, Count("connector.battleHandler.getBossData"));
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -21,11 +20,6 @@ public class FrameworkTests : IDisposable
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "framework-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        // A process starts the game once (AppFacade.StartUp removes its command); each test is a new start.
-        typeof(AppFacade).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        typeof(EventDispatcher).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        Analytics.Reset();
     }
 
     public void Dispose()
@@ -40,27 +34,16 @@ public class FrameworkTests : IDisposable
     /// </summary>
     private static void OpenBootScene()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-
+        TestWorld.AddUICamera();
         GameObject boot = new GameObject("GlobalGenerator");
         boot.AddComponent<ConfigBehaviour>();
         boot.AddComponent<GlobalGenerator>();
     }
 
-    private static string CurScene()
-    {
-        SceneManager scenes = ManagerHelper.GetSceneManager();
-        return scenes != null ? scenes.CurScene : null;
-    }
-
     private static void StartGame()
     {
         OpenBootScene();
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
     }
 
     [Fact]
@@ -107,9 +90,9 @@ public class FrameworkTests : IDisposable
 
         ManagerHelper.GetSceneManager().ChangeSceneWithAnim(new object[] { GameScene.Loading });
         // The transition ends the frame before the scene changes.
-        Assert.Equal(GameScene.Login, CurScene());
+        Assert.Equal(GameScene.Login, TestWorld.CurScene());
         EngineLoop.Step();
-        Assert.Equal(GameScene.Loading, CurScene());
+        Assert.Equal(GameScene.Loading, TestWorld.CurScene());
         Assert.Equal(GameScene.Login, ManagerHelper.GetSceneManager().LastScene);
         EngineLoop.Step();
         Assert.True(loginRoot == null, "the Login scene's objects were not destroyed");
@@ -119,7 +102,7 @@ public class FrameworkTests : IDisposable
         // A "back" button asks for the scene before (it is not the lobby).
         GameObject back = new GameObject("Back");
         back.AddComponent<ReturnController>().ReturnLastScene();
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 10));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.Login, 10));
         Assert.NotNull(GameObject.Find(GameScene.Login).GetComponent<LoginController>());
     }
 
@@ -182,23 +165,16 @@ public class FrameworkTests : IDisposable
         GameObject page = new GameObject("OptionSound");
         page.SetActive(false);
         OptionSoundController options = page.AddComponent<OptionSoundController>();
-        options.OpenMusicLeft = Child(page, "OpenMusicLeft");
-        options.OpenMusicRight = Child(page, "OpenMusicRight");
-        options.OpenShowHPLeft = Child(page, "OpenShowHPLeft");
-        options.OpenShowHPRight = Child(page, "OpenShowHPRight");
-        options.OpenSoundLeft = Child(page, "OpenSoundLeft");
-        options.OpenSoundRight = Child(page, "OpenSoundRight");
-        options.m_languagePanel = Child(page, "LanguagePanel");
-        options.objBtnLanguage = Child(page, "LanguageBut");
-        options.versionNum = Child(page, "VersionNum").AddComponent<UILabel>();
+        options.OpenMusicLeft = TestWorld.Child(page, "OpenMusicLeft");
+        options.OpenMusicRight = TestWorld.Child(page, "OpenMusicRight");
+        options.OpenShowHPLeft = TestWorld.Child(page, "OpenShowHPLeft");
+        options.OpenShowHPRight = TestWorld.Child(page, "OpenShowHPRight");
+        options.OpenSoundLeft = TestWorld.Child(page, "OpenSoundLeft");
+        options.OpenSoundRight = TestWorld.Child(page, "OpenSoundRight");
+        options.m_languagePanel = TestWorld.Child(page, "LanguagePanel");
+        options.objBtnLanguage = TestWorld.Child(page, "LanguageBut");
+        options.versionNum = TestWorld.Child(page, "VersionNum").AddComponent<UILabel>();
         page.SetActive(true);
         return options;
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
     }
 }

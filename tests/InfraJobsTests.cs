@@ -38,7 +38,7 @@ end
 
     private readonly string _dataPath;
     private readonly string _panelScriptDir;
-    private readonly List<string> _errors = new List<string>();
+    private readonly List<string> _errors;
     private readonly GameServerStandIn _server = new GameServerStandIn();
 
     public InfraJobsTests()
@@ -47,13 +47,11 @@ end
         _dataPath = Path.Combine(Path.GetTempPath(), "InfraJobsTests-" + Guid.NewGuid().ToString("N"));
         _panelScriptDir = Path.Combine(Application.streamingAssetsPath, "lua", "View", PanelModule);
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Application.logMessageReceived += OnLog;
+        _errors = TestWorld.CaptureErrors();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _server.Stop();
         try
@@ -69,58 +67,8 @@ end
         try { Directory.Delete(_dataPath, true); } catch (IOException) { }
     }
 
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert)
-        {
-            _errors.Add(condition);
-        }
-    }
-
     // ----------------------------------------------------------------------------------------
     // helpers
-
-    /// <summary>
-    /// The boot scene as the Player opens it (stubs/Player BootScene), run until the Login scene is up.
-    /// </summary>
-    private static LoadingDataTip StartGame()
-    {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-
-        GameObject boot = new GameObject("GlobalGenerator");
-        boot.SetActive(false);
-        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
-        tip.m_LoadingPanel = Child(boot, "LoadingPanel");
-        tip.mMessageBox = Child(boot, "MessageBox");
-        tip.mConnectState = Child(tip.mMessageBox, "ConnectState");
-        tip.mExitGameState = Child(tip.mMessageBox, "ExitGameState");
-        tip.mLoginState = Child(tip.mMessageBox, "LoginState");
-        boot.AddComponent<ConfigBehaviour>();
-        boot.AddComponent<SDKListener>();
-        boot.AddComponent<GlobalGenerator>();
-        boot.SetActive(true);
-
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
-        return tip;
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        go.SetActive(false);
-        return go;
-    }
-
-    private static string CurScene()
-    {
-        SceneManager scenes = ManagerHelper.GetSceneManager();
-        return scenes != null ? scenes.CurScene : null;
-    }
 
     private static LuaScriptMgr Lua
     {
@@ -192,23 +140,6 @@ end
         File.WriteAllText(Path.Combine(_panelScriptDir, "ProbePanel.lua"), ProbePanelScript);
     }
 
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
     // ----------------------------------------------------------------------------------------
     // J02 client configuration
 
@@ -258,7 +189,7 @@ end
     {
         InstallBundles("0,0.9.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/old/"));
 
-        StartGame();
+        TestWorld.StartGame();
 
         string shippedIndex = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "bundlesfiles.text"));
         Assert.Equal(shippedIndex, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
@@ -274,7 +205,7 @@ end
         InstallBundles("5,2.0.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/new/"));
         string index = File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text");
 
-        StartGame();
+        TestWorld.StartGame();
 
         Assert.Equal(index, File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text"));
         Assert.Equal(9, ConfigManager.serverId);
@@ -287,7 +218,7 @@ end
     [Fact]
     public void J04_OnceStarted_EveryFrameCallsLuasUpdateAndLateUpdate()
     {
-        StartGame();
+        TestWorld.StartGame();
         RunLua("frames, late, lastDt = 0, 0, 0 " +
                "function Update(dt) frames = frames + 1 lastDt = dt end " +
                "function LateUpdate() late = late + 1 end");
@@ -322,7 +253,7 @@ end
                 } },
         });
 
-        StartGame();
+        TestWorld.StartGame();
 
         Assert.Equal("Resources loaded", Localization.Get("LoadBundlesFinish"));
         Assert.Equal("Copying sharedconfig", Localization.Format("copy", "sharedconfig"));
@@ -331,12 +262,12 @@ end
         // A prefab carrying LCustomBase gets its language's sizes on the widgets named for it.
         GameObject shop = new GameObject("ShopPanel");
         shop.SetActive(false);
-        UILabel title = Child(shop, "Title").AddComponent<UILabel>();
+        UILabel title = TestWorld.InactiveChild(shop, "Title").AddComponent<UILabel>();
         title.fontSize = 24;
         title.gameObject.SetActive(true);
-        GameObject tab = Child(shop, "Tab");
+        GameObject tab = TestWorld.InactiveChild(shop, "Tab");
         tab.SetActive(true);
-        UISprite icon = Child(tab, "Icon").AddComponent<UISprite>();
+        UISprite icon = TestWorld.InactiveChild(tab, "Icon").AddComponent<UISprite>();
         icon.width = 64;
         icon.gameObject.SetActive(true);
         shop.AddComponent<LCustomBase>();
@@ -353,7 +284,7 @@ end
     [Fact]
     public void J07_AControllerWhosePanelScriptShipsOpensItsPanelUnderTheUICamera()
     {
-        StartGame();
+        TestWorld.StartGame();
         ShipProbePanelScript();
 
         ManagerHelper.GetControlManager().CreateCtrl(PanelModule, "Probe", "hello");
@@ -378,7 +309,7 @@ end
     [Fact]
     public void J07_TwoRequestsForOnePanelInAFrameMakeOnePanel()
     {
-        StartGame();
+        TestWorld.StartGame();
         ShipProbePanelScript();
 
         RunLua("opened = 0 local pm = LuaFramework.LuaHelper.GetPanelManager() " +
@@ -395,7 +326,7 @@ end
     [Fact]
     public void J09_CostCheckFromLua_PassesWithinTheBalance_ElseOpensTheNotEnoughBox()
     {
-        StartGame();
+        TestWorld.StartGame();
         PlayerInfo player = new PlayerInfo();
         player.Diamond = 50;
         player.Gold = 1000;
@@ -419,7 +350,7 @@ end
     {
         _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
         _server.Start(0);
-        StartGame();
+        TestWorld.StartGame();
         ShipProbePanelScript();
         ConnectLoggedInPlayer();
         RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
@@ -428,7 +359,7 @@ end
         RunLua("ProbePanel.behaviour:AddOnSocket('connector.rouletteHandler.getData', function(data) ProbePanel.reply = data end) " +
                "LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
 
-        Assert.True(RunFramesUntil(() => RunLua("return ProbePanel.reply")[0] != null));
+        Assert.True(TestWorld.RunFramesUntil(() => RunLua("return ProbePanel.reply")[0] != null));
         GameServerStandIn.Message sent = _server.Received.FindLast(m => m.Route == "connector.rouletteHandler.getData");
         Assert.Contains("\"GUID\":\"guid-7\"", sent.Body);
         Assert.Contains("1003", (string)RunLua("return ProbePanel.reply")[0]);
@@ -440,7 +371,7 @@ end
     [Fact]
     public void J12_DragMessagesButtonClickAndPanelTimerCallLua()
     {
-        StartGame();
+        TestWorld.StartGame();
         ShipProbePanelScript();
         RunLua("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('" + PanelModule + "', 'Probe')");
         EngineLoop.Step();
@@ -485,26 +416,18 @@ end
     /// </summary>
     private void ConnectLoggedInPlayer()
     {
-        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
-        {
-            ID = 901, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port
-        });
-        GameConfig.GetInstance().LastServerID1 = 901;
+        TestWorld.ChooseServer(_server, 901);
         PlayerInfo player = new PlayerInfo();
         player.GUID = "guid-7";
         ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
-        bool connected = false;
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => connected |= ev.GetInt("StateCode") == 102);
-        ManagerHelper.GetNetManager().SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => connected));
+        TestWorld.ConnectTo(_server);
     }
 
     [Fact]
     public void J14_LuaWaitShowsTheOverlay_AnUnansweredRequestOpensTheConnectBox_ItsButtonReconnects_BackKeyQuits()
     {
         _server.Start(0);
-        LoadingDataTip tip = StartGame();
+        LoadingDataTip tip = TestWorld.StartGame();
         ConnectLoggedInPlayer();
 
         // A Lua wait shows the overlay until Lua removes it.
@@ -533,7 +456,7 @@ end
         _server.Start(port);
         tip.OnConnectServer();
         Assert.False(tip.mMessageBox.activeSelf);
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
+        Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
 
         Input.SimulateKeyDown(KeyCode.Escape);
         EngineLoop.Step();
@@ -545,11 +468,11 @@ end
     {
         _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
         _server.Start(0);
-        LoadingDataTip tip = StartGame();
+        LoadingDataTip tip = TestWorld.StartGame();
         ConnectLoggedInPlayer();
 
         RunLua("LuaFramework.LuaNetworkHelper.SendRequestGetRoulette()");
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.rouletteHandler.getData")));
+        Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.rouletteHandler.getData")));
         Thread.Sleep(200);
         EngineLoop.Run(9 * 30);
 
@@ -560,9 +483,9 @@ end
     [Fact]
     public void J14_TheLoginBoxsButtonDropsThePlayersDataAndWaits_AndReturnsToTheLoginScene()
     {
-        LoadingDataTip tip = StartGame();
+        LoadingDataTip tip = TestWorld.StartGame();
         ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Loading);
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Loading, 10));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.Loading, 10));
         PlayerDataManager before = PlayerDataManager.GetInstance();
         tip.RegisterLoadingEvent("shop");
         tip.ShowLoginGameBox();
@@ -573,7 +496,7 @@ end
 
         Assert.False(tip.mMessageBox.activeSelf);
         Assert.NotSame(before, PlayerDataManager.GetInstance());
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 10));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.Login, 10));
         Assert.False(tip.m_LoadingPanel.activeSelf);
         Assert.NotNull(LoadingDataTip.Instance);
     }

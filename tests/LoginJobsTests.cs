@@ -9,9 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -33,9 +30,6 @@ public class LoginJobsTests : IDisposable
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "LoginJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        FreshPlayerStatics();
-        Analytics.Reset();
         _server.Start(0);
     }
 
@@ -43,9 +37,6 @@ public class LoginJobsTests : IDisposable
     {
         EngineLoop.Reset();
         _server.Stop();
-        AndroidSdkActivity.TestAnswer("-1", "-1");
-        AndroidSdkActivity.TestQueryAnswer("GetChannelName", null);
-        UCGameSdk.TestAnswer("-1", "-1");
         try { Directory.Delete(_dataPath, true); } catch (IOException) { }
     }
 
@@ -53,74 +44,13 @@ public class LoginJobsTests : IDisposable
     // helpers
 
     /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in them.
-    /// SDKHelp's static constructor registers its pay-result listener with the dispatcher of the
-    /// process (it runs once per process), so that registration is made again for the fresh one, and
-    /// its cached SDK answers are cleared.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        RuntimeHelpers.RunClassConstructor(typeof(SDKHelp).TypeHandle);
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
-        typeof(ServerDataManager).GetField("m_Instance", flags).SetValue(null, null);
-        typeof(GameConfig).GetField("m_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        MethodInfo payResult = typeof(SDKHelp).GetMethod("SDKBuySuccessHandler", flags);
-        EventDispatcher.GetInstance().RegisterFixedEventListener(SDK_BUY_SUCCESS,
-            (Action<EventCustom>)Delegate.CreateDelegate(typeof(Action<EventCustom>), payResult));
-        typeof(SDKHelp).GetField("_channelName", flags).SetValue(null, null);
-        typeof(SDKHelp).GetField("_operators", flags).SetValue(null, string.Empty);
-    }
-
-    /// <summary>
     /// The boot scene as the Player opens it, run until the Login scene is up and its screen started.
     /// </summary>
     private static LoginController StartGame()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-
-        GameObject boot = new GameObject("GlobalGenerator");
-        boot.SetActive(false);
-        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
-        tip.m_LoadingPanel = Child(boot, "LoadingPanel");
-        tip.mMessageBox = Child(boot, "MessageBox");
-        tip.mConnectState = Child(tip.mMessageBox, "ConnectState");
-        tip.mExitGameState = Child(tip.mMessageBox, "ExitGameState");
-        tip.mLoginState = Child(tip.mMessageBox, "LoginState");
-        boot.AddComponent<ConfigBehaviour>();
-        boot.AddComponent<SDKListener>();
-        boot.AddComponent<GlobalGenerator>();
-        boot.SetActive(true);
-
-        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
+        TestWorld.StartGame();
         EngineLoop.Step();
         return LoginController.Instance;
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        go.SetActive(false);
-        return go;
-    }
-
-    private static string CurScene()
-    {
-        SceneManager scenes = ManagerHelper.GetSceneManager();
-        return scenes != null ? scenes.CurScene : null;
     }
 
     /// <summary>
@@ -135,23 +65,6 @@ public class LoginJobsTests : IDisposable
         }
     }
 
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
     private List<string> Routes()
     {
         return _server.Received.ConvertAll(m => m.Route);
@@ -164,29 +77,21 @@ public class LoginJobsTests : IDisposable
     {
         if (ManagerHelper.GetNetManager() == null)
         {
-            new GameObject(ManagerName.Game);
-            AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-            AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-            AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+            TestWorld.AddManagers(ManagerName.Network, ManagerName.GameData, ManagerName.Scene);
         }
-        NetworkManager net = ManagerHelper.GetNetManager();
-        GameDataManager gameData = ManagerHelper.GetGameDataManager();
         PlayerInfo player = new PlayerInfo();
         player.Id = 7;
         player.GUID = "guid-7";
-        gameData.SetPlayerInfo(player);
-        bool connected = false;
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => connected |= ev.GetInt("StateCode") == 102);
-        net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
+        ManagerHelper.GetGameDataManager().SetPlayerInfo(player);
+        TestWorld.ConnectTo(_server);
+        Assert.True(TestWorld.RunFramesUntil(() => _server.ConnectionCount == 1));
         return player;
     }
 
     /// <summary>The body of the last message on route; fails when the client sent none.</summary>
     private string Sent(string route)
     {
-        Assert.True(RunFramesUntil(() => Routes().Contains(route)), "no message " + route + "; seen: " + string.Join(", ", Routes()));
+        Assert.True(TestWorld.RunFramesUntil(() => Routes().Contains(route)), "no message " + route + "; seen: " + string.Join(", ", Routes()));
         return _server.Received.FindLast(m => m.Route == route).Body;
     }
 
@@ -222,8 +127,8 @@ public class LoginJobsTests : IDisposable
         GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject("ServerInfo");
         AddServerNode(prefab);
         SelectServerController select = login.m_SelectServer.AddComponent<SelectServerController>();
-        select.m_LastServerID1 = AddServerNode(Child(login.m_SelectServer, "Last1"));
-        select.m_LastServerID2 = AddServerNode(Child(login.m_SelectServer, "Last2"));
+        select.m_LastServerID1 = AddServerNode(TestWorld.InactiveChild(login.m_SelectServer, "Last1"));
+        select.m_LastServerID2 = AddServerNode(TestWorld.InactiveChild(login.m_SelectServer, "Last2"));
         select.m_GridParent = new GameObject("Grid");
         select.m_GridParent.transform.parent = login.m_SelectServer.transform;
         select.m_GridParent.AddComponent<UIGrid>();
@@ -251,7 +156,7 @@ public class LoginJobsTests : IDisposable
         Assert.Equal(2, Util.GetInt("LastServerID1"));
         Assert.Equal(1, Util.GetInt("LastServerID2"));
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, Util.GetString("AccountName"));
-        Assert.True(RunFramesUntil(() => Routes().Contains("gate.gateHandler.entry")));
+        Assert.True(TestWorld.RunFramesUntil(() => Routes().Contains("gate.gateHandler.entry")));
     }
 
     // ----------------------------------------------------------------------------------------
@@ -266,24 +171,24 @@ public class LoginJobsTests : IDisposable
         ServerDataManager.GetInstance().GetServerDataByID(1).Port = _server.Port;
 
         // SDKHelp.Init (LoginController.Start) → the activity's init → SDKListener → SDK_INIT 0.
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
         Assert.True(login.btnSDKLogin.gameObject.activeSelf);
 
         // No platform account: the buttons hide while the SDK login is open; it fails, the buttons
         // come back for another try and nothing is sent.
         UICamera.Notify(login.btnSDKLogin.gameObject, "OnClick", null);
         Assert.False(login.gridButtons.gameObject.activeSelf);
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
         Assert.True(login.gridButtons.gameObject.activeSelf);
         Assert.True(login.btnSDKLogin.gameObject.activeInHierarchy);
         EngineLoop.Run(5);
         Assert.Empty(_server.Received);
-        Assert.Equal(GameScene.Login, CurScene());
+        Assert.Equal(GameScene.Login, TestWorld.CurScene());
 
         // Signed in by the test's own answer: the server login runs to the Loading scene.
         AndroidSdkActivity.TestAnswer("0", "-1");
         UICamera.Notify(login.btnSDKLogin.gameObject, "OnClick", null);
-        Assert.True(RunFramesUntil(() => CurScene() == GameScene.Loading), "seen: " + string.Join(", ", Routes()));
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Loading), "seen: " + string.Join(", ", Routes()));
         Assert.Equal(new[] { "gate.gateHandler.entry", "login.loginHandler.entry", "connector.entryHandler.entry" },
             Routes().ToArray());
         Assert.Equal(1, Util.GetInt("LastServerID1"));
@@ -309,7 +214,7 @@ public class LoginJobsTests : IDisposable
             "{\"code\":200,\"errcode\":-1,\"data\":{\"activityVersion\":1,\"taskVersion\":0,\"mailVersion\":2}}");
         NetManager.VersionReq.SendRequestVersionWithScene();
         Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.playerHandler.getDataVersion"));
-        Assert.True(RunFramesUntil(() => CurScene() == GameScene.Lobby));
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Lobby));
         NetVersionData flags = PlayerDataManager.GetInstance().VersionData.Value;
         Assert.Equal(1, flags.activityVersion);
         Assert.Equal(2, flags.mailVersion);
@@ -349,7 +254,7 @@ public class LoginJobsTests : IDisposable
             "{\"code\":200,\"errcode\":-1,\"data\":[{\"playerId\":5,\"nick\":\"ally\",\"level\":9,\"canHelp\":1}]}");
         NetManager.CommonDataReq.SendRequestGetFriendInfoData();
         Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.friendHandler.getFriendData"));
-        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate() != null));
+        Assert.True(TestWorld.RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate() != null));
         Friend friend = Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
         Assert.Equal(5, friend.playerId);
         Assert.Equal("ally", friend.nick);
@@ -386,7 +291,7 @@ public class LoginJobsTests : IDisposable
         AndroidSdkActivity.TestQueryAnswer("GetChannelName", "unipay");
 
         SDKHelp.Pay("order-1", 1, "6", "60 diamonds", 6, 1);
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":-1")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":-1")));
         Assert.Equal(0.0, player.DailyExpense);
         Assert.Equal(0.0, player.MonthExpense);
         // Every result is reported to analytics (GameListener.BuyEvent).
@@ -396,7 +301,7 @@ public class LoginJobsTests : IDisposable
 
         AndroidSdkActivity.TestAnswer("-1", "0");
         SDKHelp.Pay("order-2", 1, "6", "60 diamonds", 6, 1);
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":0")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_BUY_SUCCESS + ":0")));
         Assert.Equal(6.0, player.DailyExpense);
         Assert.Equal(6.0, player.MonthExpense);
     }
@@ -411,7 +316,7 @@ public class LoginJobsTests : IDisposable
         SDKHelp.Share("title");
         SDKHelp.Invites();
         SDKHelp.Like();
-        Assert.True(RunFramesUntil(() => Routes().FindAll(r => r == "connector.taskHandler.shareGameTask").Count == 3));
+        Assert.True(TestWorld.RunFramesUntil(() => Routes().FindAll(r => r == "connector.taskHandler.shareGameTask").Count == 3));
         List<string> bodies = _server.Received.FindAll(m => m.Route == "connector.taskHandler.shareGameTask").ConvertAll(m => m.Body);
         Assert.Contains("\"TYPE\":2", bodies[0]);
         Assert.Contains("\"TYPE\":1", bodies[1]);
@@ -428,10 +333,10 @@ public class LoginJobsTests : IDisposable
         ListenToSdk();
         new GameObject("SDKListener").AddComponent<SDKListener>();
         new GameObject("MainMenu").AddComponent<MainMenu>();
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
 
         UCGameSdkHelper.Login();
-        Assert.True(RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
         Assert.DoesNotContain(SDK_LOGIN + ":0", _sdkEvents);
     }
 
@@ -449,7 +354,7 @@ public class LoginJobsTests : IDisposable
 
         xiaomi.login();
         xiaomi.pay(xiaomi.getProductCode("7"), "6", xiaomi.getOrderId(), "1");
-        Assert.True(RunFramesUntil(() => _sdkEvents.Count == 2));
+        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Count == 2));
         Assert.Equal(new[] { SDK_LOGIN + ":-1", SDK_BUY_SUCCESS + ":-1" }, _sdkEvents.ToArray());
 
         torteLioSdkHelp.mTorteLioSid = string.Empty;

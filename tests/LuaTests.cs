@@ -10,12 +10,12 @@ using Xunit;
 public class LuaTests : IDisposable
 {
     readonly LuaScriptMgr mgr;
-    readonly List<string> errors = new List<string>();
+    readonly List<string> errors;
 
     public LuaTests()
     {
         TestWorld.Reset();
-        Application.logMessageReceived += OnLog;
+        errors = TestWorld.CaptureErrors();
         mgr = new LuaScriptMgr();
         mgr.Start();
     }
@@ -23,13 +23,6 @@ public class LuaTests : IDisposable
     public void Dispose()
     {
         mgr.Destroy();
-        Application.logMessageReceived -= OnLog;
-    }
-
-    void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Error)
-            errors.Add(condition);
     }
 
     object[] Run(string chunk)
@@ -42,35 +35,19 @@ public class LuaTests : IDisposable
     [Fact]
     public void RegisteredWrapperFieldsAndMethodsWorkFromLua()
     {
-        int serverId = ConfigManager.serverId;
-        double dailyExpense = ConfigManager.dailyExpense;
-        string sdk = ConfigManager.sdk;
-        ConfigManager.ClientType type = ConfigManager.type;
-        bool facebook = ConfigManager.facebook;
-        try
-        {
-            ConfigManagerWrap.Register(mgr.lua.L);
-            object[] r = Run(@"
-                ConfigManager.serverId = 12
-                ConfigManager.SetValue('dailyExpense', '33.5')
-                ConfigManager.SetConfig('type=Vietnam;sdk=abc')
-                return ConfigManager.serverId, ConfigManager.dailyExpense, ConfigManager.sdk, ConfigManager.type, ConfigManager.facebook");
+        ConfigManagerWrap.Register(mgr.lua.L);
+        object[] r = Run(@"
+            ConfigManager.serverId = 12
+            ConfigManager.SetValue('dailyExpense', '33.5')
+            ConfigManager.SetConfig('type=Vietnam;sdk=abc')
+            return ConfigManager.serverId, ConfigManager.dailyExpense, ConfigManager.sdk, ConfigManager.type, ConfigManager.facebook");
 
-            Assert.Equal(12, ConfigManager.serverId);
-            Assert.Equal(33.5, ConfigManager.dailyExpense);
-            Assert.Equal("abc", ConfigManager.sdk);
-            Assert.Equal(ConfigManager.ClientType.Vietnam, ConfigManager.type);
-            Assert.True(ConfigManager.facebook);
-            Assert.Equal(new object[] { 12, 33.5, "abc", ConfigManager.ClientType.Vietnam, true }, r);
-        }
-        finally
-        {
-            ConfigManager.serverId = serverId;
-            ConfigManager.dailyExpense = dailyExpense;
-            ConfigManager.sdk = sdk;
-            ConfigManager.type = type;
-            ConfigManager.facebook = facebook;
-        }
+        Assert.Equal(12, ConfigManager.serverId);
+        Assert.Equal(33.5, ConfigManager.dailyExpense);
+        Assert.Equal("abc", ConfigManager.sdk);
+        Assert.Equal(ConfigManager.ClientType.Vietnam, ConfigManager.type);
+        Assert.True(ConfigManager.facebook);
+        Assert.Equal(new object[] { 12, 33.5, "abc", ConfigManager.ClientType.Vietnam, true }, r);
     }
 
     [Fact]

@@ -42,6 +42,10 @@ public class MetaScreenJobsTests : IDisposable
         { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":1,""SmallIcon"":1},{""Id"":8,""Level"":99,""Icon"":1,""SmallIcon"":1}]" },
         // Draw 2: one soldier for 100 diamonds, no daily limit.
         { "lottery", @"[{""Id"":2,""Name"":""lot2"",""CostType"":2,""Cost"":100,""DiscCost"":0,""Quantity"":1,""Time"":-1,""Weight"":1,""Open"":1,""SN"":1}]" },
+        // Weapon 3001 (part 1): attack +10, +2 per equipment level.
+        { "equipment", @"[{""Id"":3001,""Name"":""e3001"",""Icon"":1,""Parts"":1,""Price"":10,""MaxLv"":20,""Star"":1,
+            ""Attributes1"":""Atk"",""Value1"":10.0,""Growth1"":2.0,""Attributes2"":""-1"",""Value2"":0.0,""Growth2"":0.0,
+            ""Attributes3"":""-1"",""Value3"":0.0,""Growth3"":0.0}]" },
         // A level-3 soldier sells for 30 gold at star 2 and 45 at star 3.
         { "soldierprice", @"[{""Id"":3,""Star1"":20,""Star2"":30,""Star3"":45,""Star4"":60,""Star5"":80,""Star6"":100,""Star7"":120,""Star8"":150}]" },
     };

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
@@ -15,7 +14,6 @@ public class NetworkTests : IDisposable
 {
     private readonly GameServerStandIn _server = new GameServerStandIn();
     private readonly List<int> _stateCodes = new List<int>();
-    private NetworkManager _net;
     private GameDataManager _gameData;
 
     public NetworkTests()
@@ -23,8 +21,6 @@ public class NetworkTests : IDisposable
         TestWorld.Reset();
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH",
             Path.Combine(Path.GetTempPath(), "NetworkTests-" + Guid.NewGuid().ToString("N")));
-        EngineLoop.Reset();
-        FreshPlayerStatics();
         _server.Start(0);
     }
 
@@ -36,58 +32,17 @@ public class NetworkTests : IDisposable
     }
 
     /// <summary>
-    /// Each Unity play starts with fresh static state; these classes keep theirs in statics, so the
-    /// test starts them as a new player process would.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-    }
-
-    /// <summary>
     /// The objects of the boot scene that the login needs: the UI camera and the GameManager object
     /// holding the managers, registered with the facade as StartUpCommand registers them.
     /// </summary>
     private void CreateManagers()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-
-        new GameObject(ManagerName.Game);
-        _net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
+        TestWorld.AddUICamera();
+        TestWorld.AddManagers(ManagerName.Network, ManagerName.GameData, ManagerName.Scene);
+        _gameData = ManagerHelper.GetGameDataManager();
 
         EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
             ev => _stateCodes.Add(ev.GetInt("StateCode")));
-    }
-
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
     }
 
     private List<string> ReceivedRoutes()
@@ -100,17 +55,13 @@ public class NetworkTests : IDisposable
     {
         CreateManagers();
         // The server list entry the login uses points at the stand-in.
-        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
-        {
-            ID = 901, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port
-        });
-        GameConfig.GetInstance().LastServerID1 = 901;
+        TestWorld.ChooseServer(_server, 901);
 
         PlayerLogin.Connect();
 
         // Gate, then the login server, then the connector entry; stop stepping as soon as the
         // connector has the request, so the reply can only be handled by a later frame.
-        Assert.True(RunFramesUntil(() => ReceivedRoutes().Contains("connector.entryHandler.entry")),
+        Assert.True(TestWorld.RunFramesUntil(() => ReceivedRoutes().Contains("connector.entryHandler.entry")),
             "requests seen: " + string.Join(", ", ReceivedRoutes()));
         Assert.Equal(new[] { "gate.gateHandler.entry", "login.loginHandler.entry", "connector.entryHandler.entry" },
             ReceivedRoutes().ToArray());
@@ -158,11 +109,10 @@ public class NetworkTests : IDisposable
             guid = ev.GetString("guid");
         });
 
-        _net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)), "state codes: " + string.Join(",", _stateCodes));
+        TestWorld.ConnectTo(_server);
 
         NetManager.LoginDataQuickReq.LoginConnect("1.0.0", SystemInfo.deviceUniqueIdentifier, 1, "tester", string.Empty);
-        Assert.True(RunFramesUntil(() => errCode != 0));
+        Assert.True(TestWorld.RunFramesUntil(() => errCode != 0));
 
         Assert.Equal(1003, errCode);
         Assert.Equal(string.Empty, guid);
@@ -176,12 +126,11 @@ public class NetworkTests : IDisposable
         int errCode = 0;
         EventDispatcher.GetInstance().RegisterNetEventListener("onTrackPVPMatchFail", ev => errCode = ev.GetInt("ErrCode"));
 
-        _net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)));
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
+        TestWorld.ConnectTo(_server);
+        Assert.True(TestWorld.RunFramesUntil(() => _server.ConnectionCount == 1));
 
         _server.Push("onTrackPVPMatchFail", "{\"code\":200,\"errcode\":-1}");
-        Assert.True(RunFramesUntil(() => errCode != 0));
+        Assert.True(TestWorld.RunFramesUntil(() => errCode != 0));
         Assert.Equal(-1, errCode);
         EngineLoop.Step();
         Assert.Contains(108, _stateCodes);

@@ -6,8 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -67,10 +65,17 @@ public class PlayerDataTests : IDisposable
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "PlayerDataTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        typeof(EventDispatcher).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        InstallSharedConfig();
+        // The shipped tables with this test's rows in their place, installed as the sharedconfig bundle.
+        TestWorld.InstallSharedConfig(_dataPath, new Dictionary<string, string>
+        {
+            { "soldier", SoldierTable },
+            { "soldiermodel", SoldierModelTable },
+            { "soldierevolve", SoldierEvolveTable },
+            { "soldierfamily", SoldierFamilyTable },
+            { "equipment", EquipmentTable },
+            { "upgrade", UpgradeTable },
+            { "roleexp", RoleExpTable },
+        });
         CreateManagers();
     }
 
@@ -83,70 +88,17 @@ public class PlayerDataTests : IDisposable
     // helpers
 
     /// <summary>
-    /// The shipped tables with this test's rows in place of soldier, soldiermodel, soldierevolve,
-    /// soldierfamily, equipment, upgrade and roleexp, zipped as the bundle persistentDataPath/bundle/
-    /// sharedconfig that the resources manager opens.
-    /// </summary>
-    private void InstallSharedConfig()
-    {
-        Dictionary<string, string> tables = new Dictionary<string, string>
-        {
-            { "soldier.json.bytes", SoldierTable },
-            { "soldiermodel.json.bytes", SoldierModelTable },
-            { "soldierevolve.json.bytes", SoldierEvolveTable },
-            { "soldierfamily.json.bytes", SoldierFamilyTable },
-            { "equipment.json.bytes", EquipmentTable },
-            { "upgrade.json.bytes", UpgradeTable },
-            { "roleexp.json.bytes", RoleExpTable },
-        };
-
-        string bundleDir = Path.Combine(_dataPath, "bundle");
-        Directory.CreateDirectory(bundleDir);
-        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundlesrc", "sharedconfig");
-        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
-        {
-            if (Directory.Exists(shipped))
-            {
-                foreach (string file in Directory.GetFiles(shipped))
-                {
-                    string name = Path.GetFileName(file);
-                    if (!tables.ContainsKey(name))
-                    {
-                        zip.CreateEntryFromFile(file, name);
-                    }
-                }
-            }
-            foreach (KeyValuePair<string, string> table in tables)
-            {
-                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key).Open()))
-                {
-                    writer.Write(table.Value);
-                }
-            }
-        }
-    }
-
-    /// <summary>
     /// The GameManager object with the managers the data needs, registered as StartUpCommand
     /// registers them, the tables loaded, and a logged-in player of level 10 (37 of 100 exp).
     /// </summary>
     private void CreateManagers()
     {
-        new GameObject(ManagerName.Game);
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        db.OnInit();
+        TestWorld.AddManagers(ManagerName.Resource, ManagerName.DBData, ManagerName.GameData);
+        _gameData = ManagerHelper.GetGameDataManager();
+        ManagerHelper.GetDBDataManager().OnInit();
 
-        PlayerInfo player = new PlayerInfo();
-        player.Id = 7;
-        player.GUID = "guid-7";
-        player.Nick = "tester";
+        PlayerInfo player = TestWorld.NewPlayer();
         player.Type = 1;
-        player.Level = 10;
-        player.CurExp = 37;
-        player.Gold = 1000;
-        player.Diamond = 50;
         player.MaxPower = 60;
         _gameData.SetPlayerInfo(player);
     }

@@ -869,4 +869,270 @@ public class PvpJobsTests : IDisposable
         Assert.Contains("\"SOLDIERID\":1001", body);
         NoErrors();
     }
+
+    /// <summary>
+    /// A loaded art placeholder given the skeleton and layer setter its prefab carries.
+    /// </summary>
+    private static GameObject SkeletonArt(string name)
+    {
+        GameObject prefab = Resources.Load<GameObject>(name);
+        if (prefab.GetComponent<SkeletonAnimation>() == null)
+        {
+            AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
+            atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
+            SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+            data.atlasAsset = atlas;
+            prefab.AddComponent<SkeletonAnimation>().skeletonDataAsset = data;
+            prefab.AddComponent<ChangeLayer>();
+        }
+        return prefab;
+    }
+
+    private static string LanePlayer(int id, string name, int camp, int towerX, int firstSoldierId)
+    {
+        var soldiers = new List<string>();
+        for (int i = 0; i < 6; i++)
+        {
+            soldiers.Add("{\"Id\":" + (firstSoldierId + i) + ",\"KeyId\":1001,\"Level\":1,\"FoodCost\":3}");
+        }
+        return "{\"Id\":" + id + ",\"Name\":\"" + name + "\",\"Level\":10,\"Score\":1200,\"HeadId\":1,\"LevelType\":1,"
+            + "\"Food\":2,\"MaxFood\":10,\"FoodSpeed\":3,"
+            + "\"Tower\":{\"Id\":" + (900 + id % 100) + ",\"X\":" + towerX + ",\"Y\":0,\"Camp\":" + camp + ",\"MaxHP\":2000},"
+            + "\"Soldiers\":[" + string.Join(",", soldiers) + "]}";
+    }
+
+    private GameObject _topLine;
+    private GameObject _bottomLine;
+
+    /// <summary>
+    /// The lane battle scene as its prefab holds it: the camera, the role manager with its soldier
+    /// prefab and lane marks, the tower prefab, the player's card bar, the lanes and the head-up display.
+    /// </summary>
+    private TrackPVPManager LaneBattleScene()
+    {
+        SkeletonArt("m1").AddComponent<SoldierAnimation>();
+        SkeletonArt("TowerFriend");
+        SkeletonArt("TowerEnemy");
+        GameObject root = new GameObject("TrackPVP");
+        root.SetActive(false);
+        Child(root, "Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
+        Child(root, "Managers").AddComponent<RoleAnimManager>();
+
+        GameObject rolePrefab = Child(root, "RolePrefab");
+        rolePrefab.SetActive(false);
+        rolePrefab.AddComponent<Fight.RoleInfo>();
+        rolePrefab.AddComponent<Fight.StateMachine>();
+        rolePrefab.AddComponent<Fight.ActionManager>();
+        Fight.SoldierColorChange color = rolePrefab.AddComponent<Fight.SoldierColorChange>();
+        Fight.BuffSystem buffs = rolePrefab.AddComponent<Fight.BuffSystem>();
+        for (int i = 0; i < 3; i++)
+        {
+            buffs.mBuffEffectList.Add(Child(rolePrefab, "Buff" + i).AddComponent<BuffEffect>());
+        }
+        Fight.PVPSoldier soldier = rolePrefab.AddComponent<Fight.PVPSoldier>();
+        soldier.m_SoldierColor = color;
+        soldier.m_BuffSystem = buffs;
+        GameObject roles = Child(root, "Roles");
+        Fight.RoleManager roleManager = roles.AddComponent<Fight.RoleManager>();
+        roleManager.m_RoleBaseObj = rolePrefab;
+        roleManager.mLeftTop = Child(roles, "LeftTop").transform;
+        roleManager.mLeftTop.localPosition = new Vector3(-450f, 100f, 0f);
+        roleManager.mLeftBottom = Child(roles, "LeftBottom").transform;
+        roleManager.mLeftBottom.localPosition = new Vector3(-450f, -100f, 0f);
+        roleManager.mRightTop = Child(roles, "RightTop").transform;
+        roleManager.mRightTop.localPosition = new Vector3(450f, 100f, 0f);
+        roleManager.mRightBottom = Child(roles, "RightBottom").transform;
+        roleManager.mRightBottom.localPosition = new Vector3(450f, -100f, 0f);
+
+        GameObject tower = Child(root, "TowerPrefab");
+        tower.SetActive(false);
+        tower.AddComponent<Fight.RoleInfo>();
+        tower.AddComponent<Fight.StateMachine>();
+        tower.AddComponent<Fight.ActionManager>();
+        tower.AddComponent<Fight.RoleColorChange>();
+        tower.AddComponent<Fight.PVPTower>();
+
+        GameObject ui = Child(root, "UI");
+        Fight.TrackPVPUIController hud = ui.AddComponent<Fight.TrackPVPUIController>();
+        FillParts(hud, new[] { typeof(UISlider), typeof(Fight.DisplayHP) });
+        hud.mFriendName = Child(ui, "FriendName").AddComponent<UILabel>();
+        hud.mEnemyName = Child(ui, "EnemyName").AddComponent<UILabel>();
+
+        TrackPVPManager manager = root.AddComponent<TrackPVPManager>();
+        manager.mPVPTower = tower;
+        _topLine = Child(root, "TopLine");
+        _topLine.AddComponent<DragBehaviour>();
+        _bottomLine = Child(root, "BottomLine");
+        _bottomLine.AddComponent<DragBehaviour>();
+        manager.mTopLine = _topLine;
+        manager.mBottomLine = _bottomLine;
+        manager.mTopLineAnim = Child(root, "TopLineAnim");
+        manager.mBottomLineAnim = Child(root, "BottomLineAnim");
+        manager.mPlayerProducer = CardBar(root, "PlayerCards");
+        // (the rival's cards are not shown: its player has no bar)
+        root.SetActive(true);
+        return manager;
+    }
+
+    /// <summary>
+    /// A card bar with its card prefab (frame, masks, food label, head) and its next-card preview.
+    /// </summary>
+    private static TrackPVPProducer CardBar(GameObject root, string name)
+    {
+        GameObject bar = Child(root, name);
+        TrackPVPProducer producer = bar.AddComponent<TrackPVPProducer>();
+        producer.mFood = Child(bar, "Food").AddComponent<UILabel>();
+        producer.mMaxFood = Child(bar, "MaxFood").AddComponent<UILabel>();
+        producer.mSoldierParent = Child(bar, "Cards").transform;
+        GameObject card = Child(bar, "CardPrefab");
+        card.SetActive(false);
+        FillParts(card.AddComponent<Fight.TrackPVPSoldier>(), new Type[0]);
+        producer.mBaseSoldierObj = card;
+        producer.mNextSoldier = Child(bar, "Next").AddComponent<Fight.TrackPVPSoldier>();
+        FillParts(producer.mNextSoldier, new Type[0]);
+        return producer;
+    }
+
+    private void PushLane(string route, string data)
+    {
+        _server.Push(route, "{\"code\":200,\"errcode\":-1,\"data\":" + data + "}");
+    }
+
+    [Fact]
+    public void J55_LaneBattle_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
+    {
+        // The match: the server places the player in its camp 1 (on its right) and rival in camp 0;
+        // each client sees itself on the left, so the player mirrors the server's x.
+        PushLane("onTrackPVPBattleData", "{\"BattleId\":3,\"Players\":[" + LanePlayer(7, "tester", 1, 450, 101) + ","
+            + LanePlayer(10021, "rival", 0, -450, 201) + "]}");
+        Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
+        TrackPVPManager manager = LaneBattleScene();
+        EngineLoop.Step();
+        NoErrors();
+
+        // Both towers stand on both lanes, the enemy's on the right; the names are shown.
+        Fight.RoleManager roles = Fight.RoleManager.Instance;
+        Fight.Role ownTower = roles.GetRoleById(TrackLine.TOP, 907);
+        Fight.Role enemyTower = roles.GetRoleById(TrackLine.BOTTOM, 921);
+        Assert.Equal(-450f, ownTower.transform.localPosition.x);
+        Assert.Equal(450f, enemyTower.transform.localPosition.x);
+        Assert.Equal(Fight.Camp.Enemy, enemyTower.Info.RoleCamp);
+        Assert.Equal(2000f, enemyTower.Info.CurHP);
+        Assert.Equal("tester", Fight.TrackPVPUIController.Instance.mFriendName.text);
+        Assert.Equal("rival", Fight.TrackPVPUIController.Instance.mEnemyName.text);
+
+        // Five cards in the bar, the sixth soldier previewed; food grows by 3 a second up to 10.
+        TrackPVPProducer cards = manager.mPlayerProducer;
+        Assert.Equal(5, cards.mSoldierParent.childCount);
+        Assert.Equal(106, cards.mNextSoldier.PVPSoldier.Id);
+        Assert.Equal("/10", cards.mMaxFood.text);
+        TrackPVPPlayer self = cards.Player;
+        EngineLoop.Run(30);
+        Assert.InRange(self.Food, 4.9f, 5.1f);
+        Assert.Equal("4", cards.mFood.text);
+
+        // A card clicked, then the bottom lane: the drop is told to the server and the card leaves
+        // the bar; its kind cools down.
+        Fight.TrackPVPSoldier card = cards.mSoldierParent.GetChild(1).GetComponent<Fight.TrackPVPSoldier>();
+        UICamera.Notify(card.gameObject, "OnClick", null);
+        Assert.True(card.mSelectFrame.activeSelf, card.IsRunning + " " + card.gameObject.activeInHierarchy + " " + (cards.SelectSoldier == card) + " " + card.mSelectFrame.transform.parent.name + string.Join("\n", _errors));
+        Assert.True(manager.mBottomLineAnim.activeSelf);
+        UICamera.Notify(_bottomLine, "OnClick", null);
+        string body = Sent("connector.trackPVPHandler.putSoldier");
+        Assert.Contains("\"LINE\":2", body);
+        Assert.Contains("\"SOLDIERID\":102", body);
+        Assert.False(card.IsRunning);
+        Assert.False(manager.mBottomLineAnim.activeSelf);
+        Assert.False(self.GetSoldierCD(1001).IsCDComplete);
+        EngineLoop.Step();
+        Assert.Equal(4, cards.mSoldierParent.GetComponentsInChildren<Fight.TrackPVPSoldier>().Length);
+
+        // The server puts it down on the bottom lane and deals the next card; the rival drops one
+        // on the same lane.
+        PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":7,""PlayerFood"":2,""TrackLine"":2,""SoldierId"":102,
+            ""Entity"":{""Id"":501,""KeyId"":1001,""X"":400,""Camp"":1,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+                ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
+            ""NextSoldier"":{""Id"":107,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+        PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":10021,""PlayerFood"":1,""TrackLine"":2,""SoldierId"":203,
+            ""Entity"":{""Id"":601,""KeyId"":1001,""X"":-400,""Camp"":0,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+                ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
+            ""NextSoldier"":{""Id"":207,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+        Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 601) != null), string.Join("\n", _errors));
+        NoErrors();
+        Fight.Role own = roles.GetRoleById(TrackLine.BOTTOM, 501);
+        Fight.Role rival = roles.GetRoleById(TrackLine.BOTTOM, 601);
+        Assert.IsType<Fight.PVPSoldier>(own);
+        Assert.Equal(-400f, own.transform.localPosition.x);
+        Assert.Equal(400f, rival.transform.localPosition.x);
+        Assert.Equal(Fight.Camp.Enemy, rival.Info.RoleCamp);
+        Assert.Null(roles.GetRoleById(TrackLine.TOP, 501));
+        Assert.InRange(self.Food, 2f, 2.5f);
+        Assert.Equal(107, cards.mNextSoldier.PVPSoldier.Id);
+        Assert.Equal(5, cards.mSoldierParent.GetComponentsInChildren<Fight.TrackPVPSoldier>().Length);
+
+        // The server moves them: the player's soldier walks right between updates.
+        PushLane("onTrackPVPEntityState", @"{""Id"":501,""TrackLine"":2,""Camp"":1,""State"":""PVPWalkState"",""PosX"":300,""TargetId"":0}");
+        Assert.True(RunFramesUntil(() => own.GetCurrentName() == Fight.PVPWalkState.ClassName()));
+        // from the server's place, 60 a second
+        float x0 = own.transform.localPosition.x;
+        Assert.InRange(x0, -300f, -296f);
+        EngineLoop.Run(15);
+        Assert.Equal(x0 + 30f, own.transform.localPosition.x, 1);
+        // The rival attacks it; the server's hp is applied as damage.
+        PushLane("onTrackPVPEntityState", @"{""Id"":601,""TrackLine"":2,""Camp"":0,""State"":""PVPAttackState"",""PosX"":-50,""TargetId"":501}");
+        Assert.True(RunFramesUntil(() => rival.GetCurrentName() == Fight.PVPAttackState.ClassName()
+            || rival.transform.localPosition.x == 50f));
+        Assert.Equal(50f, rival.transform.localPosition.x);
+        Assert.Same(own, rival.mTarget.Self);
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":501,""TrackLine"":2,""Camp"":1,""PosX"":10,""DamageType"":0,""Damage"":120,""CurHP"":380,""AttackId"":1}]");
+        Assert.True(RunFramesUntil(() => own.Info.CurHP == 380f));
+        Assert.InRange(own.transform.localPosition.x, -10f, -6f);
+        // Its death takes it off the lane.
+        PushLane("onTrackPVPEntityState", @"{""Id"":501,""TrackLine"":2,""Camp"":1,""State"":""PVPDeadState"",""PosX"":10,""TargetId"":0}");
+        Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 501) == null));
+        // A hit on the player's tower shows on its bar.
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":1}]");
+        Assert.True(RunFramesUntil(() => ownTower.Info.CurHP == 1500f));
+        NoErrors();
+
+        // The settlement: the rival won; the result and both players' data are kept for the
+        // result screen, the battle stops and the Lua settle box opens with the outcome.
+        PushLane("onTrackPVPSettlement", @"[
+            {""Id"":7,""Score"":1180,""AddScore"":-20,""Grade"":2,""IsWin"":0,""Rank"":40,""RankGold"":-1,""RankWinNum"":0,
+             ""SettleData"":{""Player"":{""Type"":1,""Level"":10,""CurExp"":0,""Gold"":1000,""Diamond"":50},""Reward"":[],""Soldiers"":[]}},
+            {""Id"":10021,""Score"":1220,""AddScore"":20,""Grade"":1,""IsWin"":1,""Rank"":39,""RankGold"":-1,""RankWinNum"":1,
+             ""SettleData"":{""Player"":{""Type"":1,""Level"":12},""Reward"":[],""Soldiers"":[]}}]");
+        WaitForCtrl("TrackPVPSettle");
+        Assert.Equal(0, Convert.ToInt32(CtrlArg("TrackPVPSettle", 1)));
+        BattleResult result = PlayerDataManager.GetInstance().BattleResult.Value;
+        Assert.Equal(SettleType.Settle_PVP, result.Type);
+        Assert.Equal(0, result.IsWin);
+        Assert.Equal(-20, result.AddScore);
+        NetPvpSettle shown = PlayerDataManager.GetInstance().pvpSettleShow.Value;
+        Assert.Equal("tester", shown.my.PlayerName);
+        Assert.Equal(1180, shown.my.Score);
+        Assert.Equal("rival", shown.opponent.PlayerName);
+        Assert.Equal(1, shown.opponent.Grade);
+        Assert.True(Fight.FightData.GetInstance().m_isGameOver);
+        Assert.False(Fight.FightData.GetInstance().m_isLeftWin);
+        Assert.Equal(Fight.ControlState.ClassName(), rival.GetCurrentName());
+        NoErrors();
+
+        // The result screen (the ranked-fight settle prefab) shows both players and the score lost.
+        FillParts(Resources.Load<GameObject>("OtherSettle").AddComponent<PVPWinSettleController>(), new Type[0]);
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        EngineLoop.Step();
+        PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
+        Assert.Equal("tester", screen.m_leftName.text);
+        Assert.Equal("1180", screen.m_leftScore.text);
+        Assert.Equal("Silver", screen.m_leftGrade.text);
+        Assert.Equal("rival", screen.m_rightName.text);
+        Assert.Equal("Gold", screen.m_rightGrade.text);
+        Assert.Equal("Public_class1", screen.m_rightlevelType.spriteName);
+        Assert.Equal("-20", screen.m_openScore.text);
+        Assert.Equal("+ 0", screen.m_openHornPoint.text);
+        Assert.Equal("running2", screen.PvpSettleAnim.AnimationName);
+        Assert.True(screen.m_pvpSettleObj.activeSelf);
+        NoErrors();
+    }
 }

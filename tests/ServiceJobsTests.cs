@@ -7,12 +7,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
-using System.Reflection;
-using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
-using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
@@ -20,9 +16,7 @@ public class ServiceJobsTests : IDisposable
 {
     private readonly string _dataPath;
     private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<int> _stateCodes = new List<int>();
     private LuaScriptMgr _lua;
-    private NetworkManager _net;
     private GameDataManager _gameData;
 
     public ServiceJobsTests()
@@ -30,8 +24,6 @@ public class ServiceJobsTests : IDisposable
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "ServiceJobsTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        FreshStatics();
     }
 
     public void Dispose()
@@ -52,14 +44,14 @@ public class ServiceJobsTests : IDisposable
     {
         GameObject cell = new GameObject(name);
         Reword reword = cell.AddComponent<Reword>();
-        reword.mSprite = WithChild<UISprite>(cell, "Icon");
-        reword.mNumLabel = WithChild<UILabel>(cell, "Num");
-        reword.mReciviedAnim = Child(cell, "Received");
-        reword.soldierBack = WithChild<UISprite>(cell, "SoldierBack");
-        reword.selectedBack = Child(cell, "Selected");
-        reword.txtNum = WithChild<UILabel>(cell, "TxtNum");
-        reword.spStar = WithChild<UISprite>(cell, "Star");
-        reword.txtName = WithChild<UILabel>(cell, "Name");
+        reword.mSprite = TestWorld.WithChild<UISprite>(cell, "Icon");
+        reword.mNumLabel = TestWorld.WithChild<UILabel>(cell, "Num");
+        reword.mReciviedAnim = TestWorld.Child(cell, "Received");
+        reword.soldierBack = TestWorld.WithChild<UISprite>(cell, "SoldierBack");
+        reword.selectedBack = TestWorld.Child(cell, "Selected");
+        reword.txtNum = TestWorld.WithChild<UILabel>(cell, "TxtNum");
+        reword.spStar = TestWorld.WithChild<UISprite>(cell, "Star");
+        reword.txtName = TestWorld.WithChild<UILabel>(cell, "Name");
         return reword;
     }
 
@@ -98,7 +90,7 @@ public class ServiceJobsTests : IDisposable
         day4.OnBtnGetClick();
         day1.OnBtnGetClick();
         day3.OnBtnGetClick();
-        Assert.True(RunFramesUntil(() => rewards[1].GetR == 0));
+        Assert.True(TestWorld.RunFramesUntil(() => rewards[1].GetR == 0));
         Assert.Single(_server.Received.FindAll(m => m.Route == "connector.activityHandler.getLoginReward"));
         Assert.Contains("\"DAY\":3", Sent("connector.activityHandler.getLoginReward"));
         Assert.Equal(70, _gameData.GetPlayerInfo().Diamond);
@@ -106,7 +98,7 @@ public class ServiceJobsTests : IDisposable
         // The stamp plays, then the reward box shows the day's reward.
         Assert.True(day3.mReciviedAnim.activeSelf);
         Assert.False(day3.selectedBack.activeSelf);
-        Assert.True(RunFramesUntil(() => (bool)Lua("return CtrlManager.GetCtrl('RewardBox') ~= nil")[0]));
+        Assert.True(TestWorld.RunFramesUntil(() => (bool)Lua("return CtrlManager.GetCtrl('RewardBox') ~= nil")[0]));
         List<CommonItem> shown = (List<CommonItem>)Lua("return CtrlManager.GetCtrl('RewardBox').args[1]")[0];
         Assert.Equal(2, shown[0].Type);
         Assert.Equal(20, shown[0].Num);
@@ -127,16 +119,16 @@ public class ServiceJobsTests : IDisposable
         GameObject page = new GameObject("OptionHead");
         page.SetActive(false);
         OptionHeadController heads = page.AddComponent<OptionHeadController>();
-        heads.OPtionHead = WithChild<UITexture>(page, "OptionHeadTexture");
-        heads.LobbyHead = WithChild<UITexture>(page, "LobbyHeadTexture");
+        heads.OPtionHead = TestWorld.WithChild<UITexture>(page, "OptionHeadTexture");
+        heads.LobbyHead = TestWorld.WithChild<UITexture>(page, "LobbyHeadTexture");
         heads.m_HeadTexture = new List<UITexture>();
-        GameObject nodes = Child(page, "HeadNode");
+        GameObject nodes = TestWorld.Child(page, "HeadNode");
         string[] names = { "11", "22", "33", "44", "55", "66", "77", "88", "99", "00" };
         foreach (string n in names)
         {
-            GameObject node = Child(nodes, "HeadNode" + n);
+            GameObject node = TestWorld.Child(nodes, "HeadNode" + n);
             heads.m_HeadTexture.Add(node.AddComponent<UITexture>());
-            Child(node, "SpriteLight3").SetActive(false);
+            TestWorld.Child(node, "SpriteLight3").SetActive(false);
         }
         page.SetActive(true);
         EngineLoop.Step();
@@ -148,7 +140,7 @@ public class ServiceJobsTests : IDisposable
         Assert.False(nodes.transform.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
         heads.ClickConfrim();
 
-        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().HeadId == 1003));
+        Assert.True(TestWorld.RunFramesUntil(() => _gameData.GetPlayerInfo().HeadId == 1003));
         Assert.Contains("\"HEADID\":1003", Sent("connector.playerHandler.resetHead"));
         Assert.NotNull(heads.LobbyHead.mainTexture);
         Assert.Equal("PlayerHead1003", heads.LobbyHead.mainTexture.name);
@@ -178,23 +170,23 @@ public class ServiceJobsTests : IDisposable
         GameObject panel = new GameObject("TaskPanel");
         panel.SetActive(false);
         TaskPanelController tasks = panel.AddComponent<TaskPanelController>();
-        tasks.m_oneNew = Child(panel, "OneNew");
-        tasks.m_twoNew = Child(panel, "TwoNew");
-        GameObject scroll = Child(panel, "Scroll");
+        tasks.m_oneNew = TestWorld.Child(panel, "OneNew");
+        tasks.m_twoNew = TestWorld.Child(panel, "TwoNew");
+        GameObject scroll = TestWorld.Child(panel, "Scroll");
         scroll.AddComponent<UIPanel>();
         UIScrollView view = scroll.AddComponent<UIScrollView>();
         view.movement = UIScrollView.Movement.Vertical;
         TaskScrollWarpController list = scroll.AddComponent<TaskScrollWarpController>();
         list.m_scrollView = view;
-        list.m_WrapContent = WithChild<UIWrapContent>(scroll, "Wrap");
+        list.m_WrapContent = TestWorld.WithChild<UIWrapContent>(scroll, "Wrap");
         List<TaskModelController> rows = new List<TaskModelController>();
         for (int i = 0; i < 3; i++)
         {
-            TaskModelController row = WithChild<TaskModelController>(list.m_WrapContent.gameObject, "Task" + i);
-            row.m_NameLabel = WithChild<UILabel>(row.gameObject, "Name");
-            row.m_ProgressLabel = WithChild<UILabel>(row.gameObject, "Progress");
-            row.m_GetButton = Child(row.gameObject, "Get");
-            Child(row.gameObject, "Node");
+            TaskModelController row = TestWorld.WithChild<TaskModelController>(list.m_WrapContent.gameObject, "Task" + i);
+            row.m_NameLabel = TestWorld.WithChild<UILabel>(row.gameObject, "Name");
+            row.m_ProgressLabel = TestWorld.WithChild<UILabel>(row.gameObject, "Progress");
+            row.m_GetButton = TestWorld.Child(row.gameObject, "Get");
+            TestWorld.Child(row.gameObject, "Node");
             tasks.m_TaskModelList.Add(row.gameObject);
             rows.Add(row);
         }
@@ -224,7 +216,6 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void Collection_RewardsAddDiamondsAndMarkTheSoldierAndGroup_AFriendsAlbumLocksTheMonsterTab()
     {
-        CollectionDataManager.ResetInstance();
         CreateManagers();
         Connect(new Dictionary<string, string>
         {
@@ -258,10 +249,10 @@ public class ServiceJobsTests : IDisposable
         TabController tabs = strip.AddComponent<TabController>();
         for (int i = 0; i < 2; i++)
         {
-            tabs.m_ButtonList.Add(Child(strip, "Button" + i));
-            tabs.m_NormalState.Add(Child(strip, "Normal" + i));
-            tabs.m_SelectState.Add(Child(strip, "Select" + i));
-            tabs.m_TabWindow.Add(Child(strip, "Window" + i));
+            tabs.m_ButtonList.Add(TestWorld.Child(strip, "Button" + i));
+            tabs.m_NormalState.Add(TestWorld.Child(strip, "Normal" + i));
+            tabs.m_SelectState.Add(TestWorld.Child(strip, "Select" + i));
+            tabs.m_TabWindow.Add(TestWorld.Child(strip, "Window" + i));
         }
         tabs.m_MonsterCollect = tabs.m_ButtonList[1];
         BoxCollider monsterCollider = tabs.m_MonsterCollect.AddComponent<BoxCollider>();
@@ -370,7 +361,7 @@ public class ServiceJobsTests : IDisposable
     {
         CreateManagers(new Dictionary<string, string>
         {
-            { "roulette.json.bytes", @"[
+            { "roulette", @"[
                 {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500},
                 {""Id"":2,""ItemType"":7,""ItemId"":201,""ItemNum"":2}]" },
         });
@@ -403,8 +394,8 @@ public class ServiceJobsTests : IDisposable
         GameObject fight = new GameObject("CastObjs");
         fight.SetActive(false);
         CastObjManager casts = fight.AddComponent<CastObjManager>();
-        casts.m_CastBaseObj = Child(fight, "Arrow");
-        casts.m_BoomBaseObj = Child(fight, "Boom");
+        casts.m_CastBaseObj = TestWorld.Child(fight, "Arrow");
+        casts.m_BoomBaseObj = TestWorld.Child(fight, "Boom");
         fight.SetActive(true);
         Assert.Same(casts, CastObjManager.Instance);
 
@@ -441,9 +432,9 @@ public class ServiceJobsTests : IDisposable
         // The short badge: a count for one to five stars, its own sprite for six to eight.
         GameObject badge = new GameObject("StarLevelShort");
         StarLevelShortController shortStars = badge.AddComponent<StarLevelShortController>();
-        shortStars.m_one2FiveStarObj = Child(badge, "OneToFive").transform;
-        UILabel count = WithChild<UILabel>(shortStars.m_one2FiveStarObj.gameObject, "Count");
-        shortStars.m_six2EightStarObj = WithChild<UISprite>(badge, "SixToEight");
+        shortStars.m_one2FiveStarObj = TestWorld.Child(badge, "OneToFive").transform;
+        UILabel count = TestWorld.WithChild<UILabel>(shortStars.m_one2FiveStarObj.gameObject, "Count");
+        shortStars.m_six2EightStarObj = TestWorld.WithChild<UISprite>(badge, "SixToEight");
         shortStars.SetLevel(3);
         Assert.Equal("3", count.text);
         Assert.True(shortStars.m_one2FiveStarObj.gameObject.activeSelf);
@@ -460,7 +451,7 @@ public class ServiceJobsTests : IDisposable
         SetStar stars = row.AddComponent<SetStar>();
         for (int i = 0; i < 5; i++)
         {
-            Child(row, "Star" + i);
+            TestWorld.Child(row, "Star" + i);
         }
         stars.SetStarLvl(2);
         Assert.True(row.transform.GetChild(1).gameObject.activeSelf);
@@ -482,10 +473,9 @@ public class ServiceJobsTests : IDisposable
             { "connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
                 ""CurPower"":10,""MaxPower"":60,""SpPower"":2,""MaxSp"":10,""SpTime"":94600}}") },
         });
-        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData { ID = 902, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port });
-        GameConfig.GetInstance().LastServerID1 = 902;
+        TestWorld.ChooseServer(_server, 902);
         PlayerLogin.Connect();
-        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().GUID == "10001"));
+        Assert.True(TestWorld.RunFramesUntil(() => _gameData.GetPlayerInfo().GUID == "10001"));
         EngineLoop.Step();
 
         Assert.Equal(1800, LuaHelper.GetSpPowerNextTime());
@@ -519,7 +509,7 @@ public class ServiceJobsTests : IDisposable
     {
         CreateManagers(new Dictionary<string, string>
         {
-            { "notifications.json.bytes", @"[
+            { "notifications", @"[
                 {""Id"":1,""Time"":1230,""LoopTime"":86400,""Message"":""lunch stamina""},
                 {""Id"":2,""Time"":2105,""LoopTime"":86400,""Message"":""evening stamina""}]" },
         });
@@ -549,11 +539,11 @@ public class ServiceJobsTests : IDisposable
     public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
     {
         CreateManagers();
-        Insert("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
+        TestWorld.InsertSqliteRow("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
         GameObject fight = new GameObject("Fight");
         fight.AddComponent<SoundManager>();
         Fight.SoundSystem sounds = fight.AddComponent<Fight.SoundSystem>();
-        SoundPlayer attack = WithChild<SoundPlayer>(fight, "AttackSound");
+        SoundPlayer attack = TestWorld.WithChild<SoundPlayer>(fight, "AttackSound");
         sounds.m_SoundList.Add(attack);
 
         sounds.PlaySound(Fight.SoundType.Attack, 501);
@@ -575,100 +565,26 @@ public class ServiceJobsTests : IDisposable
     // helpers
 
     /// <summary>
-    /// Each Unity play starts with fresh static state; these classes keep theirs in statics.
-    /// </summary>
-    private static void FreshStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(AppFacade).GetField("_instance", flags).SetValue(null, null);
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(PlayerLogin).GetField("_instance", flags).SetValue(null, null);
-        typeof(PowRecover).GetField("s_Instance", flags).SetValue(null, null);
-        typeof(GuideHelpManager).GetField("s_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-    }
-
-    /// <summary>
-    /// The shipped tables with the given ones in their place, zipped as the bundle
-    /// persistentDataPath/bundle/sharedconfig that the resources manager opens.
-    /// </summary>
-    private void InstallSharedConfig(Dictionary<string, string> tables)
-    {
-        string bundleDir = Path.Combine(_dataPath, "bundle");
-        Directory.CreateDirectory(bundleDir);
-        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "bundle", "sharedconfig");
-        using (ZipArchive source = ZipFile.OpenRead(shipped))
-        using (ZipArchive zip = ZipFile.Open(Path.Combine(bundleDir, "sharedconfig"), ZipArchiveMode.Create))
-        {
-            foreach (ZipArchiveEntry entry in source.Entries)
-            {
-                if (!tables.ContainsKey(entry.Name))
-                {
-                    using (Stream from = entry.Open())
-                    using (Stream to = zip.CreateEntry(entry.Name).Open())
-                    {
-                        from.CopyTo(to);
-                    }
-                }
-            }
-            foreach (KeyValuePair<string, string> table in tables)
-            {
-                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(table.Key).Open()))
-                {
-                    writer.Write(table.Value);
-                }
-            }
-        }
-    }
-
-    /// <summary>
-    /// The boot scene's UI camera and the GameManager object with the managers, registered as
-    /// StartUpCommand registers them, the tables loaded (DBDataManager.OnInit), the Lua boot
-    /// scripts run, and a logged-in player of level 10.
+    /// The shipped tables with the given ones (table name → JSON) in their place, the boot scene's UI
+    /// camera and the GameManager object with the managers, the tables loaded (DBDataManager.OnInit),
+    /// the Lua boot scripts run, and a logged-in player of level 10.
     /// </summary>
     private void CreateManagers(Dictionary<string, string> tables = null)
     {
-        InstallSharedConfig(tables ?? new Dictionary<string, string>());
-
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-
-        new GameObject(ManagerName.Game);
-        _lua = new LuaScriptMgr();
-        _lua.Start();
-        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        _net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
-        AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
-        db.OnInit();
+        TestWorld.InstallSharedConfig(_dataPath, tables ?? new Dictionary<string, string>());
+        TestWorld.AddUICamera();
+        TestWorld.AddManagers(ManagerName.Lua, ManagerName.Resource, ManagerName.DBData, ManagerName.GameData,
+            ManagerName.Network, ManagerName.Control, ManagerName.Scene);
+        _lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
+        _gameData = ManagerHelper.GetGameDataManager();
+        ManagerHelper.GetDBDataManager().OnInit();
         Assert.NotNull(_lua.DoFile("Logic/Network"));
         Assert.NotNull(_lua.DoFile("Logic/GameManager"));
         Util.CallMethod("GameManager", "OnInitOK");
 
-        PlayerInfo player = new PlayerInfo();
-        player.Id = 7;
-        player.GUID = "guid-7";
-        player.Nick = "tester";
-        player.Level = 10;
-        player.CurExp = 37;
-        player.Gold = 1000;
-        player.Diamond = 50;
+        PlayerInfo player = TestWorld.NewPlayer();
         player.HeadId = 1001;
         _gameData.SetPlayerInfo(player);
-
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => _stateCodes.Add(ev.GetInt("StateCode")));
     }
 
     /// <summary>
@@ -682,8 +598,7 @@ public class ServiceJobsTests : IDisposable
             _server.SetReply(reply.Key, reply.Value);
         }
         _server.Start(0);
-        _net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => _stateCodes.Contains(102)), "not connected: " + string.Join(",", _stateCodes));
+        TestWorld.ConnectTo(_server);
     }
 
     /// <summary>
@@ -695,30 +610,13 @@ public class ServiceJobsTests : IDisposable
     }
 
     /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
-    /// <summary>
     /// Waits for the reply of route to reach its handler and returns its error code (-1 is success).
     /// </summary>
     private int AwaitReply(string route)
     {
         int errCode = 0;
         EventListener listener = EventDispatcher.GetInstance().RegisterFixedEventListener(route, ev => errCode = ev.GetInt("ErrCode"));
-        Assert.True(RunFramesUntil(() => errCode != 0), "no reply on " + route);
+        Assert.True(TestWorld.RunFramesUntil(() => errCode != 0), "no reply on " + route);
         EventDispatcher.GetInstance().UnRegisterFixedEventListener(listener);
         return errCode;
     }
@@ -733,43 +631,8 @@ public class ServiceJobsTests : IDisposable
         return last.Body;
     }
 
-    /// <summary>
-    /// Puts a row into the game's SQLite database (built by DBDataManager.OnInit); values go as
-    /// parameters.
-    /// </summary>
-    private static void Insert(string sql, params object[] values)
-    {
-        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
-            using (SqliteCommand command = connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
-        }
-    }
-
     private object[] Lua(string chunk)
     {
         return _lua.DoString(chunk);
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
-    private static T WithChild<T>(GameObject parent, string name) where T : Component
-    {
-        return Child(parent, name).AddComponent<T>();
     }
 }

@@ -8,36 +8,25 @@ using System.IO;
 using System.IO.Compression;
 using LuaFramework;
 using LuaFramework.Manager;
-using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
 public class StaticDataTests : IDisposable
 {
     private readonly string _dataPath;
-    private readonly List<string> _errors = new List<string>();
+    private readonly List<string> _errors;
 
     public StaticDataTests()
     {
         TestWorld.Reset();
         _dataPath = Path.Combine(Path.GetTempPath(), "StaticDataTests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Application.logMessageReceived += OnLog;
+        _errors = TestWorld.CaptureErrors();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
-    }
-
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert)
-        {
-            _errors.Add(condition);
-        }
     }
 
     /// <summary>
@@ -65,33 +54,10 @@ public class StaticDataTests : IDisposable
     /// </summary>
     private static DBDataManager StartDataManager()
     {
-        new GameObject(ManagerName.Game);
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
+        TestWorld.AddManagers(ManagerName.Resource, ManagerName.DBData);
+        DBDataManager db = ManagerHelper.GetDBDataManager();
         db.OnInit();
         return db;
-    }
-
-    /// <summary>
-    /// Puts a row into the game's SQLite database (built by OnInit); values go as parameters.
-    /// </summary>
-    private static void Insert(string sql, params object[] values)
-    {
-        string dbPath = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName);
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = dbPath, Pooling = false };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
-            using (SqliteCommand command = connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                command.ExecuteNonQuery();
-            }
-        }
     }
 
     [Fact]
@@ -128,9 +94,9 @@ public class StaticDataTests : IDisposable
     {
         WriteSharedConfig(new Dictionary<string, string>());
         DBDataManager db = StartDataManager();
-        Insert("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 1, 3, 4, 2400.0);
-        Insert("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 2, 3, 6, 0.25);
-        Insert("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 3, 4, 4, 2600.0);
+        TestWorld.InsertSqliteRow("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 1, 3, 4, 2400.0);
+        TestWorld.InsertSqliteRow("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 2, 3, 6, 0.25);
+        TestWorld.InsertSqliteRow("INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (@p0, @p1, @p2, @p3)", 3, 4, 4, 2600.0);
 
         Assert.Equal(2400.0, SQLiteDataManager.GetInstance().GetUpgradeCostData(3, 4).Attribute);
         Assert.Equal(0.25, SQLiteDataManager.GetInstance().GetUpgradeCostData(3, 6).Attribute);
@@ -143,7 +109,7 @@ public class StaticDataTests : IDisposable
     {
         WriteSharedConfig(new Dictionary<string, string>());
         StartDataManager();
-        Insert("INSERT INTO checkname (Id, Word) VALUES (@p0, @p1)", 100, "darklord");
+        TestWorld.InsertSqliteRow("INSERT INTO checkname (Id, Word) VALUES (@p0, @p1)", 100, "darklord");
 
         Assert.False(SQLiteDataManager.GetInstance().GetCheckNameResult("thedarklord7"));
         Assert.False(LuaHelper.isNotError("darklord"));
@@ -158,9 +124,9 @@ public class StaticDataTests : IDisposable
     {
         WriteSharedConfig(new Dictionary<string, string>());
         StartDataManager();
-        Insert("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 5, 200, 800);
-        Insert("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 2, 2, 5, 260, 1000);
-        Insert("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 3, 2, 6, 300, 1260);
+        TestWorld.InsertSqliteRow("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 1, 1, 5, 200, 800);
+        TestWorld.InsertSqliteRow("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 2, 2, 5, 260, 1000);
+        TestWorld.InsertSqliteRow("INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES (@p0, @p1, @p2, @p3, @p4)", 3, 2, 6, 300, 1260);
 
         PlayerSoldier soldier = new PlayerSoldier();
         soldier.star = 2;

@@ -7,7 +7,11 @@ using Microsoft.Data.Sqlite;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
+using System.Threading;
+using LuaFramework;
+using LuaFramework.Manager;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// Puts the process back as a fresh player process has it, so that no test sees what an earlier one
@@ -171,13 +175,8 @@ public static class TestWorld
     /// <summary>Runs the given SQL rows on the game's SQLite database.</summary>
     public static void InsertSqliteRows(IEnumerable<string> rows)
     {
-        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
+        using (SqliteConnection connection = OpenDatabase())
         {
-            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
-        };
-        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
-        {
-            connection.Open();
             foreach (string row in rows)
             {
                 using (SqliteCommand command = connection.CreateCommand())
@@ -187,5 +186,204 @@ public static class TestWorld
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Runs one SQL statement on the game's SQLite database (built by DBDataManager.OnInit); the values
+    /// go as the parameters @p0, @p1, ...
+    /// </summary>
+    public static void InsertSqliteRow(string sql, params object[] values)
+    {
+        using (SqliteConnection connection = OpenDatabase())
+        using (SqliteCommand command = connection.CreateCommand())
+        {
+            command.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            command.ExecuteNonQuery();
+        }
+    }
+
+    static SqliteConnection OpenDatabase()
+    {
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder
+        {
+            DataSource = Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName), Pooling = false
+        };
+        SqliteConnection connection = new SqliteConnection(builder.ToString());
+        connection.Open();
+        return connection;
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // Set-up several test classes share: the boot scene, the managers, the server stand-in, the log.
+
+    /// <summary>The boot scene's UI camera (tagged MainCamera, on the UI layer) that panels go under.</summary>
+    public static GameObject AddUICamera()
+    {
+        GameObject camera = new GameObject("Camera");
+        camera.tag = "MainCamera";
+        camera.layer = LayerMask.NameToLayer("UI");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+        return camera;
+    }
+
+    /// <summary>
+    /// The boot scene as the Player opens it (stubs/Player BootScene): the UI camera and the object with
+    /// the network-wait overlay, config, SDK listener and GlobalGenerator, run until the Login scene is up.
+    /// </summary>
+    public static LoadingDataTip StartGame()
+    {
+        AddUICamera();
+        GameObject boot = new GameObject("GlobalGenerator");
+        boot.SetActive(false);
+        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
+        tip.m_LoadingPanel = InactiveChild(boot, "LoadingPanel");
+        tip.mMessageBox = InactiveChild(boot, "MessageBox");
+        tip.mConnectState = InactiveChild(tip.mMessageBox, "ConnectState");
+        tip.mExitGameState = InactiveChild(tip.mMessageBox, "ExitGameState");
+        tip.mLoginState = InactiveChild(tip.mMessageBox, "LoginState");
+        boot.AddComponent<ConfigBehaviour>();
+        boot.AddComponent<SDKListener>();
+        boot.AddComponent<GlobalGenerator>();
+        boot.SetActive(true);
+
+        Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
+        return tip;
+    }
+
+    /// <summary>A new (active) child object of parent.</summary>
+    public static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    /// <summary>A new child object of parent carrying a new T.</summary>
+    public static T WithChild<T>(GameObject parent, string name) where T : Component
+    {
+        return Child(parent, name).AddComponent<T>();
+    }
+
+    /// <summary>A new inactive child object of parent.</summary>
+    public static GameObject InactiveChild(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        go.SetActive(false);
+        return go;
+    }
+
+    /// <summary>The scene the SceneManager shows (null while there is no SceneManager).</summary>
+    public static string CurScene()
+    {
+        SceneManager scenes = ManagerHelper.GetSceneManager();
+        return scenes != null ? scenes.CurScene : null;
+    }
+
+    /// <summary>
+    /// The "GameManager" object with the named managers (ManagerName.*), in the given order, registered
+    /// with the facade as StartUpCommand registers them; the Lua manager is started.
+    /// </summary>
+    public static void AddManagers(params string[] names)
+    {
+        new GameObject(ManagerName.Game);
+        AppFacade facade = AppFacade.Instance;
+        foreach (string name in names)
+        {
+            switch (name)
+            {
+                case ManagerName.Lua:
+                    LuaScriptMgr lua = new LuaScriptMgr();
+                    lua.Start();
+                    facade.AddManager(ManagerName.Lua, lua);
+                    break;
+                case ManagerName.Resource: facade.AddManager<ResourcesManager>(name); break;
+                case ManagerName.DBData: facade.AddManager<DBDataManager>(name); break;
+                case ManagerName.GameData: facade.AddManager<GameDataManager>(name); break;
+                case ManagerName.Network: facade.AddManager<NetworkManager>(name); break;
+                case ManagerName.Control: facade.AddManager<ControlManager>(name); break;
+                case ManagerName.Scene: facade.AddManager<SceneManager>(name); break;
+                default: throw new ArgumentException("no such manager in the tests' set-up: " + name);
+            }
+        }
+    }
+
+    /// <summary>A logged-in player of level 10 (37 exp) with 1000 gold and 50 diamonds, not yet set.</summary>
+    public static PlayerInfo NewPlayer()
+    {
+        PlayerInfo player = new PlayerInfo();
+        player.Id = 7;
+        player.GUID = "guid-7";
+        player.Nick = "tester";
+        player.Level = 10;
+        player.CurExp = 37;
+        player.Gold = 1000;
+        player.Diamond = 50;
+        return player;
+    }
+
+    /// <summary>
+    /// Adds the (started) server stand-in to the server list under id and makes it the chosen server,
+    /// the one the login connects to.
+    /// </summary>
+    public static void ChooseServer(GameServerStandIn server, int id)
+    {
+        ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
+        {
+            ID = id, Name = "stand-in", IP = GameServerStandIn.Host, Port = server.Port
+        });
+        GameConfig.GetInstance().LastServerID1 = id;
+    }
+
+    /// <summary>
+    /// Connects the game's NetworkManager to the (started) server stand-in and runs frames until the
+    /// connection is up (network state 102).
+    /// </summary>
+    public static void ConnectTo(GameServerStandIn server)
+    {
+        List<int> codes = new List<int>();
+        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
+            ev => codes.Add(ev.GetInt("StateCode")));
+        ManagerHelper.GetNetManager().SendConnect(GameServerStandIn.Host, server.Port);
+        Assert.True(RunFramesUntil(() => codes.Contains(102)), "not connected; state codes: " + string.Join(",", codes));
+    }
+
+    /// <summary>
+    /// Runs frames until done, giving the socket threads real time between frames.
+    /// </summary>
+    public static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+        return EngineLoop.RunUntil(() =>
+        {
+            if (done())
+            {
+                return true;
+            }
+            Thread.Sleep(2);
+            return DateTime.UtcNow > end;
+        }, int.MaxValue) && done();
+    }
+
+    /// <summary>
+    /// The errors, exceptions and failed asserts the game logs from now on (the next Reset drops the
+    /// listener); with the stack trace after each message when asked.
+    /// </summary>
+    public static List<string> CaptureErrors(bool withStackTrace = false)
+    {
+        List<string> errors = new List<string>();
+        Application.logMessageReceived += (condition, stackTrace, type) =>
+        {
+            if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert)
+            {
+                errors.Add(withStackTrace ? condition + "\n" + stackTrace : condition);
+            }
+        };
+        return errors;
     }
 }

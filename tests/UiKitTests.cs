@@ -11,7 +11,6 @@ public class UiKitTests
     public UiKitTests()
     {
         TestWorld.Reset();
-        EngineLoop.Reset();
     }
 
     [Fact]
@@ -97,27 +96,20 @@ public class UiKitTests
                 "level_desc2,\"Level {0}, keep going\",Seviye {0}\n" +
                 "two_lines,First\\nSecond,Bir\\nIki\n");
         };
-        try
-        {
-            Localization.language = "Turkish";
-            Assert.Equal(new[] { "Turkish" }, asked);
-            Assert.Equal("Seviye 7", Localization.Format("level_desc2", 7));
-            Assert.Equal("Bir\nIki", Localization.Get("two_lines"));
-            Assert.Equal("no_such_key", Localization.Get("no_such_key"));
+        Localization.language = "Turkish";
+        Assert.Equal(new[] { "Turkish" }, asked);
+        Assert.Equal("Seviye 7", Localization.Format("level_desc2", 7));
+        Assert.Equal("Bir\nIki", Localization.Get("two_lines"));
+        Assert.Equal("no_such_key", Localization.Get("no_such_key"));
 
-            Localization.language = "English";
-            Assert.Equal("Level 3, keep going", Localization.Format("level_desc2", "3"));
+        Localization.language = "English";
+        Assert.Equal("Level 3, keep going", Localization.Format("level_desc2", "3"));
 
-            // The "key = value" form.
-            Localization.loadFunction = path => Encoding.UTF8.GetBytes("// comment\nGreeting = Hello {0}!\n");
-            Localization.language = "Plain";
-            Assert.Equal("Hello Ann!", Localization.Format("Greeting", "Ann"));
-            Assert.True(Localization.Exists("Greeting"));
-        }
-        finally
-        {
-            Localization.loadFunction = null;
-        }
+        // The "key = value" form.
+        Localization.loadFunction = path => Encoding.UTF8.GetBytes("// comment\nGreeting = Hello {0}!\n");
+        Localization.language = "Plain";
+        Assert.Equal("Hello Ann!", Localization.Format("Greeting", "Ann"));
+        Assert.True(Localization.Exists("Greeting"));
     }
 
     [Fact]
@@ -245,15 +237,8 @@ public class UiKitTests
         Assert.Equal(new[] { "init:0", "login:-1", "pay:-1" }, listener.Received);
 
         UCGameSdk.TestAnswer("0", "0");
-        try
-        {
-            UCGameSdk.login(false, "");
-            EngineLoop.Run(1);
-            Assert.Equal("login:0", listener.Received[3]);
-        }
-        finally
-        {
-            UCGameSdk.TestAnswer("-1", "-1");
-        }
+        UCGameSdk.login(false, "");
+        EngineLoop.Run(1);
+        Assert.Equal("login:0", listener.Received[3]);
     }
 }

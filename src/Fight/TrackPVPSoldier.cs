@@ -76,7 +76,7 @@ namespace Fight
             {
                 mSelectFrame.SetActive(false);
             }
-            UIEventListener.Get(gameObject).onClick = OnClick;
+            UIEventListener.Get(gameObject).onClick = OnCardClick;
             RefreshView();
         }
 
@@ -97,7 +97,9 @@ namespace Fight
             }
         }
 
-        void OnClick(GameObject go)
+        // Not named OnClick: NGUI sends OnClick to every component of the card, so that name would
+        // toggle the selection a second time.
+        void OnCardClick(GameObject go)
         {
             if (mIsRunning && mProducer != null)
             {
