@@ -1,11 +1,14 @@
 /// <summary>
-/// Reply of connector.soldierHandler.addSoldierExp: the soldier's new experience and level.
+/// Reply of connector.soldierHandler.addSoldierExp: the soldier's new experience, level and evolve
+/// count.
 /// </summary>
 public class NetUpdataSodlierExpData
 {
     public int Exp { get; set; }
 
     public int Level { get; set; }
+
+    public int Evolve { get; set; }
 }
 
 /// <summary>

@@ -37,7 +37,8 @@ public class MetaScreenJobsTests : IDisposable
         { "soldierevolve", @"[
             {""Id"":1,""SId"":1001,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
             {""Id"":2,""SId"":1002,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":3,""SId"":1002,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0}]" },
+            {""Id"":3,""SId"":1002,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0},
+            {""Id"":4,""SId"":1001,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0}]" },
         // The base attack and HP technologies open at level 99, so they add nothing here.
         { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":1,""SmallIcon"":1},{""Id"":8,""Level"":99,""Icon"":1,""SmallIcon"":1}]" },
         // Draw 2: one soldier for 100 diamonds, no daily limit.
@@ -46,6 +47,11 @@ public class MetaScreenJobsTests : IDisposable
         { "equipment", @"[{""Id"":3001,""Name"":""e3001"",""Icon"":1,""Parts"":1,""Price"":10,""MaxLv"":20,""Star"":1,
             ""Attributes1"":""Atk"",""Value1"":10.0,""Growth1"":2.0,""Attributes2"":""-1"",""Value2"":0.0,""Growth2"":0.0,
             ""Attributes3"":""-1"",""Value3"":0.0,""Growth3"":0.0}]" },
+        // Treasure 1 (chapter 1) is made of fragments 11, 12 and 13 (one star each).
+        { "treasure", @"[{""Id"":1,""Name"":""t1"",""Desc"":""d1"",""ChapName"":""c1"",""Icon"":1,""FrB1Id"":1,""FrB2Id"":2,""FrB3Id"":3}]" },
+        { "fragment", @"[{""Id"":11,""Name"":""f11"",""Icon"":11,""Star"":1,""BaseId"":1,""TrId"":1},
+            {""Id"":12,""Name"":""f12"",""Icon"":12,""Star"":1,""BaseId"":2,""TrId"":1},
+            {""Id"":13,""Name"":""f13"",""Icon"":13,""Star"":1,""BaseId"":3,""TrId"":1}]" },
         // A level-3 soldier sells for 30 gold at star 2 and 45 at star 3.
         { "soldierprice", @"[{""Id"":3,""Star1"":20,""Star2"":30,""Star3"":45,""Star4"":60,""Star5"":80,""Star6"":100,""Star7"":120,""Star8"":150}]" },
     };
@@ -446,6 +452,265 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(100, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(1090000, _gameData.GetPlayerInfo().VIP);
         Assert.Equal("Activity_VIP_buy_success", CtrlArg("MessageBox", 1));
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J61 equipment
+
+    [Fact]
+    public void J61_EquipmentFromLua_PutOnAndTransferChangeTheWearer_FailedUpgradeChangesNothing()
+    {
+        // Weapons 101 (level 5) and 102 (level 1) in the bag, worn by nobody.
+        NetManager.ItemDataReq.OnResponeGetItemData(Reply("connector.itemHandler.sendPlayerItem", @"[
+            {""Id"":101,""ItemId"":3001,""Type"":13,""Num"":1,""Level"":5,""SoldierId"":-1},
+            {""Id"":102,""ItemId"":3001,""Type"":13,""Num"":1,""Level"":1,""SoldierId"":-1}]"));
+        LoadSoldiers();
+        PlayerSoldier soldier = _gameData.GetPlayerSoldier(3);
+        int bare = soldier.SoldierAtk;
+
+        // Lua puts weapon 101 on soldier 3: +10 + 2 * 5 attack.
+        Answer("connector.itemHandler.putOn", "{\"SoldierId\":3,\"EquipmentId\":101,\"FightCapacity\":350}");
+        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPutOnEquipment(3, 101)");
+        string body = Sent("connector.itemHandler.putOn");
+        Assert.Contains("\"SOLDIERID\":3", body);
+        Assert.Contains("\"EQUIPMENTID\":101", body);
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().FightCapacity == 350));
+        Assert.Same(_gameData.GetEquipmentData(101), soldier.weapon);
+        Assert.Equal(3, _gameData.GetItemData(101).SoldierId);
+        Assert.Equal(bare + 20, soldier.SoldierAtk);
+
+        // Transferring 101's level to 102: the worn weapon drops to level 1, the gold is the reply's.
+        Answer("connector.itemHandler.transfer", @"{""EquipmentId"":101,""Level"":1,""TargetId"":102,""TargetLevel"":5,""Gold"":800,""FightCapacity"":330}");
+        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestTransferEquipment(101, 102)");
+        body = Sent("connector.itemHandler.transfer");
+        Assert.Contains("\"EQUIPMENTID\":101", body);
+        Assert.Contains("\"EQUIPMENTTARGETID\":102", body);
+        Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().FightCapacity == 330));
+        Assert.Equal(5, _gameData.GetItemData(102).Level);
+        Assert.Equal(800, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(bare + 12, soldier.SoldierAtk);
+
+        // An upgrade the server refuses leaves level, gold and wearer as they were; a take-off
+        // request names only the weapon.
+        Answer("connector.itemHandler.upgrade", @"{""EquipmentId"":101,""Level"":9,""Gold"":1,""FightCapacity"":1,""DeleteItems"":[]}", 12);
+        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestUpgradeEquipment(101)");
+        Assert.Contains("\"EQUIPMENTID\":101", Sent("connector.itemHandler.upgrade"));
+        Answer("connector.itemHandler.putOff", @"{""EquipmentId"":101,""FightCapacity"":1}", 12);
+        bool refused = false;
+        EventDispatcher.GetInstance().RegisterNetEventListener("connector.itemHandler.putOff", ev => refused = ev.GetInt("ErrCode") == 12);
+        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPutOffEquipment(3, 101)");
+        body = Sent("connector.itemHandler.putOff");
+        Assert.Contains("\"EQUIPMENTID\":101", body);
+        Assert.DoesNotContain("SOLDIERID", body);
+        Assert.True(RunFramesUntil(() => refused));
+        Assert.Equal(1, _gameData.GetItemData(101).Level);
+        Assert.Equal(800, _gameData.GetPlayerInfo().Gold);
+        Assert.Equal(330, _gameData.GetPlayerInfo().FightCapacity);
+        Assert.Same(_gameData.GetEquipmentData(101), soldier.weapon);
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J60 soldier evolve and compound
+
+    /// <summary>
+    /// The evolve screen for soldier soldierId, as the soldier screen opens it (the id in the
+    /// shared scene data), under the scene's UI root, which holds the scene's Lua behaviour; the
+    /// Lua prefabs it builds (material entries, the result view) carry their scripts.
+    /// </summary>
+    private SoldierEvolveController OpenEvolveScreen(int soldierId)
+    {
+        GameObject entry = Resources.Load<GameObject>("UpgradeStarPrefab");
+        Blank(entry.AddComponent<EvolveUpgradeInfo>());
+        CompoundResultView result = Resources.Load<GameObject>("CompoundEvolveResult").AddComponent<CompoundResultView>();
+        result.m_starGrid = Part<StarLevelController>(result, "m_starGrid");
+        Stars(result.m_starGrid);
+        Blank(result);
+
+        SceneShardData.GetInstance().SetInt("SoldierId", soldierId);
+        return OpenScreen<SoldierEvolveController>(screen =>
+        {
+            GameObject uiRoot = new GameObject(GameScene.SoldierCompound);
+            uiRoot.AddComponent<LuaBehaviour>().OnInit(GameScene.SoldierCompound);
+            uiRoot.AddComponent<GetLuaBehaviour>();
+            screen.transform.parent = uiRoot.transform;
+
+            Transform preview = Part<Transform>(screen, "Preview");
+            Part<UISprite>(Part<Transform>(preview, "Image"), "Sprite");
+            Part<UISprite>(preview.FindChild("Image"), "EvolveSprite");
+            screen.m_soldierPreview = new List<Transform> { preview };
+            screen.StarTemp = Part<StarLevelController>(screen, "StarTemp");
+            Stars(screen.StarTemp);
+            screen.m_UpgradeSoldierStar = Part<StarLevelController>(screen, "m_UpgradeSoldierStar");
+            Stars(screen.m_UpgradeSoldierStar);
+            screen.m_UpgradeStarScrollView = Part<UIPanel>(screen, "m_UpgradeStarScrollView").gameObject;
+            screen.m_Grid = Part<UIGrid>(screen.m_UpgradeStarScrollView.transform, "Grid");
+        });
+    }
+
+    [Fact]
+    public void J60_Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
+    {
+        TestWorld.InsertSqliteRows(new[] { "INSERT INTO soldierupgrade (Id, Grade, Lv, Exp) VALUES (1, 2, 20, 200)" });
+        LoadSoldiers();
+        PlayerSoldier soldier = _gameData.GetPlayerSoldier(1);
+        soldier.lv = 20;
+        SoldierEvolveController screen = OpenEvolveScreen(1);
+        Assert.True(screen.m_UpgradePanel.activeSelf);
+        Assert.False(screen.m_EvolvePanel.activeSelf);
+
+        // The list offers soldier 3 only (same kind, in no team); picking it shows the gold cost.
+        screen.OnClickAddBut();
+        EvolveUpgradeInfo entry = Assert.Single(screen.m_EvolveList);
+        Assert.Same(_gameData.GetPlayerSoldier(3), entry.m_playerSoldier);
+        UICamera.Notify(entry.gameObject, "OnClick", null);
+        Assert.True(entry.m_SelectMark.activeSelf);
+        screen.OnClickConfirmBut();
+        Assert.Equal("500", screen.m_UpgradeNeedGold.text);
+
+        // Evolving sends soldier 3 as material; the reply removes it and the result view shows the
+        // soldier one evolve step on, its cap 5 levels higher.
+        Answer("connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
+        screen.OnEvolveButtonClick();
+        string body = Sent("connector.soldierHandler.addSoldierExp");
+        Assert.Contains("\"TYPE\":2", body);
+        Assert.Contains("\"SOLDIERID\":1", body);
+        Assert.Contains("\"SOLDIERS\":[3]", body);
+        Assert.True(RunFramesUntil(() => screen.transform.parent.GetComponentInChildren<CompoundResultView>() != null));
+        CompoundResultView result = screen.transform.parent.GetComponentInChildren<CompoundResultView>();
+        Assert.Equal("20", result.levelLabel.text);
+        Assert.Equal("/35", result.maxLvLabel.text);
+        Assert.True(result.m_showObj.activeSelf);
+        Assert.Null(_gameData.GetPlayerSoldier(3));
+        Assert.Equal(1, _gameData.GetPlayerSoldier(1).evolve);
+        Assert.Equal(35, _gameData.GetPlayerSoldier(1).maxLv);
+        Assert.Same(_gameData.GetPlayerSoldier(1), SoldierEvolveController.m_waitingEvolveSoldier);
+        AssertNoErrors();
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J62 treasure collection
+
+    /// <summary>
+    /// The child at path (names split by '/') under parent, made with T when missing.
+    /// </summary>
+    private static T At<T>(Transform parent, string path) where T : Component
+    {
+        foreach (string name in path.Split('/'))
+        {
+            parent = parent.FindChild(name) ?? Part<Transform>(parent, name);
+        }
+        return parent.GetComponent<T>() ?? parent.gameObject.AddComponent<T>();
+    }
+
+    /// <summary>
+    /// The treasure screen as its scene holds it: the page strip (one chapter page with its three
+    /// fragment slots, chest and stars) carrying the collection and the page controller, its tween
+    /// calling back the page controller, the arrow buttons and the swipe area.
+    /// </summary>
+    private TreasurePosController OpenTreasureScreen()
+    {
+        GameObject strip = new GameObject("Strip");
+        strip.SetActive(false);
+        strip.transform.parent = _scenes.SceneRoot.transform;
+        Transform page = Part<Transform>(strip.transform, "Chapter1");
+        At<UILabel>(page, "TreaTopUI/stageName/Label");
+        foreach (string info in new[] { "TreaName", "TreaDesc", "Percent" })
+        {
+            At<UILabel>(page, "TreaTopUI/TreaInformation/" + info);
+        }
+        At<UISprite>(page, "TreaTopUI/TreaInformation/TreaInfo");
+        for (int i = 0; i < 9; i++)
+        {
+            At<UISprite>(page, "TreaTopUI/TreaInformation/TreaTopStarInfo/Star" + i);
+        }
+        At<SkeletonAnimation>(page, "TreaTopUI/stageOpenDoor/DoorSpine").gameObject.AddComponent<UIPlaySound>();
+        At<Transform>(page, "TreaTopUI/stageOpenDoor/Rotation").gameObject.SetActive(false);
+        foreach (string slot in new[] { "TreaPieceLeft", "TreaPieceMiddle", "TreaPieceRight" })
+        {
+            string at = "TreaMiddleUI/" + slot + "/";
+            At<UILabel>(page, at + "LabelName");
+            At<Transform>(page, at + "pieceContentShow/MarkSprite");
+            At<UISprite>(page, at + "pieceContentShow/TreaPiece").gameObject.SetActive(false);
+            for (int i = 0; i < 3; i++)
+            {
+                At<UISprite>(page, at + "pieceContentShow/StarShow/Star" + i);
+            }
+            At<Transform>(page, at + "PieceAni").gameObject.SetActive(false);
+        }
+
+        TreasureUIController collection = strip.AddComponent<TreasureUIController>();
+        Blank(collection);
+        collection.m_Particle.AddComponent<ParticleSystem>();
+        collection.m_LeftBut.AddComponent<BoxCollider>();
+        collection.m_LeftBut.AddComponent<UISprite>();
+        collection.m_LeftBut.AddComponent<UIPlaySound>();
+        collection.m_LeftBut.AddComponent<ClickLeftAction>();
+        collection.m_RightBut.AddComponent<BoxCollider>();
+        collection.m_RightBut.AddComponent<UISprite>();
+        collection.m_RightBut.AddComponent<UIPlaySound>();
+        collection.m_RightBut.AddComponent<ClickRightAction>();
+        collection.m_ExitBut.AddComponent<BoxCollider>();
+        TweenPosition tween = strip.AddComponent<TweenPosition>();
+        tween.enabled = false;
+        TreasurePosController pages = strip.AddComponent<TreasurePosController>();
+        pages.m_fanyeLeft = collection.m_LeftBut;
+        pages.m_fanyeRight = collection.m_RightBut;
+        pages.m_Particle = collection.m_Particle;
+        Blank(pages);
+        tween.onFinished.Add(new EventDelegate(pages.OnFinished));
+        TreaDragAction swipe = Part<TreaDragAction>(_scenes.SceneRoot.transform, "DragArea");
+        swipe.m_ClickLeft = collection.m_LeftBut;
+        swipe.m_ClickRight = collection.m_RightBut;
+        strip.SetActive(true);
+        EngineLoop.Step();
+        return pages;
+    }
+
+    [Fact]
+    public void J62_TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
+    {
+        // Fragment 11 is new, 12 and 13 were seen: the chest is complete and new.
+        NetManager.CommonDataReq.OnResponeGetTreasureData(Reply("connector.itemHandler.sendPlayerTreasure",
+            "[{\"TrId\":1,\"Fr1Id\":11,\"Fr2Id\":12,\"Fr3Id\":13,\"Label1\":1,\"Label2\":0,\"Label3\":0}]"));
+        // The treasure scene, entered from the lobby.
+        _scenes.ChangeScene(GameScene.Lobby);
+        _scenes.ChangeScene("Treasure");
+        TreasurePosController pages = OpenTreasureScreen();
+        TreasureUIController collection = TreasureUIController.Instance;
+        Transform page = collection.transform.GetChild(0);
+        Transform newPiece = page.FindChild("TreaMiddleUI/TreaPieceLeft/pieceContentShow/TreaPiece");
+        Assert.True(page.FindChild("TreaMiddleUI/TreaPieceMiddle/pieceContentShow/TreaPiece").gameObject.activeSelf);
+        Assert.Equal("33%", page.FindChild("TreaTopUI/TreaInformation/Percent").GetComponent<UILabel>().text);
+        Assert.Equal("bw_1", page.FindChild("TreaTopUI/TreaInformation/TreaInfo").GetComponent<UISprite>().spriteName);
+        // The new fragment plays in and the chest opens; the buttons wait for the chest.
+        Assert.False(collection.m_ExitBut.GetComponent<BoxCollider>().enabled);
+        Assert.True(RunFramesUntil(() => collection.m_ExitBut.GetComponent<BoxCollider>().enabled));
+        Assert.True(newPiece.gameObject.activeSelf);
+        Assert.Equal("bws_11", newPiece.GetComponent<UISprite>().spriteName);
+        Assert.True(collection.m_Particle.activeSelf);
+        Assert.Equal(0, PlayerDataManager.GetInstance().GetTreasures()[0].Label1);
+
+        // A swipe to the left turns to page 2, the left arrow to page 1 again.
+        TreaDragAction swipe = _scenes.SceneRoot.GetComponentInChildren<TreaDragAction>();
+        Input.SimulateMousePosition(new Vector3(500, 100, 0));
+        swipe.SendMessage("OnPress", true);
+        Input.SimulateMousePosition(new Vector3(300, 100, 0));
+        swipe.SendMessage("OnPress", false);
+        Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
+        Assert.Equal(-1136f, pages.transform.localPosition.x);
+        Assert.Equal("Treasure_fanye_1", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
+        UICamera.Notify(collection.m_LeftBut, "OnClick", null);
+        Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
+        Assert.Equal(0f, pages.transform.localPosition.x);
+        Assert.Equal("Treasure_fanye_2", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
+
+        // Leaving sends the treasure seen; the reply asks for the data versions.
+        Answer("connector.itemHandler.resetTreasureLabel", "{}");
+        pages.OnReturnButtonClick();
+        Assert.Contains("\"TREASURES\":[1]", Sent("connector.itemHandler.resetTreasureLabel"));
+        Sent("connector.playerHandler.getDataVersion");
         AssertNoErrors();
     }
 }

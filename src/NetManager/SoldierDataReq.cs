@@ -91,7 +91,8 @@ namespace NetManager
         }
 
         /// <summary>
-        /// The soldier's new level and experience are kept for the result view.
+        /// The soldier's new level and experience are kept for the result view, its evolve count
+        /// for PlayerDataManager.RemovePlayerSoldier.
         /// </summary>
         public static void OnResponseCompoundSoldier(NetEventBase ev)
         {
@@ -99,6 +100,7 @@ namespace NetManager
             if (netData.errcode == -1)
             {
                 PlayerDataManager.GetInstance().soldierExp.SetValue(netData.data);
+                PlayerDataManager.GetInstance().soldierCount.SetValue(netData.data.Evolve);
             }
             EventHelper.OnRespone("connector.soldierHandler.addSoldierExp", netData.errcode);
         }
