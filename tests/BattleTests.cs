@@ -520,15 +520,12 @@ public class BattleRunTests : IDisposable
     private const string ModelName = "BattleTestModel";
 
     private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly string _dataPath;
     private readonly List<string> _errors;
 
     public BattleRunTests()
     {
         TestWorld.Reset();
         _errors = TestWorld.CaptureErrors(true);
-        _dataPath = Path.Combine(Path.GetTempPath(), "BattleRunTests-" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
         _server.Start(0);
     }
 
@@ -644,60 +641,17 @@ public class BattleRunTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // the battle scene
 
-    private static TextAsset Text(string name, string text)
-    {
-        using (MemoryStream stream = new MemoryStream())
-        {
-            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(stream, System.IO.Compression.ZipArchiveMode.Create, true))
-            {
-                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
-                {
-                    writer.Write(text);
-                }
-            }
-            return AssetBundle.LoadFromMemory(stream.ToArray()).LoadAsset<TextAsset>(name);
-        }
-    }
-
-    /// <summary>
-    /// A skeleton asset with its atlas material; skeletonJson lists the animations that matter.
-    /// </summary>
-    private static SkeletonDataAsset SkeletonData(string name, string skeletonJson)
-    {
-        AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
-        atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
-        SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
-        data.atlasAsset = atlas;
-        if (skeletonJson != null)
-        {
-            data.skeletonJSON = Text(name + ".json", skeletonJson);
-        }
-        return data;
-    }
-
-    /// <summary>
-    /// The loaded placeholder of an art prefab, given the components that prefab carries.
-    /// </summary>
-    private static GameObject ArtPrefab(string name, string skeletonJson)
-    {
-        GameObject prefab = Resources.Load<GameObject>(name);
-        SkeletonAnimation anim = prefab.AddComponent<SkeletonAnimation>();
-        anim.skeletonDataAsset = SkeletonData(name, skeletonJson);
-        prefab.AddComponent<ChangeLayer>();
-        return prefab;
-    }
-
     private GameObject _barrack;
 
     private void BuildBattleScene()
     {
         // Art: the soldier model's attack swings at 0.2 s of a 0.5 s animation.
-        GameObject model = ArtPrefab(ModelName,
+        GameObject model = TestWorld.SkeletonArt(ModelName,
             "{\"events\":{\"attack\":{}},\"animations\":{\"attack1_1\":{\"events\":[{\"time\":0.2,\"name\":\"attack\"}]," +
             "\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":0.5,\"angle\":0}]}}}}}");
         model.AddComponent<SoldierAnimation>();
-        ArtPrefab("WallLeft1", null);
-        ArtPrefab("WallRight1", null);
+        TestWorld.SkeletonArt("WallLeft1");
+        TestWorld.SkeletonArt("WallRight1");
 
         GameObject root = new GameObject("Fight");
 

@@ -7,25 +7,21 @@
 // they open read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Reflection;
-using System.Threading;
 using Fight;
 using LuaFramework;
 using LuaFramework.Manager;
-using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
+using static TestWorld;
 
 public class CampaignJobsTests : IDisposable
 {
-    private readonly string _dataPath;
     private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _errors;
     private LuaScriptMgr _lua;
     private GameDataManager _gameData;
     private SceneManager _scenes;
-    private readonly List<string> _errors = new List<string>();
 
     // Rows of the local SQLite database: the battle map of the stages (map size 2 reads misc 5-8).
     private static readonly string[] SqliteRows =
@@ -71,21 +67,14 @@ public class CampaignJobsTests : IDisposable
     public CampaignJobsTests()
     {
         TestWorld.Reset();
-        _dataPath = Path.Combine(Path.GetTempPath(), "CampaignJobsTests-" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Time.timeScale = 1f;
-        Application.logMessageReceived += OnLog;
-        FreshPlayerStatics();
-        InstallSharedConfig();
+        _errors = CaptureErrors(true);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
         _server.Start(0);
         CreateManagers();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
-        Time.timeScale = 1f;
         EngineLoop.Reset();
         _lua.Destroy();
         _server.Stop();
@@ -94,91 +83,20 @@ public class CampaignJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // helpers
 
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Exception || type == LogType.Error)
-        {
-            lock (_errors)
-            {
-                _errors.Add(condition + "\n" + stackTrace);
-            }
-        }
-    }
-
     /// <summary>
-    /// Fails with the first exception a frame logged (a screen's Awake/Start/handler threw).
-    /// </summary>
-    private void NoErrors()
-    {
-        lock (_errors)
-        {
-            Assert.True(_errors.Count == 0, string.Join("\n", _errors));
-        }
-    }
-
-    /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in them.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(SceneShardData).GetField("m_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        FightDataManager.ResetInstance();
-        FightData.m_fightData = null;
-        GuideHelpManager.GetInstance().currentId = 0;
-        ConfigManager.fightPackage = true;
-    }
-
-    /// <summary>
-    /// The shipped tables with this test's rows, zipped as the installed sharedconfig bundle.
-    /// </summary>
-    private void InstallSharedConfig()
-    {
-        TestWorld.InstallSharedConfig(_dataPath, Tables);
-    }
-
-    private void InsertSqliteRows()
-    {
-        TestWorld.InsertSqliteRows(SqliteRows);
-    }
-
-    /// <summary>
-    /// The managers as StartUpCommand registers them, the Lua controllers loaded, the connection to
-    /// the stand-in open, and a level-10 player who has reached normal stage 3 with 3 stars on
-    /// stage 1.
+    /// The managers with the Lua controllers loaded, the connection to the stand-in open, and a
+    /// level-10 player who has reached normal stage 3 with 3 stars on stage 1.
     /// </summary>
     private void CreateManagers()
     {
-        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
-        _lua = new LuaScriptMgr();
-        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
-        _lua.Start();
-        _lua.DoFile("Logic/CtrlManager");
-        _lua.DoFile("Logic/UIHelper");
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        NetworkManager net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
-        _scenes = AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
-        db.OnInit();
-        InsertSqliteRows();
+        _lua = AddScreenManagers();
+        _gameData = ManagerHelper.GetGameDataManager();
+        _scenes = ManagerHelper.GetSceneManager();
+        InsertSqliteRows(SqliteRows);
 
-        PlayerInfo player = new PlayerInfo();
-        player.Id = 7;
-        player.GUID = "guid-7";
-        player.Nick = "tester";
+        PlayerInfo player = NewPlayer();
         player.Type = 1;
-        player.Level = 10;
-        player.Gold = 1000;
-        player.Diamond = 50;
+        player.CurExp = 0;
         player.DupNow = 3;
         player.DiffProgress = 0;
         _gameData.SetPlayerInfo(player);
@@ -189,78 +107,13 @@ public class CampaignJobsTests : IDisposable
             star = new List<NormalCopiesData> { new NormalCopiesData { copiesId = 1, star = 3 } },
         });
 
-        bool connected = false;
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => connected |= ev.GetInt("StateCode") == 102);
-        net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
-    }
-
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
-    /// <summary>
-    /// Sets the reply of route (errcode -1 is success) before the request is sent.
-    /// </summary>
-    private void Answer(string route, string data, int errcode = -1)
-    {
-        _server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
-    }
-
-    /// <summary>
-    /// The body of the last request on route once more than before were sent; fails when the
-    /// client sent no more.
-    /// </summary>
-    private string Sent(string route, int before = 0)
-    {
-        Assert.True(RunFramesUntil(() => Count(route) > before), "no request " + route);
-        return _server.Received.FindLast(m => m.Route == route).Body;
+        ConnectTo(_server);
+        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
     }
 
     private int Count(string route)
     {
         return _server.Received.FindAll(m => m.Route == route).Count;
-    }
-
-    private void WaitForScene(string scene)
-    {
-        Assert.True(RunFramesUntil(() => _scenes.CurScene == scene), "scene is " + _scenes.CurScene + ", not " + scene
-            + "\n" + string.Join("\n", _errors));
-    }
-
-    /// <summary>
-    /// Argument n (1-based) of the Lua controller name opened last; null when none was opened.
-    /// </summary>
-    private object CtrlArg(string name, int n)
-    {
-        object[] r = _lua.DoString("local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
-        return r == null || r.Length == 0 ? null : r[0];
-    }
-
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
-    private static T WithChild<T>(GameObject parent, string name) where T : Component
-    {
-        return Child(parent, name).AddComponent<T>();
     }
 
     // ----------------------------------------------------------------------------------------
@@ -323,7 +176,7 @@ public class CampaignJobsTests : IDisposable
         // The map scroll view is a clipped panel.
         scene.mapManager.mapView.gameObject.AddComponent<UIPanel>();
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
         return scene;
     }
 
@@ -391,7 +244,7 @@ public class CampaignJobsTests : IDisposable
         Node(scene, 1, 1).OnLevelButtonClick();
         Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
-        NoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -416,10 +269,10 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(1, Convert.ToInt32(CtrlArg("InstancePrepare", 1)));
 
         // The gold vault asks for its records, then opens its prepare scene.
-        Answer("connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":2,""GoldRecord"":800,""DiamondRecord"":5}");
+        Answer(_server, "connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":2,""GoldRecord"":800,""DiamondRecord"":5}");
         Node(scene, 1, 2).OnLevelButtonClick();
-        Assert.Contains("\"COPIESID\":2", Sent("connector.battleHandler.getGoldCopiesData"));
-        WaitForScene(GameScene.GoldFightPrepare);
+        Assert.Contains("\"COPIESID\":2", Sent(_server, "connector.battleHandler.getGoldCopiesData"));
+        WaitForScene(GameScene.GoldFightPrepare, _errors);
         Assert.Equal(GoldFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
         Assert.Equal(2, PropDataManager.Instance().CopiesId);
         Assert.Equal(800, _gameData.GetGoldCopiesData().GoldRecord);
@@ -428,17 +281,17 @@ public class CampaignJobsTests : IDisposable
         // reply sets the stamina and the battle up and opens the battle scene.
         _gameData.GetPlayerInfo().Level = 3;
         scene = OpenCampaign();
-        Answer("connector.battleHandler.entryCopies", EntryReply);
+        Answer(_server, "connector.battleHandler.entryCopies", EntryReply);
         Node(scene, 1, 3).OnLevelButtonClick();
-        string entry = Sent("connector.battleHandler.entryCopies");
+        string entry = Sent(_server, "connector.battleHandler.entryCopies");
         Assert.Contains("\"COPIESID\":3", entry);
         Assert.Contains("\"PROPS\":[]", entry);
         Assert.Contains("\"FRIEND\":-1", entry);
-        WaitForScene(GameScene.Fight);
+        WaitForScene(GameScene.Fight, _errors);
         Assert.Equal(24, _gameData.GetPlayerInfo().CurPower);
         Assert.Equal(3, FightData.GetInstance().FightInfo.BattleId);
         Assert.Equal(NormalFight.Name, FightData.GetInstance().FightInfo.BattleType);
-        NoErrors();
+        NoErrors(_errors);
     }
 
     private static int CountActive(Transform parent)
@@ -449,12 +302,6 @@ public class CampaignJobsTests : IDisposable
             n += parent.GetChild(i).gameObject.activeSelf ? 1 : 0;
         }
         return n;
-    }
-
-    private void WaitForCtrl(string name)
-    {
-        Assert.True(RunFramesUntil(() => _lua.DoString("return CtrlManager.GetCtrl('" + name + "') ~= nil")[0] is true),
-            "no ctrl " + name);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -469,12 +316,12 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal("3", scene.chapterReward.m_StarLabel.text);
 
         // A chest is named after its reward id.
-        Answer("connector.activityHandler.getChapterReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
+        Answer(_server, "connector.activityHandler.getChapterReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
         scene.chapterReward.OnClickBox(Child(scene.chapterReward.gameObject, "101"));
-        Assert.Contains("\"KEYID\":101", Sent("connector.activityHandler.getChapterReward"));
+        Assert.Contains("\"KEYID\":101", Sent(_server, "connector.activityHandler.getChapterReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         WaitForCtrl("RewardBox");
-        NoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -503,7 +350,7 @@ public class CampaignJobsTests : IDisposable
         gold.PropSkills = new List<int> { 1 };
         gold.SupportPlayerID = 11;
         gold.SendRequest();
-        string entry = Sent("connector.battleHandler.entryCopies");
+        string entry = Sent(_server, "connector.battleHandler.entryCopies");
         Assert.Contains("\"COPIESID\":2", entry);
         Assert.Contains("\"PROPS\":[1]", entry);
         Assert.Contains("\"FRIEND\":11", entry);
@@ -511,7 +358,7 @@ public class CampaignJobsTests : IDisposable
         FightData.GetInstance().Diamond = 4;
         FightData.GetInstance().CityWallHPL = 420f;
         gold.SendSettleRequest(2, -1, true, new List<int> { 1 }, new List<int>());
-        string settle = Sent("connector.battleHandler.settlement");
+        string settle = Sent(_server, "connector.battleHandler.settlement");
         Assert.Contains("\"GOLD\":300", settle);
         Assert.Contains("\"DIAMOND\":4", settle);
         Assert.Contains("\"CITYHP\":420", settle);
@@ -519,7 +366,7 @@ public class CampaignJobsTests : IDisposable
         // A campaign stage reports none.
         int sent = Count("connector.battleHandler.settlement");
         FightDataManager.Instance().GetBattle(NormalFight.Name).SendSettleRequest(1, -1, false, new List<int>(), new List<int>());
-        settle = Sent("connector.battleHandler.settlement", sent);
+        settle = Sent(_server, "connector.battleHandler.settlement", sent);
         Assert.Contains("\"ISWIN\":0", settle);
         Assert.Contains("\"GOLD\":0", settle);
     }
@@ -553,9 +400,9 @@ public class CampaignJobsTests : IDisposable
     /// </summary>
     private SupportSelectController OpenSupportPicker(string friends)
     {
-        Answer("connector.friendHandler.getFriendData", friends);
+        Answer(_server, "connector.friendHandler.getFriendData", friends);
         NetManager.CommonDataReq.SendRequestGetFriendInfoData();
-        WaitForScene(GameScene.BattlePrepare);
+        WaitForScene(GameScene.BattlePrepare, _errors);
         SupportSelectController picker = _scenes.SceneRoot.GetComponent<SupportSelectController>();
         foreach (string button in new[] { "ReturnButton", "ReturnFriend", "ReturnPVP", "ReturnSpecial", "ReturnEndLess", "ReturnBoss", "ReturnAncient" })
         {
@@ -571,7 +418,7 @@ public class CampaignJobsTests : IDisposable
         SupportBoxPrefab<FriendSupportBox>("FriendSelectBox");
         SupportBoxPrefab<MercenarySupportBox>("MercenarySelectBox");
         EngineLoop.Run(2);
-        NoErrors();
+        NoErrors(_errors);
         return picker;
     }
 
@@ -625,11 +472,11 @@ public class CampaignJobsTests : IDisposable
         Assert.StartsWith("warn_money", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
 
-        NoErrors();
+        NoErrors(_errors);
 
         // The arena's return button goes back to the arena.
         picker.OnReturnPVPClick();
-        WaitForScene(GameScene.Arena);
+        WaitForScene(GameScene.Arena, _errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -679,23 +526,23 @@ public class CampaignJobsTests : IDisposable
         GuideHelpManager.GetInstance().currentId = 0;
         EngineLoop.SendApplicationFocus(false);
         Assert.Equal(0f, Time.timeScale);
-        NoErrors();
+        NoErrors(_errors);
 
         // Restart: time runs again and the mode's screen (the campaign map) opens.
         UICamera.Notify(pause.m_btnRestart, "OnClick", null);
         Assert.Equal(1f, Time.timeScale);
-        WaitForScene(GameScene.Instance);
+        WaitForScene(GameScene.Instance, _errors);
 
         // Exit: no mode is current, the data versions are fetched and the lobby opens.
         _scenes.ChangeScene(GameScene.Fight);
         pause = BattlePause();
         pause.ClickSelf();
-        Answer("connector.playerHandler.getDataVersion", "{}");
+        Answer(_server, "connector.playerHandler.getDataVersion", "{}");
         UICamera.Notify(pause.m_btnExit, "OnClick", null);
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.playerHandler.getDataVersion"));
-        WaitForScene(GameScene.Lobby);
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.playerHandler.getDataVersion"));
+        WaitForScene(GameScene.Lobby, _errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -707,7 +554,7 @@ public class CampaignJobsTests : IDisposable
         // The gold vault stage was entered with prop skill 1 (type 2, two in stock).
         FightDataManager.Instance().SetBattle(GoldFight.Name);
         _gameData.GetPlayerInfo().PropSk2 = 2;
-        Answer("connector.battleHandler.entryCopies", EntryReply.Replace("\"keyId\":3", "\"keyId\":2"));
+        Answer(_server, "connector.battleHandler.entryCopies", EntryReply.Replace("\"keyId\":3", "\"keyId\":2"));
         NetManager.BattleDataReq.SendRequestNormalFight(2, new List<int> { 1 }, -1);
         Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
         _scenes.ChangeScene(GameScene.GoldFight);
@@ -729,7 +576,7 @@ public class CampaignJobsTests : IDisposable
         FightData.GetInstance().Diamond = 4;
         FightData.GetInstance().CityWallHPL = 420f;
         FightData.GetInstance().m_isLeftWin = true;
-        Answer("connector.battleHandler.settlement", @"{""BattleId"":2,""IsWin"":1,""Star"":2,
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":2,""IsWin"":1,""Star"":2,
             ""SettleData"":{""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""Soldiers"":[]}}");
         win.BattleSettle(true);
         Assert.True(win.m_Background.activeSelf);
@@ -738,17 +585,17 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(0, Count("connector.battleHandler.settlement"));
 
         // When the animation has played, the settlement reports the battle.
-        string settle = Sent("connector.battleHandler.settlement");
+        string settle = Sent(_server, "connector.battleHandler.settlement");
         Assert.Contains("\"BATTLEID\":2", settle);
         Assert.Contains("\"ISWIN\":1", settle);
         Assert.Contains("\"CITYHP\":420", settle);
         Assert.Contains("\"PROPS\":[1]", settle);
         Assert.Contains("\"GOLD\":300", settle);
         Assert.Contains("\"DIAMOND\":4", settle);
-        NoErrors();
+        NoErrors(_errors);
 
         // The reply: the used prop leaves the stock, the pick-ups are cleared, the result screen opens.
-        WaitForScene(GameScene.BattleSettle);
+        WaitForScene(GameScene.BattleSettle, _errors);
         Assert.Equal(1, _gameData.GetPlayerInfo().PropSk2);
         Assert.Equal(0, FightData.GetInstance().Gold);
         Assert.Equal(2, PlayerDataManager.GetInstance().BattleResult.Value.BattleStar);
@@ -765,7 +612,7 @@ public class CampaignJobsTests : IDisposable
     {
         FightDataManager.Instance().SetBattle(NormalFight.Name);
         PlayerDataManager.GetInstance().SetBattleStageID(1);
-        Answer("connector.battleHandler.settlement", data);
+        Answer(_server, "connector.battleHandler.settlement", data);
         NetManager.BattleSettleDataReq.SendRequestBattleSettle(1, 1, 100, 30, new List<int>(), new List<int>(), -1, -1, -1, -1, 0, 0);
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
     }
@@ -820,7 +667,7 @@ public class CampaignJobsTests : IDisposable
             }
         }
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
         return _scenes.SceneRoot.GetComponent<BattleSettleController>();
     }
 
@@ -843,7 +690,7 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal("500", win.m_GoldLabel.text);
         // The bar fills once for the new level, then to 50 % of it.
         Assert.True(EngineLoop.RunUntil(() => win.m_ExpLabel.text == "50%", 600), win.m_ExpLabel.text);
-        NoErrors();
+        NoErrors(_errors);
 
         // Clicks: the level-up notice with the level's stamina and diamonds, then the items won.
         win.OnClick();
@@ -858,7 +705,7 @@ public class CampaignJobsTests : IDisposable
 
         // The reward box reports back: the campaign map opens again.
         ((EventDelegate)CtrlArg("BattleRewardBox", 2)).Execute();
-        WaitForScene(GameScene.Instance);
+        WaitForScene(GameScene.Instance, _errors);
     }
 
     [Fact]
@@ -876,14 +723,14 @@ public class CampaignJobsTests : IDisposable
         ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
         Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
-        NoErrors();
+        NoErrors(_errors);
 
         // Retry: the friend list is fetched and the battle preparation opens.
         LoseSettleController lose = result.m_BattleSettle.GetComponentInChildren<LoseSettleController>();
-        Answer("connector.friendHandler.getFriendData", "[]");
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
         lose.OnReStartClick();
-        Sent("connector.friendHandler.getFriendData");
-        WaitForScene(GameScene.BattlePrepare);
+        Sent(_server, "connector.friendHandler.getFriendData");
+        WaitForScene(GameScene.BattlePrepare, _errors);
     }
 
     [Fact]
@@ -944,7 +791,7 @@ public class CampaignJobsTests : IDisposable
         Assert.True(FightData.GetInstance().IsPause);
         Assert.Equal(33, Convert.ToInt32(CtrlArg("FightRevivedShop", 1)));
         Assert.Equal(60, Convert.ToInt32(CtrlArg("FightRevivedShop", 2)));
-        NoErrors();
+        NoErrors(_errors);
 
         // Declined: the wall falls and the battle goes on; the offer is not made again.
         ((EventDelegate)CtrlArg("FightRevivedShop", 5)).Execute();
@@ -984,7 +831,7 @@ public class CampaignJobsTests : IDisposable
         ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
         Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(0f, Time.timeScale);
-        NoErrors();
+        NoErrors(_errors);
 
         // Declined: the battle goes on, and later blows hurt the wall without another offer.
         ((EventDelegate)CtrlArg("FightPackShop", 5)).Execute();
@@ -1045,7 +892,7 @@ public class CampaignJobsTests : IDisposable
         BattleSettleController result = OpenResult(50);
         WinSettleController win = result.m_BattleSettle.GetComponentInChildren<WinSettleController>();
         EngineLoop.Run(2);
-        NoErrors();
+        NoErrors(_errors);
 
         // The team soldier's card: its head, the stage's 100 experience, and the level-up it
         // brought (20 into the level now), played a second later.
@@ -1066,7 +913,7 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(2, CountActive(shown.starGrid.transform));
         shown.OnConfirmButtonClick();
         WaitForCtrl("BattleRewardBox");
-        NoErrors();
+        NoErrors(_errors);
     }
 
     [Fact]
@@ -1077,7 +924,7 @@ public class CampaignJobsTests : IDisposable
         FightDataManager.Instance().SetBattle(BossFight.Name);
         // The boss screen's data as it was fetched before the fight.
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
-        Answer("connector.bossHandler.checkoutBoss", @"{""IsWin"":1,""Score"":4200,""AddScore"":0,""Rank"":3,""RankGold"":80,
+        Answer(_server, "connector.bossHandler.checkoutBoss", @"{""IsWin"":1,""Score"":4200,""AddScore"":0,""Rank"":3,""RankGold"":80,
             ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":80}]}");
         NetManager.BossDataReq.SendRequestGetBossSettle(4200, new List<int>(), 0);
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
@@ -1093,7 +940,7 @@ public class CampaignJobsTests : IDisposable
         ranked = result.m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
         Assert.NotNull(ranked);
         EngineLoop.Run(2);
-        NoErrors();
+        NoErrors(_errors);
 
         // The boss score and gold; no arena panel; the team's card shows no stage experience.
         Assert.True(ranked.m_BossObj.activeSelf);
@@ -1104,11 +951,11 @@ public class CampaignJobsTests : IDisposable
         Assert.False(ranked.m_SoldierGrid.transform.GetChild(0).Find("ExpNode").gameObject.activeSelf);
 
         // The click fetches the boss data and returns to the boss screen.
-        Answer("connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
+        Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":2,""Harm"":4200,""Count"":0,""BuyBossC"":0},""rankList"":[]}");
         ranked.OnClick();
-        Sent("connector.battleHandler.getBossData");
-        WaitForScene(GameScene.BossFight);
+        Sent(_server, "connector.battleHandler.getBossData");
+        WaitForScene(GameScene.BossFight, _errors);
     }
 
     [Fact]
@@ -1116,7 +963,7 @@ public class CampaignJobsTests : IDisposable
     {
         FightDataManager.Instance().SetBattle(BossFight.Name);
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
-        Answer("connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":10,""AddScore"":0,""Rank"":9,""RankGold"":-1,""Reward"":[]}");
+        Answer(_server, "connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":10,""AddScore"":0,""Rank"":9,""RankGold"":-1,""Reward"":[]}");
         NetManager.BossDataReq.SendRequestGetBossSettle(10, new List<int>(), 0);
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
@@ -1125,7 +972,7 @@ public class CampaignJobsTests : IDisposable
         Assert.Null(CtrlArg("FightPackShop", 1));
         ranked.OnClick();
         ranked.OnClick();
-        Sent("connector.battleHandler.getBossData");
+        Sent(_server, "connector.battleHandler.getBossData");
         EngineLoop.Run(5);
         Assert.Equal(1, Count("connector.battleHandler.getBossData"));
     }

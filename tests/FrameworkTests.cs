@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using LuaFramework;
 using LuaFramework.Manager;
@@ -176,5 +177,40 @@ public class FrameworkTests : IDisposable
         options.versionNum = TestWorld.Child(page, "VersionNum").AddComponent<UILabel>();
         page.SetActive(true);
         return options;
+    }
+
+    /// <summary>
+    /// The screens a logged-in player opens from the lobby, each through a scene change: the screen
+    /// object stands under the scene's UI camera with its Lua behaviour and C# screen on it, and no
+    /// screen's Awake or Start throws. Arena, EndLess, BossFight (labels on their GameObject parts),
+    /// BattlePrepare (children found by name), Team and SoldierCompound (list slots), Instance (map
+    /// prefabs) need prefab contents the art would give, so they are left out here.
+    /// </summary>
+    [Fact]
+    public void TheScreensReachedFromTheLobbyOpenUnderTheUICameraWithoutErrors()
+    {
+        using (GameServerStandIn server = new GameServerStandIn())
+        {
+            server.Start(0);
+            TestWorld.StartGame();
+            TestWorld.ChooseServer(server, 901);
+            ManagerHelper.GetGameDataManager().SetPlayerInfo(TestWorld.NewPlayer());
+            TestWorld.ConnectTo(server);
+            List<string> errors = TestWorld.CaptureErrors(true);
+            SceneManager scenes = ManagerHelper.GetSceneManager();
+
+            foreach (string scene in new[] { GameScene.Lobby, GameScene.InstancePVP, GameScene.Recipe, GameScene.Lottery })
+            {
+                scenes.ChangeScene(scene);
+                EngineLoop.Run(3);
+                Assert.True(errors.Count == 0, scene + ":\n" + string.Join("\n", errors));
+
+                GameObject screen = scenes.SceneRoot;
+                Assert.Equal(scene, screen.name);
+                Assert.Same(GameObject.FindWithTag("MainCamera").transform, screen.transform.parent);
+                Assert.Same(screen.GetComponent<LuaBehaviour>(), GetLuaBehaviour.LuaInstance);
+            }
+            Assert.NotNull(scenes.SceneRoot.GetComponent<LotteryController>());
+        }
     }
 }

@@ -316,7 +316,9 @@ end
                "for i = 1, 2 do pm:CreatePanel('" + PanelModule + "', 'Probe', function(go) opened = opened + 1 end) end");
         EngineLoop.Run(2);
 
-        Assert.Single(GameObject.FindGameObjectsWithTag("MainCamera")[0].GetComponentsInChildren<LuaBehaviour>());
+        // The Login scene's screen (with its own LuaBehaviour) stands under the camera too.
+        Assert.Single(Array.FindAll(GameObject.FindGameObjectsWithTag("MainCamera")[0].GetComponentsInChildren<LuaBehaviour>(),
+            b => b.name == "ProbePanel"));
         Assert.Equal(1.0, Num(RunLua("return opened")[0]));
     }
 

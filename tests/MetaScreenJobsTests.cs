@@ -5,23 +5,20 @@
 // stand-in over TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Reflection;
-using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
 using Xunit;
+using static TestWorld;
 
 public class MetaScreenJobsTests : IDisposable
 {
-    private readonly string _dataPath;
     private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _errors;
     private LuaScriptMgr _lua;
     private GameDataManager _gameData;
     private SceneManager _scenes;
-    private readonly List<string> _errors = new List<string>();
 
     // Soldier kinds 1001 (star 2) and 1002 (star 3, evolve to star 1 for 500 gold at level 20).
     private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
@@ -59,19 +56,14 @@ public class MetaScreenJobsTests : IDisposable
     public MetaScreenJobsTests()
     {
         TestWorld.Reset();
-        _dataPath = Path.Combine(Path.GetTempPath(), "MetaScreenJobsTests-" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Application.logMessageReceived += OnLog;
-        FreshPlayerStatics();
-        InstallSharedConfig();
+        _errors = CaptureErrors(true);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
         _server.Start(0);
         CreateManagers();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _lua.Destroy();
         _server.Stop();
@@ -80,124 +72,23 @@ public class MetaScreenJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // helpers
 
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Error || type == LogType.Exception)
-        {
-            _errors.Add(condition + "\n" + stackTrace);
-        }
-    }
-
-    private void AssertNoErrors()
-    {
-        Assert.True(_errors.Count == 0, string.Join("\n", _errors));
-    }
-
     /// <summary>
-    /// A new player process starts with fresh statics; these classes keep their state in them.
-    /// </summary>
-    private static void FreshPlayerStatics()
-    {
-        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
-        foreach (string name in new[] { "_ResponseDic", "sEvents", "sEventCustoms" })
-        {
-            object collection = typeof(NetworkManager).GetField(name, flags).GetValue(null);
-            collection.GetType().GetMethod("Clear").Invoke(collection, null);
-        }
-        typeof(EventDispatcher).GetField("_instance", flags).SetValue(null, null);
-        typeof(SceneShardData).GetField("m_Instance", flags).SetValue(null, null);
-        PlayerDataManager.ResetInstance();
-        SoldierSortButton.list.Clear();
-    }
-
-    /// <summary>
-    /// The shipped tables with this test's rows, zipped as the installed sharedconfig bundle.
-    /// </summary>
-    private void InstallSharedConfig()
-    {
-        TestWorld.InstallSharedConfig(_dataPath, Tables);
-    }
-
-    /// <summary>
-    /// The managers as StartUpCommand registers them, the Lua controllers loaded, the connection to
-    /// the stand-in open, and a player of level 10 with 1000 gold and 50 diamonds.
+    /// The managers with the Lua controllers loaded, the connection to the stand-in open, and a
+    /// player of level 10 with 1000 gold and 50 diamonds.
     /// </summary>
     private void CreateManagers()
     {
-        // Kept through scene changes, as GlobalGenerator keeps it.
-        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
-        _lua = new LuaScriptMgr();
-        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
-        _lua.Start();
-        _lua.DoFile("Logic/CtrlManager");
-        _lua.DoFile("Logic/UIHelper");
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        NetworkManager net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
-        _scenes = AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
-        db.OnInit();
+        _lua = AddScreenManagers();
+        _gameData = ManagerHelper.GetGameDataManager();
+        _scenes = ManagerHelper.GetSceneManager();
 
-        PlayerInfo player = new PlayerInfo();
-        player.Id = 7;
-        player.GUID = "guid-7";
-        player.Nick = "tester";
+        PlayerInfo player = NewPlayer();
         player.Type = 1;
-        player.Level = 10;
-        player.Gold = 1000;
-        player.Diamond = 50;
+        player.CurExp = 0;
         _gameData.SetPlayerInfo(player);
 
-        bool connected = false;
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => connected |= ev.GetInt("StateCode") == 102);
-        net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
-    }
-
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
-    /// <summary>
-    /// The body of the last request on route; fails when the client sent none.
-    /// </summary>
-    private string Sent(string route)
-    {
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == route)), "no request " + route);
-        return _server.Received.FindLast(m => m.Route == route).Body;
-    }
-
-    /// <summary>
-    /// Answers route with data and runs frames until the reply is handled.
-    /// </summary>
-    private void Answer(string route, string data, int errcode = -1)
-    {
-        _server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
-    }
-
-    /// <summary>
-    /// Argument n (1-based, after module and name) of the Lua controller name opened last; null when
-    /// none was opened.
-    /// </summary>
-    private object CtrlArg(string name, int n)
-    {
-        object[] r = _lua.DoString("local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
-        return r == null || r.Length == 0 ? null : r[0];
+        ConnectTo(_server);
+        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
     }
 
     private static NetEventBase Reply(string route, string data)
@@ -310,7 +201,7 @@ public class MetaScreenJobsTests : IDisposable
     {
         LoadSoldiers();
         TeamController team = OpenTeamScreen();
-        AssertNoErrors();
+        NoErrors(_errors);
         Assert.Same(_gameData.GetPlayerSoldier(1), team.members[0].GetSoldier());
         Assert.Same(_gameData.GetPlayerSoldier(2), team.members[1].GetSoldier());
         Assert.Null(team.members[2].GetSoldier());
@@ -334,12 +225,12 @@ public class MetaScreenJobsTests : IDisposable
         team.OnReturnButtonClick();
         Assert.Equal("TeamController_tips2", CtrlArg("MessageBox", 1));
         ((Action<bool, string>)CtrlArg("MessageBox", 2))(true, null);
-        string body = Sent("connector.soldierHandler.saveFormation");
+        string body = Sent(_server, "connector.soldierHandler.saveFormation");
         Assert.Contains("\"TEAMA\":[-1,2,-1,1,-1]", body);
         Assert.Contains("\"TEAMB\":[-1,-1,-1,-1,-1]", body);
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lobby));
         Assert.Equal(new List<int> { -1, 2, -1, 1, -1 }, _gameData.GetPlayerInfo().ATeamList);
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -353,7 +244,7 @@ public class MetaScreenJobsTests : IDisposable
         EngineLoop.Step();
 
         // The hub asks for the draw counters and opens the lottery screen with the reply.
-        Answer("connector.lotteryHandler.getLottery", "{\"SoldierFriendTime\":1,\"EquipFriendTime\":0}");
+        Answer(_server, "connector.lotteryHandler.getLottery", "{\"SoldierFriendTime\":1,\"EquipFriendTime\":0}");
         _scenes.SceneRoot.GetComponent<RecipeController>().OnClickLottery();
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
         Assert.Equal(1, _gameData.GetLotteryTimeData().SoldierFriendTime);
@@ -364,17 +255,17 @@ public class MetaScreenJobsTests : IDisposable
         nodeObject.transform.parent = _scenes.SceneRoot.transform;
         nodeObject.AddComponent<LotteryNode>().m_LotteryId = 2;
         nodeObject.SetActive(true);
-        Answer("connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
+        Answer(_server, "connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
         UICamera.Notify(nodeObject, "OnClick", null);
 
-        string body = Sent("connector.lotteryHandler.lottery");
+        string body = Sent(_server, "connector.lotteryHandler.lottery");
         Assert.Contains("\"ID\":2", body);
         Assert.Contains("\"DISCOUNT\":0", body);
         Assert.Equal(2, SceneShardData.GetInstance().GetInt("LotteryDataId"));
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.LotteryResult));
         Assert.Equal(1250, _gameData.GetPlayerInfo().Gold);
         Assert.Single(PlayerDataManager.GetInstance().LotteryResultData.Value);
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -393,12 +284,12 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(3600, _gameData.GetPlayerInfo().ShopCountdown);
 
         // A paid refresh: the goods and the balances of the reply.
-        Answer("connector.shopHandler.getLimitTimeShop", @"{""Goods"":[
+        Answer(_server, "connector.shopHandler.getLimitTimeShop", @"{""Goods"":[
             {""Id"":1,""ItemType"":7,""ItemId"":201,""ItemNum"":2,""CostType"":2,""CostNum"":30,""State"":0},
             {""Id"":2,""ItemType"":7,""ItemId"":202,""ItemNum"":1,""CostType"":3,""CostNum"":99,""State"":0}],
             ""Cost"":20,""CostType"":2,""NextCost"":40,""NextCostType"":2,""Countdown"":3000,""Diamond"":30,""Gold"":900,""Discount"":1.0}");
         NetManager.CardShopDataReq.SendRequestCardShop(1);
-        Assert.Contains("\"REFRESH\":1", Sent("connector.shopHandler.getLimitTimeShop"));
+        Assert.Contains("\"REFRESH\":1", Sent(_server, "connector.shopHandler.getLimitTimeShop"));
         Assert.True(RunFramesUntil(() => _gameData.GetCardShopList().Count == 2));
         Assert.Equal(30, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(900, _gameData.GetPlayerInfo().Gold);
@@ -407,9 +298,9 @@ public class MetaScreenJobsTests : IDisposable
         // Buying goods 1 (Lua hands over its items first): the items reach the bag and the reward
         // box, the goods are sold out and the balances are the reply's.
         LuaHelper.CardShopCommonItem(new CommonItem { Type = 7, KeyId = 201, Num = 2, BackId = -1 });
-        Answer("connector.shopHandler.buyLimitTimeShop", "{\"Id\":1,\"Goods\":null,\"Diamond\":0,\"Gold\":900}");
+        Answer(_server, "connector.shopHandler.buyLimitTimeShop", "{\"Id\":1,\"Goods\":null,\"Diamond\":0,\"Gold\":900}");
         NetManager.CardShopDataReq.SendRequestCardBuy(1);
-        Assert.Contains("\"GOODSID\":1", Sent("connector.shopHandler.buyLimitTimeShop"));
+        Assert.Contains("\"GOODSID\":1", Sent(_server, "connector.shopHandler.buyLimitTimeShop"));
         Assert.True(RunFramesUntil(() => _gameData.GetCardShop(1).State == 1));
         Assert.Equal(7, _gameData.GetItemDataByKeyId(201).Num);
         Assert.Equal(0, _gameData.GetPlayerInfo().Diamond);
@@ -418,7 +309,7 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Single(shown);
         Assert.Equal(201, shown[0].KeyId);
         Assert.Single(PlayerDataManager.GetInstance().CardShopData.Value);
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -444,15 +335,15 @@ public class MetaScreenJobsTests : IDisposable
 
         // With 300 the request goes out; the reply's end time (a day and more ahead) is shown.
         _gameData.GetPlayerInfo().Diamond = 300;
-        Answer("connector.shopHandler.buyVIP", "1090000");
+        Answer(_server, "connector.shopHandler.buyVIP", "1090000");
         vip.OnBuyButtonClick();
-        Sent("connector.shopHandler.buyVIP");
+        Sent(_server, "connector.shopHandler.buyVIP");
         Assert.True(RunFramesUntil(() => vip.m_transforms[1].gameObject.activeSelf));
         Assert.False(vip.m_transforms[0].gameObject.activeSelf);
         Assert.Equal(100, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(1090000, _gameData.GetPlayerInfo().VIP);
         Assert.Equal("Activity_VIP_buy_success", CtrlArg("MessageBox", 1));
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -470,9 +361,9 @@ public class MetaScreenJobsTests : IDisposable
         int bare = soldier.SoldierAtk;
 
         // Lua puts weapon 101 on soldier 3: +10 + 2 * 5 attack.
-        Answer("connector.itemHandler.putOn", "{\"SoldierId\":3,\"EquipmentId\":101,\"FightCapacity\":350}");
+        Answer(_server, "connector.itemHandler.putOn", "{\"SoldierId\":3,\"EquipmentId\":101,\"FightCapacity\":350}");
         _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPutOnEquipment(3, 101)");
-        string body = Sent("connector.itemHandler.putOn");
+        string body = Sent(_server, "connector.itemHandler.putOn");
         Assert.Contains("\"SOLDIERID\":3", body);
         Assert.Contains("\"EQUIPMENTID\":101", body);
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().FightCapacity == 350));
@@ -481,9 +372,9 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(bare + 20, soldier.SoldierAtk);
 
         // Transferring 101's level to 102: the worn weapon drops to level 1, the gold is the reply's.
-        Answer("connector.itemHandler.transfer", @"{""EquipmentId"":101,""Level"":1,""TargetId"":102,""TargetLevel"":5,""Gold"":800,""FightCapacity"":330}");
+        Answer(_server, "connector.itemHandler.transfer", @"{""EquipmentId"":101,""Level"":1,""TargetId"":102,""TargetLevel"":5,""Gold"":800,""FightCapacity"":330}");
         _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestTransferEquipment(101, 102)");
-        body = Sent("connector.itemHandler.transfer");
+        body = Sent(_server, "connector.itemHandler.transfer");
         Assert.Contains("\"EQUIPMENTID\":101", body);
         Assert.Contains("\"EQUIPMENTTARGETID\":102", body);
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().FightCapacity == 330));
@@ -493,14 +384,14 @@ public class MetaScreenJobsTests : IDisposable
 
         // An upgrade the server refuses leaves level, gold and wearer as they were; a take-off
         // request names only the weapon.
-        Answer("connector.itemHandler.upgrade", @"{""EquipmentId"":101,""Level"":9,""Gold"":1,""FightCapacity"":1,""DeleteItems"":[]}", 12);
+        Answer(_server, "connector.itemHandler.upgrade", @"{""EquipmentId"":101,""Level"":9,""Gold"":1,""FightCapacity"":1,""DeleteItems"":[]}", 12);
         _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestUpgradeEquipment(101)");
-        Assert.Contains("\"EQUIPMENTID\":101", Sent("connector.itemHandler.upgrade"));
-        Answer("connector.itemHandler.putOff", @"{""EquipmentId"":101,""FightCapacity"":1}", 12);
+        Assert.Contains("\"EQUIPMENTID\":101", Sent(_server, "connector.itemHandler.upgrade"));
+        Answer(_server, "connector.itemHandler.putOff", @"{""EquipmentId"":101,""FightCapacity"":1}", 12);
         bool refused = false;
         EventDispatcher.GetInstance().RegisterNetEventListener("connector.itemHandler.putOff", ev => refused = ev.GetInt("ErrCode") == 12);
         _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPutOffEquipment(3, 101)");
-        body = Sent("connector.itemHandler.putOff");
+        body = Sent(_server, "connector.itemHandler.putOff");
         Assert.Contains("\"EQUIPMENTID\":101", body);
         Assert.DoesNotContain("SOLDIERID", body);
         Assert.True(RunFramesUntil(() => refused));
@@ -508,7 +399,7 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(800, _gameData.GetPlayerInfo().Gold);
         Assert.Equal(330, _gameData.GetPlayerInfo().FightCapacity);
         Assert.Same(_gameData.GetEquipmentData(101), soldier.weapon);
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -571,9 +462,9 @@ public class MetaScreenJobsTests : IDisposable
 
         // Evolving sends soldier 3 as material; the reply removes it and the result view shows the
         // soldier one evolve step on, its cap 5 levels higher.
-        Answer("connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
+        Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
         screen.OnEvolveButtonClick();
-        string body = Sent("connector.soldierHandler.addSoldierExp");
+        string body = Sent(_server, "connector.soldierHandler.addSoldierExp");
         Assert.Contains("\"TYPE\":2", body);
         Assert.Contains("\"SOLDIERID\":1", body);
         Assert.Contains("\"SOLDIERS\":[3]", body);
@@ -586,7 +477,7 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(1, _gameData.GetPlayerSoldier(1).evolve);
         Assert.Equal(35, _gameData.GetPlayerSoldier(1).maxLv);
         Assert.Same(_gameData.GetPlayerSoldier(1), SoldierEvolveController.m_waitingEvolveSoldier);
-        AssertNoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -707,10 +598,10 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal("Treasure_fanye_2", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
 
         // Leaving sends the treasure seen; the reply asks for the data versions.
-        Answer("connector.itemHandler.resetTreasureLabel", "{}");
+        Answer(_server, "connector.itemHandler.resetTreasureLabel", "{}");
         pages.OnReturnButtonClick();
-        Assert.Contains("\"TREASURES\":[1]", Sent("connector.itemHandler.resetTreasureLabel"));
-        Sent("connector.playerHandler.getDataVersion");
-        AssertNoErrors();
+        Assert.Contains("\"TREASURES\":[1]", Sent(_server, "connector.itemHandler.resetTreasureLabel"));
+        Sent(_server, "connector.playerHandler.getDataVersion");
+        NoErrors(_errors);
     }
 }

@@ -7,24 +7,20 @@
 // shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Reflection;
-using System.Threading;
 using LuaFramework;
 using LuaFramework.Manager;
-using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
+using static TestWorld;
 
 public class PvpJobsTests : IDisposable
 {
-    private readonly string _dataPath;
     private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _errors;
     private LuaScriptMgr _lua;
     private GameDataManager _gameData;
     private SceneManager _scenes;
-    private readonly List<string> _errors = new List<string>();
 
     // Systems 13 (boss) and 14 (endless) open at level 20, the arena (10) at level 5; the player is
     // level 10. Arena grades 1 and 2; item 1003 is the diamond.
@@ -65,18 +61,14 @@ public class PvpJobsTests : IDisposable
     public PvpJobsTests()
     {
         TestWorld.Reset();
-        _dataPath = Path.Combine(Path.GetTempPath(), "PvpJobsTests-" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("GAME_PERSISTENT_PATH", _dataPath);
-        EngineLoop.Reset();
-        Application.logMessageReceived += OnLog;
-        InstallSharedConfig();
+        _errors = CaptureErrors(true);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
         _server.Start(0);
         CreateManagers();
     }
 
     public void Dispose()
     {
-        Application.logMessageReceived -= OnLog;
         EngineLoop.Reset();
         _lua.Destroy();
         _server.Stop();
@@ -85,138 +77,25 @@ public class PvpJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // helpers
 
-    private void OnLog(string condition, string stackTrace, LogType type)
-    {
-        if (type == LogType.Exception || type == LogType.Error)
-        {
-            lock (_errors)
-            {
-                _errors.Add(condition + "\n" + stackTrace);
-            }
-        }
-    }
-
     /// <summary>
-    /// Fails with the first exception a frame logged (a screen's Awake/Start/handler threw).
-    /// </summary>
-    private void NoErrors()
-    {
-        lock (_errors)
-        {
-            Assert.True(_errors.Count == 0, string.Join("\n", _errors));
-        }
-    }
-
-    /// <summary>
-    /// The shipped tables with this test's rows, zipped as the installed sharedconfig bundle.
-    /// </summary>
-    private void InstallSharedConfig()
-    {
-        TestWorld.InstallSharedConfig(_dataPath, Tables);
-    }
-
-    private void InsertSqliteRows()
-    {
-        TestWorld.InsertSqliteRows(SqliteRows);
-    }
-
-    /// <summary>
-    /// The managers as StartUpCommand registers them, the Lua controllers loaded, the battle modes
-    /// registered, the connection to the stand-in open, and a player of level 10.
+    /// The managers with the Lua controllers loaded, the battle modes registered, the connection to
+    /// the stand-in open, and a player of level 10.
     /// </summary>
     private void CreateManagers()
     {
-        // GameManager.Awake keeps the managers' object across scene changes.
-        UnityEngine.Object.DontDestroyOnLoad(new GameObject(ManagerName.Game));
-        _lua = new LuaScriptMgr();
-        AppFacade.Instance.AddManager(ManagerName.Lua, _lua);
-        _lua.Start();
-        _lua.DoFile("Logic/CtrlManager");
-        _lua.DoFile("Logic/UIHelper");
-        AppFacade.Instance.AddManager<ResourcesManager>(ManagerName.Resource);
-        DBDataManager db = AppFacade.Instance.AddManager<DBDataManager>(ManagerName.DBData);
-        _gameData = AppFacade.Instance.AddManager<GameDataManager>(ManagerName.GameData);
-        NetworkManager net = AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
-        AppFacade.Instance.AddManager<ControlManager>(ManagerName.Control);
-        _scenes = AppFacade.Instance.AddManager<SceneManager>(ManagerName.Scene);
-        db.OnInit();
-        InsertSqliteRows();
+        _lua = AddScreenManagers();
+        _gameData = ManagerHelper.GetGameDataManager();
+        _scenes = ManagerHelper.GetSceneManager();
+        InsertSqliteRows(SqliteRows);
         FightDataManager.Instance().Init();
 
-        PlayerInfo player = new PlayerInfo();
-        player.Id = 7;
-        player.GUID = "guid-7";
-        player.Nick = "tester";
+        PlayerInfo player = NewPlayer();
         player.Type = 1;
-        player.Level = 10;
-        player.Gold = 1000;
-        player.Diamond = 50;
+        player.CurExp = 0;
         _gameData.SetPlayerInfo(player);
 
-        bool connected = false;
-        EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE,
-            ev => connected |= ev.GetInt("StateCode") == 102);
-        net.SendConnect(GameServerStandIn.Host, _server.Port);
-        Assert.True(RunFramesUntil(() => connected && _server.ConnectionCount == 1));
-    }
-
-    /// <summary>
-    /// Runs frames until done, giving the socket threads real time between frames.
-    /// </summary>
-    private static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
-    {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-        return EngineLoop.RunUntil(() =>
-        {
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(2);
-            return DateTime.UtcNow > end;
-        }, int.MaxValue) && done();
-    }
-
-    /// <summary>
-    /// Sets the reply of route (errcode -1 is success) before the request is sent.
-    /// </summary>
-    private void Answer(string route, string data, int errcode = -1)
-    {
-        _server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
-    }
-
-    /// <summary>
-    /// The body of the last request on route; fails when the client sent none.
-    /// </summary>
-    private string Sent(string route)
-    {
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == route)), "no request " + route);
-        return _server.Received.FindLast(m => m.Route == route).Body;
-    }
-
-    /// <summary>
-    /// Runs frames until the scene has changed to scene (the reply handled, the transition done);
-    /// its screen has woken but not started.
-    /// </summary>
-    private void WaitForScene(string scene)
-    {
-        Assert.True(RunFramesUntil(() => _scenes.CurScene == scene), "scene is " + _scenes.CurScene + ", not " + scene
-            + "\n" + string.Join("\n", _errors));
-    }
-
-    /// <summary>
-    /// Argument n (1-based) of the Lua controller name opened last; null when none was opened.
-    /// </summary>
-    private object CtrlArg(string name, int n)
-    {
-        object[] r = _lua.DoString("local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
-        return r == null || r.Length == 0 ? null : r[0];
-    }
-
-    private void WaitForCtrl(string name)
-    {
-        Assert.True(RunFramesUntil(() => _lua.DoString("return CtrlManager.GetCtrl('" + name + "') ~= nil")[0] is true),
-            "no ctrl " + name);
+        ConnectTo(_server);
+        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
     }
 
     /// <summary>
@@ -279,13 +158,6 @@ public class PvpJobsTests : IDisposable
         return screen;
     }
 
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
     private const string ArenaData = @"{
         ""own"":{""PlayerId"":7,""Nick"":""tester"",""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
         ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Rank"":1,""Score"":5000,""Grade"":1,""Lv"":30},
@@ -312,9 +184,9 @@ public class PvpJobsTests : IDisposable
         InstancePVP hub = OpenHub();
         RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
         RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        Answer("connector.battleHandler.getArenaData", ArenaData);
+        Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
         hub.OnArenaButton();
-        WaitForScene(GameScene.Arena);
+        WaitForScene(GameScene.Arena, _errors);
         // The parts of the arena prefab the screen finds by name or type.
         ArenaController arena = _scenes.SceneRoot.GetComponent<ArenaController>();
         arena.mEarthRankList.AddComponent<UIGrid>();
@@ -325,7 +197,7 @@ public class PvpJobsTests : IDisposable
         arena.battleRecord.SetActive(false);
         arena.battleReward.SetActive(false);
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
         return arena;
     }
 
@@ -347,17 +219,17 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("SystemHelper_tips2", CtrlArg("MessageBox", 1));
 
         // The shop: its countdown (seconds) is shown as days, hours, minutes.
-        Answer("connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
+        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
         hub.OnClickArenaShop();
         WaitForCtrl("ArenaShop");
-        Assert.Contains("\"REFRESH\":0", Sent("connector.shopHandler.getArenaShopData"));
+        Assert.Contains("\"REFRESH\":0", Sent(_server, "connector.shopHandler.getArenaShopData"));
 
         RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
         RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        Answer("connector.battleHandler.getArenaData", ArenaData);
+        Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
         hub.OnArenaButton();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.battleHandler.getArenaData"));
-        WaitForScene(GameScene.Arena);
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.battleHandler.getArenaData"));
+        WaitForScene(GameScene.Arena, _errors);
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
         Assert.NotNull(_scenes.SceneRoot.GetComponent<ArenaController>());
     }
@@ -392,7 +264,7 @@ public class PvpJobsTests : IDisposable
 
         // Records: newest first; the revenge button shows where revenge is possible.
         RowPrefab<ArenaRecordInfo>("ArenaBattleInfo", typeof(UILabel), typeof(UITexture));
-        Answer("connector.battleHandler.getArenaRecord", @"[
+        Answer(_server, "connector.battleHandler.getArenaRecord", @"[
             {""OpponentName"":""old"",""IsWin"":1,""Challenge"":0,""Revenge"":0,""GetScore"":12,""Time"":100},
             {""OpponentName"":""new"",""IsWin"":0,""Challenge"":1,""Revenge"":1,""GetScore"":-8,""Time"":200}]");
         arena.OnClickRecordButton();
@@ -407,7 +279,7 @@ public class PvpJobsTests : IDisposable
 
         // Rewards: a row per unclaimed reward; claiming sends its id and the items reach the player.
         RowPrefab<ArenaRewardInfo>("ArenaReward");
-        Answer("connector.battleHandler.getArenaRewardData", @"[
+        Answer(_server, "connector.battleHandler.getArenaRewardData", @"[
             {""Id"":31,""Type"":1,""Score"":3100,""Time"":90061,""Reward"":[{""ItemType"":2,""ItemNum"":20}]}]");
         arena.OnClickRewardButton();
         Assert.True(RunFramesUntil(() => arena.battleReward.activeSelf));
@@ -417,21 +289,21 @@ public class PvpJobsTests : IDisposable
         ArenaRewardInfo reward = rewards.GetChild(0).GetComponent<ArenaRewardInfo>();
         Assert.Equal("Arena_Dan1", reward.m_rankIcon.spriteName);
         Assert.Equal("20", reward.m_LeftValue.text);
-        Answer("connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
+        Answer(_server, "connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
         reward.OnClickRec();
-        Assert.Contains("\"ID\":31", Sent("connector.battleHandler.getReward"));
+        Assert.Contains("\"ID\":31", Sent(_server, "connector.battleHandler.getReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         Assert.Empty(PlayerDataManager.GetInstance().PVPRewardList.Value);
-        NoErrors();
+        NoErrors(_errors);
 
         // Revenge (asked by the Lua record box): the arena battle is chosen and the friend list
         // fetched for the battle preparation.
         FightDataManager.Instance().SetBattle(NoneFight.Name);
-        Answer("connector.battleHandler.revenge", "{}");
-        Answer("connector.friendHandler.getFriendData", "[]");
+        Answer(_server, "connector.battleHandler.revenge", "{}");
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
         _lua.DoString("NetManager.PVPDataReq.SendRequestPvpRevenge(44)");
-        Assert.Contains("\"ID\":44", Sent("connector.battleHandler.revenge"));
-        WaitForScene(GameScene.BattlePrepare);
+        Assert.Contains("\"ID\":44", Sent(_server, "connector.battleHandler.revenge"));
+        WaitForScene(GameScene.BattlePrepare, _errors);
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
     }
 
@@ -442,7 +314,7 @@ public class PvpJobsTests : IDisposable
     public void J51_ArenaShop_OpensFromTheArenaWithItsGoods_BuyingSendsTheGoodsId()
     {
         ArenaController arena = OpenArena();
-        Answer("connector.shopHandler.getArenaShopData", @"{""goods"":[
+        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
             {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0},
             {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":1}],
             ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
@@ -458,11 +330,11 @@ public class PvpJobsTests : IDisposable
         Assert.Equal(2.0, Convert.ToDouble(goods[0]));
         Assert.Equal(90.0, Convert.ToDouble(goods[1]));
         Assert.Equal(3600, _gameData.GetArenaShopLocal().countdown);
-        Answer("connector.shopHandler.buyArenaGoods", "{}");
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}");
         _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPvpBuy(2)");
-        Assert.Contains("\"GOODSID\":2", Sent("connector.shopHandler.buyArenaGoods"));
+        Assert.Contains("\"GOODSID\":2", Sent(_server, "connector.shopHandler.buyArenaGoods"));
         Assert.True(RunFramesUntil(() => _gameData.GetArenaItemData() != null));
-        NoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -478,9 +350,9 @@ public class PvpJobsTests : IDisposable
         InstancePVP hub = OpenHub();
         Assert.True(hub.mBtnEndless.activeSelf);
         RowPrefab<ArenaEveryInfo>("EndLessRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        Answer("connector.battleHandler.getEndlessData", EndlessData);
+        Answer(_server, "connector.battleHandler.getEndlessData", EndlessData);
         hub.OnEndlessModeButton();
-        WaitForScene(GameScene.EndLess);
+        WaitForScene(GameScene.EndLess, _errors);
         EndLessController endless = _scenes.SceneRoot.GetComponent<EndLessController>();
         Child(endless.EarthScrollView, "Grid");
         endless.myIconShow.AddComponent<UITexture>();
@@ -488,7 +360,7 @@ public class PvpJobsTests : IDisposable
         endless.myScoreShow.AddComponent<UILabel>();
         endless.myNameShow.AddComponent<UILabel>();
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
         return endless;
     }
 
@@ -514,9 +386,9 @@ public class PvpJobsTests : IDisposable
         endless.OnPlusClick();
         Assert.Equal(7.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
 
-        Answer("connector.friendHandler.getFriendData", @"[{""playerId"":11,""nick"":""ann"",""level"":30}]");
+        Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":11,""nick"":""ann"",""level"":30}]");
         endless.OnClickFightAction();
-        WaitForScene(GameScene.BattlePrepare);
+        WaitForScene(GameScene.BattlePrepare, _errors);
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
     }
 
@@ -528,13 +400,13 @@ public class PvpJobsTests : IDisposable
     {
         _gameData.GetPlayerInfo().Level = 25;
         InstancePVP hub = OpenHub();
-        Answer("connector.battleHandler.getBossData", @"{
+        Answer(_server, "connector.battleHandler.getBossData", @"{
             ""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},
             ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":5000,""Rank"":0},
                           {""PlayerId"":7,""Nick"":""tester"",""Score"":1000,""Rank"":1}]}");
         hub.OnBossButton();
-        WaitForScene(GameScene.BossFight);
+        WaitForScene(GameScene.BossFight, _errors);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(BossFight.Name, battle.InstanceName);
         Assert.Equal(6, battle.Cost);
@@ -556,7 +428,7 @@ public class PvpJobsTests : IDisposable
             Child(Child(row, "Node"), "BorderLine");
             FillParts(row.AddComponent<BossEveryInfo>(), new[] { typeof(UILabel), typeof(UITexture) });
         }
-        NoErrors();
+        NoErrors(_errors);
         Assert.Equal("Ogre", boss.m_bossNameLabel.text);
         Assert.Equal("tester", boss.myNameShow.GetComponent<UILabel>().text);
         // Ranks are shown from 1.
@@ -574,9 +446,9 @@ public class PvpJobsTests : IDisposable
         boss.OnPlusClick();
         Assert.Equal(6.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
 
-        Answer("connector.friendHandler.getFriendData", "[]");
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
         boss.OnClickFightAction();
-        WaitForScene(GameScene.BattlePrepare);
+        WaitForScene(GameScene.BattlePrepare, _errors);
 
         // With no attempts left the fight is refused with a message.
         PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 0;
@@ -595,15 +467,15 @@ public class PvpJobsTests : IDisposable
     {
         InstancePVP hub = OpenHub();
         hub.OnAncientButton();
-        WaitForScene(GameScene.AncientBattle);
+        WaitForScene(GameScene.AncientBattle, _errors);
 
         FightDataManager.Instance().SetBattle(AncientFight.Name);
         Battle ancient = FightDataManager.Instance().CurrentBattle;
         ancient.Reset(Fight.FightData.AncientCopiesID);
         Assert.Equal(4, ancient.Cost);
-        Answer("connector.battleHandler.entryBattlefield", EnemyData);
+        Answer(_server, "connector.battleHandler.entryBattlefield", EnemyData);
         ancient.SendRequest();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.battleHandler.entryBattlefield"));
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.battleHandler.entryBattlefield"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().pvpOtherId.Value == 21));
         Fight.FightData fight = Fight.FightData.GetInstance();
         Assert.Equal(Fight.FightData.AncientCopiesID, fight.FightInfo.BattleId);
@@ -611,9 +483,9 @@ public class PvpJobsTests : IDisposable
         // The opponent's city level 3 gives a wall of 1800 * 3 * 4 / 2.
         Assert.Equal(10800f, fight.FightInfo.CityWalMaxHp);
 
-        Answer("connector.arenaHandler.checkoutArena", @"{""IsWin"":1,""Score"":1300,""AddScore"":20,""Rank"":9,""RankGold"":50,""Reward"":[]}");
+        Answer(_server, "connector.arenaHandler.checkoutArena", @"{""IsWin"":1,""Score"":1300,""AddScore"":20,""Rank"":9,""RankGold"":50,""Reward"":[]}");
         ancient.SendSettleRequest(Fight.FightData.AncientCopiesID, 21, true, new List<int>(), new List<int>());
-        Assert.Contains("\"ISWIN\":1", Sent("connector.arenaHandler.checkoutArena"));
+        Assert.Contains("\"ISWIN\":1", Sent(_server, "connector.arenaHandler.checkoutArena"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
         Assert.Equal(1050, _gameData.GetPlayerInfo().Gold);
 
@@ -621,15 +493,15 @@ public class PvpJobsTests : IDisposable
         FightDataManager.Instance().SetBattle(TribeBossFight.Name);
         Battle tribe = FightDataManager.Instance().CurrentBattle;
         tribe.LevelID = 900;
-        Answer("connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":900,""skillUseNum"":0,""bossHp"":25000,
+        Answer(_server, "connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":900,""skillUseNum"":0,""bossHp"":25000,
             ""power"":{""type"":0,""num"":12},""friendSoldier"":[]}");
         tribe.SendRequest();
-        Sent("connector.battleHandler.entryTribeBossBattle");
+        Sent(_server, "connector.battleHandler.entryTribeBossBattle");
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().battleId.Value == 8));
         Assert.Equal(900, fight.FightInfo.BattleId);
         Assert.Equal(25000f, fight.FightInfo.CityWalMaxHp);
         Assert.Equal(12, _gameData.GetPlayerInfo().CurPower);
-        NoErrors();
+        NoErrors(_errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -644,14 +516,14 @@ public class PvpJobsTests : IDisposable
 
         // A ranking row's room button (Lua) visits the friend's room.
         arena.m_RankBaseDataTemp = PlayerDataManager.GetInstance().PVPRankDataList.Value[0];
-        Answer("connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""headId"":2,""level"":30,
+        Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""headId"":2,""level"":30,
             ""levelType"":1,""mainArm"":1001,""serverTime"":1700000000,""teamList"":[
             {""Id"":1,""KeyId"":1001,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
             {""Id"":2,""KeyId"":1001,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
             {""Id"":3,""KeyId"":1001,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
         _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
-        Assert.Contains("\"FRIENDID\":11", Sent("connector.friendHandler.entryFriendRoom"));
-        WaitForScene(GameScene.FriendFight);
+        Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.entryFriendRoom"));
+        WaitForScene(GameScene.FriendFight, _errors);
         FriendInfoData room = PlayerDataManager.GetInstance().GetFriendInfoData();
         Assert.Equal("ann", room.playerName);
         Assert.Equal(new[] { 5, 7 }, room.teamA.ConvertAll(x => x.lv).ToArray());
@@ -661,18 +533,18 @@ public class PvpJobsTests : IDisposable
 
         // The fight: the friend's team is the opponent.
         FightDataManager.Instance().SetBattle(FriendFight.Name);
-        Answer("connector.battleHandler.entryFriend", EnemyData);
+        Answer(_server, "connector.battleHandler.entryFriend", EnemyData);
         NetManager.FriendDataReq.SendRequestFriendFight(11, new List<int> { 4 }, -1);
-        string body = Sent("connector.battleHandler.entryFriend");
+        string body = Sent(_server, "connector.battleHandler.entryFriend");
         Assert.Contains("\"FRIENDID\":11", body);
         Assert.Contains("\"PROPS\":[4]", body);
         Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().OtherPlayer != null
             && Fight.FightData.GetInstance().OtherPlayer.Info.Id == 21));
         Assert.Equal(FriendFight.Name, Fight.FightData.GetInstance().FightInfo.BattleType);
 
-        Answer("connector.friendHandler.fightOver", @"{""IsWin"":1,""Score"":0,""AddScore"":0,""Rank"":0,""RankGold"":-1,""Reward"":[]}");
+        Answer(_server, "connector.friendHandler.fightOver", @"{""IsWin"":1,""Score"":0,""AddScore"":0,""Rank"":0,""RankGold"":-1,""Reward"":[]}");
         NetManager.FriendDataReq.SendRequestSettleFight(11, 1, new List<int>());
-        Assert.Contains("\"ISWIN\":1", Sent("connector.friendHandler.fightOver"));
+        Assert.Contains("\"ISWIN\":1", Sent(_server, "connector.friendHandler.fightOver"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate()[0].isBattle == 10));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
     }
@@ -694,9 +566,9 @@ public class PvpJobsTests : IDisposable
         {
             new SpecialInfoData { chapter = 1, entry = new List<SpecialCopiesData> { special } }
         });
-        Answer("connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":301,""Diamond"":30,""HasEnt"":2,""BuyCount"":1}");
+        Answer(_server, "connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":301,""Diamond"":30,""HasEnt"":2,""BuyCount"":1}");
         _lua.DoString("NetManager.CommonDataReq.SendRequestBuySpecialTimes(301)");
-        Assert.Contains("\"COPIESID\":301", Sent("connector.battleHandler.buyEntrySpecialCopies"));
+        Assert.Contains("\"COPIESID\":301", Sent(_server, "connector.battleHandler.buyEntrySpecialCopies"));
         Assert.True(RunFramesUntil(() => special.buyCount == 1));
         Assert.Equal(2, special.hasEnt);
         Assert.Equal(30, _gameData.GetPlayerInfo().Diamond);
@@ -708,9 +580,9 @@ public class PvpJobsTests : IDisposable
             chapter = new List<int>(), specialInfo = new List<SpecialInfoData>(),
             star = new List<NormalCopiesData> { new NormalCopiesData { copiesId = 101, star = 3, battleCount = 3 } }
         });
-        Answer("connector.battleHandler.resetBattleCount", @"{""CopiesId"":101,""BattleCount"":0,""ResetCount"":1,""Diamond"":10}");
+        Answer(_server, "connector.battleHandler.resetBattleCount", @"{""CopiesId"":101,""BattleCount"":0,""ResetCount"":1,""Diamond"":10}");
         _lua.DoString("NetManager.CommonDataReq.SendRequestResetBattleCount(101)");
-        Assert.Contains("\"COPIESID\":101", Sent("connector.battleHandler.resetBattleCount"));
+        Assert.Contains("\"COPIESID\":101", Sent(_server, "connector.battleHandler.resetBattleCount"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetNormalCopiesData(101).resetCount == 1));
         Assert.Equal(0, PlayerDataManager.GetInstance().GetNormalCopiesData(101).battleCount);
         Assert.Equal(10, _gameData.GetPlayerInfo().Diamond);
@@ -779,7 +651,7 @@ public class PvpJobsTests : IDisposable
         Child(reward, "Value").AddComponent<UILabel>();
         go.SetActive(true);
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
 
         // Friends by level, then the bind cell; the invite reward of 3 invites is reached.
         Transform grid = friends.friendGrid.transform;
@@ -794,9 +666,9 @@ public class PvpJobsTests : IDisposable
         Assert.True(friends.friendHeartShow.activeSelf);
 
         // Helping ann: the reward reaches the player and the box, and she can't be helped again.
-        Answer("connector.friendHandler.helpFriend", @"[{""Type"":2,""KeyId"":0,""Num"":5,""BackId"":-1}]");
+        Answer(_server, "connector.friendHandler.helpFriend", @"[{""Type"":2,""KeyId"":0,""Num"":5,""BackId"":-1}]");
         ann.OnClickHelp();
-        Assert.Contains("\"FRIENDID\":11", Sent("connector.friendHandler.helpFriend"));
+        Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.helpFriend"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 55));
         Assert.True(ann.NoSelectHelp.activeSelf);
         Assert.False(ann.SelectHelp.activeSelf);
@@ -805,31 +677,31 @@ public class PvpJobsTests : IDisposable
         Assert.NotNull(CtrlArg("RewardBox", 1));
 
         // Applications: accepting one makes him a friend.
-        Answer("connector.friendHandler.sendApplyData", @"[{""friendId"":13,""nick"":""cid"",""headId"":1,""level"":5}]");
+        Answer(_server, "connector.friendHandler.sendApplyData", @"[{""friendId"":13,""nick"":""cid"",""headId"":1,""level"":5}]");
         friends.ClickClickFriendApply();
         Assert.True(RunFramesUntil(() => friends.friendApplyGrid.transform.childCount == 1));
         Assert.True(friends.ClickFriendPanel.activeSelf);
         Assert.False(friends.friendHeartShow.activeSelf);
         FriendEveryInfo cid = friends.friendApplyGrid.transform.GetChild(0).GetComponent<FriendEveryInfo>();
-        Answer("connector.friendHandler.disposeApplication", "{}");
+        Answer(_server, "connector.friendHandler.disposeApplication", "{}");
         cid.OnClickAccept();
-        Assert.Contains("\"MARK\":1", Sent("connector.friendHandler.disposeApplication"));
+        Assert.Contains("\"MARK\":1", Sent(_server, "connector.friendHandler.disposeApplication"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate().Count == 3));
         Assert.Empty(PlayerDataManager.GetInstance().GetFriendApplyDate());
         Assert.True(cid.SelectHelp.activeSelf);
 
         // Deleting bob (the Lua row menu) takes his row away.
         friends.FriendTempObj = grid.GetChild(1).GetComponent<FriendEveryInfo>();
-        Answer("connector.friendHandler.deleteFriend", "{}");
+        Answer(_server, "connector.friendHandler.deleteFriend", "{}");
         _lua.DoString("NetManager.FriendDataReq.SendRequestDelFriendData(12)");
         Assert.True(RunFramesUntil(() => grid.childCount == 2));
         Assert.DoesNotContain(PlayerDataManager.GetInstance().GetFriendDate(), f => f.playerId == 12);
-        NoErrors();
+        NoErrors(_errors);
 
         // Visiting ann's room opens it as a friend fight.
-        Answer("connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""teamList"":[]}");
+        Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""teamList"":[]}");
         _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
-        WaitForScene(GameScene.FriendFight);
+        WaitForScene(GameScene.FriendFight, _errors);
         Assert.Equal(FriendFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
         Assert.True(PlayerDataManager.GetInstance().isNotFriend.Value);
     }
@@ -852,7 +724,7 @@ public class PvpJobsTests : IDisposable
         Assert.Same(manager, TrackPVPManager.Instance);
 
         NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.trackPVPHandler.matchOpponent"));
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.trackPVPHandler.matchOpponent"));
         _server.Push("onTrackPVPBattleData", @"{""code"":200,""errcode"":-1,""data"":{""BattleId"":3,""Players"":[
             {""Id"":7,""Name"":""tester"",""Level"":10},{""Id"":10021,""Name"":""rival"",""Level"":12}]}}");
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
@@ -864,28 +736,10 @@ public class PvpJobsTests : IDisposable
 
         // A card dropped on the bottom lane is told to the server.
         NetManager.TrackPVPDataReq.SendNotifyTrackPVPPutSoldier(2, 1001);
-        string body = Sent("connector.trackPVPHandler.putSoldier");
+        string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
         Assert.Contains("\"LINE\":2", body);
         Assert.Contains("\"SOLDIERID\":1001", body);
-        NoErrors();
-    }
-
-    /// <summary>
-    /// A loaded art placeholder given the skeleton and layer setter its prefab carries.
-    /// </summary>
-    private static GameObject SkeletonArt(string name)
-    {
-        GameObject prefab = Resources.Load<GameObject>(name);
-        if (prefab.GetComponent<SkeletonAnimation>() == null)
-        {
-            AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
-            atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
-            SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
-            data.atlasAsset = atlas;
-            prefab.AddComponent<SkeletonAnimation>().skeletonDataAsset = data;
-            prefab.AddComponent<ChangeLayer>();
-        }
-        return prefab;
+        NoErrors(_errors);
     }
 
     private static string LanePlayer(int id, string name, int camp, int towerX, int firstSoldierId)
@@ -1008,7 +862,7 @@ public class PvpJobsTests : IDisposable
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
         TrackPVPManager manager = LaneBattleScene();
         EngineLoop.Step();
-        NoErrors();
+        NoErrors(_errors);
 
         // Both towers stand on both lanes, the enemy's on the right; the names are shown.
         Fight.RoleManager roles = Fight.RoleManager.Instance;
@@ -1038,7 +892,7 @@ public class PvpJobsTests : IDisposable
         Assert.True(card.mSelectFrame.activeSelf, card.IsRunning + " " + card.gameObject.activeInHierarchy + " " + (cards.SelectSoldier == card) + " " + card.mSelectFrame.transform.parent.name + string.Join("\n", _errors));
         Assert.True(manager.mBottomLineAnim.activeSelf);
         UICamera.Notify(_bottomLine, "OnClick", null);
-        string body = Sent("connector.trackPVPHandler.putSoldier");
+        string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
         Assert.Contains("\"LINE\":2", body);
         Assert.Contains("\"SOLDIERID\":102", body);
         Assert.False(card.IsRunning);
@@ -1058,7 +912,7 @@ public class PvpJobsTests : IDisposable
                 ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
             ""NextSoldier"":{""Id"":207,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
         Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 601) != null), string.Join("\n", _errors));
-        NoErrors();
+        NoErrors(_errors);
         Fight.Role own = roles.GetRoleById(TrackLine.BOTTOM, 501);
         Fight.Role rival = roles.GetRoleById(TrackLine.BOTTOM, 601);
         Assert.IsType<Fight.PVPSoldier>(own);
@@ -1093,7 +947,7 @@ public class PvpJobsTests : IDisposable
         // A hit on the player's tower shows on its bar.
         PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":1}]");
         Assert.True(RunFramesUntil(() => ownTower.Info.CurHP == 1500f));
-        NoErrors();
+        NoErrors(_errors);
 
         // The settlement: the rival won; the result and both players' data are kept for the
         // result screen, the battle stops and the Lua settle box opens with the outcome.
@@ -1116,7 +970,7 @@ public class PvpJobsTests : IDisposable
         Assert.True(Fight.FightData.GetInstance().m_isGameOver);
         Assert.False(Fight.FightData.GetInstance().m_isLeftWin);
         Assert.Equal(Fight.ControlState.ClassName(), rival.GetCurrentName());
-        NoErrors();
+        NoErrors(_errors);
 
         // The result screen (the ranked-fight settle prefab) shows both players and the score lost.
         FillParts(Resources.Load<GameObject>("OtherSettle").AddComponent<PVPWinSettleController>(), new Type[0]);
@@ -1133,6 +987,6 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("+ 0", screen.m_openHornPoint.text);
         Assert.Equal("running2", screen.PvpSettleAnim.AnimationName);
         Assert.True(screen.m_pvpSettleObj.activeSelf);
-        NoErrors();
+        NoErrors(_errors);
     }
 }

@@ -313,6 +313,43 @@ public static class TestWorld
         }
     }
 
+    /// <summary>
+    /// The managers the screens' jobs tests use (AddManagers with Lua, Resource, DBData, GameData,
+    /// Network, Control, Scene) on a GameManager object kept through scene changes, as GameManager.Awake
+    /// keeps it; the tables loaded (DBDataManager.OnInit) and the shipped Lua CtrlManager and UIHelper
+    /// run. Returns the Lua manager.
+    /// </summary>
+    public static LuaScriptMgr AddScreenManagers()
+    {
+        AddManagers(ManagerName.Lua, ManagerName.Resource, ManagerName.DBData, ManagerName.GameData,
+            ManagerName.Network, ManagerName.Control, ManagerName.Scene);
+        UnityEngine.Object.DontDestroyOnLoad(GameObject.Find(ManagerName.Game));
+        ManagerHelper.GetDBDataManager().OnInit();
+        LuaScriptMgr lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
+        lua.DoFile("Logic/CtrlManager");
+        lua.DoFile("Logic/UIHelper");
+        return lua;
+    }
+
+    /// <summary>
+    /// Argument n (1-based) of the Lua controller name the shipped CtrlManager opened last; null when
+    /// none was opened.
+    /// </summary>
+    public static object CtrlArg(string name, int n)
+    {
+        object[] r = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua).DoString(
+            "local c = CtrlManager.GetCtrl('" + name + "') if c == nil then return nil end return c.args[" + n + "]");
+        return r == null || r.Length == 0 ? null : r[0];
+    }
+
+    /// <summary>Runs frames until the shipped CtrlManager has opened the Lua controller name.</summary>
+    public static void WaitForCtrl(string name)
+    {
+        LuaScriptMgr lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
+        Assert.True(RunFramesUntil(() => lua.DoString("return CtrlManager.GetCtrl('" + name + "') ~= nil")[0] is true),
+            "no ctrl " + name);
+    }
+
     /// <summary>A logged-in player of level 10 (37 exp) with 1000 gold and 50 diamonds, not yet set.</summary>
     public static PlayerInfo NewPlayer()
     {
@@ -354,6 +391,34 @@ public static class TestWorld
     }
 
     /// <summary>
+    /// Sets the server stand-in's reply of route (errcode -1 is success) before the request is sent.
+    /// </summary>
+    public static void Answer(GameServerStandIn server, string route, string data, int errcode = -1)
+    {
+        server.SetReply(route, "{\"code\":200,\"errcode\":" + errcode + ",\"data\":" + data + "}");
+    }
+
+    /// <summary>
+    /// Runs frames until the server stand-in has received more than before requests on route, then
+    /// gives the body of the last; fails when the client sent no more.
+    /// </summary>
+    public static string Sent(GameServerStandIn server, string route, int before = 0)
+    {
+        Assert.True(RunFramesUntil(() => server.Received.FindAll(m => m.Route == route).Count > before), "no request " + route);
+        return server.Received.FindLast(m => m.Route == route).Body;
+    }
+
+    /// <summary>
+    /// Runs frames until the SceneManager shows scene (the reply handled, the transition done; its
+    /// screen has woken but not started); a failure lists the errors logged.
+    /// </summary>
+    public static void WaitForScene(string scene, List<string> errors)
+    {
+        Assert.True(RunFramesUntil(() => CurScene() == scene), "scene is " + CurScene() + ", not " + scene
+            + "\n" + string.Join("\n", errors));
+    }
+
+    /// <summary>
     /// Runs frames until done, giving the socket threads real time between frames.
     /// </summary>
     public static bool RunFramesUntil(Func<bool> done, int timeoutMs = 10000)
@@ -371,8 +436,47 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// The errors, exceptions and failed asserts the game logs from now on (the next Reset drops the
-    /// listener); with the stack trace after each message when asked.
+    /// The loaded placeholder of an art prefab given the Spine skeleton (an atlas material; skeletonJson,
+    /// when given, lists the animations that matter) and the layer setter its prefab carries; a prefab
+    /// that has them already is returned as it is.
+    /// </summary>
+    public static GameObject SkeletonArt(string name, string skeletonJson = null)
+    {
+        GameObject prefab = Resources.Load<GameObject>(name);
+        if (prefab.GetComponent<SkeletonAnimation>() == null)
+        {
+            AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
+            atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
+            SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+            data.atlasAsset = atlas;
+            if (skeletonJson != null)
+            {
+                data.skeletonJSON = BundledText(name + ".json", skeletonJson);
+            }
+            prefab.AddComponent<SkeletonAnimation>().skeletonDataAsset = data;
+            prefab.AddComponent<ChangeLayer>();
+        }
+        return prefab;
+    }
+
+    // A text asset as an asset bundle holds it.
+    static TextAsset BundledText(string name, string text)
+    {
+        using (MemoryStream stream = new MemoryStream())
+        {
+            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
+            {
+                writer.Write(text);
+            }
+            return AssetBundle.LoadFromMemory(stream.ToArray()).LoadAsset<TextAsset>(name);
+        }
+    }
+
+    /// <summary>
+    /// The errors, exceptions and failed asserts the game logs from now on, from any thread (the list is
+    /// locked while one is added; the next Reset drops the listener); with the stack trace after each
+    /// message when asked.
     /// </summary>
     public static List<string> CaptureErrors(bool withStackTrace = false)
     {
@@ -381,9 +485,23 @@ public static class TestWorld
         {
             if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert)
             {
-                errors.Add(withStackTrace ? condition + "\n" + stackTrace : condition);
+                lock (errors)
+                {
+                    errors.Add(withStackTrace ? condition + "\n" + stackTrace : condition);
+                }
             }
         };
         return errors;
+    }
+
+    /// <summary>
+    /// Fails listing the errors CaptureErrors caught (a screen's Awake/Start/handler threw).
+    /// </summary>
+    public static void NoErrors(List<string> errors)
+    {
+        lock (errors)
+        {
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }

@@ -8,12 +8,14 @@ namespace LuaFramework.Manager
 {
     /// <summary>
     /// Changes between the game's scenes (GameScene). No engine scenes exist here: a scene is its UI
-    /// camera (tagged MainCamera, which panels are put under) and a root object built on the change,
-    /// named after the scene, holding a LuaBehaviour for the scene's Lua table with
-    /// GetLuaBehaviour (the prefabs screens ask Lua for), and the screen controller of the scene when
-    /// C# has one, its inspector references as blank children (the art is not shipped). Changing
-    /// scene destroys the objects of the scene left, as loading a scene does; DontDestroyOnLoad
-    /// objects (GameManager, LoadingDataTip) stay.
+    /// camera (tagged MainCamera, which panels are put under) and, under the camera as a panel is, the
+    /// scene's screen object built on the change, named after the scene, holding a LuaBehaviour for
+    /// the scene's Lua table with GetLuaBehaviour (the prefabs screens ask Lua for), and the screen
+    /// controller of the scene when C# has one, its inspector references as blank children (the art
+    /// is not shipped). The controllers expect that stand: TeamController and BattleSettleController
+    /// take the LuaBehaviour from their own object, SoldierEvolveController opens its effect and
+    /// result views on its parent. Changing scene destroys the objects of the scene left, as loading
+    /// a scene does; DontDestroyOnLoad objects (GameManager, LoadingDataTip) stay.
     /// </summary>
     public class SceneManager : View
     {
@@ -45,7 +47,7 @@ namespace LuaFramework.Manager
         public string LastScene { get; private set; }
 
         /// <summary>
-        /// The root object of the current scene.
+        /// The screen object of the current scene (a child of the scene's UI camera).
         /// </summary>
         public GameObject SceneRoot { get; private set; }
 
@@ -136,6 +138,7 @@ namespace LuaFramework.Manager
             GameObject root = new GameObject(scene);
             root.layer = camera.layer;
             root.SetActive(false);
+            root.transform.parent = camera.transform;
 
             LuaBehaviour luaBehaviour = root.AddComponent<LuaBehaviour>();
             root.AddComponent<GetLuaBehaviour>();
