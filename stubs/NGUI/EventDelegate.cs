@@ -1,12 +1,19 @@
 // Stand-in for NGUI's EventDelegate: a callback kept in the List<EventDelegate> lists of buttons, tweens
-// and progress bars, with NGUI's static helpers to add, remove, set and run such lists.
+// and progress bars, with NGUI's static helpers to add, remove, set and run such lists. One bound in a prefab
+// names its target component and method, and calls that method by name.
 using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
     private Callback mCachedCallback;
+
+    [SerializeField] private MonoBehaviour mTarget;
+    [SerializeField] private string mMethodName;
 
     /// <summary>A one-shot delegate is removed from its list after it ran once.</summary>
     public bool oneShot = false;
@@ -18,12 +25,22 @@ public class EventDelegate
         mCachedCallback = call;
     }
 
-    public bool isValid { get { return mCachedCallback != null; } }
+    public bool isValid { get { return Cached() != null; } }
+
+    Callback Cached()
+    {
+        if (mCachedCallback == null && mTarget != null && !string.IsNullOrEmpty(mMethodName))
+        {
+            MethodInfo m = mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
+            if (m != null) mCachedCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, m);
+        }
+        return mCachedCallback;
+    }
 
     /// <summary>Runs the callback; false when there is none.</summary>
     public bool Execute()
     {
-        if (mCachedCallback == null) return false;
+        if (Cached() == null) return false;
         mCachedCallback();
         return true;
     }

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Resources, AssetBundle and WWW (headless). Text assets are read from files:
 // Resources.Load("a/b") reads <dataPath>/Resources/a/b.(txt|bytes|json); an AssetBundle is a ZIP file whose
-// entries are its assets. Art is never written: anything else loads as a blank placeholder (an empty prefab
-// GameObject named after the asset, an empty AudioClip/Texture2D/Material, a fresh ScriptableObject).
+// entries are its assets. A prefab whose layout ships is built from it (Layout.cs). Art is never written: anything
+// else loads as a blank placeholder (an empty prefab GameObject named after the asset, an empty AudioClip/Texture2D/Material, a fresh ScriptableObject).
 // WWW reads file:// URLs and plain paths at once and fetches http(s):// URLs with HttpClient in the background.
 using System;
 using System.Collections.Generic;
@@ -38,7 +38,7 @@ namespace UnityEngine
                     string file = Path.Combine(Application.dataPath, "Resources", path + ext);
                     if (File.Exists(file)) { bytes = File.ReadAllBytes(file); break; }
                 }
-                Object asset = Placeholders.Make(systemTypeInstance, LastPart(path), bytes);
+                Object asset = Placeholders.Make(systemTypeInstance, path, bytes);
                 if (asset != null) s_Cache[key] = asset;
                 return asset;
             }
@@ -46,19 +46,18 @@ namespace UnityEngine
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
-        static string LastPart(string path)
-        {
-            int i = path.LastIndexOf('/');
-            return i < 0 ? path : path.Substring(i + 1);
-        }
     }
 
     internal static class Placeholders
     {
         /// The asset for a name: a TextAsset when there are bytes and the type allows one, else a blank of the type.
-        internal static Object Make(Type type, string name, byte[] bytes)
+        /// A prefab whose layout ships is built from it (Layout).
+        internal static Object Make(Type type, string path, byte[] bytes)
         {
+            string name = path.Substring(path.LastIndexOf('/') + 1);
             if (bytes != null && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(bytes, name);
+            GameObject laid = type.IsAssignableFrom(typeof(GameObject)) || typeof(Component).IsAssignableFrom(type) ? Layout.LoadAsset(path) : null;
+            if (laid != null) return type.IsAssignableFrom(typeof(GameObject)) ? laid : laid.GetComponent(type);
             if (type.IsAssignableFrom(typeof(GameObject))) return new GameObject(name, true);
             if (type == typeof(TextAsset)) return null;
             if (typeof(Component).IsAssignableFrom(type))

@@ -11,8 +11,9 @@ namespace LuaFramework.Manager
     /// camera (tagged MainCamera, which panels are put under) and, under the camera as a panel is, the
     /// scene's screen object built on the change, named after the scene, holding a LuaBehaviour for
     /// the scene's Lua table with GetLuaBehaviour (the prefabs screens ask Lua for), and the screen
-    /// controller of the scene when C# has one, its inspector references as blank children (the art
-    /// is not shipped). The controllers expect that stand: TeamController and BattleSettleController
+    /// controller of the scene when C# has one. The scene's layout (Layouts/Scenes/&lt;scene&gt;) holds
+    /// the screen's objects and references; a scene without one gets its controller's inspector
+    /// references as blank children. The controllers expect that stand: TeamController and BattleSettleController
     /// take the LuaBehaviour from their own object, SoldierEvolveController opens its effect and
     /// result views on its parent. Changing scene destroys the objects of the scene left, as loading
     /// a scene does; DontDestroyOnLoad objects (GameManager, LoadingDataTip) stay.
@@ -143,10 +144,16 @@ namespace LuaFramework.Manager
             LuaBehaviour luaBehaviour = root.AddComponent<LuaBehaviour>();
             root.AddComponent<GetLuaBehaviour>();
 
+            // The scene's layout, where it ships, holds the screen's objects and references; else they are blanks.
             Type controller;
-            if (s_SceneControllers.TryGetValue(scene, out controller))
+            bool laid = Layout.Apply("Scenes/" + scene, root);
+            if (s_SceneControllers.TryGetValue(scene, out controller) && !laid)
             {
                 MakeReferences(root.AddComponent(controller), 0);
+            }
+            else if (controller != null && root.GetComponent(controller) == null)
+            {
+                root.AddComponent(controller);
             }
 
             root.SetActive(true);
