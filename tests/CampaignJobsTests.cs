@@ -2,9 +2,8 @@
 // tabs and stage nodes, chapter star rewards, starting a campaign or gold-vault stage, the battle
 // mode registry, the pre-battle support picker, the pause menu, the pack offers, the end of a battle
 // with its settlement, and the result screens. Screens are opened as the game opens them (the scene
-// change, with the art prefabs the screens load given the components their prefabs carry), their
-// buttons pressed, their requests answered by the game-server stand-in over TCP, and the Lua boxes
-// they open read back from the shipped CtrlManager.
+// change, on the shipped layouts), their buttons tapped, their requests answered by the game-server
+// stand-in over TCP, and the Lua boxes they open read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -39,9 +38,9 @@ public class CampaignJobsTests : IDisposable
     private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
     {
         { "copies", "[" + string.Join(",",
-            Copies(1, 1, 1, 1), Copies(2, 2, 1, 1), Copies(3, 1, 1, 1), Copies(4, 1, 2, 1),
-            Copies(20001, 1, 1, 2), Copies(20002, 2, 1, 2), Copies(20003, 1, 1, 2), Copies(20004, 1, 2, 2)) + "]" },
-        { "miscellaneous", @"[{""Id"":1,""Value"":3},{""Id"":23,""Value"":2},{""Id"":24,""Value"":4},{""Id"":33,""Value"":60},
+            Copies(1, 1, 1, 1), Copies(2, 2, 1, 1), Copies(3, 1, 1, 1), Copies(4, 1, 2, 1), Copies(5, 1, 2, 1), Copies(6, 1, 2, 1),
+            Copies(20001, 1, 1, 2), Copies(20002, 2, 1, 2), Copies(20003, 1, 1, 2), Copies(20004, 1, 2, 2), Copies(20005, 1, 2, 2), Copies(20006, 1, 2, 2)) + "]" },
+        { "miscellaneous", @"[{""Id"":1,""Value"":3},{""Id"":23,""Value"":2},{""Id"":24,""Value"":6},{""Id"":33,""Value"":60},
                              {""Id"":5,""Value"":-600},{""Id"":6,""Value"":-100},{""Id"":7,""Value"":600},{""Id"":8,""Value"":-100}]" },
         { "opensystem", @"[{""Id"":12,""Level"":50},{""Id"":16,""Level"":5},{""Id"":17,""Level"":5}]" },
         { "fightpacks", @"[{""Id"":100001,""Items"":""3:0:500"",""Price"":6},{""Id"":100003,""Items"":""3:0:900"",""Price"":12},
@@ -116,65 +115,30 @@ public class CampaignJobsTests : IDisposable
         return _server.Received.FindAll(m => m.Route == route).Count;
     }
 
+    /// <summary>
+    /// A player's tap on go, or on the object at path below the scene's screen.
+    /// </summary>
+    private static void Tap(GameObject go)
+    {
+        UICamera.Notify(go, "OnClick", null);
+    }
+
+    private void Tap(string path)
+    {
+        Tap(_scenes.SceneRoot.transform.Find(path).gameObject);
+    }
+
     // ----------------------------------------------------------------------------------------
     // the campaign map
-
-    /// <summary>
-    /// The art prefab "Map_&lt;chapter&gt;" as it is built (its chapter set in the inspector): a node
-    /// per normal stage, each with its
-    /// background, number, three stars and button; the cloud and the difficulty mask.
-    /// </summary>
-    private static void MapPrefab(int chapter, params int[] levelIds)
-    {
-        GameObject prefab = Resources.Load<GameObject>("Map_" + chapter);
-        ChapterMap map = prefab.AddComponent<ChapterMap>();
-        map.chapter = chapter;
-        map.levelNodeRoot = Child(prefab, "Levels").transform;
-        map.cloudMask = Child(prefab, "Cloud");
-        map.spModeMask = WithChild<UISprite>(prefab, "ModeMask");
-        foreach (int id in levelIds)
-        {
-            GameObject go = Child(map.levelNodeRoot.gameObject, "Level" + id);
-            LevelNode node = go.AddComponent<LevelNode>();
-            node.levelID = id;
-            node.background = WithChild<UISprite>(go, "Background");
-            node.levelLabel = WithChild<UILabel>(go, "Label");
-            node.starGrid = WithChild<UIGrid>(go, "Stars");
-            for (int i = 0; i < 3; i++)
-            {
-                Child(node.starGrid.gameObject, "Star" + i);
-            }
-            node.levelButton = WithChild<UIButton>(go, "Button");
-            node.levelButton.gameObject.AddComponent<BoxCollider>();
-        }
-    }
-
-    /// <summary>
-    /// The unlock effect prefab (bundle "LevelUnlockAnim").
-    /// </summary>
-    private static void UnlockAnimPrefab()
-    {
-        GameObject prefab = Resources.Load<GameObject>("LevelUnlockAnim");
-        LevelUnlockAnim anim = prefab.AddComponent<LevelUnlockAnim>();
-        anim.lightAnim = WithChild<UISpriteAnimation>(prefab, "Light");
-        anim.lightAnim.gameObject.SetActive(false);
-        anim.breakAnim = WithChild<SkeletonAnimation>(prefab, "Break");
-        anim.labelLevel = WithChild<UILabel>(prefab, "Label");
-    }
 
     /// <summary>
     /// The campaign scene on difficulty tab type, opened as the lobby opens it, started.
     /// </summary>
     private InstanceScene OpenCampaign(int type = 1)
     {
-        MapPrefab(1, 1, 2, 3);
-        MapPrefab(2, 4);
-        UnlockAnimPrefab();
         SceneShardData.GetInstance().SetInt("SceneInstanceType", type);
         _scenes.ChangeScene(GameScene.Instance);
         InstanceScene scene = _scenes.SceneRoot.GetComponent<InstanceScene>();
-        // The map scroll view is a clipped panel.
-        scene.mapManager.mapView.gameObject.AddComponent<UIPanel>();
         EngineLoop.Step();
         NoErrors(_errors);
         return scene;
@@ -241,7 +205,7 @@ public class CampaignJobsTests : IDisposable
         Assert.True(Node(scene, 1, 1).unlockState);
         Assert.False(Node(scene, 1, 3).unlockState);
         // A hard stage waits for its normal chapter to be cleared (the player is still in chapter 1).
-        Node(scene, 1, 1).OnLevelButtonClick();
+        Tap(Node(scene, 1, 1).levelButton.gameObject);
         Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
         NoErrors(_errors);
@@ -260,7 +224,7 @@ public class CampaignJobsTests : IDisposable
 
         // Formation is open (level 10): a normal stage becomes the current battle and opens the Lua
         // prepare box.
-        Node(scene, 1, 1).OnLevelButtonClick();
+        Tap(Node(scene, 1, 1).levelButton.gameObject);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(NormalFight.Name, battle.InstanceName);
         Assert.Equal(1, battle.LevelID);
@@ -270,7 +234,7 @@ public class CampaignJobsTests : IDisposable
 
         // The gold vault asks for its records, then opens its prepare scene.
         Answer(_server, "connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":2,""GoldRecord"":800,""DiamondRecord"":5}");
-        Node(scene, 1, 2).OnLevelButtonClick();
+        Tap(Node(scene, 1, 2).levelButton.gameObject);
         Assert.Contains("\"COPIESID\":2", Sent(_server, "connector.battleHandler.getGoldCopiesData"));
         WaitForScene(GameScene.GoldFightPrepare, _errors);
         Assert.Equal(GoldFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
@@ -282,7 +246,7 @@ public class CampaignJobsTests : IDisposable
         _gameData.GetPlayerInfo().Level = 3;
         scene = OpenCampaign();
         Answer(_server, "connector.battleHandler.entryCopies", EntryReply);
-        Node(scene, 1, 3).OnLevelButtonClick();
+        Tap(Node(scene, 1, 3).levelButton.gameObject);
         string entry = Sent(_server, "connector.battleHandler.entryCopies");
         Assert.Contains("\"COPIESID\":3", entry);
         Assert.Contains("\"PROPS\":[]", entry);
@@ -311,13 +275,13 @@ public class CampaignJobsTests : IDisposable
     public void J34_ChapterChest_ShowsTheChaptersStars_ClaimSendsTheChestAndAddsItsItems()
     {
         InstanceScene scene = OpenCampaign();
-        scene.OnClickChapterReward();
+        Tap("ChapterRewardButton");
         Assert.True(scene.m_uiChapterRewardPanel.activeSelf);
         Assert.Equal("3", scene.chapterReward.m_StarLabel.text);
 
         // A chest is named after its reward id.
         Answer(_server, "connector.activityHandler.getChapterReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
-        scene.chapterReward.OnClickBox(Child(scene.chapterReward.gameObject, "101"));
+        Tap("ChapterRewardPanel/101");
         Assert.Contains("\"KEYID\":101", Sent(_server, "connector.activityHandler.getChapterReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         WaitForCtrl("RewardBox");
@@ -375,58 +339,24 @@ public class CampaignJobsTests : IDisposable
     // J37 pre-battle support selection
 
     /// <summary>
-    /// A support box prefab (friend or mercenary) with its parts; "SelectLight" is its light.
-    /// </summary>
-    private static void SupportBoxPrefab<T>(string name) where T : MercenarySupportBox
-    {
-        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject(name);
-        T box = prefab.AddComponent<T>();
-        box.background = WithChild<UISprite>(prefab, "Background");
-        box.light = WithChild<UISprite>(prefab, "SelectLight");
-        box.headImage = WithChild<UITexture>(prefab, "Head");
-        box.levelLabel = WithChild<UILabel>(prefab, "Level");
-        box.nameLabel = WithChild<UILabel>(prefab, "Name");
-        box.costLabel = WithChild<UILabel>(prefab, "Cost");
-        box.selectTag = WithChild<UISprite>(prefab, "SelectTag");
-        box.selectTagBg = WithChild<UISprite>(prefab, "SelectTagBg");
-        box.completeNode = Child(prefab, "Complete");
-        box.surplusHour = WithChild<UILabel>(box.completeNode, "Hour");
-        box.surplusMin = WithChild<UILabel>(box.completeNode, "Min");
-    }
-
-    /// <summary>
     /// The support picker of the battle preparation, reached from the current mode's screen after
-    /// the friend list came back, with the parts its Start finds by name.
+    /// the friend list came back.
     /// </summary>
     private SupportSelectController OpenSupportPicker(string friends)
     {
         Answer(_server, "connector.friendHandler.getFriendData", friends);
         NetManager.CommonDataReq.SendRequestGetFriendInfoData();
         WaitForScene(GameScene.BattlePrepare, _errors);
-        SupportSelectController picker = _scenes.SceneRoot.GetComponent<SupportSelectController>();
-        foreach (string button in new[] { "ReturnButton", "ReturnFriend", "ReturnPVP", "ReturnSpecial", "ReturnEndLess", "ReturnBoss", "ReturnAncient" })
-        {
-            Child(picker.gameObject, button);
-        }
-        GameObject cost = Child(picker.gameObject, "Cost");
-        picker.powCostLabel.transform.parent = cost.transform;
-        Child(cost, "Icon");
-        Child(cost, "IconArena");
-        GameObject pow = Child(Child(picker.gameObject, "Pow"), "Value");
-        picker.m_powShow.transform.parent = pow.transform;
-        Child(pow.transform.parent.gameObject, "Label");
-        SupportBoxPrefab<FriendSupportBox>("FriendSelectBox");
-        SupportBoxPrefab<MercenarySupportBox>("MercenarySelectBox");
         EngineLoop.Run(2);
         NoErrors(_errors);
-        return picker;
+        return _scenes.SceneRoot.GetComponent<SupportSelectController>();
     }
 
     [Fact]
     public void J37_SupportPicker_ListsFriendsByLevel_SelectingOneHandsItToTheStart_MercenaryWarnsOnGold()
     {
         InstanceScene scene = OpenCampaign();
-        Node(scene, 1, 1).OnLevelButtonClick();
+        Tap(Node(scene, 1, 1).levelButton.gameObject);
         SupportSelectController picker = OpenSupportPicker(@"[
             {""playerId"":11,""nick"":""ann"",""level"":20,""headId"":1},
             {""playerId"":12,""nick"":""bob"",""level"":30,""headId"":1}]");
@@ -450,24 +380,24 @@ public class CampaignJobsTests : IDisposable
         SupportPlayer started = null;
         bool startedCalled = false;
         picker.supportSelectCallback = s => { started = s; startedCalled = true; };
-        first.OnClick();
-        second.OnClick();
+        Tap(first.gameObject);
+        Tap(second.gameObject);
         Assert.False(first.GetSelectState());
         Assert.True(second.light.gameObject.activeSelf);
         Assert.Equal("Instance_diban_2", second.background.spriteName);
-        picker.OnStartButtonClick();
+        Tap("Start");
         Assert.True(startedCalled);
         Assert.Equal(11, started.playerID);
 
         // Switching shows the mercenaries; a mercenary dearer than the player's gold only warns.
-        picker.OnSupportSwitchClick();
+        Tap("Switch");
         Assert.True(picker.mercenaryNode.activeSelf);
         Assert.True(picker.mercenaryTag.gameObject.activeSelf);
         MercenarySupportBox hired = MercenarySupportBox.Create(picker.mercenaryGrid.gameObject,
             new SupportPlayer { type = SupportType.Mercenary, playerID = 20001, nickName = "merc", level = 40, cost = 5000, surplusTime = 135 });
         Assert.Equal("2", hired.surplusHour.text);
         Assert.Equal("15", hired.surplusMin.text);
-        hired.OnClick();
+        Tap(hired.gameObject);
         Assert.True(hired.GetSelectState());
         Assert.StartsWith("warn_money", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
@@ -642,20 +572,11 @@ public class CampaignJobsTests : IDisposable
     }
 
     /// <summary>
-    /// The result scene as the settlement opens it, its settle prefabs (which the scene's Lua
-    /// behaviour loads as the art placeholders) prepared; started with the
-    /// given roll for the pack offer (below chance offers it).
+    /// The result scene as the settlement opens it, started with the given roll for the pack offer
+    /// (below chance offers it).
     /// </summary>
     private BattleSettleController OpenResult(int roll, int chance = 40)
     {
-        WinSettleController win = ScreenPrefab<WinSettleController>(Resources.Load<GameObject>("WinSettle"));
-        if (win.m_Two.transform.childCount == 0)
-        {
-            WithChild<UILabel>(win.m_Two, "Label");
-            WithChild<UILabel>(win.m_Three, "Label");
-        }
-        ScreenPrefab<LoseSettleController>(Resources.Load<GameObject>("LoseSettle"));
-        ScreenPrefab<PlayerLevelUpNotice>(ManagerHelper.GetResManager().GetSharedGameObject("PlayerLevelUpNotice"));
         _scenes.ChangeScene(GameScene.BattleSettle);
         for (int seed = 0; ; seed++)
         {
@@ -692,14 +613,15 @@ public class CampaignJobsTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => win.m_ExpLabel.text == "50%", 600), win.m_ExpLabel.text);
         NoErrors(_errors);
 
-        // Clicks: the level-up notice with the level's stamina and diamonds, then the items won.
-        win.OnClick();
+        // Taps: the level-up notice with the level's stamina and diamonds, then the items won.
+        Tap(win.gameObject);
         PlayerLevelUpNotice notice = result.m_BattleSettle.GetComponentInChildren<PlayerLevelUpNotice>();
         Assert.NotNull(notice);
         Assert.Equal("11", notice.LevelLabel.text);
         Assert.Equal("6", notice.powLabel.text);
         Assert.Equal("20", notice.diamondLabel.text);
-        notice.OnConfirmButtonClick();
+        Assert.True(EngineLoop.RunUntil(() => notice.confirmButton.gameObject.activeSelf, 600));
+        Tap(notice.confirmButton.gameObject);
         WaitForCtrl("BattleRewardBox");
         Assert.Equal(60, _gameData.GetPlayerInfo().MaxPower);
 
@@ -728,7 +650,7 @@ public class CampaignJobsTests : IDisposable
         // Retry: the friend list is fetched and the battle preparation opens.
         LoseSettleController lose = result.m_BattleSettle.GetComponentInChildren<LoseSettleController>();
         Answer(_server, "connector.friendHandler.getFriendData", "[]");
-        lose.OnReStartClick();
+        Tap(lose.m_RestarBut);
         Sent(_server, "connector.friendHandler.getFriendData");
         WaitForScene(GameScene.BattlePrepare, _errors);
     }
@@ -844,27 +766,6 @@ public class CampaignJobsTests : IDisposable
     }
 
     /// <summary>
-    /// The soldier card prefab of the result screens: head, experience label and node, level-up
-    /// particle and animation, and its sound.
-    /// </summary>
-    private static void SettleSoldierPrefab()
-    {
-        GameObject prefab = Resources.Load<GameObject>("SettleSoldier");
-        if (prefab.GetComponent<SettleSoldier>() != null)
-        {
-            return;
-        }
-        SettleSoldier card = prefab.AddComponent<SettleSoldier>();
-        card.image = WithChild<UISprite>(prefab, "Head");
-        GameObject expNode = Child(prefab, "ExpNode");
-        expNode.SetActive(false);
-        card.expLabel = WithChild<UILabel>(expNode, "Exp");
-        Child(prefab, "ParTicle").SetActive(false);
-        card.levelUpAnim = WithChild<SkeletonAnimation>(prefab, "LevelUp");
-        prefab.AddComponent<UIPlaySound>();
-    }
-
-    /// <summary>
     /// The player's team: one soldier of level 5 with 20 experience into the level.
     /// </summary>
     private static void TeamSoldier()
@@ -880,13 +781,6 @@ public class CampaignJobsTests : IDisposable
     public void J48_WinResult_SoldierCardsShowTheirExperience_ClickShowsTheTreasureFragment_ThenTheItems()
     {
         TeamSoldier();
-        SettleSoldierPrefab();
-        GameObject treasurePrefab = Resources.Load<GameObject>("RewardTreasureView");
-        RewardTreasureView treasure = ScreenPrefab<RewardTreasureView>(treasurePrefab);
-        for (int i = 0; i < 3; i++)
-        {
-            Child(treasure.starGrid.gameObject, "Star" + i);
-        }
         Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":31,
             ""SettleData"":{""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
         BattleSettleController result = OpenResult(50);
@@ -904,14 +798,14 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal("Body_m1_2", card.image.spriteName);
         Assert.True(EngineLoop.RunUntil(() => card.levelUpAnim.AnimationName == "figureupgrade2", 60));
 
-        // No level-up of the player: the first click shows the fragment won, its confirm the items.
-        win.OnClick();
+        // No level-up of the player: the first tap shows the fragment won, its confirm the items.
+        Tap(win.gameObject);
         RewardTreasureView shown = result.m_BattleSettle.GetComponentInChildren<RewardTreasureView>();
         Assert.NotNull(shown);
         Assert.Equal("Crown shard", shown.name.text);
         Assert.Equal("bws_7", shown.icon.spriteName);
         Assert.Equal(2, CountActive(shown.starGrid.transform));
-        shown.OnConfirmButtonClick();
+        Tap(shown.transform.Find("Confirm").gameObject);
         WaitForCtrl("BattleRewardBox");
         NoErrors(_errors);
     }
@@ -920,7 +814,6 @@ public class CampaignJobsTests : IDisposable
     public void J46_J48_BossResult_ShowsScoreGoldAndTheTeam_OffersTheBossPack_ClickReturnsToTheBoss()
     {
         TeamSoldier();
-        SettleSoldierPrefab();
         FightDataManager.Instance().SetBattle(BossFight.Name);
         // The boss screen's data as it was fetched before the fight.
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
