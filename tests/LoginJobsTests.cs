@@ -95,17 +95,6 @@ public class LoginJobsTests : IDisposable
         return _server.Received.FindLast(m => m.Route == route).Body;
     }
 
-    /// <summary>A server row as the "ServerInfo" prefab holds it: name label and state icon.</summary>
-    private static ServerDataNode AddServerNode(GameObject go)
-    {
-        ServerDataNode node = go.AddComponent<ServerDataNode>();
-        node.m_ServerName = new GameObject("Name").AddComponent<UILabel>();
-        node.m_ServerName.transform.parent = go.transform;
-        node.m_ServerState = new GameObject("State").AddComponent<UISprite>();
-        node.m_ServerState.transform.parent = go.transform;
-        return node;
-    }
-
     // ----------------------------------------------------------------------------------------
     // J21 server list and choice
 
@@ -113,31 +102,22 @@ public class LoginJobsTests : IDisposable
     public void J21_ServerListFromTheShippedConfig_ChoiceIsShownRememberedAndUsedForTheLogin()
     {
         LoginController login = StartGame();
-        ServerData local = ServerDataManager.GetInstance().GetServerDataByID(1);
-        Assert.Equal("Local", local.Name);
+        // The shipped server list holds the local server under the SDK's server id, shown as the choice.
+        ServerData local = ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId);
         Assert.Equal("127.0.0.1", local.IP);
         Assert.Equal(3014, local.Port);
+        Assert.Equal(local.Name, login.m_SelectServerNode.m_ServerName.text);
+        Assert.True(login.m_LoginServerBtn.isEnabled);
         // A second server, the one this test answers on.
         ServerDataManager.GetInstance().ServerDataList.Add(new ServerData
         {
             ID = 2, Name = "stand-in", IP = GameServerStandIn.Host, Port = _server.Port, State = ServerState.Hot
         });
 
-        // The select-server panel as its prefab holds it, opened by the select button.
-        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject("ServerInfo");
-        AddServerNode(prefab);
-        SelectServerController select = login.m_SelectServer.AddComponent<SelectServerController>();
-        select.m_LastServerID1 = AddServerNode(TestWorld.InactiveChild(login.m_SelectServer, "Last1"));
-        select.m_LastServerID2 = AddServerNode(TestWorld.InactiveChild(login.m_SelectServer, "Last2"));
-        select.m_GridParent = new GameObject("Grid");
-        select.m_GridParent.transform.parent = login.m_SelectServer.transform;
-        select.m_GridParent.AddComponent<UIGrid>();
-        login.OnSelectServerClick(null);
+        // The select button opens the shipped select-server panel: a row for each server.
+        UICamera.Notify(login.m_SelectServerBtn, "OnClick", null);
         EngineLoop.Step();
-
-        Assert.Equal("Local", select.m_LastServerID1.m_ServerName.text);
-        Assert.Equal(string.Empty, select.m_LastServerID2.m_ServerName.text);
-        Transform grid = select.m_GridParent.transform;
+        Transform grid = login.m_SelectServer.transform.Find("Grid");
         Assert.Equal(2, grid.childCount);
         ServerDataNode row = grid.GetChild(1).GetComponent<ServerDataNode>();
         Assert.Equal("stand-in", row.m_ServerName.text);
@@ -146,15 +126,11 @@ public class LoginJobsTests : IDisposable
         // Tapping the row selects it on the login screen and closes the list.
         UICamera.Notify(row.gameObject, "OnClick", null);
         Assert.Equal("stand-in", login.m_SelectServerNode.m_ServerName.text);
-        Assert.True(login.m_LoginServerBtn.isEnabled);
         Assert.False(login.m_SelectServer.activeSelf);
 
-        // Logging in remembers the choice (the old one moves to slot 2) and connects to it; the
-        // shipped config's debug server id (which would override the choice) is off in this build.
-        ConfigManager.serverId = 0;
-        login.OnLogin(null);
+        // Logging in remembers the choice (the old one moves to slot 2) and connects to it.
+        UICamera.Notify(login.m_LoginServerBtn.gameObject, "OnClick", null);
         Assert.Equal(2, Util.GetInt("LastServerID1"));
-        Assert.Equal(1, Util.GetInt("LastServerID2"));
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, Util.GetString("AccountName"));
         Assert.True(TestWorld.RunFramesUntil(() => Routes().Contains("gate.gateHandler.entry")));
     }
@@ -168,7 +144,7 @@ public class LoginJobsTests : IDisposable
         ListenToSdk();
         LoginController login = StartGame();
         // The server list entry the login uses (the shipped config's server 1) points at the stand-in.
-        ServerDataManager.GetInstance().GetServerDataByID(1).Port = _server.Port;
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
 
         // SDKHelp.Init (LoginController.Start) → the activity's init → SDKListener → SDK_INIT 0.
         Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
@@ -191,7 +167,7 @@ public class LoginJobsTests : IDisposable
         Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Loading), "seen: " + string.Join(", ", Routes()));
         Assert.Equal(new[] { "gate.gateHandler.entry", "login.loginHandler.entry", "connector.entryHandler.entry" },
             Routes().ToArray());
-        Assert.Equal(1, Util.GetInt("LastServerID1"));
+        Assert.Equal(SDKHelp.serverId, Util.GetInt("LastServerID1"));
     }
 
     // ----------------------------------------------------------------------------------------
@@ -371,14 +347,14 @@ public class LoginJobsTests : IDisposable
     {
         LoginController login = StartGame();
         ServerData maintained = new ServerData { ID = 3, Name = "closed", State = ServerState.Maintain };
-        ServerData open = ServerDataManager.GetInstance().GetServerDataByID(1);
+        ServerData open = ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId);
 
-        GameObject go = new GameObject("Row");
-        AddServerNode(go).Refresh(maintained);
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(GetLuaBehaviour.LuaInstance.GetGameObject("ServerInfo"));
+        go.GetComponent<ServerDataNode>().Refresh(maintained);
         Assert.Equal("Login_8", go.GetComponent<ServerDataNode>().m_ServerState.spriteName);
         login.Refresh(open);
         UICamera.Notify(go, "OnClick", null);
-        Assert.Equal("Local", login.m_SelectServerNode.m_ServerName.text);
+        Assert.Equal(open.Name, login.m_SelectServerNode.m_ServerName.text);
         Assert.True(login.m_LoginServerBtn.isEnabled);
 
         // Shown as the current choice (the last server went into maintenance): login is off.

@@ -1,7 +1,12 @@
 // Stand-in for the Unity player: it builds the boot scene's objects as the scene holds them and runs
-// the frame loop, printing the log. Nothing is drawn.
-//   dotnet run --project stubs/Player [-- frames]
+// the frame loop, printing the log. Nothing is drawn. A player's taps come from standard input, one a line:
+//   tap <object>   a tap on the named object (its name, or the end of its path: "SelectServer/Close")
+//   wait <seconds> runs the frames of that many seconds, in real time
+//   show           prints the objects on screen: each active object under the UI cameras, with its label text
+//   dotnet run --project stubs/Player [-- frames]   (frames run before the first line; default 600)
 using System;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 
 public static class Program
@@ -10,13 +15,65 @@ public static class Program
     {
         int frames = args.Length > 0 ? int.Parse(args[0]) : 600;
         BootScene.Open();
-        for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
+        Run(frames);
+        if (Console.IsInputRedirected)
         {
-            EngineLoop.Step();
+            string line;
+            while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+            {
+                string[] words = line.Trim().Split(' ', 2);
+                switch (words[0])
+                {
+                    case "tap": Tap(words.Length > 1 ? words[1] : ""); Run(3); break;
+                    case "wait": Run((int)(float.Parse(words[1]) * 30), 33); break;
+                    case "show": Show(); break;
+                }
+            }
         }
         Debug.Log("Player stopped after " + Time.frameCount + " frames");
         return 0;
     }
+
+    static void Run(int frames, int sleepMs = 2)
+    {
+        for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
+        {
+            EngineLoop.Step();
+            Thread.Sleep(sleepMs);
+        }
+    }
+
+    /// The touch lands on the active object so named whose collider, if it has one, is on.
+    static void Tap(string name)
+    {
+        foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>())
+        {
+            if (!t.gameObject.activeInHierarchy || !("/" + Path(t)).EndsWith("/" + name)) continue;
+            Collider collider = t.GetComponent<Collider>();
+            if (collider != null && !collider.enabled) continue;
+            Console.WriteLine("[Player] tap " + Path(t));
+            UICamera.Notify(t.gameObject, "OnClick", null);
+            return;
+        }
+        Console.WriteLine("[Player] nothing to tap named " + name);
+    }
+
+    static void Show()
+    {
+        StringBuilder screen = new StringBuilder();
+        foreach (UICamera camera in UnityEngine.Object.FindObjectsOfType<UICamera>()) Show(camera.transform, 0, screen);
+        Console.Write(screen);
+    }
+
+    static void Show(Transform t, int depth, StringBuilder screen)
+    {
+        if (!t.gameObject.activeInHierarchy) return;
+        UILabel label = t.GetComponent<UILabel>();
+        screen.Append(' ', depth * 2).Append(t.name).Append(label != null ? " \"" + label.text + "\"" : "").Append('\n');
+        for (int i = 0; i < t.childCount; i++) Show(t.GetChild(i), depth + 1, screen);
+    }
+
+    static string Path(Transform t) { return t.parent == null ? t.name : Path(t.parent) + "/" + t.name; }
 }
 
 /// <summary>The boot scene: the camera, the UI root and the object holding GlobalGenerator.</summary>
