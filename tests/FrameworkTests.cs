@@ -118,7 +118,7 @@ public class FrameworkTests : IDisposable
         Assert.NotNull(servers);
         Assert.Contains("127.0.0.1", servers.text);
         Assert.Equal(servers.text, DBDataManager.LoadConfigData("serverconfig.txt.bytes"));
-        Assert.Equal(1, ServerDataManager.GetInstance().GetServerDataByID(1).ID);
+        Assert.Equal(SDKHelp.serverId, ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).ID);
 
         // The NGUI text table of the language, from the shipped "language" bundle.
         byte[] language = res.LoadLanguageAsset("Chinese");

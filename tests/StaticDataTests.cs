@@ -188,14 +188,14 @@ public class StaticDataTests : IDisposable
         DBDataManager db = StartDataManager();
 
         Assert.Empty(_errors);
-        Assert.Equal(1, ConfigManager.serverId);
+        Assert.Equal(0, ConfigManager.serverId);
         Assert.Equal("http://127.0.0.1/", ConfigManager.updateWebUrl);
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, SQLiteDataManager.DatabaseName)));
         Assert.False(SQLiteDataManager.GetInstance().GetCheckNameResult("admin"));
         Assert.Empty(db.GetSoldierList());
 
         ServerDataManager.GetInstance().LoadServerConfig();
-        ServerData server = ServerDataManager.GetInstance().GetServerDataByID(1);
+        ServerData server = ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId);
         Assert.Equal("127.0.0.1", server.IP);
         Assert.Equal(3014, server.Port);
     }
