@@ -2,44 +2,15 @@ using System.Collections.Generic;
 
 /// <summary>
 /// One goods entry of the arena shop: what it gives (ItemType, ItemId, ItemNum), what it costs
-/// (CostType, CostNum) and whether it was bought (State).
+/// (CostType, CostNum) and whether it was bought (State); the same entry as the limited-time shop's.
 /// </summary>
-public class ArenaShopData
+public class ArenaShopData : CardShopData
 {
-    public int Id { get; set; }
-    public int ItemType { get; set; }
-    public int ItemId { get; set; }
-    public int ItemNum { get; set; }
-    public int CostType { get; set; }
-    public int CostNum { get; set; }
-    public int State { get; set; }
-
-    /// <summary>
-    /// Init always returns true, so Create never returns null.
-    /// </summary>
     public static ArenaShopData Create(NetArenaShopData data)
     {
         ArenaShopData _Struct = new ArenaShopData();
-
-        if (_Struct != null && _Struct.Init(data))
-        {
-            return _Struct;
-        }
-
-        return null;
-    }
-
-    public bool Init(NetArenaShopData data)
-    {
-        Id = data.Id;
-        ItemType = data.ItemType;
-        ItemId = data.ItemId;
-        ItemNum = data.ItemNum;
-        CostType = data.CostType;
-        CostNum = data.CostNum;
-        State = data.State;
-
-        return true;
+        _Struct.Init(data);
+        return _Struct;
     }
 }
 
@@ -47,12 +18,6 @@ public class ArenaShopData
 /// The arena shop as the client keeps it: the goods, the refresh cost (cost in costType, the next
 /// one in nextCostType) and the seconds until the free refresh.
 /// </summary>
-public class ArenaShopDataRealy
+public class ArenaShopDataRealy : ShopDataRealy<ArenaShopData>
 {
-    public List<ArenaShopData> goods { get; set; }
-    public int cost { get; set; }
-    public int costType { get; set; }
-    public int nextCost { get; set; }
-    public int nextCostType { get; set; }
-    public int countdown { get; set; }
 }

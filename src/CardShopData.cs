@@ -44,17 +44,24 @@ public class CardShopData
 }
 
 /// <summary>
-/// The limited-time shop as the client keeps it: the goods, the refresh cost now and next, the
-/// seconds until it changes, the discount and the balances sent with it.
+/// A shop as the client keeps it: the goods, the refresh cost now and next and the seconds until
+/// it changes.
 /// </summary>
-public class CardShopDataRealy
+public class ShopDataRealy<T>
 {
-    public List<CardShopData> goods { get; set; }
+    public List<T> goods { get; set; }
     public int cost { get; set; }
     public int costType { get; set; }
     public int nextCost { get; set; }
     public int nextCostType { get; set; }
     public int countdown { get; set; }
+}
+
+/// <summary>
+/// The limited-time shop as the client keeps it, with the discount and the balances sent with it.
+/// </summary>
+public class CardShopDataRealy : ShopDataRealy<CardShopData>
+{
     public int diamond { get; set; }
     public int gold { get; set; }
     public float discount { get; set; }

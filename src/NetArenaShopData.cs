@@ -1,23 +1,10 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// One good of the arena shop as the server sends it.
+/// One good of the arena shop as the server sends it: the same fields as the limited-time shop's.
 /// </summary>
-public class NetArenaShopData
+public class NetArenaShopData : NetCardShopData
 {
-    public int Id { get; set; }
-
-    public int ItemType { get; set; }
-
-    public int ItemId { get; set; }
-
-    public int ItemNum { get; set; }
-
-    public int CostType { get; set; }
-
-    public int CostNum { get; set; }
-
-    public int State { get; set; }
 }
 
 /// <summary>

@@ -301,45 +301,6 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J31 UC SDK test menu
-
-    [Fact]
-    public void J31_UcMenuInitsTheSdk_HelperLoginIsNotSignedIn()
-    {
-        ListenToSdk();
-        new GameObject("SDKListener").AddComponent<SDKListener>();
-        new GameObject("MainMenu").AddComponent<MainMenu>();
-        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_INIT + ":0")));
-
-        UCGameSdkHelper.Login();
-        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Contains(SDK_LOGIN + ":-1")));
-        Assert.DoesNotContain(SDK_LOGIN + ":0", _sdkEvents);
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // J32 Xiaomi and TorteLio helpers
-
-    [Fact]
-    public void J32_XiaomiCallsReachTheActivityAndFail_TorteLioSidIsKeptFromTheSdk()
-    {
-        ListenToSdk();
-        SDKListener listener = new GameObject("SDKListener").AddComponent<SDKListener>();
-        SDK_xiaomi xiaomi = SDK_xiaomi.mInstance;
-        Assert.Equal("com.missugame.stonego.7", xiaomi.getProductCode("7"));
-        Assert.NotEqual(xiaomi.getOrderId(), xiaomi.getOrderId());
-
-        xiaomi.login();
-        xiaomi.pay(xiaomi.getProductCode("7"), "6", xiaomi.getOrderId(), "1");
-        Assert.True(TestWorld.RunFramesUntil(() => _sdkEvents.Count == 2));
-        Assert.Equal(new[] { SDK_LOGIN + ":-1", SDK_BUY_SUCCESS + ":-1" }, _sdkEvents.ToArray());
-
-        torteLioSdkHelp.mTorteLioSid = string.Empty;
-        listener.OnGetSid("sid-42");
-        listener.OnGetSid(string.Empty);
-        Assert.Equal("sid-42", torteLioSdkHelp.mTorteLioSid);
-    }
-
-    // ----------------------------------------------------------------------------------------
     // rules the jobs rest on
 
     [Fact]

@@ -197,19 +197,19 @@ namespace Fight
 
         protected override void InitSoldier(GameObject obj)
         {
-            PlaceSoldier(obj, false);
+            PlaceSoldier(obj, false, m_WaitSoldier, Camp.Friend, RoleDirection.Right, FightData.GetInstance().FightInfo.LeftPoint + new Vector3(50f, 0f, 0f));
         }
 
         protected override void ReInitSoldier(GameObject obj)
         {
-            PlaceSoldier(obj, true);
+            PlaceSoldier(obj, true, m_WaitSoldier, Camp.Friend, RoleDirection.Right, FightData.GetInstance().FightInfo.LeftPoint + new Vector3(50f, 0f, 0f));
         }
 
         /// <summary>
-        /// A produced soldier starts in front of the left wall, on the row its model sort gives
-        /// (5 units up per sort step), faces right and walks.
+        /// A produced soldier of camp starts in front of its wall (start), on the row its model sort
+        /// gives (5 units up per sort step), faces direction and walks.
         /// </summary>
-        private void PlaceSoldier(GameObject obj, bool reInit)
+        internal static void PlaceSoldier(GameObject obj, bool reInit, BattleSoldier data, Camp camp, RoleDirection direction, Vector3 start)
         {
             obj.SetActive(true);
             obj.transform.parent = RoleManager.Instance.Transform;
@@ -219,13 +219,13 @@ namespace Fight
             Soldier soldier = obj.GetComponent<Soldier>();
             if (reInit)
             {
-                soldier.ReInit(TrackLine.NONE, m_WaitSoldier, Camp.Friend, RoleDirection.Right, 0, 3000);
+                soldier.ReInit(TrackLine.NONE, data, camp, direction, 0, 3000);
             }
             else
             {
-                soldier.Init(TrackLine.NONE, m_WaitSoldier, Camp.Friend, RoleDirection.Right, 0, 3000);
+                soldier.Init(TrackLine.NONE, data, camp, direction, 0, 3000);
             }
-            Vector3 startPos = FightData.GetInstance().FightInfo.LeftPoint + new Vector3(50f, soldier.m_SoldierModel.Sort * 5f - 30f, 0f);
+            Vector3 startPos = start + new Vector3(0f, soldier.m_SoldierModel.Sort * 5f - 30f, 0f);
             obj.transform.localPosition = startPos;
             soldier.m_OriginalPos = startPos;
             soldier.ChangeState(WalkState.ClassName());

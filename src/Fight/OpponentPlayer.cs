@@ -64,34 +64,12 @@ namespace Fight
 
         protected override void InitSoldier(GameObject obj)
         {
-            PlaceSoldier(obj, false);
+            LocalPlayer.PlaceSoldier(obj, false, m_WaitSoldier, Camp.Enemy, RoleDirection.Left, FightData.GetInstance().FightInfo.RightPoint - new Vector3(50f, 0f, 0f));
         }
 
         protected override void ReInitSoldier(GameObject obj)
         {
-            PlaceSoldier(obj, true);
-        }
-
-        private void PlaceSoldier(GameObject obj, bool reInit)
-        {
-            obj.SetActive(true);
-            obj.transform.parent = RoleManager.Instance.Transform;
-            obj.transform.localRotation = Quaternion.identity;
-            obj.transform.localScale = Vector3.one;
-
-            Soldier soldier = obj.GetComponent<Soldier>();
-            if (reInit)
-            {
-                soldier.ReInit(TrackLine.NONE, m_WaitSoldier, Camp.Enemy, RoleDirection.Left, 0, 3000);
-            }
-            else
-            {
-                soldier.Init(TrackLine.NONE, m_WaitSoldier, Camp.Enemy, RoleDirection.Left, 0, 3000);
-            }
-            Vector3 startPos = FightData.GetInstance().FightInfo.RightPoint + new Vector3(-50f, soldier.m_SoldierModel.Sort * 5f - 30f, 0f);
-            obj.transform.localPosition = startPos;
-            soldier.m_OriginalPos = startPos;
-            soldier.ChangeState(WalkState.ClassName());
+            LocalPlayer.PlaceSoldier(obj, true, m_WaitSoldier, Camp.Enemy, RoleDirection.Left, FightData.GetInstance().FightInfo.RightPoint - new Vector3(50f, 0f, 0f));
         }
     }
 }

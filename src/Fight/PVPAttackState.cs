@@ -3,15 +3,16 @@ namespace Fight
     /// <summary>
     /// Attack state of the lane battle: the server has set the target (mTarget) before switching;
     /// the unit plays its attack, whose event shows the attack effect (PVPSoldier.OnDamage), and
-    /// stands when it ends. The damage itself comes from the server.
+    /// stands when it ends. The damage itself comes from the server. The same as CityAttackState,
+    /// under its own name.
     /// </summary>
-    public class PVPAttackState : RoleState
+    public class PVPAttackState : CityAttackState
     {
         public PVPAttackState(Role own) : base(own)
         {
         }
 
-        public static string ClassName()
+        public static new string ClassName()
         {
             return "PVPAttackState";
         }
@@ -19,19 +20,6 @@ namespace Fight
         public override string GetClassName()
         {
             return ClassName();
-        }
-
-        public override void Enter()
-        {
-            m_own.Attack();
-        }
-
-        public override void Execute(float dt)
-        {
-            if (m_own.IsAnimationFinish())
-            {
-                m_own.ChangeDefaultState();
-            }
         }
     }
 }

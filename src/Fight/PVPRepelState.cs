@@ -2,15 +2,15 @@ namespace Fight
 {
     /// <summary>
     /// Knock-back of the lane battle: the hurt animation plays while the server keeps the
-    /// position; the unit stands when it ends.
+    /// position; the unit stands when it ends. The same as AttackedState, under its own name.
     /// </summary>
-    public class PVPRepelState : RoleState
+    public class PVPRepelState : AttackedState
     {
         public PVPRepelState(Role own) : base(own)
         {
         }
 
-        public static string ClassName()
+        public static new string ClassName()
         {
             return "PVPRepelState";
         }
@@ -18,19 +18,6 @@ namespace Fight
         public override string GetClassName()
         {
             return ClassName();
-        }
-
-        public override void Enter()
-        {
-            m_own.Attacked();
-        }
-
-        public override void Execute(float dt)
-        {
-            if (m_own.IsAnimationFinish())
-            {
-                m_own.ChangeDefaultState();
-            }
         }
     }
 }
