@@ -223,34 +223,15 @@ public static class TestWorld
     /// <summary>The boot scene's UI camera (tagged MainCamera, on the UI layer) that panels go under.</summary>
     public static GameObject AddUICamera()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-        return camera;
+        return SceneManager.CreateUICamera();
     }
 
     /// <summary>
-    /// The boot scene as the Player opens it (stubs/Player BootScene): the UI camera and the object with
-    /// the network-wait overlay, config, SDK listener and GlobalGenerator, run until the Login scene is up.
+    /// The boot scene as the Player opens it (stubs/Player BootScene), run until the Login scene is up.
     /// </summary>
     public static LoadingDataTip StartGame()
     {
-        AddUICamera();
-        GameObject boot = new GameObject("GlobalGenerator");
-        boot.SetActive(false);
-        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
-        tip.m_LoadingPanel = InactiveChild(boot, "LoadingPanel");
-        tip.mMessageBox = InactiveChild(boot, "MessageBox");
-        tip.mConnectState = InactiveChild(tip.mMessageBox, "ConnectState");
-        tip.mExitGameState = InactiveChild(tip.mMessageBox, "ExitGameState");
-        tip.mLoginState = InactiveChild(tip.mMessageBox, "LoginState");
-        boot.AddComponent<ConfigBehaviour>();
-        boot.AddComponent<SDKListener>();
-        boot.AddComponent<GlobalGenerator>();
-        boot.SetActive(true);
-
+        LoadingDataTip tip = BootScene.Open().GetComponent<LoadingDataTip>();
         Assert.True(EngineLoop.RunUntil(() => CurScene() == GameScene.Login, 300), "the start did not reach the Login scene");
         return tip;
     }

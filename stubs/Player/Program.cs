@@ -81,11 +81,7 @@ public static class BootScene
 {
     public static GameObject Open()
     {
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
+        LuaFramework.Manager.SceneManager.CreateUICamera();
 
         // Inactive until its children and inspector fields are set, as the scene loads them together.
         GameObject boot = new GameObject("GlobalGenerator");

@@ -128,11 +128,7 @@ namespace LuaFramework.Manager
         GameObject OpenScene(string scene)
         {
             // The UI camera first, so that the screen finds it when it wakes.
-            GameObject camera = new GameObject("Camera");
-            camera.tag = "MainCamera";
-            camera.layer = LayerMask.NameToLayer("UI");
-            camera.AddComponent<Camera>();
-            camera.AddComponent<UICamera>();
+            GameObject camera = CreateUICamera();
 
             // Built inactive, so that Awake runs once the references are in place, as for a loaded
             // scene.
@@ -159,6 +155,19 @@ namespace LuaFramework.Manager
             root.SetActive(true);
             luaBehaviour.OnInit(scene);
             return root;
+        }
+
+        /// <summary>
+        /// A scene's UI camera (tagged MainCamera, on the UI layer), which panels are put under.
+        /// </summary>
+        public static GameObject CreateUICamera()
+        {
+            GameObject camera = new GameObject("Camera");
+            camera.tag = "MainCamera";
+            camera.layer = LayerMask.NameToLayer("UI");
+            camera.AddComponent<Camera>();
+            camera.AddComponent<UICamera>();
+            return camera;
         }
 
         /// <summary>
