@@ -52,6 +52,6 @@ public class AncientFight : Battle
 
     public override void SendSettleRequest(int battleId, int otherPlayerId, bool isWin, List<int> useSkillList, List<int> guideList)
     {
-        NetManager.PVPDataReq.SendRequestPVPFightSettle(battleId, Convert.ToInt32(isWin), useSkillList);
+        NetManager.PVPDataReq.SendRequestPVPFightSettle(otherPlayerId, Convert.ToInt32(isWin), useSkillList);
     }
 }

@@ -43,8 +43,8 @@ public class ArenaPowRecover: MonoBehaviour
                 time = 0;
             }
 
-            // Each call adds another handler, so calling this twice makes time advance twice per
-            // tick.
+            // Removed first, so a relogin leaves one handler.
+            PublicTimer.GetPublicTimer().serverTimer -= ServerTimer;
             PublicTimer.GetPublicTimer().serverTimer += ServerTimer;
         }
     }

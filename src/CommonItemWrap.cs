@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds CommonItem to Lua as "CommonItem". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds CommonItem to Lua as "CommonItem": the kind, table id and count a script reads from an
+/// item (read-only), with its base type's members reachable through it.
 /// </summary>
 public class CommonItemWrap
 {
@@ -12,7 +12,12 @@ public class CommonItemWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("Type", get_Type, null),
+			new LuaField("KeyId", get_KeyId, null),
+			new LuaField("Num", get_Num, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "CommonItem", typeof(CommonItem), regs, fields, typeof(object));
 	}
 
@@ -20,6 +25,27 @@ public class CommonItemWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(CommonItem));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Type(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((CommonItem)LuaScriptMgr.GetNetObjectSelf(L, 1, "CommonItem")).Type);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_KeyId(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((CommonItem)LuaScriptMgr.GetNetObjectSelf(L, 1, "CommonItem")).KeyId);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Num(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((CommonItem)LuaScriptMgr.GetNetObjectSelf(L, 1, "CommonItem")).Num);
 		return 1;
 	}
 }

@@ -40,6 +40,24 @@ public static class EventHelper
         EventDispatcher.GetInstance().DispatchEvent(ev);
     }
 
+    /// <summary>A wave of monsters came (Wave, counted from 1).</summary>
+    public static void SendEventWave(int wave)
+    {
+        EventCustom ev = new EventCustom(EventDefine.Battle);
+        ev.SetString("EventName", "Wave");
+        ev.SetInt("Wave", wave);
+        EventDispatcher.GetInstance().DispatchEvent(ev);
+    }
+
+    /// <summary>The battle score changed (Integral).</summary>
+    public static void SendEventIntegral(int integral)
+    {
+        EventCustom ev = new EventCustom(EventDefine.Battle);
+        ev.SetString("EventName", "Integral");
+        ev.SetInt("Integral", integral);
+        EventDispatcher.GetInstance().DispatchEvent(ev);
+    }
+
     /// <summary>A soldier's hp changed (RoleId, SoldierId, CurHp, MaxHp).</summary>
     public static void SendEventSoldierHPChange(int roleId, int soldierId, int curHp, int maxHp)
     {

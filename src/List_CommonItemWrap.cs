@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// Binds System.Collections.Generic.List<CommonItem> to Lua as "List_CommonItem". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds System.Collections.Generic.List<CommonItem> to Lua as "List_CommonItem": the Count and the
+/// indexer (get_Item) that a script walking a reply's goods needs, with its base type's members
+/// reachable through it.
 /// </summary>
 public class List_CommonItemWrap
 {
@@ -10,9 +11,10 @@ public class List_CommonItemWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("get_Item", get_Item),
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[] { new LuaField("Count", get_Count, null) };
 		LuaScriptMgr.RegisterLib(L, "List_CommonItem", typeof(System.Collections.Generic.List<CommonItem>), regs, fields, typeof(object));
 	}
 
@@ -20,6 +22,24 @@ public class List_CommonItemWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<CommonItem>));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Count(IntPtr L)
+	{
+		System.Collections.Generic.List<CommonItem> obj = (System.Collections.Generic.List<CommonItem>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List<CommonItem>");
+		LuaScriptMgr.Push(L, obj.Count);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Item(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		System.Collections.Generic.List<CommonItem> obj = (System.Collections.Generic.List<CommonItem>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List<CommonItem>");
+		int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
+		LuaScriptMgr.PushObject(L, obj[arg0]);
 		return 1;
 	}
 }

@@ -10,6 +10,7 @@ public class LoadingDataTip : MonoBehaviour
     public GameObject mLoginState;
     
     private EventListener m_Listener;
+    private EventListener m_ExitListener;
 
     public bool IsEnable = true;
     private Dictionary<string, LoadingDataBase> m_LoadingDataDic = new Dictionary<string, LoadingDataBase>();
@@ -27,12 +28,14 @@ public class LoadingDataTip : MonoBehaviour
         DontDestroyOnLoad(this.gameObject);
         // The handle is kept so OnDestroy can unregister the same listener.
         m_Listener = EventDispatcher.GetInstance().RegisterFixedEventListener(CGNetConst.NETWORK_STATE_CHANGE, OnEventNetworkState);  
+        m_ExitListener = EventDispatcher.GetInstance().RegisterFixedEventListener("connector.entryHandler.logout", OnNetGameExit);
 
     }
 
     private void OnDestroy()
     {
         EventDispatcher.GetInstance().UnRegisterFixedEventListener(m_Listener); 
+        EventDispatcher.GetInstance().UnRegisterFixedEventListener(m_ExitListener);
     }
 
     private void Update()

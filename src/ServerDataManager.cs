@@ -78,6 +78,7 @@ public class ServerDataManager
         fileName = "serverconfig.txt.bytes";
         IniParser parser = new IniParser(DBDataManager.LoadConfigData(fileName));
         int serverNum = parser.GetSettingToInt32("Server", "Num");
+        m_ServerList.Clear();
         // Sections are read as "Server1" through "ServerN", where N comes from the "Num" key in
         // "Server"; missing sections are skipped, so the list can be shorter than N.
         for (int i = 1; i <= serverNum; ++i)
@@ -85,8 +86,6 @@ public class ServerDataManager
             ServerData data = GetServerData(parser, "Server" + Convert.ToString(i));
             if (data != null)
             {
-                // Each call appends and nothing clears the list, so loading twice leaves duplicate
-                // entries.
                 m_ServerList.Add(data);
             }
         }

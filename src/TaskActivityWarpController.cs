@@ -12,6 +12,7 @@ public class TaskActivityWarpController : MonoBehaviour {
 	void Awake()
 	{
 	m_WrapContent.onInitializeItem=OnTaskInitaliszeItem;
+	Init();
 	}
 	
 	//初始化数据

@@ -205,6 +205,7 @@ namespace Fight
                 m_CritHurt = soldier.SoldierCritHurt;
                 m_Dodge = soldier.SoldierDodge;
                 m_Food = soldier.SoldierFood;
+                m_BaseFood = m_Food;
             }
 
             return true;
@@ -241,6 +242,7 @@ namespace Fight
                 m_CritHurt = (float)m_SoldierBase.CritHurt;
                 m_Dodge = (float)m_SoldierBase.Dodge;
                 m_Food = soldier.FoodCost;
+                m_BaseFood = m_Food;
             }
 
             return true;

@@ -9,7 +9,7 @@ namespace Fight
     /// enemy wall was first hit; interval groups, once the enemy wall's HP is at or below their
     /// percent, every m_time seconds (m_lastTime holds the last time they came). Each group brings
     /// m_num monsters of table id m_id, which start in front of the right wall, face left and
-    /// walk. Clear stops production when the battle ends.
+    /// walk; each group that comes is the next wave. Clear stops production when the battle ends.
     /// </summary>
     public class ProduceManager : MonoBehaviour
     {
@@ -18,6 +18,7 @@ namespace Fight
         private List<IntervalMonsterGroup> m_IntervalList = new List<IntervalMonsterGroup>();
         private float m_Time = 0f;
         private float m_EventTime = 0f;
+        private int m_Wave = 0;
         private bool m_Running = true;
 
         private static ProduceManager m_Instance = null;
@@ -119,6 +120,8 @@ namespace Fight
             {
                 return;
             }
+            m_Wave++;
+            EventHelper.SendEventWave(m_Wave);
             for (int i = 0; i < num; i++)
             {
                 RoleManager.Instance.NewObj(

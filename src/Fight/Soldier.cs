@@ -352,10 +352,13 @@ namespace Fight
 		}
 		public override void Destroy()
 		{
-			// Only enemies report a death, passing whether it was a boss.
+			// Only enemies report a death, passing whether it was a boss; the kill scores the enemy's
+			// max HP.
 			if (m_RoleInfo.RoleCamp == Camp.Enemy)
 			{
 				EventHelper.SendEventMonsterDead(m_RoleInfo.m_IsBoss);
+				FightData.GetInstance().Score += (int)m_RoleInfo.MaxHP;
+				EventHelper.SendEventIntegral(FightData.GetInstance().Score);
 			}
 			m_BuffSystem.Reset();
 			m_ActionMgr.RemoveAllActions();

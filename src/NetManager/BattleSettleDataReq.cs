@@ -49,14 +49,19 @@ namespace NetManager
         }
 
         /// <summary>
-        /// The settlement becomes the battle result that the settle screens show.
+        /// The settlement becomes the battle result that the settle screens show; its type follows
+        /// the battle: arena and friend fights settle as PvP, the tribe boss as a boss, the rest as
+        /// a fight.
         /// </summary>
         public static void OnResponseBattleSettle(NetEventBase ev)
         {
             CommonResult<PVESettleData> netData = NetCommonTools.AnalysisData<PVESettleData>(ev.eventValue);
             if (netData.errcode == -1)
             {
-                BattleResult result = BattleResult.Create(SettleType.Settle_Fight, netData.data);
+                string battle = FightDataManager.Instance().CurrentBattle.InstanceName;
+                SettleType type = battle == PVPFight.Name || battle == FriendFight.Name ? SettleType.Settle_PVP
+                    : battle == TribeBossFight.Name ? SettleType.Settle_Boss : SettleType.Settle_Fight;
+                BattleResult result = BattleResult.Create(type, netData.data);
                 PlayerDataManager.GetInstance().BattleResult.SetValue(result);
             }
             EventHelper.OnRespone("connector.battleHandler.settlement", netData.errcode);

@@ -17,6 +17,11 @@ namespace NetManager
         /// </summary>
         private static int _taskId;
 
+        /// <summary>
+        /// Activity task whose reward is being claimed, recorded as claimed when the reply arrives.
+        /// </summary>
+        private static int _activityId;
+
         public TaskDataReq()
         {
         }
@@ -100,6 +105,7 @@ namespace NetManager
 
         public static void SendRequestActivityComplete(int activityId)
         {
+            _activityId = activityId;
             JsonObject jsonObj = new JsonObject();
             jsonObj[KEY_GUID] = PlayerDataManager.GetInstance().GetPlayerGUID();
             jsonObj[KEY_ID] = activityId;
@@ -107,8 +113,8 @@ namespace NetManager
         }
 
         /// <summary>
-        /// The reward items go to the player and are kept for the reward display (the activity
-        /// screen marks the task as finished itself).
+        /// The reward items go to the player and are kept for the reward display; the activity
+        /// task is recorded as claimed.
         /// </summary>
         public static void OnResponseActivityComplete(NetEventBase ev)
         {
@@ -120,6 +126,7 @@ namespace NetManager
                     PublicTools.AddCommonItem(netData.data[i]);
                 }
                 PlayerDataManager.GetInstance().taskItem.SetValue(netData.data);
+                TaskActivityDataManager.GetInstance().ComPlete(_activityId);
             }
             EventHelper.OnRespone("connector.taskHandler.getActTaskReward", netData.errcode);
         }

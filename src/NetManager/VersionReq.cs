@@ -38,6 +38,7 @@ namespace NetManager
             if (netData.errcode == -1)
             {
                 PlayerDataManager.GetInstance().VersionData.SetValue(netData.data);
+                PlayerDataManager.GetInstance().VersionDataTemp.SetValue(new VersionDataTemp());
             }
             EventHelper.OnRespone("connector.playerHandler.getDataVersion", netData.errcode);
             if (_withScene)

@@ -255,6 +255,7 @@ namespace LuaFramework.Manager
             RegisterNetEvent("connector.battleHandler.getGoldCopiesData", NetManager.BattleDataReq.OnResponeGoldCopiesData);
 
             //跟踪战
+            RegisterNetEvent("connector.trackPVPHandler.matchOpponent", NetManager.TrackPVPDataReq.OnResponsePVPMatchOpponent);
             RegisterNetEvent("onTrackPVPEntry", NetManager.TrackPVPDataReq.OnNotifyTrackPVPEntry);
             RegisterNetEvent("onTrackPVPBattleData", NetManager.TrackPVPDataReq.OnNotiftTrackPVPBattleData);
             RegisterNetEvent("onTrackPVPMatchFail", NetManager.TrackPVPDataReq.OnNotifyTrackPVPMatchFail);
