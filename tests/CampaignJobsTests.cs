@@ -22,52 +22,16 @@ public class CampaignJobsTests : IDisposable
     private GameDataManager _gameData;
     private SceneManager _scenes;
 
-    // Rows of the local SQLite database: the battle map of the stages (map size 2 reads misc 5-8).
-    private static readonly string[] SqliteRows =
-    {
-        "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 2, 1, 'BattleMap_1')",
-        // The world boss 5's activity copy.
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
-    };
-
-    // Normal stages 1-3 form chapter 1 (2 is the gold vault), 4 opens chapter 2; the hard stages
-    // 20001-20004 mirror them. Misc 1: chapters with chest rewards + 1; 23: last chapter; 24: last
-    // stage number; 33: the revive price; 5-8: the wall points of map size 2. The boss event (12)
-    // opens at level 50, formation (16) and the lose screen's retry through the support picker
-    // (17) at level 5; the player is level 10.
-    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-    {
-        { "copies", "[" + string.Join(",",
-            Copies(1, 1, 1, 1), Copies(2, 2, 1, 1), Copies(3, 1, 1, 1), Copies(4, 1, 2, 1), Copies(5, 1, 2, 1), Copies(6, 1, 2, 1),
-            Copies(20001, 1, 1, 2), Copies(20002, 2, 1, 2), Copies(20003, 1, 1, 2), Copies(20004, 1, 2, 2), Copies(20005, 1, 2, 2), Copies(20006, 1, 2, 2)) + "]" },
-        { "miscellaneous", @"[{""Id"":1,""Value"":3},{""Id"":23,""Value"":2},{""Id"":24,""Value"":6},{""Id"":33,""Value"":60},
-                             {""Id"":5,""Value"":-600},{""Id"":6,""Value"":-100},{""Id"":7,""Value"":600},{""Id"":8,""Value"":-100}]" },
-        { "opensystem", @"[{""Id"":12,""Level"":50},{""Id"":16,""Level"":5},{""Id"":17,""Level"":5}]" },
-        { "fightpacks", @"[{""Id"":100001,""Items"":""3:0:500"",""Price"":6},{""Id"":100003,""Items"":""3:0:900"",""Price"":12},
-                          {""Id"":100007,""Items"":""2:0:60"",""Price"":6},{""Id"":100008,""Items"":""2:0:90"",""Price"":18}]" },
-        { "roleexp", @"[{""Id"":10,""Level"":10,""PType"":1,""MaxExp"":100,""Power"":5,""Diamond"":10},
-                       {""Id"":11,""Level"":11,""PType"":1,""MaxExp"":200,""Power"":6,""Diamond"":20}]" },
-        { "propskill", @"[{""Id"":1,""Type"":2,""Level"":1}]" },
-        // A team soldier for the result screens' soldier cards, and treasure fragment 31.
-        { "soldier", @"[{""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-            ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",""Name"":""s1001""}]" },
-        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":2,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
-        { "soldierevolve", @"[{""Id"":1,""SId"":1001,""Star"":0,""AttrAdd"":0.1,""DevoItems"":"""",""DevoNum"":0,""EvolveLevel"":0,""EvolveGold"":0}]" },
-        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":0,""SmallIcon"":0},{""Id"":8,""Level"":99,""Icon"":0,""SmallIcon"":0}]" },
-        { "fragment", @"[{""Id"":31,""Name"":""Crown shard"",""Icon"":7,""Star"":2,""BaseId"":3,""TrId"":3}]" },
-    };
-
-    private static string Copies(int id, int type, int chapter, int diff)
-    {
-        return "{\"Id\":" + id + ",\"CopiesType\":" + type + ",\"DupChap\":" + chapter + ",\"DupDiff\":" + diff +
-            ",\"GdsType\":0,\"UsePower\":6,\"ArmsExp\":100,\"EneBlood\":50,\"ModelId\":1}";
-    }
+    // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2; the
+    // hard stages 20001-20006 mirror them. The boss event (12) opens at level 12, formation (16) at
+    // level 3, the lose screen's retry through the support picker (17) at level 5; the player is
+    // level 10.
 
     public CampaignJobsTests()
     {
         TestWorld.Reset();
         _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
         _server.Start(0);
         CreateManagers();
     }
@@ -91,7 +55,6 @@ public class CampaignJobsTests : IDisposable
         _lua = AddScreenManagers();
         _gameData = ManagerHelper.GetGameDataManager();
         _scenes = ManagerHelper.GetSceneManager();
-        InsertSqliteRows(SqliteRows);
 
         PlayerInfo player = NewPlayer();
         player.Type = 1;
@@ -243,7 +206,7 @@ public class CampaignJobsTests : IDisposable
 
         // Below the formation level the stage is entered at once, with no props and no helper; the
         // reply sets the stamina and the battle up and opens the battle scene.
-        _gameData.GetPlayerInfo().Level = 3;
+        _gameData.GetPlayerInfo().Level = 2;
         scene = OpenCampaign();
         Answer(_server, "connector.battleHandler.entryCopies", EntryReply);
         Tap(Node(scene, 1, 3).levelButton.gameObject);
@@ -481,11 +444,11 @@ public class CampaignJobsTests : IDisposable
     [Fact]
     public void J47_BattleEnd_WinAnimationThenSettlement_ReplyUsesUpThePropsAndOpensTheResult()
     {
-        // The gold vault stage was entered with prop skill 1 (type 2, two in stock).
+        // The gold vault stage was entered with prop skill 2 (type 2, two in stock).
         FightDataManager.Instance().SetBattle(GoldFight.Name);
         _gameData.GetPlayerInfo().PropSk2 = 2;
         Answer(_server, "connector.battleHandler.entryCopies", EntryReply.Replace("\"keyId\":3", "\"keyId\":2"));
-        NetManager.BattleDataReq.SendRequestNormalFight(2, new List<int> { 1 }, -1);
+        NetManager.BattleDataReq.SendRequestNormalFight(2, new List<int> { 2 }, -1);
         Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
         _scenes.ChangeScene(GameScene.GoldFight);
 
@@ -501,7 +464,7 @@ public class CampaignJobsTests : IDisposable
         Assert.False(win.m_Wintext.activeSelf);
 
         // The battle used the prop once, picked up gold and diamonds, and kept 420 wall HP.
-        FightData.GetInstance().UseSkillList.Add(1);
+        FightData.GetInstance().UseSkillList.Add(2);
         FightData.GetInstance().Gold = 300;
         FightData.GetInstance().Diamond = 4;
         FightData.GetInstance().CityWallHPL = 420f;
@@ -519,7 +482,7 @@ public class CampaignJobsTests : IDisposable
         Assert.Contains("\"BATTLEID\":2", settle);
         Assert.Contains("\"ISWIN\":1", settle);
         Assert.Contains("\"CITYHP\":420", settle);
-        Assert.Contains("\"PROPS\":[1]", settle);
+        Assert.Contains("\"PROPS\":[2]", settle);
         Assert.Contains("\"GOLD\":300", settle);
         Assert.Contains("\"DIAMOND\":4", settle);
         NoErrors(_errors);
@@ -595,8 +558,9 @@ public class CampaignJobsTests : IDisposable
     [Fact]
     public void J48_WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems_ThenBackToTheMap()
     {
+        _gameData.GetPlayerInfo().Level = 9;
         Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":0,
-            ""SettleData"":{""Player"":{""Type"":1,""Level"":11,""CurExp"":100,""MaxPower"":60,""Gold"":1500,""Diamond"":50},
+            ""SettleData"":{""Player"":{""Type"":1,""Level"":10,""CurExp"":500,""MaxPower"":60,""Gold"":1500,""Diamond"":50},
                 ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
         Assert.Equal(1500, _gameData.GetPlayerInfo().Gold);
         BattleSettleController result = OpenResult(0);
@@ -617,9 +581,9 @@ public class CampaignJobsTests : IDisposable
         Tap(win.gameObject);
         PlayerLevelUpNotice notice = result.m_BattleSettle.GetComponentInChildren<PlayerLevelUpNotice>();
         Assert.NotNull(notice);
-        Assert.Equal("11", notice.LevelLabel.text);
-        Assert.Equal("6", notice.powLabel.text);
-        Assert.Equal("20", notice.diamondLabel.text);
+        Assert.Equal("10", notice.LevelLabel.text);
+        Assert.Equal("5", notice.powLabel.text);
+        Assert.Equal("100", notice.diamondLabel.text);
         Assert.True(EngineLoop.RunUntil(() => notice.confirmButton.gameObject.activeSelf, 600));
         Tap(notice.confirmButton.gameObject);
         WaitForCtrl("BattleRewardBox");
@@ -640,7 +604,7 @@ public class CampaignJobsTests : IDisposable
 
         // Chapter 1: the small pack, shown for 15 s; buying goes through a purchase, which does
         // not happen here.
-        Assert.Equal("3:0:500", CtrlArg("FightPackShop", 1));
+        Assert.Equal("3=0=5000;6=1=2", CtrlArg("FightPackShop", 1));
         Assert.Equal(6, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
         ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
@@ -744,7 +708,7 @@ public class CampaignJobsTests : IDisposable
         wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 30, -1, -1);
         Assert.Equal(0f, Time.timeScale);
         Assert.True(FightData.GetInstance().IsPause);
-        Assert.Equal("2:0:60", CtrlArg("FightPackShop", 1));
+        Assert.Equal("2=0=60;6=4=1", CtrlArg("FightPackShop", 1));
         Assert.Equal(6, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
         Assert.Equal(15, Convert.ToInt32(CtrlArg("FightPackShop", 3)));
 
@@ -772,7 +736,7 @@ public class CampaignJobsTests : IDisposable
     {
         PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier>
         {
-            PlayerSoldier.Create(new NetPlayerSoldier { Id = 1, KeyId = 1001, Star = 2, Level = 5, MaxLv = 30, Exp = 20, IsTeam = 10,
+            PlayerSoldier.Create(new NetPlayerSoldier { Id = 1, KeyId = 500102, Star = 2, Level = 5, MaxLv = 10, Exp = 20, IsTeam = 10,
                 WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1 })
         });
     }
@@ -788,23 +752,23 @@ public class CampaignJobsTests : IDisposable
         EngineLoop.Run(2);
         NoErrors(_errors);
 
-        // The team soldier's card: its head, the stage's 100 experience, and the level-up it
+        // The team soldier's card: its head, the stage's 60 experience, and the level-up it
         // brought (20 into the level now), played a second later.
         Assert.Equal(1, win.m_SoldierGrid.transform.childCount);
         SettleSoldier card = win.m_SoldierGrid.transform.GetChild(0).GetComponent<SettleSoldier>();
-        Assert.Equal("+100", card.expLabel.text);
+        Assert.Equal("+60", card.expLabel.text);
         Assert.True(card.transform.Find("ExpNode").gameObject.activeSelf);
         Assert.True(card.transform.Find("ParTicle").gameObject.activeSelf);
-        Assert.Equal("Body_m1_2", card.image.spriteName);
+        Assert.Equal("Body_Soldier_Swordman_1", card.image.spriteName);
         Assert.True(EngineLoop.RunUntil(() => card.levelUpAnim.AnimationName == "figureupgrade2", 60));
 
         // No level-up of the player: the first tap shows the fragment won, its confirm the items.
         Tap(win.gameObject);
         RewardTreasureView shown = result.m_BattleSettle.GetComponentInChildren<RewardTreasureView>();
         Assert.NotNull(shown);
-        Assert.Equal("Crown shard", shown.name.text);
-        Assert.Equal("bws_7", shown.icon.spriteName);
-        Assert.Equal(2, CountActive(shown.starGrid.transform));
+        Assert.Equal("远古王冠碎片3", shown.name.text);
+        Assert.Equal("bws_3", shown.icon.spriteName);
+        Assert.Equal(1, CountActive(shown.starGrid.transform));
         Tap(shown.transform.Find("Confirm").gameObject);
         WaitForCtrl("BattleRewardBox");
         NoErrors(_errors);
@@ -826,7 +790,7 @@ public class CampaignJobsTests : IDisposable
         // The result scene opens the ranked-fight screen; the 30 % roll offers pack 100008.
         PVPWinSettleController ranked = ScreenPrefab<PVPWinSettleController>(Resources.Load<GameObject>("OtherSettle"));
         BattleSettleController result = OpenResult(0, 30);
-        Assert.Equal("2:0:90", CtrlArg("FightPackShop", 1));
+        Assert.Equal("2=0=120;7=2001=5", CtrlArg("FightPackShop", 1));
         Assert.Equal(18, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
         ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
         Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
