@@ -165,42 +165,13 @@ public class MetaScreenJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J59 team formation, soldier list, sell
 
-    /// <summary>
-    /// The team screen with its five slots and a horizontal list of four recycled cards.
-    /// </summary>
-    private TeamController OpenTeamScreen()
-    {
-        return OpenScreen<TeamController>(team =>
-        {
-            team.members = new List<TeamMember>();
-            for (int i = 0; i < 5; i++)
-            {
-                TeamMember member = Part<TeamMember>(team, "Member" + i);
-                member.memberIndex = i;
-                member.gameObject.AddComponent<UIEventListener>();
-                member.gameObject.AddComponent<UIPlaySound>();
-                Stars(member.m_Level);
-                team.members.Add(member);
-            }
-            team.scrollView = Part<UIScrollView>(team, "scrollView");
-            team.scrollView.gameObject.AddComponent<UIPanel>();
-            team.scrollView.movement = UIScrollView.Movement.Horizontal;
-            team.wrapContent = Part<UIWrapContent>(team.scrollView, "wrapContent");
-            for (int i = 0; i < 4; i++)
-            {
-                SoldierCard card = Part<SoldierCard>(team.wrapContent, "Card" + i);
-                card.gameObject.AddComponent<UIDragScrollView>();
-                card.gameObject.AddComponent<UIPlaySound>();
-                Stars(card.m_starSprite);
-            }
-        });
-    }
-
     [Fact]
     public void J59_TeamScreen_DragIntoSlots_SavesFormationWhenLeaving()
     {
         LoadSoldiers();
-        TeamController team = OpenTeamScreen();
+        _scenes.ChangeScene(GameScene.Team);
+        EngineLoop.Step();
+        TeamController team = _scenes.SceneRoot.GetComponent<TeamController>();
         NoErrors(_errors);
         Assert.Same(_gameData.GetPlayerSoldier(1), team.members[0].GetSoldier());
         Assert.Same(_gameData.GetPlayerSoldier(2), team.members[1].GetSoldier());
@@ -208,21 +179,28 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal("3/250", team.totalLabel.text);
 
         // Soldier 3 dragged up from the list onto slot 2: its kind already stands in slot 0.
-        SoldierCard card3 = Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 3);
-        card3.OnDrag(new Vector2(0, 20));
-        team.members[2].OnDrop(card3.gameObject);
+        GameObject card3 = Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 3).gameObject;
+        GameObject slot2 = _scenes.SceneRoot.transform.Find("Members/Member2").gameObject;
+        UICamera.Notify(card3, "OnPress", true);
+        UICamera.Notify(card3, "OnDrag", new Vector2(0, 20));
+        UICamera.hoveredObject = slot2;
+        UICamera.Notify(slot2, "OnDrop", card3);
+        UICamera.Notify(card3, "OnPress", false);
         Assert.Null(team.members[2].GetSoldier());
         Assert.Equal("TeamController_warn3", CtrlArg("MessageBox", 1));
 
         // Soldier 1 dragged from slot 0 onto slot 3.
-        team.members[0].OnDragStart();
-        team.members[3].OnDrop(team.members[0].gameObject);
+        GameObject slot0 = team.members[0].gameObject;
+        UICamera.Notify(slot0, "OnDragStart", null);
+        UICamera.hoveredObject = team.members[3].gameObject;
+        UICamera.Notify(team.members[3].gameObject, "OnDrop", slot0);
+        UICamera.Notify(slot0, "OnDragEnd", null);
         Assert.Null(team.members[0].GetSoldier());
         Assert.Same(_gameData.GetPlayerSoldier(1), team.members[3].GetSoldier());
 
         // Leaving asks to save; the player confirms and the screen leaves once the server agrees.
         _server.SetReply("connector.soldierHandler.saveFormation", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
-        team.OnReturnButtonClick();
+        UICamera.Notify(_scenes.SceneRoot.transform.Find("ReturnButton").gameObject, "OnClick", null);
         Assert.Equal("TeamController_tips2", CtrlArg("MessageBox", 1));
         ((Action<bool, string>)CtrlArg("MessageBox", 2))(true, null);
         string body = Sent(_server, "connector.soldierHandler.saveFormation");
@@ -245,18 +223,16 @@ public class MetaScreenJobsTests : IDisposable
 
         // The hub asks for the draw counters and opens the lottery screen with the reply.
         Answer(_server, "connector.lotteryHandler.getLottery", "{\"SoldierFriendTime\":1,\"EquipFriendTime\":0}");
-        _scenes.SceneRoot.GetComponent<RecipeController>().OnClickLottery();
+        Tap("LotteryButton");
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
         Assert.Equal(1, _gameData.GetLotteryTimeData().SoldierFriendTime);
 
-        // The screen's draw node for draw 2; a click draws and the result scene shows the gain.
-        GameObject nodeObject = new GameObject("LotteryNode2");
-        nodeObject.SetActive(false);
-        nodeObject.transform.parent = _scenes.SceneRoot.transform;
-        nodeObject.AddComponent<LotteryNode>().m_LotteryId = 2;
-        nodeObject.SetActive(true);
+        // The screen shows the soldier draws of the table (draw 2 only); a tap on it draws and the
+        // result scene shows the gain.
+        EngineLoop.Step();
+        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery3").gameObject.activeSelf);
         Answer(_server, "connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
-        UICamera.Notify(nodeObject, "OnClick", null);
+        Tap("Soldier/Lottery2");
 
         string body = Sent(_server, "connector.lotteryHandler.lottery");
         Assert.Contains("\"ID\":2", body);
@@ -407,37 +383,19 @@ public class MetaScreenJobsTests : IDisposable
 
     /// <summary>
     /// The evolve screen for soldier soldierId, as the soldier screen opens it (the id in the
-    /// shared scene data), under the scene's UI root, which holds the scene's Lua behaviour; the
-    /// Lua prefabs it builds (material entries, the result view) carry their scripts.
+    /// shared scene data).
     /// </summary>
     private SoldierEvolveController OpenEvolveScreen(int soldierId)
     {
-        GameObject entry = Resources.Load<GameObject>("UpgradeStarPrefab");
-        Blank(entry.AddComponent<EvolveUpgradeInfo>());
-        CompoundResultView result = Resources.Load<GameObject>("CompoundEvolveResult").AddComponent<CompoundResultView>();
-        result.m_starGrid = Part<StarLevelController>(result, "m_starGrid");
-        Stars(result.m_starGrid);
-        Blank(result);
-
         SceneShardData.GetInstance().SetInt("SoldierId", soldierId);
-        return OpenScreen<SoldierEvolveController>(screen =>
-        {
-            GameObject uiRoot = new GameObject(GameScene.SoldierCompound);
-            uiRoot.AddComponent<LuaBehaviour>().OnInit(GameScene.SoldierCompound);
-            uiRoot.AddComponent<GetLuaBehaviour>();
-            screen.transform.parent = uiRoot.transform;
+        _scenes.ChangeScene(GameScene.SoldierCompound);
+        EngineLoop.Step();
+        return _scenes.SceneRoot.GetComponent<SoldierEvolveController>();
+    }
 
-            Transform preview = Part<Transform>(screen, "Preview");
-            Part<UISprite>(Part<Transform>(preview, "Image"), "Sprite");
-            Part<UISprite>(preview.FindChild("Image"), "EvolveSprite");
-            screen.m_soldierPreview = new List<Transform> { preview };
-            screen.StarTemp = Part<StarLevelController>(screen, "StarTemp");
-            Stars(screen.StarTemp);
-            screen.m_UpgradeSoldierStar = Part<StarLevelController>(screen, "m_UpgradeSoldierStar");
-            Stars(screen.m_UpgradeSoldierStar);
-            screen.m_UpgradeStarScrollView = Part<UIPanel>(screen, "m_UpgradeStarScrollView").gameObject;
-            screen.m_Grid = Part<UIGrid>(screen.m_UpgradeStarScrollView.transform, "Grid");
-        });
+    private void Tap(string path)
+    {
+        UICamera.Notify(_scenes.SceneRoot.transform.Find(path).gameObject, "OnClick", null);
     }
 
     [Fact]
@@ -452,18 +410,18 @@ public class MetaScreenJobsTests : IDisposable
         Assert.False(screen.m_EvolvePanel.activeSelf);
 
         // The list offers soldier 3 only (same kind, in no team); picking it shows the gold cost.
-        screen.OnClickAddBut();
+        Tap("Main/UpgradePanel/AddButton");
         EvolveUpgradeInfo entry = Assert.Single(screen.m_EvolveList);
         Assert.Same(_gameData.GetPlayerSoldier(3), entry.m_playerSoldier);
         UICamera.Notify(entry.gameObject, "OnClick", null);
         Assert.True(entry.m_SelectMark.activeSelf);
-        screen.OnClickConfirmBut();
+        Tap("Main/OpenUpgrade/Confirm");
         Assert.Equal("500", screen.m_UpgradeNeedGold.text);
 
         // Evolving sends soldier 3 as material; the reply removes it and the result view shows the
         // soldier one evolve step on, its cap 5 levels higher.
         Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
-        screen.OnEvolveButtonClick();
+        Tap("Main/UpgradePanel/EvolveButton");
         string body = Sent(_server, "connector.soldierHandler.addSoldierExp");
         Assert.Contains("\"TYPE\":2", body);
         Assert.Contains("\"SOLDIERID\":1", body);
@@ -483,82 +441,6 @@ public class MetaScreenJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J62 treasure collection
 
-    /// <summary>
-    /// The child at path (names split by '/') under parent, made with T when missing.
-    /// </summary>
-    private static T At<T>(Transform parent, string path) where T : Component
-    {
-        foreach (string name in path.Split('/'))
-        {
-            parent = parent.FindChild(name) ?? Part<Transform>(parent, name);
-        }
-        return parent.GetComponent<T>() ?? parent.gameObject.AddComponent<T>();
-    }
-
-    /// <summary>
-    /// The treasure screen as its scene holds it: the page strip (one chapter page with its three
-    /// fragment slots, chest and stars) carrying the collection and the page controller, its tween
-    /// calling back the page controller, the arrow buttons and the swipe area.
-    /// </summary>
-    private TreasurePosController OpenTreasureScreen()
-    {
-        GameObject strip = new GameObject("Strip");
-        strip.SetActive(false);
-        strip.transform.parent = _scenes.SceneRoot.transform;
-        Transform page = Part<Transform>(strip.transform, "Chapter1");
-        At<UILabel>(page, "TreaTopUI/stageName/Label");
-        foreach (string info in new[] { "TreaName", "TreaDesc", "Percent" })
-        {
-            At<UILabel>(page, "TreaTopUI/TreaInformation/" + info);
-        }
-        At<UISprite>(page, "TreaTopUI/TreaInformation/TreaInfo");
-        for (int i = 0; i < 9; i++)
-        {
-            At<UISprite>(page, "TreaTopUI/TreaInformation/TreaTopStarInfo/Star" + i);
-        }
-        At<SkeletonAnimation>(page, "TreaTopUI/stageOpenDoor/DoorSpine").gameObject.AddComponent<UIPlaySound>();
-        At<Transform>(page, "TreaTopUI/stageOpenDoor/Rotation").gameObject.SetActive(false);
-        foreach (string slot in new[] { "TreaPieceLeft", "TreaPieceMiddle", "TreaPieceRight" })
-        {
-            string at = "TreaMiddleUI/" + slot + "/";
-            At<UILabel>(page, at + "LabelName");
-            At<Transform>(page, at + "pieceContentShow/MarkSprite");
-            At<UISprite>(page, at + "pieceContentShow/TreaPiece").gameObject.SetActive(false);
-            for (int i = 0; i < 3; i++)
-            {
-                At<UISprite>(page, at + "pieceContentShow/StarShow/Star" + i);
-            }
-            At<Transform>(page, at + "PieceAni").gameObject.SetActive(false);
-        }
-
-        TreasureUIController collection = strip.AddComponent<TreasureUIController>();
-        Blank(collection);
-        collection.m_Particle.AddComponent<ParticleSystem>();
-        collection.m_LeftBut.AddComponent<BoxCollider>();
-        collection.m_LeftBut.AddComponent<UISprite>();
-        collection.m_LeftBut.AddComponent<UIPlaySound>();
-        collection.m_LeftBut.AddComponent<ClickLeftAction>();
-        collection.m_RightBut.AddComponent<BoxCollider>();
-        collection.m_RightBut.AddComponent<UISprite>();
-        collection.m_RightBut.AddComponent<UIPlaySound>();
-        collection.m_RightBut.AddComponent<ClickRightAction>();
-        collection.m_ExitBut.AddComponent<BoxCollider>();
-        TweenPosition tween = strip.AddComponent<TweenPosition>();
-        tween.enabled = false;
-        TreasurePosController pages = strip.AddComponent<TreasurePosController>();
-        pages.m_fanyeLeft = collection.m_LeftBut;
-        pages.m_fanyeRight = collection.m_RightBut;
-        pages.m_Particle = collection.m_Particle;
-        Blank(pages);
-        tween.onFinished.Add(new EventDelegate(pages.OnFinished));
-        TreaDragAction swipe = Part<TreaDragAction>(_scenes.SceneRoot.transform, "DragArea");
-        swipe.m_ClickLeft = collection.m_LeftBut;
-        swipe.m_ClickRight = collection.m_RightBut;
-        strip.SetActive(true);
-        EngineLoop.Step();
-        return pages;
-    }
-
     [Fact]
     public void J62_TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
     {
@@ -568,7 +450,8 @@ public class MetaScreenJobsTests : IDisposable
         // The treasure scene, entered from the lobby.
         _scenes.ChangeScene(GameScene.Lobby);
         _scenes.ChangeScene("Treasure");
-        TreasurePosController pages = OpenTreasureScreen();
+        EngineLoop.Step();
+        TreasurePosController pages = TreasurePosController.Instance;
         TreasureUIController collection = TreasureUIController.Instance;
         Transform page = collection.transform.GetChild(0);
         Transform newPiece = page.FindChild("TreaMiddleUI/TreaPieceLeft/pieceContentShow/TreaPiece");
@@ -584,22 +467,22 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal(0, PlayerDataManager.GetInstance().GetTreasures()[0].Label1);
 
         // A swipe to the left turns to page 2, the left arrow to page 1 again.
-        TreaDragAction swipe = _scenes.SceneRoot.GetComponentInChildren<TreaDragAction>();
+        GameObject swipe = _scenes.SceneRoot.transform.Find("DragArea").gameObject;
         Input.SimulateMousePosition(new Vector3(500, 100, 0));
-        swipe.SendMessage("OnPress", true);
+        UICamera.Notify(swipe, "OnPress", true);
         Input.SimulateMousePosition(new Vector3(300, 100, 0));
-        swipe.SendMessage("OnPress", false);
+        UICamera.Notify(swipe, "OnPress", false);
         Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
         Assert.Equal(-1136f, pages.transform.localPosition.x);
         Assert.Equal("Treasure_fanye_1", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
-        UICamera.Notify(collection.m_LeftBut, "OnClick", null);
+        Tap("LeftBut");
         Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
         Assert.Equal(0f, pages.transform.localPosition.x);
         Assert.Equal("Treasure_fanye_2", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
 
         // Leaving sends the treasure seen; the reply asks for the data versions.
         Answer(_server, "connector.itemHandler.resetTreasureLabel", "{}");
-        pages.OnReturnButtonClick();
+        Tap("ExitBut");
         Assert.Contains("\"TREASURES\":[1]", Sent(_server, "connector.itemHandler.resetTreasureLabel"));
         Sent(_server, "connector.playerHandler.getDataVersion");
         NoErrors(_errors);
