@@ -5,7 +5,6 @@
 // stand-in over TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -112,54 +111,10 @@ public class MetaScreenJobsTests : IDisposable
             ]}"));
     }
 
-    /// <summary>
-    /// A screen as its scene holds it: T on an inactive root under the scene's camera, the
-    /// references the test sets, the other inspector references blank children (as the scene
-    /// manager makes them), then activated so that Awake sees them.
-    /// </summary>
-    private T OpenScreen<T>(Action<T> setReferences) where T : Component
+    /// <summary>A player's tap on the object at path below the scene's screen.</summary>
+    private void Tap(string path)
     {
-        GameObject root = new GameObject(typeof(T).Name);
-        root.SetActive(false);
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.transform.parent = root.transform;
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-        T screen = root.AddComponent<T>();
-        setReferences(screen);
-        Blank(screen);
-        root.SetActive(true);
-        EngineLoop.Step();
-        return screen;
-    }
-
-    private static void Blank(Component c)
-    {
-        typeof(SceneManager).GetMethod("MakeReferences", BindingFlags.Static | BindingFlags.NonPublic)
-            .Invoke(null, new object[] { c, 0 });
-    }
-
-    private static T Part<T>(Component parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        T part = go.AddComponent<T>();
-        Blank(part);
-        return part;
-    }
-
-    /// <summary>
-    /// A star row holds eight star sprites.
-    /// </summary>
-    private static void Stars(StarLevelController stars)
-    {
-        stars.m_spriteList = new List<UISprite>();
-        for (int i = 0; i < 8; i++)
-        {
-            stars.m_spriteList.Add(Part<UISprite>(stars, "Star" + i));
-        }
+        UICamera.Notify(_scenes.SceneRoot.transform.Find(path).gameObject, "OnClick", null);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -295,24 +250,21 @@ public class MetaScreenJobsTests : IDisposable
     public void J65_VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
     {
         PlayerDataManager.GetInstance().SetServerLongTime(1000000);
-        VIP vip = OpenScreen<VIP>(panel =>
-        {
-            panel.m_transforms = new List<Transform> { Part<Transform>(panel, "Buy"), Part<Transform>(panel, "Active") };
-            Part<UILabel>(panel.m_transforms[1], "ActivityDesc");
-        });
+        // The VIP page as the activity panel opens it.
+        VIP vip = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("VIP")).GetComponent<VIP>();
         // No VIP yet: the buy view.
         Assert.True(vip.m_transforms[0].gameObject.activeSelf);
         Assert.False(vip.m_transforms[1].gameObject.activeSelf);
 
         // 50 diamonds do not pay for it: no request, a warning.
-        vip.OnBuyButtonClick();
+        UICamera.Notify(vip.transform.Find("Buy/BuyButton").gameObject, "OnClick", null);
         Assert.Equal("warn_money", CtrlArg("MessageBox", 1));
         Assert.DoesNotContain(_server.Received, m => m.Route == "connector.shopHandler.buyVIP");
 
         // With 300 the request goes out; the reply's end time (a day and more ahead) is shown.
         _gameData.GetPlayerInfo().Diamond = 300;
         Answer(_server, "connector.shopHandler.buyVIP", "1090000");
-        vip.OnBuyButtonClick();
+        UICamera.Notify(vip.transform.Find("Buy/BuyButton").gameObject, "OnClick", null);
         Sent(_server, "connector.shopHandler.buyVIP");
         Assert.True(RunFramesUntil(() => vip.m_transforms[1].gameObject.activeSelf));
         Assert.False(vip.m_transforms[0].gameObject.activeSelf);
@@ -393,11 +345,6 @@ public class MetaScreenJobsTests : IDisposable
         return _scenes.SceneRoot.GetComponent<SoldierEvolveController>();
     }
 
-    private void Tap(string path)
-    {
-        UICamera.Notify(_scenes.SceneRoot.transform.Find(path).gameObject, "OnClick", null);
-    }
-
     [Fact]
     public void J60_Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
     {
@@ -408,6 +355,8 @@ public class MetaScreenJobsTests : IDisposable
         SoldierEvolveController screen = OpenEvolveScreen(1);
         Assert.True(screen.m_UpgradePanel.activeSelf);
         Assert.False(screen.m_EvolvePanel.activeSelf);
+        // The breakthrough's evolve counts, before and after, on the shared short star badge.
+        Assert.Equal("1", _scenes.SceneRoot.transform.Find("Main/UpgradePanel/After/Star").GetComponentInChildren<UILabel>().text);
 
         // The list offers soldier 3 only (same kind, in no team); picking it shows the gold cost.
         Tap("Main/UpgradePanel/AddButton");

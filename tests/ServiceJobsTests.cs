@@ -40,21 +40,6 @@ public class ServiceJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J66 7-day login rewards
 
-    private static Reword RewardCell(string name)
-    {
-        GameObject cell = new GameObject(name);
-        Reword reword = cell.AddComponent<Reword>();
-        reword.mSprite = TestWorld.WithChild<UISprite>(cell, "Icon");
-        reword.mNumLabel = TestWorld.WithChild<UILabel>(cell, "Num");
-        reword.mReciviedAnim = TestWorld.Child(cell, "Received");
-        reword.soldierBack = TestWorld.WithChild<UISprite>(cell, "SoldierBack");
-        reword.selectedBack = TestWorld.Child(cell, "Selected");
-        reword.txtNum = TestWorld.WithChild<UILabel>(cell, "TxtNum");
-        reword.spStar = TestWorld.WithChild<UISprite>(cell, "Star");
-        reword.txtName = TestWorld.WithChild<UILabel>(cell, "Name");
-        return reword;
-    }
-
     [Fact]
     public void LoginReward_OnlyTheReachedDayIsClaimable_ClaimAddsItAndOpensTheRewardBox()
     {
@@ -72,12 +57,10 @@ public class ServiceJobsTests : IDisposable
         List<RewardInfo> rewards = _gameData.GetLoginRewardList();
         Assert.Equal(3, _gameData.GetLogin7Day());
 
-        Reword day1 = RewardCell("Day1");
-        day1.Init(rewards[0], rewards[0].ItemType, rewards[0].ItemId, rewards[0].ItemNum);
-        Reword day3 = RewardCell("Day3");
-        day3.Init(rewards[1], rewards[1].ItemType, rewards[1].ItemId, rewards[1].ItemNum);
-        Reword day4 = RewardCell("Day4");
-        day4.Init(rewards[2], rewards[2].ItemType, rewards[2].ItemId, rewards[2].ItemNum);
+        // The panel's day cells, each filled by Lua from its reward.
+        Reword day1 = Cell(rewards[0]);
+        Reword day3 = Cell(rewards[1]);
+        Reword day4 = Cell(rewards[2]);
         Assert.True(day1.mReciviedAnim.activeSelf);
         Assert.False(day1.selectedBack.activeSelf);
         Assert.True(day3.selectedBack.activeSelf);
@@ -87,9 +70,9 @@ public class ServiceJobsTests : IDisposable
         Assert.False(day4.selectedBack.activeSelf);
 
         // Day 4 is not reached and day 1 is taken: nothing is sent.
-        day4.OnBtnGetClick();
-        day1.OnBtnGetClick();
-        day3.OnBtnGetClick();
+        Tap(day4.gameObject);
+        Tap(day1.gameObject);
+        Tap(day3.gameObject);
         Assert.True(TestWorld.RunFramesUntil(() => rewards[1].GetR == 0));
         Assert.Single(_server.Received.FindAll(m => m.Route == "connector.activityHandler.getLoginReward"));
         Assert.Contains("\"DAY\":3", Sent("connector.activityHandler.getLoginReward"));
@@ -115,35 +98,23 @@ public class ServiceJobsTests : IDisposable
         {
             { "connector.playerHandler.resetHead", Ok("{}") },
         });
-        // The head page as its prefab holds it: ten head nodes, each with its highlight.
-        GameObject page = new GameObject("OptionHead");
-        page.SetActive(false);
-        OptionHeadController heads = page.AddComponent<OptionHeadController>();
-        heads.OPtionHead = TestWorld.WithChild<UITexture>(page, "OptionHeadTexture");
-        heads.LobbyHead = TestWorld.WithChild<UITexture>(page, "LobbyHeadTexture");
-        heads.m_HeadTexture = new List<UITexture>();
-        GameObject nodes = TestWorld.Child(page, "HeadNode");
-        string[] names = { "11", "22", "33", "44", "55", "66", "77", "88", "99", "00" };
-        foreach (string n in names)
-        {
-            GameObject node = TestWorld.Child(nodes, "HeadNode" + n);
-            heads.m_HeadTexture.Add(node.AddComponent<UITexture>());
-            TestWorld.Child(node, "SpriteLight3").SetActive(false);
-        }
-        page.SetActive(true);
+        // The head page, as the profile's change-head button opens it.
+        GameObject option = Open("Option");
+        option.transform.Find("Head").gameObject.SetActive(true);
         EngineLoop.Step();
-        Assert.True(nodes.transform.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
+        Transform nodes = option.transform.Find("Head/HeadNode");
+        Assert.True(nodes.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
 
-        GameObject third = nodes.transform.GetChild(2).gameObject;
-        UICamera.Notify(third, "OnClick", null);
+        GameObject third = nodes.GetChild(2).gameObject;
+        Tap(third);
         Assert.True(third.transform.FindChild("SpriteLight3").gameObject.activeSelf);
-        Assert.False(nodes.transform.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
-        heads.ClickConfrim();
+        Assert.False(nodes.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
+        Tap(option.transform.Find("Head/Confirm").gameObject);
 
         Assert.True(TestWorld.RunFramesUntil(() => _gameData.GetPlayerInfo().HeadId == 1003));
         Assert.Contains("\"HEADID\":1003", Sent("connector.playerHandler.resetHead"));
-        Assert.NotNull(heads.LobbyHead.mainTexture);
-        Assert.Equal("PlayerHead1003", heads.LobbyHead.mainTexture.name);
+        Texture lobbyHead = option.transform.Find("LobbyHead").GetComponent<UITexture>().mainTexture;
+        Assert.Equal("PlayerHead1003", lobbyHead.name);
         Assert.Equal("MessageBox", Lua("return CtrlManager.GetCtrl('MessageBox').name")[0]);
     }
 
@@ -166,31 +137,8 @@ public class ServiceJobsTests : IDisposable
         NetManager.TaskDataReq.SendRequestTask();
         Assert.Equal(-1, AwaitReply("connector.taskHandler.getTaskData"));
 
-        // The task panel as its prefab holds it: the tab marks and a wrapped list of three rows.
-        GameObject panel = new GameObject("TaskPanel");
-        panel.SetActive(false);
-        TaskPanelController tasks = panel.AddComponent<TaskPanelController>();
-        tasks.m_oneNew = TestWorld.Child(panel, "OneNew");
-        tasks.m_twoNew = TestWorld.Child(panel, "TwoNew");
-        GameObject scroll = TestWorld.Child(panel, "Scroll");
-        scroll.AddComponent<UIPanel>();
-        UIScrollView view = scroll.AddComponent<UIScrollView>();
-        view.movement = UIScrollView.Movement.Vertical;
-        TaskScrollWarpController list = scroll.AddComponent<TaskScrollWarpController>();
-        list.m_scrollView = view;
-        list.m_WrapContent = TestWorld.WithChild<UIWrapContent>(scroll, "Wrap");
-        List<TaskModelController> rows = new List<TaskModelController>();
-        for (int i = 0; i < 3; i++)
-        {
-            TaskModelController row = TestWorld.WithChild<TaskModelController>(list.m_WrapContent.gameObject, "Task" + i);
-            row.m_NameLabel = TestWorld.WithChild<UILabel>(row.gameObject, "Name");
-            row.m_ProgressLabel = TestWorld.WithChild<UILabel>(row.gameObject, "Progress");
-            row.m_GetButton = TestWorld.Child(row.gameObject, "Get");
-            TestWorld.Child(row.gameObject, "Node");
-            tasks.m_TaskModelList.Add(row.gameObject);
-            rows.Add(row);
-        }
-        panel.SetActive(true);
+        TaskPanelController tasks = Open("Task").GetComponent<TaskPanelController>();
+        List<TaskModelController> rows = tasks.m_TaskModelList.ConvertAll(r => r.GetComponent<TaskModelController>());
         EngineLoop.Step();
 
         // System 34 is open (no row holds it back): the type-2 tasks show, finished task 12 before
@@ -201,8 +149,8 @@ public class ServiceJobsTests : IDisposable
         Assert.Equal("3", rows[1].m_ProgressLabel.text);
         Assert.False(rows[1].m_GetButton.activeSelf);
 
-        rows[1].OnClickGet();
-        rows[0].OnClickGet();
+        Tap(rows[1].m_GetButton);
+        Tap(rows[0].m_GetButton);
         Assert.Equal(-1, AwaitReply("connector.taskHandler.getTaskReward"));
         Assert.Contains("\"ID\":12", Sent("connector.taskHandler.getTaskReward"));
         Assert.Single(_server.Received.FindAll(m => m.Route == "connector.taskHandler.getTaskReward"));
@@ -245,19 +193,9 @@ public class ServiceJobsTests : IDisposable
         NetManager.FriendDataReq.SendRequestFriendTCollectInfoData(20001);
         Assert.Equal(-1, AwaitReply("connector.friendHandler.friendCollection"));
         Assert.True(CollectionDataManager.GetInstance().IsFriend);
-        GameObject strip = new GameObject("Tabs");
-        TabController tabs = strip.AddComponent<TabController>();
-        for (int i = 0; i < 2; i++)
-        {
-            tabs.m_ButtonList.Add(TestWorld.Child(strip, "Button" + i));
-            tabs.m_NormalState.Add(TestWorld.Child(strip, "Normal" + i));
-            tabs.m_SelectState.Add(TestWorld.Child(strip, "Select" + i));
-            tabs.m_TabWindow.Add(TestWorld.Child(strip, "Window" + i));
-        }
-        tabs.m_MonsterCollect = tabs.m_ButtonList[1];
-        BoxCollider monsterCollider = tabs.m_MonsterCollect.AddComponent<BoxCollider>();
+        TabController tabs = Open("Collection").GetComponent<TabController>();
         EngineLoop.Step();
-        Assert.False(monsterCollider.enabled);
+        Assert.False(tabs.m_MonsterCollect.GetComponent<BoxCollider>().enabled);
         Assert.True(tabs.m_TabWindow[0].activeSelf);
         UICamera.Notify(tabs.m_ButtonList[1], "OnClick", null);
         Assert.True(tabs.m_TabWindow[1].activeSelf);
@@ -429,20 +367,22 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void StarWidgets_ShowTheStarsOfTheLevel()
     {
-        // The short badge: a count for one to five stars, its own sprite for six to eight.
-        GameObject badge = new GameObject("StarLevelShort");
-        StarLevelShortController shortStars = badge.AddComponent<StarLevelShortController>();
-        shortStars.m_one2FiveStarObj = TestWorld.Child(badge, "OneToFive").transform;
-        UILabel count = TestWorld.WithChild<UILabel>(shortStars.m_one2FiveStarObj.gameObject, "Count");
-        shortStars.m_six2EightStarObj = TestWorld.WithChild<UISprite>(badge, "SixToEight");
-        shortStars.SetLevel(3);
-        Assert.Equal("3", count.text);
-        Assert.True(shortStars.m_one2FiveStarObj.gameObject.activeSelf);
-        Assert.False(shortStars.m_six2EightStarObj.gameObject.activeSelf);
-        shortStars.SetLevel(7);
-        Assert.Equal("Public_stars_03", shortStars.m_six2EightStarObj.spriteName);
-        Assert.True(shortStars.m_six2EightStarObj.gameObject.activeSelf);
-        Assert.False(shortStars.m_one2FiveStarObj.gameObject.activeSelf);
+        // The shared star prefabs: the short badge, a count for one to five stars and its own sprite
+        // for six to eight; the item star row, the item's stars lit and the rest hidden.
+        TestWorld.AddManagers(ManagerName.Resource);
+        GameObject holder = new GameObject("Holder");
+        PublicTools.CreateSoldierStarShortMode(holder, 3, 0);
+        PublicTools.CreateSoldierStarShortMode(holder, 7, 0);
+        StarLevelShortController three = holder.transform.GetChild(0).GetComponent<StarLevelShortController>();
+        StarLevelShortController seven = holder.transform.GetChild(1).GetComponent<StarLevelShortController>();
+        Assert.Equal("3", three.m_one2FiveStarObj.FindChild("Count").GetComponent<UILabel>().text);
+        Assert.False(three.m_six2EightStarObj.gameObject.activeSelf);
+        Assert.Equal("Public_stars_03", seven.m_six2EightStarObj.spriteName);
+        Assert.False(seven.m_one2FiveStarObj.gameObject.activeSelf);
+        PublicTools.CreateSoldierStar(holder, 7, Vector3.zero, false);
+        List<UISprite> itemStars = holder.transform.GetChild(2).GetComponent<StarLevelController>().m_spriteList;
+        Assert.True(itemStars[6].gameObject.activeSelf);
+        Assert.False(itemStars[5].gameObject.activeSelf);
 
         // The star row: the first stars show, laid out without gaps.
         GameObject row = new GameObject("Stars");
@@ -599,6 +539,29 @@ public class ServiceJobsTests : IDisposable
         }
         _server.Start(0);
         TestWorld.ConnectTo(_server);
+    }
+
+    /// <summary>
+    /// The shipped prefab name, opened by its Lua panel under the UI camera.
+    /// </summary>
+    private static GameObject Open(string name)
+    {
+        return NGUITools.AddChild(GameObject.FindWithTag("MainCamera"), Resources.Load<GameObject>(name));
+    }
+
+    /// <summary>
+    /// A day cell of the login reward panel, filled by Lua from its reward.
+    /// </summary>
+    private static Reword Cell(RewardInfo reward)
+    {
+        Reword cell = Open("Reword").GetComponent<Reword>();
+        cell.Init(reward, reward.ItemType, reward.ItemId, reward.ItemNum);
+        return cell;
+    }
+
+    private static void Tap(GameObject go)
+    {
+        UICamera.Notify(go, "OnClick", null);
     }
 
     /// <summary>
