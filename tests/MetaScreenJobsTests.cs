@@ -1,8 +1,9 @@
 // The meta screens (jobs J59-J65): team formation and the soldier list, soldier evolve and
 // compound, equipment, treasures, lottery and the recipe hub, the card shop, month card / VIP /
-// fund. Each screen is opened as the game opens it (the scene change, or its component with the
-// inspector references set), its buttons pressed, its requests answered by the game-server
-// stand-in over TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
+// fund. Each screen is opened as the game opens it (the scene change, or its shipped prefab as its
+// Lua panel opens it) on the shipped layouts and tables, its buttons tapped, its requests answered
+// by the game-server stand-in over TCP, and the Lua boxes it opens read back from the shipped
+// CtrlManager.
 using System;
 using System.Collections.Generic;
 using LuaFramework;
@@ -19,44 +20,11 @@ public class MetaScreenJobsTests : IDisposable
     private GameDataManager _gameData;
     private SceneManager _scenes;
 
-    // Soldier kinds 1001 (star 2) and 1002 (star 3, evolve to star 1 for 500 gold at level 20).
-    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-    {
-        { "soldier", @"[
-            {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1001""},
-            {""Id"":1002,""BaseId"":20,""Star"":3,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":4,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1002""}]" },
-        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
-        { "soldierevolve", @"[
-            {""Id"":1,""SId"":1001,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":2,""SId"":1002,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":3,""SId"":1002,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":4,""SId"":1001,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0}]" },
-        // The base attack and HP technologies open at level 99, so they add nothing here.
-        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":1,""SmallIcon"":1},{""Id"":8,""Level"":99,""Icon"":1,""SmallIcon"":1}]" },
-        // Draw 2: one soldier for 100 diamonds, no daily limit.
-        { "lottery", @"[{""Id"":2,""Name"":""lot2"",""CostType"":2,""Cost"":100,""DiscCost"":0,""Quantity"":1,""Time"":-1,""Weight"":1,""Open"":1,""SN"":1}]" },
-        // Weapon 3001 (part 1): attack +10, +2 per equipment level.
-        { "equipment", @"[{""Id"":3001,""Name"":""e3001"",""Icon"":1,""Parts"":1,""Price"":10,""MaxLv"":20,""Star"":1,
-            ""Attributes1"":""Atk"",""Value1"":10.0,""Growth1"":2.0,""Attributes2"":""-1"",""Value2"":0.0,""Growth2"":0.0,
-            ""Attributes3"":""-1"",""Value3"":0.0,""Growth3"":0.0}]" },
-        // Treasure 1 (chapter 1) is made of fragments 11, 12 and 13 (one star each).
-        { "treasure", @"[{""Id"":1,""Name"":""t1"",""Desc"":""d1"",""ChapName"":""c1"",""Icon"":1,""FrB1Id"":1,""FrB2Id"":2,""FrB3Id"":3}]" },
-        { "fragment", @"[{""Id"":11,""Name"":""f11"",""Icon"":11,""Star"":1,""BaseId"":1,""TrId"":1},
-            {""Id"":12,""Name"":""f12"",""Icon"":12,""Star"":1,""BaseId"":2,""TrId"":1},
-            {""Id"":13,""Name"":""f13"",""Icon"":13,""Star"":1,""BaseId"":3,""TrId"":1}]" },
-        // A level-3 soldier sells for 30 gold at star 2 and 45 at star 3.
-        { "soldierprice", @"[{""Id"":3,""Star1"":20,""Star2"":30,""Star3"":45,""Star4"":60,""Star5"":80,""Star6"":100,""Star7"":120,""Star8"":150}]" },
-    };
-
     public MetaScreenJobsTests()
     {
         TestWorld.Reset();
         _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
         _server.Start(0);
         CreateManagers();
     }
@@ -97,17 +65,17 @@ public class MetaScreenJobsTests : IDisposable
     }
 
     /// <summary>
-    /// Soldiers 1 (kind 1001) and 2 (kind 1002) stand in team A, slots 0 and 1; soldier 3 (kind
-    /// 1001) stands in no team. All are level 3.
+    /// Soldiers 1 (swordsman 500101) and 2 (archer 500201) stand in team A, slots 0 and 1; soldier 3
+    /// (swordsman) stands in no team. All are level 3, one star.
     /// </summary>
     private void LoadSoldiers()
     {
         NetManager.CommonDataReq.OnResponePlayerSoldiers(Reply("connector.soldierHandler.sendPlayerSoldier", @"{
             ""FightCapacity"":300,
             ""Soldiers"":[
-                {""Id"":1,""KeyId"":1001,""Star"":2,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
-                {""Id"":2,""KeyId"":1002,""Star"":3,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":4.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
-                {""Id"":3,""KeyId"":1001,""Star"":2,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
+                {""Id"":1,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+                {""Id"":2,""KeyId"":500201,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":4.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+                {""Id"":3,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
             ]}"));
     }
 
@@ -182,10 +150,11 @@ public class MetaScreenJobsTests : IDisposable
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
         Assert.Equal(1, _gameData.GetLotteryTimeData().SoldierFriendTime);
 
-        // The screen shows the soldier draws of the table (draw 2 only); a tap on it draws and the
-        // result scene shows the gain.
+        // The screen shows the soldier draws of the table (2 to 4; 1 is the friend draw); a tap on
+        // the gold draw draws and the result scene shows the gain.
         EngineLoop.Step();
-        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery3").gameObject.activeSelf);
+        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery1").gameObject.activeSelf);
+        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery5").gameObject.activeSelf);
         Answer(_server, "connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
         Tap("Soldier/Lottery2");
 
@@ -348,15 +317,15 @@ public class MetaScreenJobsTests : IDisposable
     [Fact]
     public void J60_Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
     {
-        TestWorld.InsertSqliteRows(new[] { "INSERT INTO soldierupgrade (Id, Grade, Lv, Exp) VALUES (1, 2, 20, 200)" });
+        // Soldier 1 at its cap (level 5): the breakthrough costs 500 gold and one evolve stone.
         LoadSoldiers();
-        PlayerSoldier soldier = _gameData.GetPlayerSoldier(1);
-        soldier.lv = 20;
+        _gameData.GetPlayerSoldier(1).lv = 5;
         SoldierEvolveController screen = OpenEvolveScreen(1);
         Assert.True(screen.m_UpgradePanel.activeSelf);
         Assert.False(screen.m_EvolvePanel.activeSelf);
         // The breakthrough's evolve counts, before and after, on the shared short star badge.
         Assert.Equal("1", _scenes.SceneRoot.transform.Find("Main/UpgradePanel/After/Star").GetComponentInChildren<UILabel>().text);
+        Assert.Equal("CL_2001", _scenes.SceneRoot.transform.Find("Main/UpgradePanel/Stuff0/Normal/Icon").GetComponent<UISprite>().spriteName);
 
         // The list offers soldier 3 only (same kind, in no team); picking it shows the gold cost.
         Tap("Main/UpgradePanel/AddButton");
@@ -369,7 +338,7 @@ public class MetaScreenJobsTests : IDisposable
 
         // Evolving sends soldier 3 as material; the reply removes it and the result view shows the
         // soldier one evolve step on, its cap 5 levels higher.
-        Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
+        Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":5,\"Evolve\":1}");
         Tap("Main/UpgradePanel/EvolveButton");
         string body = Sent(_server, "connector.soldierHandler.addSoldierExp");
         Assert.Contains("\"TYPE\":2", body);
@@ -377,12 +346,12 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Contains("\"SOLDIERS\":[3]", body);
         Assert.True(RunFramesUntil(() => screen.transform.parent.GetComponentInChildren<CompoundResultView>() != null));
         CompoundResultView result = screen.transform.parent.GetComponentInChildren<CompoundResultView>();
-        Assert.Equal("20", result.levelLabel.text);
-        Assert.Equal("/35", result.maxLvLabel.text);
+        Assert.Equal("5", result.levelLabel.text);
+        Assert.Equal("/10", result.maxLvLabel.text);
         Assert.True(result.m_showObj.activeSelf);
         Assert.Null(_gameData.GetPlayerSoldier(3));
         Assert.Equal(1, _gameData.GetPlayerSoldier(1).evolve);
-        Assert.Equal(35, _gameData.GetPlayerSoldier(1).maxLv);
+        Assert.Equal(10, _gameData.GetPlayerSoldier(1).maxLv);
         Assert.Same(_gameData.GetPlayerSoldier(1), SoldierEvolveController.m_waitingEvolveSoldier);
         NoErrors(_errors);
     }
@@ -393,9 +362,9 @@ public class MetaScreenJobsTests : IDisposable
     [Fact]
     public void J62_TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
     {
-        // Fragment 11 is new, 12 and 13 were seen: the chest is complete and new.
+        // Treasure 1's fragment 11 is new, 21 and 31 were seen (one star each): the chest is complete and new.
         NetManager.CommonDataReq.OnResponeGetTreasureData(Reply("connector.itemHandler.sendPlayerTreasure",
-            "[{\"TrId\":1,\"Fr1Id\":11,\"Fr2Id\":12,\"Fr3Id\":13,\"Label1\":1,\"Label2\":0,\"Label3\":0}]"));
+            "[{\"TrId\":1,\"Fr1Id\":11,\"Fr2Id\":21,\"Fr3Id\":31,\"Label1\":1,\"Label2\":0,\"Label3\":0}]"));
         // The treasure scene, entered from the lobby.
         _scenes.ChangeScene(GameScene.Lobby);
         _scenes.ChangeScene("Treasure");
@@ -411,7 +380,7 @@ public class MetaScreenJobsTests : IDisposable
         Assert.False(collection.m_ExitBut.GetComponent<BoxCollider>().enabled);
         Assert.True(RunFramesUntil(() => collection.m_ExitBut.GetComponent<BoxCollider>().enabled));
         Assert.True(newPiece.gameObject.activeSelf);
-        Assert.Equal("bws_11", newPiece.GetComponent<UISprite>().spriteName);
+        Assert.Equal("Treasure_stars_1", newPiece.parent.Find("StarShow/Star0").GetComponent<UISprite>().spriteName);
         Assert.True(collection.m_Particle.activeSelf);
         Assert.Equal(0, PlayerDataManager.GetInstance().GetTreasures()[0].Label1);
 

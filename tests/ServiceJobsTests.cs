@@ -2,8 +2,8 @@
 // widgets, the 7-day login rewards, tasks, collection, technology, guide, options, mail and the
 // roulette. The screens' requests go over the game's own connection to the game-server stand-in
 // (in-process, on a free port of 127.0.0.1), whose replies come from the reply table the test
-// gives; the static tables come from a "sharedconfig" bundle built from the shipped tables plus
-// the test's rows; the Lua boot scripts answer the calls into Lua.
+// gives; the static tables and the screens' layouts are the shipped ones; the Lua boot scripts answer
+// the calls into Lua.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -297,12 +297,7 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void Roulette_WheelFromLuaHoldsTheTableRows_ASpinSetsTheDiamondsAndGivesTheItem()
     {
-        CreateManagers(new Dictionary<string, string>
-        {
-            { "roulette", @"[
-                {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500},
-                {""Id"":2,""ItemType"":7,""ItemId"":201,""ItemNum"":2}]" },
-        });
+        CreateManagers();
         Connect(new Dictionary<string, string>
         {
             { "connector.rouletteHandler.getData", Ok(@"{""OpenTime"":3600,""Items"":[1,2,9],""GetItems"":[]}") },
@@ -313,7 +308,7 @@ public class ServiceJobsTests : IDisposable
         RouletteData wheel = _gameData.GetRouletteData();
         Assert.Equal(3600, wheel.OpenTime);
         Assert.Equal(new[] { 1, 2 }, wheel.Items.ConvertAll(r => r.Id).ToArray());
-        Assert.Equal(500, wheel.Items[0].ItemNum);
+        Assert.Equal(1000, wheel.Items[0].ItemNum);
 
         Lua("LuaFramework.LuaNetworkHelper.SendRequestTurnOneRoulette()");
         Assert.Equal(-1, AwaitReply("connector.rouletteHandler.turnOne"));
@@ -447,12 +442,7 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void Pause_SchedulesTheReminderTable_AndResumeCancelsThem()
     {
-        CreateManagers(new Dictionary<string, string>
-        {
-            { "notifications", @"[
-                {""Id"":1,""Time"":1230,""LoopTime"":86400,""Message"":""lunch stamina""},
-                {""Id"":2,""Time"":2105,""LoopTime"":86400,""Message"":""evening stamina""}]" },
-        });
+        CreateManagers();
         // A reminder left from an earlier run goes when the manager wakes.
         LocalNotification.SendRepeatingNotification(9, 8, 0, 60, "old", "old", new Color32(0, 0, 0, 0), false, false, false, string.Empty);
         NotificationManager notifications = AppFacade.Instance.AddManager<NotificationManager>(ManagerName.Notification);
@@ -463,10 +453,10 @@ public class ServiceJobsTests : IDisposable
         Assert.Equal(2, LocalNotification.Pending.Count);
         LocalNotification.Notification evening = LocalNotification.Pending[1];
         Assert.Equal(2, evening.id);
-        Assert.Equal(21, evening.hour);
-        Assert.Equal(5, evening.minute);
+        Assert.Equal(18, evening.hour);
+        Assert.Equal(0, evening.minute);
         Assert.Equal(86400, evening.loopTime);
-        Assert.Equal("evening stamina", evening.message);
+        Assert.StartsWith("晚间体力", evening.message);
 
         EngineLoop.SendApplicationPause(false);
         Assert.Empty(LocalNotification.Pending);
@@ -479,25 +469,24 @@ public class ServiceJobsTests : IDisposable
     public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
     {
         CreateManagers();
-        TestWorld.InsertSqliteRow("INSERT INTO sound (Id, SoundName) VALUES (@p0, @p1)", 501, "sword_hit");
         GameObject fight = new GameObject("Fight");
         fight.AddComponent<SoundManager>();
         Fight.SoundSystem sounds = fight.AddComponent<Fight.SoundSystem>();
         SoundPlayer attack = TestWorld.WithChild<SoundPlayer>(fight, "AttackSound");
         sounds.m_SoundList.Add(attack);
 
-        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        sounds.PlaySound(Fight.SoundType.Attack, 101);
         AudioSource source = attack.GetComponent<AudioSource>();
         Assert.Single(source.oneShotsPlayed);
-        Assert.Equal("sword_hit", source.oneShotsPlayed[0].name);
+        Assert.Equal("sword_swing", source.oneShotsPlayed[0].name);
         // The clip is kept: the same id gives the same clip.
-        Assert.Same(source.oneShotsPlayed[0], SoundManager.Instance.GetAudioClip(501));
+        Assert.Same(source.oneShotsPlayed[0], SoundManager.Instance.GetAudioClip(101));
 
         // No sound for -1 or an id without a row; none while the option screen's sound is off.
         sounds.PlaySound(Fight.SoundType.Attack, -1);
-        sounds.PlaySound(Fight.SoundType.Attack, 502);
+        sounds.PlaySound(Fight.SoundType.Attack, 999);
         PlayerPrefs.SetInt(AppConst.AppPrefix + "SoundEffect", 0);
-        sounds.PlaySound(Fight.SoundType.Attack, 501);
+        sounds.PlaySound(Fight.SoundType.Attack, 101);
         Assert.Single(source.oneShotsPlayed);
     }
 
@@ -505,13 +494,12 @@ public class ServiceJobsTests : IDisposable
     // helpers
 
     /// <summary>
-    /// The shipped tables with the given ones (table name → JSON) in their place, the boot scene's UI
-    /// camera and the GameManager object with the managers, the tables loaded (DBDataManager.OnInit),
+    /// The shipped tables, the boot scene's UI camera and the GameManager object with the managers, the tables loaded (DBDataManager.OnInit),
     /// the Lua boot scripts run, and a logged-in player of level 10.
     /// </summary>
-    private void CreateManagers(Dictionary<string, string> tables = null)
+    private void CreateManagers()
     {
-        TestWorld.InstallSharedConfig(_dataPath, tables ?? new Dictionary<string, string>());
+        TestWorld.InstallSharedConfig(_dataPath, new Dictionary<string, string>());
         TestWorld.AddUICamera();
         TestWorld.AddManagers(ManagerName.Lua, ManagerName.Resource, ManagerName.DBData, ManagerName.GameData,
             ManagerName.Network, ManagerName.Control, ManagerName.Scene);
