@@ -507,17 +507,19 @@ public class BattleTests : IDisposable
 
 /// <summary>
 /// A whole campaign battle on the frame loop: the stage's entry reply from the game-server stand-in
-/// sets the battle up (FightData.Init), the battle scene is built as its scene file would build it,
-/// and the player's barracks produce a soldier that walks to the enemy wall and knocks it down; the
-/// battle then ends with the settlement request. The static tables are this test's own rows (the
-/// game ships empty tables), and the art objects (soldier model, wall skins) are the blank
-/// placeholders the stand-in loads, given the components their prefabs carry.
+/// sets the battle up (FightData.Init), the shipped battle scene opens, and a tap on the player's
+/// barracks produces a soldier that walks to the enemy wall and knocks it down; the battle then ends
+/// with the settlement request. The static tables are this test's own rows; the scene, its prefabs
+/// and the unit art are the shipped layouts.
 /// </summary>
 public class BattleRunTests : IDisposable
 {
     private const int StageId = 101;
     private const int SoldierKeyId = 500101;
-    private const string ModelName = "BattleTestModel";
+    // A soldier model whose art (skeleton with its attack events) ships with the game.
+    private const string ModelName = "Soldier_Swordman";
+    // The stage's fixed wave as the server scripts it (Base64 of count 1; time 0, monster 9001, 1 of it).
+    private const string ImpWave = "AQAAAAAAAAApIwAAAQAAAA==";
 
     private readonly GameServerStandIn _server = new GameServerStandIn();
     private readonly List<string> _errors;
@@ -572,7 +574,9 @@ public class BattleRunTests : IDisposable
             Soldier(501101, 5, 2.0));
         tables["soldiermodel"] = Json(
             "{\"Id\":1,\"Type\":1,\"Sort\":2,\"Grade\":1,\"Skl\":\"" + ModelName + "\",\"AtlasName\":\"x\",\"Volume\":0," +
-            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":200.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}");
+            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":200.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}",
+            "{\"Id\":2,\"Type\":1,\"Sort\":2,\"Grade\":1,\"Skl\":\"Monster_Imp\",\"AtlasName\":\"x\",\"Volume\":0," +
+            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":20.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}");
         tables["soldierevolve"] = Json("{\"Id\":1,\"SId\":" + SoldierKeyId + ",\"Star\":0,\"AttrAdd\":0.1,\"DevoItems\":\"\",\"DevoNum\":0,\"EvolveLevel\":0,\"EvolveGold\":0}");
         tables["upgrade"] = Json("{\"Id\":7,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}", "{\"Id\":8,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}");
         tables["copies"] = Json("{\"Id\":" + StageId + ",\"CopiesType\":1,\"DupChap\":1,\"DupDiff\":1,\"GdsType\":0,\"UsePower\":6,\"ArmsExp\":0,\"EneBlood\":50,\"ModelId\":1}");
@@ -602,6 +606,8 @@ public class BattleRunTests : IDisposable
             "INSERT INTO artillery (Id, Level, AtkRange, CD) VALUES (1, 1, 100, 30)",
             // The soldier's melee attack: single target, damage coefficient 1.
             "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
+            // The stage's imp: 5 attack, 10 HP.
+            "INSERT INTO monster (Id, ModelId, Atk, HP, Crit, CritHurt, Dodge, IsBoss) VALUES (9001, 2, 5, 10, 0, 1.5, 0, 0)",
         };
         TestWorld.InsertSqliteRows(inserts);
     }
@@ -611,9 +617,8 @@ public class BattleRunTests : IDisposable
 
     private void CreateManagers()
     {
-        TestWorld.AddManagers(ManagerName.Resource, ManagerName.DBData, ManagerName.GameData, ManagerName.Network);
+        TestWorld.AddScreenManagers();
         GameDataManager gameData = ManagerHelper.GetGameDataManager();
-        ManagerHelper.GetDBDataManager().OnInit();
         InsertSqliteRows();
 
         PlayerInfo info = new PlayerInfo();
@@ -639,126 +644,6 @@ public class BattleRunTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // the battle scene
-
-    private GameObject _barrack;
-
-    private void BuildBattleScene()
-    {
-        // Art: the soldier model's attack swings at 0.2 s of a 0.5 s animation.
-        GameObject model = TestWorld.SkeletonArt(ModelName,
-            "{\"events\":{\"attack\":{}},\"animations\":{\"attack1_1\":{\"events\":[{\"time\":0.2,\"name\":\"attack\"}]," +
-            "\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":0.5,\"angle\":0}]}}}}}");
-        model.AddComponent<SoldierAnimation>();
-        TestWorld.SkeletonArt("WallLeft1");
-        TestWorld.SkeletonArt("WallRight1");
-
-        GameObject root = new GameObject("Fight");
-
-        GameObject managers = TestWorld.Child(root, "Managers");
-        managers.AddComponent<RoleAnimManager>();
-        managers.AddComponent<GhostManager>();
-
-        // The soldier prefab the role pool clones.
-        GameObject rolePrefab = TestWorld.Child(root, "RolePrefab");
-        rolePrefab.SetActive(false);
-        rolePrefab.AddComponent<RoleInfo>();
-        rolePrefab.AddComponent<StateMachine>();
-        rolePrefab.AddComponent<ActionManager>();
-        SoldierColorChange color = rolePrefab.AddComponent<SoldierColorChange>();
-        BuffSystem buffs = rolePrefab.AddComponent<BuffSystem>();
-        for (int i = 0; i < 3; i++)
-        {
-            buffs.mBuffEffectList.Add(TestWorld.WithChild<BuffEffect>(rolePrefab, "Buff" + i));
-        }
-        Fight.Soldier soldierPrefab = rolePrefab.AddComponent<Fight.Soldier>();
-        soldierPrefab.m_SoldierColor = color;
-        soldierPrefab.m_BuffSystem = buffs;
-
-        GameObject roles = TestWorld.Child(root, "Roles");
-        roles.SetActive(false);
-        RoleManager roleManager = roles.AddComponent<RoleManager>();
-        roleManager.m_RoleBaseObj = rolePrefab;
-        roles.SetActive(true);
-
-        // The wall prefab TowerManager clones for both walls.
-        GameObject wallPrefab = TestWorld.Child(root, "WallPrefab");
-        wallPrefab.SetActive(false);
-        wallPrefab.AddComponent<RoleInfo>();
-        wallPrefab.AddComponent<StateMachine>();
-        wallPrefab.AddComponent<ActionManager>();
-        wallPrefab.AddComponent<RoleColorChange>();
-        CityWall wall = wallPrefab.AddComponent<CityWall>();
-        GameObject hp = TestWorld.Child(wallPrefab, "HP");
-        hp.AddComponent<UISlider>();
-        wall.m_HPDisplay = hp.AddComponent<DisplayHP>();
-        wall.m_BloodText = TestWorld.Child(wallPrefab, "Blood");
-        wall.m_BloodText.AddComponent<UILabel>();
-
-        GameObject towers = TestWorld.Child(roles, "Towers");
-        TowerManager towerManager = towers.AddComponent<TowerManager>();
-        towerManager.m_CityWall = wallPrefab;
-
-        GameObject main = TestWorld.Child(root, "FightMain");
-        FightMain fightMain = main.AddComponent<FightMain>();
-        fightMain.m_Camera = TestWorld.Child(root, "Camera");
-        fightMain.m_Camera.AddComponent<Camera>();
-        fightMain.m_OpponentPlayer = TestWorld.Child(root, "Opponent");
-
-        TestWorld.Child(root, "Player").AddComponent<LocalPlayer>();
-
-        GameObject winObj = TestWorld.Child(root, "Win");
-        Win win = winObj.AddComponent<Win>();
-        win.m_Background = TestWorld.Child(winObj, "Background");
-        win.m_Wintext = TestWorld.Child(winObj, "WinText");
-        win.m_Wintext.AddComponent<SkeletonAnimation>();
-        win.m_Losetext = TestWorld.Child(winObj, "LoseText");
-        win.m_Losetext.AddComponent<SkeletonAnimation>();
-
-        // The battle panel with one barracks button.
-        GameObject ui = TestWorld.Child(root, "BattleUI");
-        BattleUIController controller = ui.AddComponent<BattleUIController>();
-        FoodDisplay food = TestWorld.WithChild<FoodDisplay>(ui, "Food");
-        food.m_food = TestWorld.Child(food.gameObject, "Value");
-        food.m_food.AddComponent<UILabel>();
-        food.m_maxfood = TestWorld.Child(food.gameObject, "Max");
-        food.m_maxfood.AddComponent<UILabel>();
-        controller.m_Food = food;
-
-        _barrack = TestWorld.Child(ui, "Barrack0");
-        _barrack.AddComponent<BoxCollider>();
-        ProduceSoldierFrame frame = _barrack.AddComponent<ProduceSoldierFrame>();
-        frame.m_barrackIndex = 0;
-        frame.m_KuangFrame = TestWorld.WithChild<UISprite>(_barrack, "Kuang");
-        frame.m_HeadFrame = TestWorld.WithChild<UISprite>(_barrack, "Head");
-        frame.m_JobFrame = TestWorld.WithChild<UISprite>(_barrack, "JobFrame");
-        frame.m_JobSprite = TestWorld.WithChild<UISprite>(_barrack, "Job");
-        frame.m_Black = TestWorld.Child(_barrack, "Black");
-        frame.m_ProgressBar = TestWorld.WithChild<UIProgressBar>(_barrack, "Progress");
-        frame.m_Food = TestWorld.Child(_barrack, "FoodIcon");
-        frame.m_FoodLabel = TestWorld.WithChild<UILabel>(_barrack, "FoodLabel");
-        frame.m_Lock = TestWorld.Child(_barrack, "Lock");
-        frame.m_ABuffSystem = TestWorld.WithChild<ProduceBuffSystem>(_barrack, "BuffA");
-        frame.m_ABuffSystem.m_BuffEffect = TestWorld.WithChild<BuffEffect>(frame.m_ABuffSystem.gameObject, "Effect");
-        frame.m_BBuffSystem = TestWorld.WithChild<ProduceBuffSystem>(_barrack, "BuffB");
-        frame.m_BBuffSystem.m_BuffEffect = TestWorld.WithChild<BuffEffect>(frame.m_BBuffSystem.gameObject, "Effect");
-        GameObject star = TestWorld.Child(_barrack, "Star");
-        StarExController stars = star.AddComponent<StarExController>();
-        stars.mFiveObj = TestWorld.Child(star, "Five");
-        stars.mFiveObj.AddComponent<UIGrid>();
-        stars.mSixObj = TestWorld.Child(star, "Six");
-        stars.mSevenObj = TestWorld.Child(star, "Seven");
-        stars.mEightObj = TestWorld.Child(star, "Eight");
-        stars.m_spriteList = new List<UISprite>();
-        for (int i = 0; i < 5; i++)
-        {
-            stars.m_spriteList.Add(TestWorld.WithChild<UISprite>(stars.mFiveObj, "Star" + i));
-        }
-        frame.m_Star = star;
-        controller.m_BarrackList.Add(frame);
-    }
-
-    // ----------------------------------------------------------------------------------------
 
     [Fact]
     public void CampaignBattle_FromItsEntryReply_SoldierFromTheBarracksTakesTheWall_AndTheBattleIsSettled()
@@ -771,13 +656,14 @@ public class BattleRunTests : IDisposable
         FightDataManager.Instance().SetBattle(NormalFight.Name);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         battle.LevelID = StageId;
+        PlayerDataManager.GetInstance().SetBattleStageID(StageId);
         battle.Reset(StageId);
         Assert.Equal(6, battle.Cost);
 
         _server.SetReply("connector.battleHandler.entryCopies",
             "{\"code\":200,\"errcode\":-1,\"data\":{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0," +
             "\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
-            "\"monster\":{\"Monster1\":\"-1\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}}");
+            "\"monster\":{\"Monster1\":\"" + ImpWave + "\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}}");
         TestWorld.ConnectTo(_server);
         battle.SendRequest();
         Assert.True(TestWorld.RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
@@ -787,7 +673,10 @@ public class BattleRunTests : IDisposable
         Assert.Equal(-400f, fightInfo.LeftPoint.x);
         Assert.Equal(400f, fightInfo.RightPoint.x);
 
-        BuildBattleScene();
+        // On this reply the campaign map opens the battle scene (InstanceScene.OnNetBattleFightInfo).
+        ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Fight);
+        TestWorld.WaitForScene(GameScene.Fight, _errors);
+        GameObject barrack = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("BattleUI/Barracks/Barrack0").gameObject;
         EngineLoop.Step();
 
         // Both walls stand, with the player's wall HP from the city upgrade.
@@ -805,7 +694,7 @@ public class BattleRunTests : IDisposable
 
         // With food for the soldier (3), a click on the barracks produces it.
         Assert.True(EngineLoop.RunUntil(() => player.Food >= 3f, 300));
-        UICamera.Notify(_barrack, "OnClick", null);
+        UICamera.Notify(barrack, "OnClick", null);
         // The enemy's targets are now the player's wall and the new soldier.
         List<Role> friends = RoleManager.Instance.mLineTarget.RightRoleList;
         Assert.True(friends.Count == 2, Errors());
@@ -819,7 +708,13 @@ public class BattleRunTests : IDisposable
         Assert.Equal(WalkState.ClassName(), soldier.GetCurrentName());
         Assert.InRange(soldier.ThisTransform.localPosition.x, -260f, -240f);
 
-        // ...stops in reach of the enemy wall, attacks it and takes 20 HP per hit.
+        // ...meets the imp coming from the enemy wall, takes its blow and strikes it down; the imp leaves
+        // its ghost.
+        Transform ghosts = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("Roles/Ghosts");
+        Assert.True(EngineLoop.RunUntil(() => ghosts.childCount > 0, 300), Errors());
+        Assert.Equal(95f, soldier.Info.CurHP);
+
+        // It stops in reach of the enemy wall, attacks it and takes 20 HP per hit.
         Assert.True(EngineLoop.RunUntil(() => wallR.CurHP < 50f, 300));
         Assert.Equal(30f, wallR.CurHP);
         Assert.InRange(soldier.ThisTransform.localPosition.x, 340f, 400f);
@@ -839,5 +734,6 @@ public class BattleRunTests : IDisposable
         Assert.Contains("\"BATTLEID\":" + StageId, settle.Body);
         Assert.Contains("\"ISWIN\":1", settle.Body);
         Assert.Contains("\"CITYHP\":500", settle.Body);
+        TestWorld.NoErrors(_errors);
     }
 }
