@@ -311,42 +311,43 @@ public class BattleTests : IDisposable
     [Fact]
     public void TimedBuff_AppliesOnce_IgnoresItsSecondCopy_AndRevertsWhenItRunsOut()
     {
-        // Mount 4 is outside the head/body/foot points, so the buff shows no effect.
-        LoadDatabase(BuffRow(101, 0, 4, 1.0f, 0, "atkspeed", 0, 20, "nomove", 0, 0));
+        // Shipped buff 2 (the wall cannon's knock-back): no moving, no attacking, for 0.5 s.
+        LoadDatabase();
         RecordingRole role;
         BuffSystem buffs = MakeBuffedRole(out role);
 
-        buffs.AddBuff(-1, role, 101);
-        buffs.AddBuff(-1, role, 101);
+        buffs.AddBuff(-1, role, 2);
+        Assert.False(role.Info.GetCanMove());
+        Assert.False(role.Info.GetCanAttack());
 
-        Assert.Equal(1.2f, role.Info.AttackSpeed, 3);
+        // 0.3 s in it is still on, and a second copy is not taken.
+        EngineLoop.Run(6, 0.05f);
+        buffs.AddBuff(-1, role, 2);
+        EngineLoop.Run(2, 0.05f);
         Assert.False(role.Info.GetCanMove());
 
-        // 0.9 s in: still on.
-        EngineLoop.Run(18, 0.05f);
-        Assert.Equal(1.2f, role.Info.AttackSpeed, 3);
-
-        // Past 1 s it runs out, and the next frame takes it off.
-        EngineLoop.Run(5, 0.05f);
-        Assert.Equal(1f, role.Info.AttackSpeed, 3);
+        // Past 0.5 s it runs out, and the next frame takes it off.
+        EngineLoop.Run(4, 0.05f);
         Assert.True(role.Info.GetCanMove());
+        Assert.True(role.Info.GetCanAttack());
     }
 
     [Fact]
     public void PeriodicBuff_TicksTouchNumTimes_ThroughChangeHP_AndStops()
     {
-        LoadDatabase(BuffRow(102, 1, 4, 0.5f, 3, "hp", 10, 0));
+        // Shipped buff 6 (poison): 20 HP a second, three times.
+        LoadDatabase();
         RecordingRole role;
         BuffSystem buffs = MakeBuffedRole(out role);
 
-        buffs.AddBuff(-1, role, 102);
-        EngineLoop.Run(60, 0.05f);
+        buffs.AddBuff(-1, role, 6);
+        EngineLoop.Run(100, 0.05f);
 
         Assert.Equal(3, role.Hits.Count);
         foreach (RecordingRole.Hit hit in role.Hits)
         {
             Assert.Equal(DamageType.Buff, hit.Type);
-            Assert.Equal(10, hit.Damage);
+            Assert.Equal(20, hit.Damage);
         }
     }
 
@@ -506,18 +507,15 @@ public class BattleTests : IDisposable
 }
 
 /// <summary>
-/// A whole campaign battle on the frame loop: the stage's entry reply from the game-server stand-in
-/// sets the battle up (FightData.Init), the shipped battle scene opens, and a tap on the player's
-/// barracks produces a soldier that walks to the enemy wall and knocks it down; the battle then ends
-/// with the settlement request. The static tables are this test's own rows; the scene, its prefabs
-/// and the unit art are the shipped layouts.
+/// A whole campaign battle on the frame loop, on the shipped data, scene, prefabs and unit art: the
+/// entry reply of stage 1-1 from the game-server stand-in sets the battle up (FightData.Init), the
+/// battle scene opens, and a tap on the player's barracks produces a swordsman that beats the stage's
+/// imp and knocks the enemy wall down; the battle then ends with the settlement request.
 /// </summary>
 public class BattleRunTests : IDisposable
 {
-    private const int StageId = 101;
+    private const int StageId = 1;
     private const int SoldierKeyId = 500101;
-    // A soldier model whose art (skeleton with its attack events) ships with the game.
-    private const string ModelName = "Soldier_Swordman";
     // The stage's fixed wave as the server scripts it (Base64 of count 1; time 0, monster 9001, 1 of it).
     private const string ImpWave = "AQAAAAAAAAApIwAAAQAAAA==";
 
@@ -545,86 +543,21 @@ public class BattleRunTests : IDisposable
         return string.Join("\n", _errors);
     }
 
-    // ----------------------------------------------------------------------------------------
-    // static data: the shipped sharedconfig bundle with this test's rows, and SQLite rows
-
-    private static string Json(params string[] rows)
+    /// <summary>
+    /// The shipped bundles installed as GameManager installs them, the managers, and the logged-in
+    /// player (technology level 1) with the swordsman in the first slot of team A.
+    /// </summary>
+    private void StartPlayer()
     {
-        return "[" + string.Join(",", rows) + "]";
-    }
-
-    private void InstallBundles()
-    {
-        // The other shipped bundles as GameManager installs them; sharedconfig with this test's tables.
-        string source = Path.Combine(Application.streamingAssetsPath, "bundle");
         string target = Path.Combine(Application.persistentDataPath, "bundle");
         Directory.CreateDirectory(target);
-        foreach (string file in Directory.GetFiles(source))
+        foreach (string file in Directory.GetFiles(Path.Combine(Application.streamingAssetsPath, "bundle")))
         {
-            if (Path.GetFileName(file) != "sharedconfig")
-            {
-                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
-            }
+            File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
         }
-
-        Dictionary<string, string> tables = new Dictionary<string, string>();
-        tables["soldier"] = Json(
-            Soldier(SoldierKeyId, 3, 2.0),
-            Soldier(500201, 4, 2.0),
-            Soldier(501101, 5, 2.0));
-        tables["soldiermodel"] = Json(
-            "{\"Id\":1,\"Type\":1,\"Sort\":2,\"Grade\":1,\"Skl\":\"" + ModelName + "\",\"AtlasName\":\"x\",\"Volume\":0," +
-            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":200.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}",
-            "{\"Id\":2,\"Type\":1,\"Sort\":2,\"Grade\":1,\"Skl\":\"Monster_Imp\",\"AtlasName\":\"x\",\"Volume\":0," +
-            "\"AtkD\":60,\"AtkS\":1.0,\"WS\":20.0,\"Attack1\":1,\"Attack2\":-1,\"Attack3\":-1,\"SkillId\":-1,\"CopiesId\":0}");
-        tables["soldierevolve"] = Json("{\"Id\":1,\"SId\":" + SoldierKeyId + ",\"Star\":0,\"AttrAdd\":0.1,\"DevoItems\":\"\",\"DevoNum\":0,\"EvolveLevel\":0,\"EvolveGold\":0}");
-        tables["upgrade"] = Json("{\"Id\":7,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}", "{\"Id\":8,\"Level\":99,\"Icon\":0,\"SmallIcon\":0}");
-        tables["copies"] = Json("{\"Id\":" + StageId + ",\"CopiesType\":1,\"DupChap\":1,\"DupDiff\":1,\"GdsType\":0,\"UsePower\":6,\"ArmsExp\":0,\"EneBlood\":50,\"ModelId\":1}");
-        // Map size 1 reads rows 1-4: the left and right wall points.
-        tables["miscellaneous"] = Json("{\"Id\":1,\"Value\":-400}", "{\"Id\":2,\"Value\":-100}", "{\"Id\":3,\"Value\":400}", "{\"Id\":4,\"Value\":-100}");
-
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, tables);
-    }
-
-    private static string Soldier(int id, int food, double cd)
-    {
-        return "{\"Id\":" + id + ",\"BaseId\":" + id + ",\"ModelId\":1,\"Atk\":20,\"HP\":100,\"Crit\":0,\"CritHurt\":1.5,\"Dodge\":0," +
-            "\"Prefix\":\"\",\"Name\":\"s\",\"Star\":1,\"MaxLv\":10,\"MaxStar\":5,\"Food\":" + food + ",\"CD\":" + cd.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-            ",\"FoodStep\":0,\"ProExp\":0,\"SkillId\":-1,\"Set1\":0,\"Set1Star\":0,\"Set2\":0,\"Set2Star\":0,\"Set3\":0,\"Set3Star\":0,\"Set4\":0,\"Set4Star\":0,\"Family\":\"-1\"}";
-    }
-
-    private void InsertSqliteRows()
-    {
-        string[] inserts =
-        {
-            "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 1, 'BattleMap_1')",
-            // Food: max 10 (type 2), 2 per second (type 1); left wall HP 500 (type 4); cannon CD (type 6).
-            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (1, 1, 1, 2)",
-            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (2, 1, 2, 10)",
-            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (3, 1, 4, 500)",
-            "INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES (4, 1, 6, 0)",
-            "INSERT INTO artillery (Id, Level, AtkRange, CD) VALUES (1, 1, 100, 30)",
-            // The soldier's melee attack: single target, damage coefficient 1.
-            "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
-            // The stage's imp: 5 attack, 10 HP.
-            "INSERT INTO monster (Id, ModelId, Atk, HP, Crit, CritHurt, Dodge, IsBoss) VALUES (9001, 2, 5, 10, 0, 1.5, 0, 0)",
-        };
-        TestWorld.InsertSqliteRows(inserts);
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // managers and player
-
-    private void CreateManagers()
-    {
         TestWorld.AddScreenManagers();
-        GameDataManager gameData = ManagerHelper.GetGameDataManager();
-        InsertSqliteRows();
 
-        PlayerInfo info = new PlayerInfo();
-        info.GUID = "10001";
-        info.Id = 10001;
-        info.Level = 10;
+        PlayerInfo info = TestWorld.NewPlayer();
         info.MainArms = 0;
         info.ATeamList = new List<int> { 1, -1, -1, -1, -1 };
         info.BTeamList = new List<int> { -1, -1, -1, -1, -1 };
@@ -633,107 +566,99 @@ public class BattleRunTests : IDisposable
         info.UpSkLv = 1;
         info.UpCdLv = 1;
         info.UpCityLv = 1;
-        gameData.SetPlayerInfo(info);
-
+        ManagerHelper.GetGameDataManager().SetPlayerInfo(info);
         NetPlayerSoldier soldier = new NetPlayerSoldier
         {
-            Id = 1, KeyId = SoldierKeyId, Star = 1, Level = 1, MaxLv = 10, Evolve = 0, IsTeam = 10,
+            Id = 1, KeyId = SoldierKeyId, Star = 1, Level = 1, MaxLv = 5, Evolve = 0, IsTeam = 10,
             WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1
         };
         PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier> { PlayerSoldier.Create(soldier) });
     }
 
-    // ----------------------------------------------------------------------------------------
-
     [Fact]
     public void CampaignBattle_FromItsEntryReply_SoldierFromTheBarracksTakesTheWall_AndTheBattleIsSettled()
     {
-        InstallBundles();
-        CreateManagers();
+        StartPlayer();
 
-        // The stage is chosen and its entry requested; the reply sets the battle up.
+        // The stage is chosen on the map and its entry requested; the reply sets the battle up.
         FightDataManager.Instance().Init();
         FightDataManager.Instance().SetBattle(NormalFight.Name);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         battle.LevelID = StageId;
         PlayerDataManager.GetInstance().SetBattleStageID(StageId);
         battle.Reset(StageId);
-        Assert.Equal(6, battle.Cost);
-
-        _server.SetReply("connector.battleHandler.entryCopies",
-            "{\"code\":200,\"errcode\":-1,\"data\":{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0," +
-            "\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
-            "\"monster\":{\"Monster1\":\"" + ImpWave + "\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}}");
+        TestWorld.Answer(_server, "connector.battleHandler.entryCopies",
+            "{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0,\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
+            "\"monster\":{\"Monster1\":\"" + ImpWave + "\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}");
         TestWorld.ConnectTo(_server);
         battle.SendRequest();
         Assert.True(TestWorld.RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
         FightDataInfo fightInfo = FightData.GetInstance().FightInfo;
         Assert.Equal(StageId, fightInfo.BattleId);
-        Assert.Equal(50f, fightInfo.CityWalMaxHp);
-        Assert.Equal(-400f, fightInfo.LeftPoint.x);
-        Assert.Equal(400f, fightInfo.RightPoint.x);
+        Assert.Equal(1500f, fightInfo.CityWalMaxHp);
+        Assert.Equal(-700f, fightInfo.LeftPoint.x);
+        Assert.Equal(700f, fightInfo.RightPoint.x);
 
         // On this reply the campaign map opens the battle scene (InstanceScene.OnNetBattleFightInfo).
         ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Fight);
         TestWorld.WaitForScene(GameScene.Fight, _errors);
-        GameObject barrack = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("BattleUI/Barracks/Barrack0").gameObject;
+        Transform scene = ManagerHelper.GetSceneManager().SceneRoot.transform;
         EngineLoop.Step();
 
-        // Both walls stand, with the player's wall HP from the city upgrade.
+        // Both walls stand: the player's with the HP of its city level, the enemy's with the stage's.
         RoleInfo wallL = RoleManager.Instance.CityWallL.GetComponent<RoleInfo>();
         RoleInfo wallR = RoleManager.Instance.CityWallR.GetComponent<RoleInfo>();
-        Assert.Equal(500f, wallL.CurHP);
-        Assert.Equal(50f, wallR.CurHP);
+        Assert.Equal(2500f, wallL.CurHP);
+        Assert.Equal(1500f, wallR.CurHP);
 
-        // Food grows at 2 per second.
+        // Food grows at 1.2 per second up to 25.
         LocalPlayer player = LocalPlayer.Instance;
-        Assert.Equal(10, player.MaxFood);
+        Assert.Equal(25, player.MaxFood);
         float food0 = player.Food;
         EngineLoop.Run(30);
-        Assert.InRange(player.Food - food0, 1.9f, 2.1f);
+        Assert.InRange(player.Food - food0, 1.1f, 1.3f);
 
-        // With food for the soldier (3), a click on the barracks produces it.
-        Assert.True(EngineLoop.RunUntil(() => player.Food >= 3f, 300));
-        UICamera.Notify(barrack, "OnClick", null);
-        // The enemy's targets are now the player's wall and the new soldier.
+        // With food for the swordsman (2), a tap on the barracks produces it in front of the wall.
+        Assert.True(EngineLoop.RunUntil(() => player.Food >= 2f, 300));
+        UICamera.Notify(scene.Find("BattleUI/Barracks/Barrack0").gameObject, "OnClick", null);
         List<Role> friends = RoleManager.Instance.mLineTarget.RightRoleList;
         Assert.True(friends.Count == 2, Errors());
         Fight.Soldier soldier = Assert.IsType<Fight.Soldier>(friends.Find(r => r is Fight.Soldier));
         Assert.InRange(player.Food, 0f, 1f);
         Assert.False(player.GetBattleSoldier(0).IsCDComplete);
-        Assert.Equal(-350f, soldier.ThisTransform.localPosition.x, 1);
+        Assert.Equal(-650f, soldier.ThisTransform.localPosition.x, 1);
 
-        // It walks right...
+        // It walks right at 60 a second...
         EngineLoop.Run(15);
         Assert.Equal(WalkState.ClassName(), soldier.GetCurrentName());
-        Assert.InRange(soldier.ThisTransform.localPosition.x, -260f, -240f);
+        Assert.InRange(soldier.ThisTransform.localPosition.x, -625f, -615f);
 
-        // ...meets the imp coming from the enemy wall, takes its blow and strikes it down; the imp leaves
-        // its ghost.
-        Transform ghosts = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("Roles/Ghosts");
-        Assert.True(EngineLoop.RunUntil(() => ghosts.childCount > 0, 300), Errors());
-        Assert.Equal(95f, soldier.Info.CurHP);
+        // ...meets the imp coming from the enemy wall, takes its blows and strikes it down; the imp
+        // leaves its ghost.
+        Transform ghosts = scene.Find("Roles/Ghosts");
+        Assert.True(EngineLoop.RunUntil(() => ghosts.childCount > 0, 900), Errors());
+        Assert.InRange(soldier.Info.CurHP, 1f, soldier.Info.MaxHP - 1f);
 
-        // It stops in reach of the enemy wall, attacks it and takes 20 HP per hit.
-        Assert.True(EngineLoop.RunUntil(() => wallR.CurHP < 50f, 300));
-        Assert.Equal(30f, wallR.CurHP);
-        Assert.InRange(soldier.ThisTransform.localPosition.x, 340f, 400f);
+        // It stops in reach of the enemy wall and attacks it: a blow, or a critical one.
+        int blow = (int)(soldier.Info.Atk * soldier.Info.AttackSpeed);
+        Assert.True(EngineLoop.RunUntil(() => wallR.CurHP < 1500f, 900), Errors());
+        Assert.Contains(1500f - wallR.CurHP, new[] { (float)blow, (int)(blow * soldier.Info.CritHurt) });
+        Assert.InRange(soldier.ThisTransform.localPosition.x, 640f, 700f);
         Assert.Same(soldier.mTarget.Self, RoleManager.Instance.CityWallR.GetComponent<CityWall>());
 
-        // The wall falls on the third hit and the battle ends as a win.
-        Assert.True(EngineLoop.RunUntil(() => FightData.GetInstance().m_isGameOver, 300));
+        // The wall falls and the battle ends as a win.
+        Assert.True(EngineLoop.RunUntil(() => FightData.GetInstance().m_isGameOver, 1800));
         Assert.Equal(0f, wallR.CurHP);
         Assert.True(FightData.GetInstance().m_isLeftWin);
-        Assert.Equal(500f, FightData.GetInstance().CityWallHPL);
+        Assert.Equal(2500f, FightData.GetInstance().CityWallHPL);
         Assert.Equal(ControlState.ClassName(), soldier.GetCurrentName());
 
         // When the win animation has played, the settlement goes to the server.
-        Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement")));
-        GameServerStandIn.Message settle = _server.Received.Find(m => m.Route == "connector.battleHandler.settlement");
-        Assert.Contains("\"GUID\":\"10001\"", settle.Body);
-        Assert.Contains("\"BATTLEID\":" + StageId, settle.Body);
-        Assert.Contains("\"ISWIN\":1", settle.Body);
-        Assert.Contains("\"CITYHP\":500", settle.Body);
+        string settle = TestWorld.Sent(_server, "connector.battleHandler.settlement");
+        Assert.Contains("\"GUID\":\"guid-7\"", settle);
+        Assert.Contains("\"BATTLEID\":" + StageId, settle);
+        Assert.Contains("\"ISWIN\":1", settle);
+        Assert.Contains("\"CITYHP\":2500", settle);
         TestWorld.NoErrors(_errors);
     }
 }
