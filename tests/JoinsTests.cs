@@ -155,13 +155,14 @@ public class JoinsTests : IDisposable
     [Fact]
     public void J42_BarracksFoodCut_ShowsDown_AndNormalWhenItEnds()
     {
-        InsertSqliteRow("INSERT INTO producebuff (Id, Attributes, FixedValue, Percent, DurTime, EffectId) VALUES (1, 'LimitFood', -1, 0, 2, 0)");
+        InsertSqliteRow("INSERT INTO producebuff (Id, Attributes, FixedValue, Percent, DurTime, EffectId) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+            2, "LimitFood", -1, 0, 2, 0);
         BattleSoldier soldier = BattleSoldier.Create(new TrackPVPSoldierData { Id = 1, KeyId = 1001, Level = 1, FoodCost = 3 });
         ProduceBuffSystem buffs = new GameObject("BuffA").AddComponent<ProduceBuffSystem>();
         buffs.m_BuffEffect = WithChild<BuffEffect>(buffs.gameObject, "Effect");
         buffs.Init(soldier);
 
-        buffs.AddBuff(1);
+        buffs.AddBuff(2);
         Assert.Equal(FoodCostState.Down, soldier.FoodState);
         EngineLoop.Run(30, 0.1f);
         Assert.Equal(FoodCostState.Normal, soldier.FoodState);
