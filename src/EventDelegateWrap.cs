@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Binds EventDelegate to Lua as "EventDelegate". No shipped script calls its members, so the type itself is registered, with
+/// Binds EventDelegate to Lua as "EventDelegate": Execute, by which a box's script runs the callback C# handed it, with
 /// its base type's members reachable through it.
 /// </summary>
 public class EventDelegateWrap
@@ -10,6 +10,7 @@ public class EventDelegateWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("Execute", Execute),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -20,6 +21,16 @@ public class EventDelegateWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(EventDelegate));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Execute(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		EventDelegate obj = (EventDelegate)LuaScriptMgr.GetNetObjectSelf(L, 1, "EventDelegate");
+		bool o = obj.Execute();
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 }

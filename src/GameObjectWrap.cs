@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds UnityEngine.GameObject to Lua as "GameObject". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds UnityEngine.GameObject to Lua as "GameObject": the transform the screens' scripts find their children through, with its
+/// base type's members reachable through it.
 /// </summary>
 public class GameObjectWrap
 {
@@ -12,7 +12,10 @@ public class GameObjectWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("transform", get_transform, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "GameObject", typeof(UnityEngine.GameObject), regs, fields, typeof(UnityEngine.Object));
 	}
 
@@ -20,6 +23,26 @@ public class GameObjectWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(UnityEngine.GameObject));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_transform(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		UnityEngine.GameObject obj = (UnityEngine.GameObject)o;
+
+		if (obj == null)
+		{
+			LuaInterface.LuaTypes t = LuaInterface.LuaDLL.lua_type(L, 1);
+
+			if (t == LuaInterface.LuaTypes.LUA_TTABLE)
+				LuaInterface.LuaDLL.luaL_error(L, "unknown member name transform");
+			else
+				LuaInterface.LuaDLL.luaL_error(L, "attempt to index transform on a nil value");
+		}
+
+		LuaScriptMgr.Push(L, (UnityEngine.Object)obj.transform);
 		return 1;
 	}
 }

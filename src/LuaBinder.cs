@@ -91,6 +91,9 @@ public static class LuaBinder
 			// Each case registers only the named type. Any base type, such as this one for
 			// MonoBehaviourWrap, is not bound by this method unless it is requested by name in its
 			// own call.
+			case "BattleWrap":
+				BattleWrap.Register(L);
+				break;
 			case "BehaviourWrap":
 				BehaviourWrap.Register(L);
 				break;
@@ -156,6 +159,9 @@ public static class LuaBinder
 				break;
 			case "EventDelegateWrap":
 				EventDelegateWrap.Register(L);
+				break;
+			case "FightDataManagerWrap":
+				FightDataManagerWrap.Register(L);
 				break;
 			case "GameListenerWrap":
 				GameListenerWrap.Register(L);
@@ -535,6 +541,9 @@ public static class LuaBinder
 				break;
 			case "LuaFramework_Manager_ResourcesManagerWrap":
 				LuaFramework_Manager_ResourcesManagerWrap.Register(L);
+				break;
+			case "LuaFramework_Manager_SceneManagerWrap":
+				LuaFramework_Manager_SceneManagerWrap.Register(L);
 				break;
 			case "LuaFramework_Manager_TimerManagerWrap":
 				LuaFramework_Manager_TimerManagerWrap.Register(L);

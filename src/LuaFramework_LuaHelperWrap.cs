@@ -24,6 +24,7 @@ public class LuaFramework_LuaHelperWrap
 			new LuaMethod("GetPanelManager", new LuaInterface.LuaCSFunction(GetPanelManager)),
 			new LuaMethod("GetResManager", new LuaInterface.LuaCSFunction(GetResManager)),
 			new LuaMethod("GetNetManager", new LuaInterface.LuaCSFunction(GetNetManager)),
+			new LuaMethod("GetSceneManager", new LuaInterface.LuaCSFunction(GetSceneManager)),
 			new LuaMethod("GetMusicManager", new LuaInterface.LuaCSFunction(GetMusicManager)),
 			new LuaMethod("GetDBDataManager", new LuaInterface.LuaCSFunction(GetDBDataManager)),
 			new LuaMethod("GetGameDataManager", new LuaInterface.LuaCSFunction(GetGameDataManager)),
@@ -152,6 +153,15 @@ public class LuaFramework_LuaHelperWrap
 	{
 		LuaScriptMgr.CheckArgsCount(L, 0);
 		LuaFramework.Manager.NetworkManager o = LuaFramework.LuaHelper.GetNetManager();
+		LuaScriptMgr.Push(L, (UnityEngine.Object)o);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int GetSceneManager(System.IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 0);
+		LuaFramework.Manager.SceneManager o = LuaFramework.LuaHelper.GetSceneManager();
 		LuaScriptMgr.Push(L, (UnityEngine.Object)o);
 		return 1;
 	}

@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// Binds LuaFramework.Manager.NetworkManager to Lua as "LuaFramework.Manager.NetworkManager". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds LuaFramework.Manager.NetworkManager to Lua as "LuaFramework.Manager.NetworkManager": AddCustomEvent, by which a box's
+/// script raises the event the screens wait for (BuyMessageBox: battle_count), with its base type's
+/// members reachable through it.
 /// </summary>
 public class LuaFramework_Manager_NetworkManagerWrap
 {
@@ -10,6 +11,7 @@ public class LuaFramework_Manager_NetworkManagerWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("AddCustomEvent", AddCustomEvent),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -21,5 +23,15 @@ public class LuaFramework_Manager_NetworkManagerWrap
 	{
 		LuaScriptMgr.Push(L, typeof(LuaFramework.Manager.NetworkManager));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int AddCustomEvent(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		string arg0 = LuaScriptMgr.GetLuaString(L, 1);
+		int arg1 = (int)LuaScriptMgr.GetNumber(L, 2);
+		LuaFramework.Manager.NetworkManager.AddCustomEvent(arg0, arg1);
+		return 0;
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds UnityEngine.Object to Lua as "Object". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds UnityEngine.Object to Lua as "Object": Destroy, by which a box's script closes its panel, with its base type's
+/// members reachable through it.
 /// </summary>
 public class ObjectWrap
 {
@@ -10,6 +10,7 @@ public class ObjectWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("Destroy", Destroy),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -21,5 +22,14 @@ public class ObjectWrap
 	{
 		LuaScriptMgr.Push(L, typeof(UnityEngine.Object));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Destroy(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		UnityEngine.Object arg0 = (UnityEngine.Object)LuaScriptMgr.GetUnityObject(L, 1, typeof(UnityEngine.Object));
+		UnityEngine.Object.Destroy(arg0);
+		return 0;
 	}
 }

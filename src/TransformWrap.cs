@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds UnityEngine.Transform to Lua as "Transform". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds UnityEngine.Transform to Lua as "Transform": Find, by which the screens' scripts reach the buttons and labels of their
+/// layout, with its base type's members reachable through it.
 /// </summary>
 public class TransformWrap
 {
@@ -10,6 +10,7 @@ public class TransformWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("Find", Find),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -20,6 +21,17 @@ public class TransformWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(UnityEngine.Transform));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Find(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.Transform obj = (UnityEngine.Transform)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UnityEngine.Transform");
+		string arg0 = LuaScriptMgr.GetLuaString(L, 2);
+		UnityEngine.Transform o = obj.Find(arg0);
+		LuaScriptMgr.Push(L, (UnityEngine.Object)o);
 		return 1;
 	}
 }

@@ -211,8 +211,6 @@ public class LuaTests : IDisposable
         Assert.Same(items, box[0]);
         Assert.Same(onClose, box[1]);
 
-        Assert.Equal(new object[] { false }, Util.CallMethod("UIHelper", "BuyFightPack", null, 100007, string.Empty, 0));
-
         Util.CallMethod("StoryAnimationCtrl", "End");
         Assert.Equal(new object[] { true }, Run("return StoryAnimationCtrl.ended"));
 

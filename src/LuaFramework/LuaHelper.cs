@@ -58,6 +58,14 @@ namespace LuaFramework
             return AppFacade.Instance.GetManager<NetworkManager>("NetworkManager");
         }
 
+        /// <summary>
+        /// The scene manager, by which the lobby's script opens the screens.
+        /// </summary>
+        public static SceneManager GetSceneManager()
+        {
+            return AppFacade.Instance.GetManager<SceneManager>("SceneManager");
+        }
+
 
 
         public static MusicManager GetMusicManager()

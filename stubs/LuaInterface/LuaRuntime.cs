@@ -100,8 +100,12 @@ function B.newindex(t, k, v)
     error('field or property ' .. tostring(k) .. ' does not exist', 2)
 end
 
--- Calling a class table constructs: Foo(...) is Foo.New(...).
+-- Calling a class table constructs: Foo(...) is Foo.New(...); calling a C# object invokes it as a
+-- delegate (B.invoke, set from C#): callback(true, text).
 function B.call(t, ...)
+    if type(t) == 'userdata' then
+        return B.invoke(t, ...)
+    end
     return t.New(...)
 end
 
@@ -153,6 +157,7 @@ return B
 
         static readonly LuaCSFunction bindFunc = BindGlobal;
         static readonly LuaCSFunction printFunc = Print;
+        static readonly LuaCSFunction invokeFunc = InvokeDelegate;
         static readonly LuaCSFunction gcFunc = CollectObject;
         static readonly LuaCSFunction eqFunc = EqualObjects;
         static readonly LuaCSFunction tostringFunc = ObjectToString;
@@ -215,6 +220,9 @@ return B
             LuaNative.lua_rawset(L, b);
             LuaNative.PushString(L, "log");
             rt.PushFunction(L, printFunc, "print");
+            LuaNative.lua_rawset(L, b);
+            LuaNative.PushString(L, "invoke");
+            rt.PushFunction(L, invokeFunc, "Delegate.Invoke");
             LuaNative.lua_rawset(L, b);
 
             rt.gcRef = rt.RefFunction(L, gcFunc, "__gc");
@@ -447,6 +455,36 @@ return B
         {
             UnityEngine.Debug.Log(LuaNative.ToString(L, 1));
             return 0;
+        }
+
+        /// <summary>
+        /// d(...) on a C# delegate: the arguments as its parameter types, its result (if any) back.
+        /// </summary>
+        [MonoPInvokeCallback(typeof(LuaCSFunction))]
+        static int InvokeDelegate(IntPtr L)
+        {
+            Delegate d = Get(L).ToObject(L, 1) as Delegate;
+            if (d == null)
+                LuaDLL.luaL_error(L, "attempt to call a " + LuaScriptMgr.LuaTypeName(L, 1) + " value");
+            MethodInfo invoke = d.GetType().GetMethod("Invoke");
+            ParameterInfo[] ps = invoke.GetParameters();
+            object[] args = new object[ps.Length];
+            for (int i = 0; i < ps.Length; i++)
+                args[i] = LuaScriptMgr.GetNetObject(L, i + 2, ps[i].ParameterType);
+            object result;
+            try
+            {
+                result = d.DynamicInvoke(args);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+            if (invoke.ReturnType == typeof(void))
+                return 0;
+            LuaScriptMgr.PushVarObject(L, result);
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -1,13 +1,16 @@
 -- The controllers the C# ControlManager.CreateCtrl(module, name, ...) asks for, e.g. ("Shared",
--- "MessageBox", text, onOk, onCancel). A controller records its module, name and arguments (the
--- callbacks its panel calls); when the panel script View/<module>/<name>Panel.lua ships, the panel
--- itself is created through the C# PanelManager.
+-- "MessageBox", text, callback). A controller records its module, name and arguments (what its
+-- panel shows and the callbacks it calls); once the managers are up (Init) and where the panel script
+-- View/<module>/<name>Panel.lua ships, the panel itself is created through the C# PanelManager, and
+-- its script reads the arguments from here.
 CtrlManager = {}
 
 local ctrlList = {}
+local panelMgr = nil
 
 function CtrlManager.Init()
     ctrlList = {}
+    panelMgr = LuaFramework.LuaHelper.GetPanelManager()
 end
 
 function CtrlManager.GetCtrl(ctrlName)
@@ -21,12 +24,12 @@ end
 function CtrlManager.CreateCtrl(moduleName, ctrlName, ...)
     local ctrl = { module = moduleName, name = ctrlName, args = table.pack(...) }
     ctrlList[ctrlName] = ctrl
-    if package.searchpath('View/' .. moduleName .. '/' .. ctrlName .. 'Panel', package.path) ~= nil then
-        LuaFramework.LuaHelper.GetPanelManager():CreatePanel(moduleName, ctrlName, function(go)
+    if panelMgr ~= nil and package.searchpath('View/' .. moduleName .. '/' .. ctrlName .. 'Panel', package.path) ~= nil then
+        panelMgr:CreatePanel(moduleName, ctrlName, function(go)
             ctrl.gameObject = go
         end)
     else
-        print('CtrlManager.CreateCtrl ' .. moduleName .. '/' .. ctrlName .. ': no panel script ships')
+        print('CtrlManager.CreateCtrl ' .. moduleName .. '/' .. ctrlName .. ': recorded, no panel')
     end
     return ctrl
 end

@@ -3,12 +3,15 @@
 -- GameManager.OnInitOK.
 require "Logic/CtrlManager"
 require "Logic/UIHelper"
+require "Logic/Functions"
 require "Controller/StoryAnimationCtrl"
+require "Controller/Loading"
+require "Controller/Lobby"
 
 GameManager = {}
 
 -- The names of the shared panels whose scripts (View/Shared/<name>Panel.lua) the start runs, one
--- value each. No shared panel script ships, so there are none.
+-- value each. None: each panel's script runs when its panel is created (PanelManager.CreatePanel).
 function GameManager.LuaScriptPanel()
 end
 

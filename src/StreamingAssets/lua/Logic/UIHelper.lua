@@ -23,10 +23,15 @@ function UIHelper.ShowTipMessage(text)
     return CtrlManager.CreateCtrl('Shared', 'TipMessage', text)
 end
 
--- Buying a fight pack (packId, or the items of itemStr for cost) needs a purchase; no purchase
--- channel is available here, so nothing is bought and onBought is not called.
+-- Buying a fight pack (packId, or the items of itemStr for cost) is a purchase through the SDK, for
+-- cost or, for a pack, the price its offer box shows. The pay result comes back as the SDK's event;
+-- the pay stand-in answers unpaid, so nothing is bought and onBought is not called.
 function UIHelper.BuyFightPack(behaviour, packId, itemStr, cost, onBought)
-    print('UIHelper.BuyFightPack pack ' .. tostring(packId) .. ' "' .. tostring(itemStr) .. '" cost ' ..
-        tostring(cost) .. ': no purchase channel, nothing bought')
+    local price = cost
+    local offer = CtrlManager.GetCtrl('FightPackShop')
+    if price == 0 and offer ~= nil then
+        price = offer.args[2]
+    end
+    SDKHelp.Pay('FightPack' .. tostring(packId) .. '-' .. tostring(os.time()), 15, tostring(packId), tostring(itemStr), price, 1)
     return false
 end

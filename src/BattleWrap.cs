@@ -1,0 +1,35 @@
+using System;
+
+/// <summary>
+/// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
+/// start), with its base type's members reachable through it.
+/// </summary>
+public class BattleWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("SendRequest", SendRequest),
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "Battle", typeof(Battle), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(Battle));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int SendRequest(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		Battle obj = (Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle");
+		obj.SendRequest();
+		return 0;
+	}
+}

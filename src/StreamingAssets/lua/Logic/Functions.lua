@@ -1,0 +1,26 @@
+-- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box.
+
+-- The object at path below obj.
+function child(obj, path)
+    return obj.transform:Find(path).gameObject
+end
+
+-- The label on the object at path below obj.
+function label(obj, path)
+    return obj.transform:Find(path):GetComponent('UILabel')
+end
+
+-- The LuaBehaviour of a screen (obj holds it), which binds its clicks and net replies.
+function behaviour(obj)
+    return LuaFramework.LuaHelper.GetParentLuaBehaviour(obj)
+end
+
+-- Closes a box: its panel object goes at the end of the frame.
+function destroy(obj)
+    GameObject.Destroy(obj)
+end
+
+-- The errcode of a reply's text ({"code":200,"errcode":-1,"data":...}); -1 is success.
+function errcode(data)
+    return tonumber(string.match(data, '"errcode"%s*:%s*(%-?%d+)'))
+end
