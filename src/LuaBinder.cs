@@ -682,6 +682,12 @@ public static class LuaBinder
 			case "ResourceRequestWrap":
 				ResourceRequestWrap.Register(L);
 				break;
+			case "RewardInfoWrap":
+				RewardInfoWrap.Register(L);
+				break;
+			case "RewordWrap":
+				RewordWrap.Register(L);
+				break;
 			case "RouletteDataWrap":
 				RouletteDataWrap.Register(L);
 				break;

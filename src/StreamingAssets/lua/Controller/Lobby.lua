@@ -19,6 +19,7 @@ local panels = {
     Option = { 'Option', 'Option' },
     MonthCard = { 'Activity', 'MonthCard' },
     VIP = { 'Activity', 'VIP' },
+    LoginReward = { 'Activity', 'LoginReward' },
 }
 
 local function changeScene(scene)
