@@ -29,12 +29,12 @@ public class LuaScreensTests : IDisposable
         _server.Stop();
     }
 
-    /// <summary>The login (the shipped server entry pointed at the stand-in), run to the Loading scene.</summary>
+    /// <summary>The login button tapped (the shipped server entry pointed at the stand-in), run to the Loading scene.</summary>
     private void LogIn()
     {
-        ServerDataManager.GetInstance().GetServerDataByID(1).Port = _server.Port;
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
         EngineLoop.Step();
-        LoginController.Instance.OnLogin(null);
+        Tap("Login/LoginButton");
         WaitForScene(GameScene.Loading, _errors);
     }
 
