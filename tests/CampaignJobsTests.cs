@@ -376,36 +376,36 @@ public class CampaignJobsTests : IDisposable
     // J45 pause menu
 
     /// <summary>
-    /// The battle panel's pause button with its menu, as the battle scene holds it.
+    /// A battle of the mode entered as its screen enters it (the entry on route answered, which
+    /// sets the battle up), then its scene opened and started on the given random seed; gives the
+    /// scene's screen.
     /// </summary>
-    private Pause BattlePause()
+    private Transform EnterBattle(string mode, int keyId, string route, string scene, int seed = 0)
     {
-        GameObject button = Child(_scenes.SceneRoot, "Pause");
-        button.SetActive(false);
-        Pause pause = button.AddComponent<Pause>();
-        pause.m_pauseMenu = Child(button, "Menu");
-        pause.m_pauseMenu.SetActive(false);
-        pause.m_btnContinue = Child(pause.m_pauseMenu, "Continue");
-        pause.m_btnRestart = Child(pause.m_pauseMenu, "Restart");
-        pause.m_btnExit = Child(pause.m_pauseMenu, "Exit");
-        pause.m_frozen = Child(button, "Frozen");
-        button.SetActive(true);
+        FightDataManager.Instance().SetBattle(mode);
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        battle.Reset(keyId);
+        battle.LevelID = keyId;
+        Answer(_server, route, EntryReply.Replace("\"keyId\":3", "\"keyId\":" + keyId));
+        battle.SendRequest();
+        Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
+        _scenes.ChangeScene(scene);
+        UnityEngine.Random.InitState(seed);
         EngineLoop.Step();
-        return pause;
+        return _scenes.SceneRoot.transform;
     }
 
     [Fact]
     public void J45_Pause_FreezesTime_ContinueResumes_NoPauseDuringAGuide_RestartAndExitLeaveTheBattle()
     {
-        FightDataManager.Instance().SetBattle(NormalFight.Name);
-        _scenes.ChangeScene(GameScene.Fight);
-        Pause pause = BattlePause();
+        Pause pause = EnterBattle(NormalFight.Name, 1, "connector.battleHandler.entryCopies", GameScene.Fight)
+            .Find("BattleUI/Pause").GetComponent<Pause>();
 
-        UICamera.Notify(pause.gameObject, "OnClick", null);
+        Tap(pause.gameObject);
         Assert.True(pause.m_pauseMenu.activeSelf);
         Assert.Equal(0f, Time.timeScale);
         Assert.True(FightData.GetInstance().IsPause);
-        UICamera.Notify(pause.m_btnContinue, "OnClick", null);
+        Tap(pause.m_btnContinue);
         Assert.False(pause.m_pauseMenu.activeSelf);
         Assert.Equal(1f, Time.timeScale);
         Assert.False(FightData.GetInstance().IsPause);
@@ -413,7 +413,7 @@ public class CampaignJobsTests : IDisposable
         // While a guide step runs, neither the button nor losing focus pauses; otherwise losing
         // focus does.
         GuideHelpManager.GetInstance().currentId = 5;
-        UICamera.Notify(pause.gameObject, "OnClick", null);
+        Tap(pause.gameObject);
         EngineLoop.SendApplicationFocus(false);
         Assert.Equal(1f, Time.timeScale);
         GuideHelpManager.GetInstance().currentId = 0;
@@ -422,16 +422,16 @@ public class CampaignJobsTests : IDisposable
         NoErrors(_errors);
 
         // Restart: time runs again and the mode's screen (the campaign map) opens.
-        UICamera.Notify(pause.m_btnRestart, "OnClick", null);
+        Tap(pause.m_btnRestart);
         Assert.Equal(1f, Time.timeScale);
         WaitForScene(GameScene.Instance, _errors);
 
         // Exit: no mode is current, the data versions are fetched and the lobby opens.
-        _scenes.ChangeScene(GameScene.Fight);
-        pause = BattlePause();
-        pause.ClickSelf();
+        pause = EnterBattle(NormalFight.Name, 1, "connector.battleHandler.entryCopies", GameScene.Fight)
+            .Find("BattleUI/Pause").GetComponent<Pause>();
+        Tap(pause.gameObject);
         Answer(_server, "connector.playerHandler.getDataVersion", "{}");
-        UICamera.Notify(pause.m_btnExit, "OnClick", null);
+        Tap(pause.m_btnExit);
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
         Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.playerHandler.getDataVersion"));
@@ -445,22 +445,13 @@ public class CampaignJobsTests : IDisposable
     public void J47_BattleEnd_WinAnimationThenSettlement_ReplyUsesUpThePropsAndOpensTheResult()
     {
         // The gold vault stage was entered with prop skill 2 (type 2, two in stock).
-        FightDataManager.Instance().SetBattle(GoldFight.Name);
         _gameData.GetPlayerInfo().PropSk2 = 2;
-        Answer(_server, "connector.battleHandler.entryCopies", EntryReply.Replace("\"keyId\":3", "\"keyId\":2"));
-        NetManager.BattleDataReq.SendRequestNormalFight(2, new List<int> { 2 }, -1);
-        Assert.True(RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
-        _scenes.ChangeScene(GameScene.GoldFight);
+        FightDataManager.Instance().GetBattle(GoldFight.Name).PropSkills.Add(2);
+        Transform scene = EnterBattle(GoldFight.Name, 2, "connector.battleHandler.entryCopies", GameScene.GoldFight);
+        Assert.Contains("\"PROPS\":[2]", Sent(_server, "connector.battleHandler.entryCopies"));
 
         // The result layer of the battle scene.
-        GameObject layer = Child(_scenes.SceneRoot, "Win");
-        Win win = layer.AddComponent<Win>();
-        win.m_Background = Child(layer, "Background");
-        win.m_Wintext = Child(layer, "WinText");
-        win.m_Wintext.AddComponent<SkeletonAnimation>();
-        win.m_Losetext = Child(layer, "LoseText");
-        win.m_Losetext.AddComponent<SkeletonAnimation>();
-        EngineLoop.Step();
+        Win win = scene.Find("Win").GetComponent<Win>();
         Assert.False(win.m_Wintext.activeSelf);
 
         // The battle used the prop once, picked up gold and diamonds, and kept 420 wall HP.
@@ -630,49 +621,19 @@ public class CampaignJobsTests : IDisposable
         Assert.Null(CtrlArg("FightPackShop", 1));
     }
 
-    /// <summary>
-    /// The player's wall in the battle scene, as TowerManager builds it from its wall prefab, with
-    /// its skin art (a skeleton with its layer setter).
-    /// </summary>
-    private CityWall PlayerWall(int hp)
-    {
-        GameObject skin = Resources.Load<GameObject>("WallRight1");
-        if (skin.GetComponent<ChangeLayer>() == null)
-        {
-            skin.AddComponent<SkeletonAnimation>().skeletonDataAsset = ScriptableObject.CreateInstance<SkeletonDataAsset>();
-            skin.AddComponent<ChangeLayer>();
-        }
-        GameObject roles = Child(_scenes.SceneRoot, "Roles");
-        roles.AddComponent<RoleManager>();
-        GameObject go = Child(roles, "Wall");
-        go.SetActive(false);
-        go.AddComponent<RoleInfo>();
-        go.AddComponent<StateMachine>();
-        go.AddComponent<ActionManager>();
-        go.AddComponent<RoleColorChange>();
-        CityWall wall = go.AddComponent<CityWall>();
-        wall.m_HPDisplay = WithChild<UISlider>(go, "HP").gameObject.AddComponent<DisplayHP>();
-        wall.m_BloodText = Child(go, "Blood");
-        wall.m_BloodText.AddComponent<UILabel>();
-        go.SetActive(true);
-        wall.Init(Camp.Friend, hp, "WallRight1");
-        EngineLoop.Step();
-        return wall;
-    }
-
     [Fact]
     public void J46_WallAboutToFallInABossFight_OffersARevive_ForMiscDiamonds_DecliningLetsItFall()
     {
-        FightDataManager.Instance().SetBattle(BossFight.Name);
-        _scenes.ChangeScene(GameScene.Fight);
-        CityWall wall = PlayerWall(100);
+        EnterBattle(BossFight.Name, 5, "connector.battleHandler.entryBoss", GameScene.Fight);
+        CityWall wall = RoleManager.Instance.CityWallL.GetComponent<CityWall>();
         RoleInfo info = wall.GetComponent<RoleInfo>();
+        float left = info.MaxHP - 40;
 
         wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 40, -1, -1);
-        Assert.Equal(60f, info.CurHP);
+        Assert.Equal(left, info.CurHP);
         // The blow that would knock it down pauses the battle and offers the revive.
-        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 80, -1, -1);
-        Assert.Equal(60f, info.CurHP);
+        wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, (int)left, -1, -1);
+        Assert.Equal(left, info.CurHP);
         Assert.Equal(0f, Time.timeScale);
         Assert.True(FightData.GetInstance().IsPause);
         Assert.Equal(33, Convert.ToInt32(CtrlArg("FightRevivedShop", 1)));
@@ -689,19 +650,19 @@ public class CampaignJobsTests : IDisposable
     [Fact]
     public void J46_NormalFight_FirstHitOnTheWall_OffersTheSmallPack_UnpaidBuysNothing_DecliningResumes()
     {
-        FightDataManager.Instance().SetBattle(NormalFight.Name);
-        _scenes.ChangeScene(GameScene.Fight);
         // The wall rolls below 5 of 1..99 for the offer.
-        for (int seed = 0; ; seed++)
+        int seed = 0;
+        while (true)
         {
             UnityEngine.Random.InitState(seed);
             if (UnityEngine.Random.Range(1, 100) < 5)
             {
-                UnityEngine.Random.InitState(seed);
                 break;
             }
+            seed++;
         }
-        CityWall wall = PlayerWall(100);
+        EnterBattle(NormalFight.Name, 1, "connector.battleHandler.entryCopies", GameScene.Fight, seed);
+        CityWall wall = RoleManager.Instance.CityWallL.GetComponent<CityWall>();
         RoleInfo info = wall.GetComponent<RoleInfo>();
 
         // The first blow on the full wall pauses the battle and offers pack 100007 for 15 s.
@@ -725,7 +686,7 @@ public class CampaignJobsTests : IDisposable
         Assert.False(FightData.GetInstance().IsPause);
         _lua.DoString("CtrlManager.RemoveCtrl('FightPackShop')");
         wall.ChangeHP(DamageType.Attack, TrackLine.NONE, Camp.Enemy, 30, -1, -1);
-        Assert.Equal(70f, info.CurHP);
+        Assert.Equal(info.MaxHP - 30, info.CurHP);
         Assert.Null(CtrlArg("FightPackShop", 1));
     }
 
