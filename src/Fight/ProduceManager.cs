@@ -122,6 +122,8 @@ namespace Fight
             }
             m_Wave++;
             EventHelper.SendEventWave(m_Wave);
+            // The endless settlement reports the wave reached (EndLessFight).
+            SceneShardData.GetInstance().SetInt("EndLessWave", m_Wave);
             for (int i = 0; i < num; i++)
             {
                 RoleManager.Instance.NewObj(
