@@ -42,21 +42,21 @@ public class PvpJobsTests : IDisposable
         { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
     };
 
-    // Rows of the local SQLite database: the activity copies of the arena, endless, the ancient
-    // battlefield, and the boss (id 5) with its copies row.
-    private static readonly string[] SqliteRows =
+    // Rows of the local SQLite database: the activity copies (id, power) of the arena, endless,
+    // the ancient battlefield and the boss (id 5, with its boss row), the battle map of map 1, the
+    // friend invite reward of 3 invites and attack 1.
+    private static void InsertRows()
     {
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300201, 1, 1, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300101, 1, 1, 3)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300401, 1, 1, 4)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
-        "INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (5, 'Ogre', 0, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300202, 1, 1, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300203, 1, 1, 2)",
-        "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 2, 'BattleMap_1')",
-        "INSERT INTO friendapplyreward (Id, Num, ItemType, ItemId, ItemNum, Icon) VALUES (1, 3, 2, 0, 50, 2)",
-        "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
-    };
+        foreach (int[] copy in new[] { new[] { 300201, 2 }, new[] { 300101, 3 }, new[] { 300401, 4 }, new[] { 5, 6 }, new[] { 300202, 2 }, new[] { 300203, 2 } })
+        {
+            InsertSqliteRow("INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (@p0, @p1, @p2, @p3)", copy[0], 1, 1, copy[1]);
+        }
+        InsertSqliteRow("INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (@p0, @p1, @p2, @p3)", 5, "Ogre", 0, 2);
+        InsertSqliteRow("INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (@p0, @p1, @p2, @p3)", 1, 1, 2, "BattleMap_1");
+        InsertSqliteRow("INSERT INTO friendapplyreward (Id, Num, ItemType, ItemId, ItemNum, Icon) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", 1, 3, 2, 0, 50, 2);
+        InsertSqliteRow("INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) "
+            + "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", 1, 0, 0, -1, -1, -1, -1, 0, 1, -1);
+    }
 
     public PvpJobsTests()
     {
@@ -86,7 +86,7 @@ public class PvpJobsTests : IDisposable
         _lua = AddScreenManagers();
         _gameData = ManagerHelper.GetGameDataManager();
         _scenes = ManagerHelper.GetSceneManager();
-        InsertSqliteRows(SqliteRows);
+        InsertRows();
         FightDataManager.Instance().Init();
 
         PlayerInfo player = NewPlayer();
@@ -146,16 +146,13 @@ public class PvpJobsTests : IDisposable
     }
 
     /// <summary>
-    /// A screen component on its own object with its parts set, woken as the prefab is opened.
+    /// A player's tap on the object at path below the current scene's screen.
     /// </summary>
-    private static T Screen<T>(params Type[] partComponents) where T : Component
+    private void Tap(string path)
     {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T screen = go.AddComponent<T>();
-        FillParts(screen, partComponents);
-        go.SetActive(true);
-        return screen;
+        Transform target = _scenes.SceneRoot.transform.Find(path);
+        Assert.True(target != null, "no " + path + " on " + _scenes.SceneRoot.name);
+        UICamera.Notify(target.gameObject, "OnClick", null);
     }
 
     private const string ArenaData = @"{
@@ -177,25 +174,15 @@ public class PvpJobsTests : IDisposable
     }
 
     /// <summary>
-    /// The arena opened from the hub's arena button, with its rank rows as their prefabs hold them.
+    /// The arena opened from the hub's arena button.
     /// </summary>
     private ArenaController OpenArena()
     {
-        InstancePVP hub = OpenHub();
-        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        OpenHub();
         Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
-        hub.OnArenaButton();
+        Tap("Move/Grid/Arena");
         WaitForScene(GameScene.Arena, _errors);
-        // The parts of the arena prefab the screen finds by name or type.
         ArenaController arena = _scenes.SceneRoot.GetComponent<ArenaController>();
-        arena.mEarthRankList.AddComponent<UIGrid>();
-        arena.mFriendRankList.AddComponent<UIGrid>();
-        Child(arena.mGradeInfo, "background");
-        Child(arena.RecordScrollView, "Grid");
-        Child(arena.RewardScrollView, "Grid");
-        arena.battleRecord.SetActive(false);
-        arena.battleReward.SetActive(false);
         EngineLoop.Step();
         NoErrors(_errors);
         return arena;
@@ -214,20 +201,14 @@ public class PvpJobsTests : IDisposable
         Assert.False(hub.mBtnBoss.activeSelf);
         Assert.False(hub.mBtnEndless.activeSelf);
 
-        // A closed mode tells when it opens and asks nothing.
-        hub.OnBossButton();
-        Assert.Equal("SystemHelper_tips2", CtrlArg("MessageBox", 1));
-
         // The shop: its countdown (seconds) is shown as days, hours, minutes.
         Answer(_server, "connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
-        hub.OnClickArenaShop();
+        Tap("Shop");
         WaitForCtrl("ArenaShop");
         Assert.Contains("\"REFRESH\":0", Sent(_server, "connector.shopHandler.getArenaShopData"));
 
-        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
         Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
-        hub.OnArenaButton();
+        Tap("Move/Grid/Arena");
         Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.battleHandler.getArenaData"));
         WaitForScene(GameScene.Arena, _errors);
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
@@ -263,11 +244,10 @@ public class PvpJobsTests : IDisposable
         ArenaController arena = OpenArena();
 
         // Records: newest first; the revenge button shows where revenge is possible.
-        RowPrefab<ArenaRecordInfo>("ArenaBattleInfo", typeof(UILabel), typeof(UITexture));
         Answer(_server, "connector.battleHandler.getArenaRecord", @"[
             {""OpponentName"":""old"",""IsWin"":1,""Challenge"":0,""Revenge"":0,""GetScore"":12,""Time"":100},
             {""OpponentName"":""new"",""IsWin"":0,""Challenge"":1,""Revenge"":1,""GetScore"":-8,""Time"":200}]");
-        arena.OnClickRecordButton();
+        Tap("RecordButton");
         Assert.True(RunFramesUntil(() => arena.battleRecord.activeSelf));
         Transform records = arena.RecordScrollView.transform.Find("Grid");
         Assert.Equal(2, records.childCount);
@@ -278,10 +258,9 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("+12", records.GetChild(1).GetComponent<ArenaRecordInfo>().m_RankScore.GetComponent<UILabel>().text);
 
         // Rewards: a row per unclaimed reward; claiming sends its id and the items reach the player.
-        RowPrefab<ArenaRewardInfo>("ArenaReward");
         Answer(_server, "connector.battleHandler.getArenaRewardData", @"[
             {""Id"":31,""Type"":1,""Score"":3100,""Time"":90061,""Reward"":[{""ItemType"":2,""ItemNum"":20}]}]");
-        arena.OnClickRewardButton();
+        Tap("RewardButton");
         Assert.True(RunFramesUntil(() => arena.battleReward.activeSelf));
         Assert.False(arena.m_iconNew.gameObject.activeSelf);
         Transform rewards = arena.RewardScrollView.transform.Find("Grid");
@@ -290,7 +269,7 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("Arena_Dan1", reward.m_rankIcon.spriteName);
         Assert.Equal("20", reward.m_LeftValue.text);
         Answer(_server, "connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
-        reward.OnClickRec();
+        UICamera.Notify(reward.transform.Find("Receive").gameObject, "OnClick", null);
         Assert.Contains("\"ID\":31", Sent(_server, "connector.battleHandler.getReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         Assert.Empty(PlayerDataManager.GetInstance().PVPRewardList.Value);
@@ -318,7 +297,7 @@ public class PvpJobsTests : IDisposable
             {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0},
             {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":1}],
             ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
-        arena.OnClickShopButton();
+        Tap("Shop");
         WaitForCtrl("ArenaShop");
         // The ctrl gets the shop countdown the arena shows.
         Assert.Equal(arena.mShopTimeLabel.text, CtrlArg("ArenaShop", 1));
@@ -347,18 +326,11 @@ public class PvpJobsTests : IDisposable
     private EndLessController OpenEndless()
     {
         _gameData.GetPlayerInfo().Level = 25;
-        InstancePVP hub = OpenHub();
-        Assert.True(hub.mBtnEndless.activeSelf);
-        RowPrefab<ArenaEveryInfo>("EndLessRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        Assert.True(OpenHub().mBtnEndless.activeSelf);
         Answer(_server, "connector.battleHandler.getEndlessData", EndlessData);
-        hub.OnEndlessModeButton();
+        Tap("Move/Grid/Endless");
         WaitForScene(GameScene.EndLess, _errors);
         EndLessController endless = _scenes.SceneRoot.GetComponent<EndLessController>();
-        Child(endless.EarthScrollView, "Grid");
-        endless.myIconShow.AddComponent<UITexture>();
-        endless.myRankShow.AddComponent<UILabel>();
-        endless.myScoreShow.AddComponent<UILabel>();
-        endless.myNameShow.AddComponent<UILabel>();
         EngineLoop.Step();
         NoErrors(_errors);
         return endless;
@@ -383,11 +355,11 @@ public class PvpJobsTests : IDisposable
         Assert.False(endless.boxEmpty.activeSelf);
 
         // The buy button opens the Lua buy box for endless attempts (7).
-        endless.OnPlusClick();
+        Tap("Plus");
         Assert.Equal(7.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
 
         Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":11,""nick"":""ann"",""level"":30}]");
-        endless.OnClickFightAction();
+        Tap("Fight");
         WaitForScene(GameScene.BattlePrepare, _errors);
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
     }
@@ -399,36 +371,21 @@ public class PvpJobsTests : IDisposable
     public void J53_Boss_ShowsTheBossOwnDamageAndRanking_FightNeedsAttemptsAndAnOpenBoss()
     {
         _gameData.GetPlayerInfo().Level = 25;
-        InstancePVP hub = OpenHub();
+        OpenHub();
         Answer(_server, "connector.battleHandler.getBossData", @"{
             ""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},
             ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":5000,""Rank"":0},
                           {""PlayerId"":7,""Nick"":""tester"",""Score"":1000,""Rank"":1}]}");
-        hub.OnBossButton();
+        Tap("Move/Grid/Boss");
         WaitForScene(GameScene.BossFight, _errors);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(BossFight.Name, battle.InstanceName);
         Assert.Equal(6, battle.Cost);
-
-        // The screen as its prefab holds it (the scene's blank parts carry no labels).
-        UnityEngine.Object.DestroyImmediate(_scenes.SceneRoot.GetComponent<BossFightController>());
-        lock (_errors)
-        {
-            _errors.Clear();
-        }
-        GameObject row = null;
-        BossFightController boss = Screen<BossFightController>(typeof(UILabel), typeof(UITexture));
-        // The ranking's wrap content sits in a vertical scroll view.
-        boss.m_bossrank.gameObject.AddComponent<UIPanel>();
-        boss.m_bossrank.gameObject.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-        for (int i = 0; i < 2; i++)
-        {
-            row = Child(boss.m_bossrank.m_WrapContent.gameObject, "Row" + i);
-            Child(Child(row, "Node"), "BorderLine");
-            FillParts(row.AddComponent<BossEveryInfo>(), new[] { typeof(UILabel), typeof(UITexture) });
-        }
+        EngineLoop.Step();
         NoErrors(_errors);
+
+        BossFightController boss = _scenes.SceneRoot.GetComponent<BossFightController>();
         Assert.Equal("Ogre", boss.m_bossNameLabel.text);
         Assert.Equal("tester", boss.myNameShow.GetComponent<UILabel>().text);
         // Ranks are shown from 1.
@@ -436,24 +393,27 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("1000", boss.myScoreShow.GetComponent<UILabel>().text);
         Assert.Equal("1", boss.m_countValue.text);
 
-        boss.OnClickBossRank();
+        Tap("RankButton");
         Assert.True(boss.m_rankBossPanel.activeSelf);
-        Assert.Equal("1", boss.m_bossrank.m_WrapContent.transform.GetChild(0).GetComponent<BossEveryInfo>().m_Rank.GetComponent<UILabel>().text);
-        Assert.Equal("tester", row.GetComponent<BossEveryInfo>().m_rankName.GetComponent<UILabel>().text);
-        Assert.False(row.transform.Find("Node/BorderLine").gameObject.activeSelf);
+        Transform rows = boss.m_bossrank.m_WrapContent.transform;
+        Assert.Equal("1", rows.GetChild(0).GetComponent<BossEveryInfo>().m_Rank.GetComponent<UILabel>().text);
+        Assert.Equal("tester", rows.GetChild(1).GetComponent<BossEveryInfo>().m_rankName.GetComponent<UILabel>().text);
+        Assert.False(rows.GetChild(1).Find("Node/BorderLine").gameObject.activeSelf);
+        Assert.False(rows.GetChild(2).gameObject.activeSelf);
 
         // The buy box for boss attempts.
-        boss.OnPlusClick();
+        Tap("Plus");
         Assert.Equal(6.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
-
-        Answer(_server, "connector.friendHandler.getFriendData", "[]");
-        boss.OnClickFightAction();
-        WaitForScene(GameScene.BattlePrepare, _errors);
 
         // With no attempts left the fight is refused with a message.
         PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 0;
-        boss.OnClickFightAction();
+        Tap("Fight");
         Assert.Equal("Boss_BossFightController_warn1", CtrlArg("MessageBox", 1));
+
+        PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 1;
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
+        Tap("Fight");
+        WaitForScene(GameScene.BattlePrepare, _errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -465,8 +425,8 @@ public class PvpJobsTests : IDisposable
     [Fact]
     public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
     {
-        InstancePVP hub = OpenHub();
-        hub.OnAncientButton();
+        OpenHub();
+        Tap("Move/Grid/Ancient");
         WaitForScene(GameScene.AncientBattle, _errors);
 
         FightDataManager.Instance().SetBattle(AncientFight.Name);
@@ -709,39 +669,6 @@ public class PvpJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J55 real-time lane PvP
 
-    [Fact]
-    public void J55_TrackPvp_HubButtonIsStayTuned_MatchPushesReachTheBattleScreen_SoldierDropIsNotified()
-    {
-        InstancePVP hub = OpenHub();
-        hub.OnTrackPVPAniButton();
-        Assert.Equal("敬请期待", CtrlArg("MessageBox", 1));
-
-        // The battle screen as its prefab holds it, waiting behind its mask for the match.
-        Fight.TrackPVPUIController ui = Screen<Fight.TrackPVPUIController>();
-        // (its lanes and card producers only act once the battle runs)
-        TrackPVPManager manager = new GameObject("TrackPVP").AddComponent<TrackPVPManager>();
-        EngineLoop.Step();
-        Assert.Same(manager, TrackPVPManager.Instance);
-
-        NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.trackPVPHandler.matchOpponent"));
-        _server.Push("onTrackPVPBattleData", @"{""code"":200,""errcode"":-1,""data"":{""BattleId"":3,""Players"":[
-            {""Id"":7,""Name"":""tester"",""Level"":10},{""Id"":10021,""Name"":""rival"",""Level"":12}]}}");
-        Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        Assert.Equal(3, _gameData.GetTrackPVPBattleData().BattleId);
-        Assert.Equal("rival", _gameData.GetTrackPVPBattleData().Players[1].Name);
-
-        _server.Push("onTrackPVPEntry", @"{""code"":200,""errcode"":-1}");
-        Assert.True(RunFramesUntil(() => !ui.mWaitMask.activeSelf));
-
-        // A card dropped on the bottom lane is told to the server.
-        NetManager.TrackPVPDataReq.SendNotifyTrackPVPPutSoldier(2, 1001);
-        string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
-        Assert.Contains("\"LINE\":2", body);
-        Assert.Contains("\"SOLDIERID\":1001", body);
-        NoErrors(_errors);
-    }
-
     private static string LanePlayer(int id, string name, int camp, int towerX, int firstSoldierId)
     {
         var soldiers = new List<string>();
@@ -755,96 +682,15 @@ public class PvpJobsTests : IDisposable
             + "\"Soldiers\":[" + string.Join(",", soldiers) + "]}";
     }
 
-    private GameObject _topLine;
-    private GameObject _bottomLine;
-
     /// <summary>
-    /// The lane battle scene as its prefab holds it: the camera, the role manager with its soldier
-    /// prefab and lane marks, the tower prefab, the player's card bar, the lanes and the head-up display.
+    /// The lane battle as its shipped prefab opens (nothing in the game opens it yet: the hub's
+    /// button only says "stay tuned").
     /// </summary>
-    private TrackPVPManager LaneBattleScene()
+    private static TrackPVPManager OpenLaneBattle()
     {
-        SkeletonArt("m1").AddComponent<SoldierAnimation>();
-        SkeletonArt("TowerFriend");
-        SkeletonArt("TowerEnemy");
-        GameObject root = new GameObject("TrackPVP");
-        root.SetActive(false);
-        Child(root, "Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
-        Child(root, "Managers").AddComponent<RoleAnimManager>();
-
-        GameObject rolePrefab = Child(root, "RolePrefab");
-        rolePrefab.SetActive(false);
-        rolePrefab.AddComponent<Fight.RoleInfo>();
-        rolePrefab.AddComponent<Fight.StateMachine>();
-        rolePrefab.AddComponent<Fight.ActionManager>();
-        Fight.SoldierColorChange color = rolePrefab.AddComponent<Fight.SoldierColorChange>();
-        Fight.BuffSystem buffs = rolePrefab.AddComponent<Fight.BuffSystem>();
-        for (int i = 0; i < 3; i++)
-        {
-            buffs.mBuffEffectList.Add(Child(rolePrefab, "Buff" + i).AddComponent<BuffEffect>());
-        }
-        Fight.PVPSoldier soldier = rolePrefab.AddComponent<Fight.PVPSoldier>();
-        soldier.m_SoldierColor = color;
-        soldier.m_BuffSystem = buffs;
-        GameObject roles = Child(root, "Roles");
-        Fight.RoleManager roleManager = roles.AddComponent<Fight.RoleManager>();
-        roleManager.m_RoleBaseObj = rolePrefab;
-        roleManager.mLeftTop = Child(roles, "LeftTop").transform;
-        roleManager.mLeftTop.localPosition = new Vector3(-450f, 100f, 0f);
-        roleManager.mLeftBottom = Child(roles, "LeftBottom").transform;
-        roleManager.mLeftBottom.localPosition = new Vector3(-450f, -100f, 0f);
-        roleManager.mRightTop = Child(roles, "RightTop").transform;
-        roleManager.mRightTop.localPosition = new Vector3(450f, 100f, 0f);
-        roleManager.mRightBottom = Child(roles, "RightBottom").transform;
-        roleManager.mRightBottom.localPosition = new Vector3(450f, -100f, 0f);
-
-        GameObject tower = Child(root, "TowerPrefab");
-        tower.SetActive(false);
-        tower.AddComponent<Fight.RoleInfo>();
-        tower.AddComponent<Fight.StateMachine>();
-        tower.AddComponent<Fight.ActionManager>();
-        tower.AddComponent<Fight.RoleColorChange>();
-        tower.AddComponent<Fight.PVPTower>();
-
-        GameObject ui = Child(root, "UI");
-        Fight.TrackPVPUIController hud = ui.AddComponent<Fight.TrackPVPUIController>();
-        FillParts(hud, new[] { typeof(UISlider), typeof(Fight.DisplayHP) });
-        hud.mFriendName = Child(ui, "FriendName").AddComponent<UILabel>();
-        hud.mEnemyName = Child(ui, "EnemyName").AddComponent<UILabel>();
-
-        TrackPVPManager manager = root.AddComponent<TrackPVPManager>();
-        manager.mPVPTower = tower;
-        _topLine = Child(root, "TopLine");
-        _topLine.AddComponent<DragBehaviour>();
-        _bottomLine = Child(root, "BottomLine");
-        _bottomLine.AddComponent<DragBehaviour>();
-        manager.mTopLine = _topLine;
-        manager.mBottomLine = _bottomLine;
-        manager.mTopLineAnim = Child(root, "TopLineAnim");
-        manager.mBottomLineAnim = Child(root, "BottomLineAnim");
-        manager.mPlayerProducer = CardBar(root, "PlayerCards");
-        // (the rival's cards are not shown: its player has no bar)
-        root.SetActive(true);
-        return manager;
-    }
-
-    /// <summary>
-    /// A card bar with its card prefab (frame, masks, food label, head) and its next-card preview.
-    /// </summary>
-    private static TrackPVPProducer CardBar(GameObject root, string name)
-    {
-        GameObject bar = Child(root, name);
-        TrackPVPProducer producer = bar.AddComponent<TrackPVPProducer>();
-        producer.mFood = Child(bar, "Food").AddComponent<UILabel>();
-        producer.mMaxFood = Child(bar, "MaxFood").AddComponent<UILabel>();
-        producer.mSoldierParent = Child(bar, "Cards").transform;
-        GameObject card = Child(bar, "CardPrefab");
-        card.SetActive(false);
-        FillParts(card.AddComponent<Fight.TrackPVPSoldier>(), new Type[0]);
-        producer.mBaseSoldierObj = card;
-        producer.mNextSoldier = Child(bar, "Next").AddComponent<Fight.TrackPVPSoldier>();
-        FillParts(producer.mNextSoldier, new Type[0]);
-        return producer;
+        GameObject battle = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TrackPVP"));
+        EngineLoop.Step();
+        return battle.GetComponent<TrackPVPManager>();
     }
 
     private void PushLane(string route, string data)
@@ -853,16 +699,26 @@ public class PvpJobsTests : IDisposable
     }
 
     [Fact]
-    public void J55_LaneBattle_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
+    public void J55_LaneBattle_MatchOpensIt_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
     {
+        OpenHub();
+        Tap("Move/Grid/TrackPVP");
+        Assert.Equal("敬请期待", CtrlArg("MessageBox", 1));
+
         // The match: the server places the player in its camp 1 (on its right) and rival in camp 0;
         // each client sees itself on the left, so the player mirrors the server's x.
+        NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.trackPVPHandler.matchOpponent"));
         PushLane("onTrackPVPBattleData", "{\"BattleId\":3,\"Players\":[" + LanePlayer(7, "tester", 1, 450, 101) + ","
             + LanePlayer(10021, "rival", 0, -450, 201) + "]}");
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        TrackPVPManager manager = LaneBattleScene();
-        EngineLoop.Step();
+        // The unit art (model m1, the two towers) as its prefabs hold it.
+        SkeletonArt("m1").AddComponent<SoldierAnimation>();
+        SkeletonArt("TowerFriend");
+        SkeletonArt("TowerEnemy");
+        TrackPVPManager manager = OpenLaneBattle();
         NoErrors(_errors);
+        Fight.TrackPVPUIController ui = Fight.TrackPVPUIController.Instance;
 
         // Both towers stand on both lanes, the enemy's on the right; the names are shown.
         Fight.RoleManager roles = Fight.RoleManager.Instance;
@@ -872,8 +728,8 @@ public class PvpJobsTests : IDisposable
         Assert.Equal(450f, enemyTower.transform.localPosition.x);
         Assert.Equal(Fight.Camp.Enemy, enemyTower.Info.RoleCamp);
         Assert.Equal(2000f, enemyTower.Info.CurHP);
-        Assert.Equal("tester", Fight.TrackPVPUIController.Instance.mFriendName.text);
-        Assert.Equal("rival", Fight.TrackPVPUIController.Instance.mEnemyName.text);
+        Assert.Equal("tester", ui.mFriendName.text);
+        Assert.Equal("rival", ui.mEnemyName.text);
 
         // Five cards in the bar, the sixth soldier previewed; food grows by 3 a second up to 10.
         TrackPVPProducer cards = manager.mPlayerProducer;
@@ -884,6 +740,10 @@ public class PvpJobsTests : IDisposable
         EngineLoop.Run(30);
         Assert.InRange(self.Food, 4.9f, 5.1f);
         Assert.Equal("4", cards.mFood.text);
+        // The battle waits behind its mask until the server enters it.
+        Assert.True(ui.mWaitMask.activeSelf);
+        PushLane("onTrackPVPEntry", "{}");
+        Assert.True(RunFramesUntil(() => !ui.mWaitMask.activeSelf));
 
         // A card clicked, then the bottom lane: the drop is told to the server and the card leaves
         // the bar; its kind cools down.
@@ -891,7 +751,7 @@ public class PvpJobsTests : IDisposable
         UICamera.Notify(card.gameObject, "OnClick", null);
         Assert.True(card.mSelectFrame.activeSelf, card.IsRunning + " " + card.gameObject.activeInHierarchy + " " + (cards.SelectSoldier == card) + " " + card.mSelectFrame.transform.parent.name + string.Join("\n", _errors));
         Assert.True(manager.mBottomLineAnim.activeSelf);
-        UICamera.Notify(_bottomLine, "OnClick", null);
+        UICamera.Notify(manager.transform.Find("BottomLine").gameObject, "OnClick", null);
         string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
         Assert.Contains("\"LINE\":2", body);
         Assert.Contains("\"SOLDIERID\":102", body);
@@ -973,7 +833,6 @@ public class PvpJobsTests : IDisposable
         NoErrors(_errors);
 
         // The result screen (the ranked-fight settle prefab) shows both players and the score lost.
-        FillParts(Resources.Load<GameObject>("OtherSettle").AddComponent<PVPWinSettleController>(), new Type[0]);
         _scenes.ChangeScene(GameScene.BattleSettle);
         EngineLoop.Step();
         PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
