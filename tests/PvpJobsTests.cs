@@ -1,10 +1,9 @@
 // PvP, events and special modes (jobs J49-J58): the PvP/event hub, the arena (rank lists, records,
 // rewards, revenge), the arena shop, endless mode, the world boss, the ancient battlefield and the
 // tribe boss, the real-time lane PvP, the friend room and friend fight, buying attempts and the
-// friends screen. Each screen is opened as the game opens it (the scene change, or its component
-// with the inspector references set as its prefab sets them), its buttons pressed, its requests
-// answered by the game-server stand-in over TCP, and the Lua boxes it opens read back from the
-// shipped CtrlManager.
+// friends screen. Each screen is opened from its shipped layout as the game opens it (the scene
+// change, or its prefab), its buttons tapped, its requests answered by the game-server stand-in over
+// TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
