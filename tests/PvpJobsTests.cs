@@ -21,47 +21,15 @@ public class PvpJobsTests : IDisposable
     private GameDataManager _gameData;
     private SceneManager _scenes;
 
-    // Systems 13 (boss) and 14 (endless) open at level 20, the arena (10) at level 5; the player is
-    // level 10. Arena grades 1 and 2; item 1003 is the diamond.
-    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-    {
-        { "opensystem", @"[{""Id"":10,""Level"":5},{""Id"":13,""Level"":20},{""Id"":14,""Level"":20},{""Id"":15,""Level"":5}]" },
-        { "pvpreward", @"[{""Id"":1,""Name"":""Gold"",""Grade"":1,""Icon"":1203,""MinScore"":3000,""MaxScore"":-1},
-                          {""Id"":2,""Name"":""Silver"",""Grade"":2,""Icon"":2102,""MinScore"":1000,""MaxScore"":2999}]" },
-        // Battle map points of map size 1, and tribe boss copy 900 (type 3, map 1).
-        { "miscellaneous", @"[{""Id"":1,""Value"":-400},{""Id"":2,""Value"":-100},{""Id"":3,""Value"":400},{""Id"":4,""Value"":-100}]" },
-        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":0,""SmallIcon"":0},{""Id"":8,""Level"":99,""Icon"":0,""SmallIcon"":0}]" },
-        { "roleexp", @"[{""Id"":10,""Level"":10,""MaxExp"":500,""PType"":1}]" },
-        { "iteminfo", @"[{""Id"":1003,""Name"":""Diamond"",""Icon"":""d"",""AtlasName"":""a"",""Star"":1,""Diamond"":0}]" },
-        { "tribebosscopies", @"[{""Id"":900,""Type"":3,""ModelId"":1}]" },
-        { "soldier", @"[
-            {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1001""}]" },
-        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
-    };
-
-    // Rows of the local SQLite database: the activity copies (id, power) of the arena, endless,
-    // the ancient battlefield and the boss (id 5, with its boss row), the battle map of map 1, the
-    // friend invite reward of 3 invites and attack 1.
-    private static void InsertRows()
-    {
-        foreach (int[] copy in new[] { new[] { 300201, 2 }, new[] { 300101, 3 }, new[] { 300401, 4 }, new[] { 5, 6 }, new[] { 300202, 2 }, new[] { 300203, 2 } })
-        {
-            InsertSqliteRow("INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (@p0, @p1, @p2, @p3)", copy[0], 1, 1, copy[1]);
-        }
-        InsertSqliteRow("INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (@p0, @p1, @p2, @p3)", 5, "Ogre", 0, 2);
-        InsertSqliteRow("INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (@p0, @p1, @p2, @p3)", 1, 1, 2, "BattleMap_1");
-        InsertSqliteRow("INSERT INTO friendapplyreward (Id, Num, ItemType, ItemId, ItemNum, Icon) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", 1, 3, 2, 0, 50, 2);
-        InsertSqliteRow("INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) "
-            + "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", 1, 0, 0, -1, -1, -1, -1, 0, 1, -1);
-    }
+    // The shipped data: the arena (system 10) opens at level 8, endless (14) at 10, the boss (13) at
+    // 15 and the ancient battlefield (15) at 20; arena grades 1-6 (1: icon 1101, 2: icon 1201).
 
     public PvpJobsTests()
     {
         TestWorld.Reset();
         _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
+        // The shipped tables, installed as the start copies them.
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
         _server.Start(0);
         CreateManagers();
     }
@@ -85,7 +53,6 @@ public class PvpJobsTests : IDisposable
         _lua = AddScreenManagers();
         _gameData = ManagerHelper.GetGameDataManager();
         _scenes = ManagerHelper.GetSceneManager();
-        InsertRows();
         FightDataManager.Instance().Init();
 
         PlayerInfo player = NewPlayer();
@@ -194,11 +161,11 @@ public class PvpJobsTests : IDisposable
     public void J49_Hub_ShowsOpenModes_ArenaButtonFetchesRanksAndOpensTheArena_ShopOpensWithItsCountdown()
     {
         InstancePVP hub = OpenHub();
-        // Level 10: the arena and the ancient battlefield are open, boss and endless (level 20) not.
+        // Level 10: the arena and endless are open, the boss (15) and the ancient battlefield (20) not.
         Assert.True(hub.mBtnPVP.activeSelf);
-        Assert.True(hub.mBtnAncientBattle.activeSelf);
+        Assert.True(hub.mBtnEndless.activeSelf);
         Assert.False(hub.mBtnBoss.activeSelf);
-        Assert.False(hub.mBtnEndless.activeSelf);
+        Assert.False(hub.mBtnAncientBattle.activeSelf);
 
         // The shop: its countdown (seconds) is shown as days, hours, minutes.
         Answer(_server, "connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
@@ -224,16 +191,16 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("tester", arena.mNameLabel.text);
         Assert.Equal("4", arena.mRankLabel.text);
         Assert.Equal("3200", arena.mScoreLabel.text);
-        // Grade 1, icon 1203: Arena_Dan2 with three marks.
-        Assert.Equal("Arena_Dan2", arena.mGradeSprite.spriteName);
-        Assert.Equal("III", arena.mGradeLabel.text);
+        // Grade 1, icon 1101: Arena_Dan1 with one mark.
+        Assert.Equal("Arena_Dan1", arena.mGradeSprite.spriteName);
+        Assert.Equal("I", arena.mGradeLabel.text);
         Assert.True(arena.m_iconNew.gameObject.activeSelf);
 
         Transform world = arena.mEarthRankList.transform;
         Assert.Equal(2, world.childCount);
         ArenaEveryInfo second = world.GetChild(1).GetComponent<ArenaEveryInfo>();
         Assert.Equal("bob", second.m_rankName.GetComponent<UILabel>().text);
-        Assert.Equal("Arena_Dan1", second.m_levelIcon.GetComponent<UISprite>().spriteName);
+        Assert.Equal("Arena_Dan2", second.m_levelIcon.GetComponent<UISprite>().spriteName);
         Assert.Equal(1, arena.mFriendRankList.transform.childCount);
     }
 
@@ -372,7 +339,7 @@ public class PvpJobsTests : IDisposable
         _gameData.GetPlayerInfo().Level = 25;
         OpenHub();
         Answer(_server, "connector.battleHandler.getBossData", @"{
-            ""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
+            ""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},
             ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":5000,""Rank"":0},
                           {""PlayerId"":7,""Nick"":""tester"",""Score"":1000,""Rank"":1}]}");
@@ -385,7 +352,7 @@ public class PvpJobsTests : IDisposable
         NoErrors(_errors);
 
         BossFightController boss = _scenes.SceneRoot.GetComponent<BossFightController>();
-        Assert.Equal("Ogre", boss.m_bossNameLabel.text);
+        Assert.Equal("巨魔王", boss.m_bossNameLabel.text);
         Assert.Equal("tester", boss.myNameShow.GetComponent<UILabel>().text);
         // Ranks are shown from 1.
         Assert.Equal("2", boss.myRankShow.GetComponent<UILabel>().text);
@@ -424,9 +391,13 @@ public class PvpJobsTests : IDisposable
     [Fact]
     public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
     {
+        // The ancient battlefield opens at level 20; the shipped player levels (roleexp) end at 10, so
+        // its battle is settled at level 10.
+        _gameData.GetPlayerInfo().Level = 20;
         OpenHub();
         Tap("Move/Grid/Ancient");
         WaitForScene(GameScene.AncientBattle, _errors);
+        _gameData.GetPlayerInfo().Level = 10;
 
         FightDataManager.Instance().SetBattle(AncientFight.Name);
         Battle ancient = FightDataManager.Instance().CurrentBattle;
@@ -451,13 +422,13 @@ public class PvpJobsTests : IDisposable
         // The tribe boss: its entry goes to its own route, and the boss hp is the wall.
         FightDataManager.Instance().SetBattle(TribeBossFight.Name);
         Battle tribe = FightDataManager.Instance().CurrentBattle;
-        tribe.LevelID = 900;
-        Answer(_server, "connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":900,""skillUseNum"":0,""bossHp"":25000,
+        tribe.LevelID = 1;
+        Answer(_server, "connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":1,""skillUseNum"":0,""bossHp"":25000,
             ""power"":{""type"":0,""num"":12},""friendSoldier"":[]}");
         tribe.SendRequest();
         Sent(_server, "connector.battleHandler.entryTribeBossBattle");
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().battleId.Value == 8));
-        Assert.Equal(900, fight.FightInfo.BattleId);
+        Assert.Equal(1, fight.FightInfo.BattleId);
         Assert.Equal(25000f, fight.FightInfo.CityWalMaxHp);
         Assert.Equal(12, _gameData.GetPlayerInfo().CurPower);
         NoErrors(_errors);
@@ -476,10 +447,10 @@ public class PvpJobsTests : IDisposable
         // A ranking row's room button (Lua) visits the friend's room.
         arena.m_RankBaseDataTemp = PlayerDataManager.GetInstance().PVPRankDataList.Value[0];
         Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""headId"":2,""level"":30,
-            ""levelType"":1,""mainArm"":1001,""serverTime"":1700000000,""teamList"":[
-            {""Id"":1,""KeyId"":1001,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
-            {""Id"":2,""KeyId"":1001,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
-            {""Id"":3,""KeyId"":1001,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
+            ""levelType"":1,""mainArm"":500101,""serverTime"":1700000000,""teamList"":[
+            {""Id"":1,""KeyId"":500101,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
+            {""Id"":2,""KeyId"":500101,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
+            {""Id"":3,""KeyId"":500101,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
         _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
         Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.entryFriendRoom"));
         WaitForScene(GameScene.FriendFight, _errors);
@@ -603,11 +574,16 @@ public class PvpJobsTests : IDisposable
         WithChildren(friends.RightShow, "NoBindingPanel");
         WithChildren(friends.RightShow, "ShowInfo");
         WithChildren(friends.RightShow, "SupportView");
-        GameObject reward = WithChildren(friends.LeftShow, "Reward1", "RewardHead", "RewardShow");
-        Child(reward, "RewardValue").AddComponent<UISprite>();
-        Child(reward, "OneShow").AddComponent<UISprite>();
-        Child(reward, "NumValue").AddComponent<UILabel>();
-        Child(reward, "Value").AddComponent<UILabel>();
+        for (int i = 1; i <= 3; i++)
+        {
+            GameObject slot = WithChildren(friends.LeftShow, "Reward" + i, "RewardShow");
+            Child(slot, "RewardHead").AddComponent<UISprite>();
+            Child(slot, "RewardValue").AddComponent<UISprite>();
+            Child(slot, "OneShow").AddComponent<UISprite>();
+            Child(slot, "NumValue").AddComponent<UILabel>();
+            Child(slot, "Value").AddComponent<UILabel>();
+        }
+        GameObject reward = friends.LeftShow.transform.GetChild(0).gameObject;
         go.SetActive(true);
         EngineLoop.Step();
         NoErrors(_errors);
@@ -620,7 +596,7 @@ public class PvpJobsTests : IDisposable
         Assert.True(ann.SelectHelp.activeSelf);
         Assert.Equal("2", friends.ApplyFriendNum.text);
         Assert.Equal("Shop_zuanshi_1", reward.transform.Find("RewardValue").GetComponent<UISprite>().spriteName);
-        Assert.Equal("DiamondX50", reward.transform.Find("Value").GetComponent<UILabel>().text);
+        Assert.Equal("钻石X50", reward.transform.Find("Value").GetComponent<UILabel>().text);
         Assert.True(reward.transform.Find("RewardShow").gameObject.activeSelf);
         Assert.True(friends.friendHeartShow.activeSelf);
 
@@ -673,7 +649,7 @@ public class PvpJobsTests : IDisposable
         var soldiers = new List<string>();
         for (int i = 0; i < 6; i++)
         {
-            soldiers.Add("{\"Id\":" + (firstSoldierId + i) + ",\"KeyId\":1001,\"Level\":1,\"FoodCost\":3}");
+            soldiers.Add("{\"Id\":" + (firstSoldierId + i) + ",\"KeyId\":500101,\"Level\":1,\"FoodCost\":3}");
         }
         return "{\"Id\":" + id + ",\"Name\":\"" + name + "\",\"Level\":10,\"Score\":1200,\"HeadId\":1,\"LevelType\":1,"
             + "\"Food\":2,\"MaxFood\":10,\"FoodSpeed\":3,"
@@ -711,8 +687,8 @@ public class PvpJobsTests : IDisposable
         PushLane("onTrackPVPBattleData", "{\"BattleId\":3,\"Players\":[" + LanePlayer(7, "tester", 1, 450, 101) + ","
             + LanePlayer(10021, "rival", 0, -450, 201) + "]}");
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        // The unit art (model m1, the two towers) as its prefabs hold it.
-        SkeletonArt("m1").AddComponent<SoldierAnimation>();
+        // The unit art (the swordman, the two towers) as its prefabs hold it.
+        SkeletonArt("Soldier_Swordman").AddComponent<SoldierAnimation>();
         SkeletonArt("TowerFriend");
         SkeletonArt("TowerEnemy");
         TrackPVPManager manager = OpenLaneBattle();
@@ -756,20 +732,20 @@ public class PvpJobsTests : IDisposable
         Assert.Contains("\"SOLDIERID\":102", body);
         Assert.False(card.IsRunning);
         Assert.False(manager.mBottomLineAnim.activeSelf);
-        Assert.False(self.GetSoldierCD(1001).IsCDComplete);
+        Assert.False(self.GetSoldierCD(500101).IsCDComplete);
         EngineLoop.Step();
         Assert.Equal(4, cards.mSoldierParent.GetComponentsInChildren<Fight.TrackPVPSoldier>().Length);
 
         // The server puts it down on the bottom lane and deals the next card; the rival drops one
         // on the same lane.
         PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":7,""PlayerFood"":2,""TrackLine"":2,""SoldierId"":102,
-            ""Entity"":{""Id"":501,""KeyId"":1001,""X"":400,""Camp"":1,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+            ""Entity"":{""Id"":501,""KeyId"":500101,""X"":400,""Camp"":1,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
                 ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
-            ""NextSoldier"":{""Id"":107,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+            ""NextSoldier"":{""Id"":107,""KeyId"":500101,""Level"":1,""FoodCost"":3}}");
         PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":10021,""PlayerFood"":1,""TrackLine"":2,""SoldierId"":203,
-            ""Entity"":{""Id"":601,""KeyId"":1001,""X"":-400,""Camp"":0,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+            ""Entity"":{""Id"":601,""KeyId"":500101,""X"":-400,""Camp"":0,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
                 ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
-            ""NextSoldier"":{""Id"":207,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+            ""NextSoldier"":{""Id"":207,""KeyId"":500101,""Level"":1,""FoodCost"":3}}");
         Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 601) != null), string.Join("\n", _errors));
         NoErrors(_errors);
         Fight.Role own = roles.GetRoleById(TrackLine.BOTTOM, 501);
@@ -797,14 +773,14 @@ public class PvpJobsTests : IDisposable
             || rival.transform.localPosition.x == 50f));
         Assert.Equal(50f, rival.transform.localPosition.x);
         Assert.Same(own, rival.mTarget.Self);
-        PushLane("onTrackPVPEntityDamage", @"[{""Id"":501,""TrackLine"":2,""Camp"":1,""PosX"":10,""DamageType"":0,""Damage"":120,""CurHP"":380,""AttackId"":1}]");
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":501,""TrackLine"":2,""Camp"":1,""PosX"":10,""DamageType"":0,""Damage"":120,""CurHP"":380,""AttackId"":101}]");
         Assert.True(RunFramesUntil(() => own.Info.CurHP == 380f));
         Assert.InRange(own.transform.localPosition.x, -10f, -6f);
         // Its death takes it off the lane.
         PushLane("onTrackPVPEntityState", @"{""Id"":501,""TrackLine"":2,""Camp"":1,""State"":""PVPDeadState"",""PosX"":10,""TargetId"":0}");
         Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 501) == null));
         // A hit on the player's tower shows on its bar.
-        PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":1}]");
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":101}]");
         Assert.True(RunFramesUntil(() => ownTower.Info.CurHP == 1500f));
         NoErrors(_errors);
 
@@ -837,9 +813,9 @@ public class PvpJobsTests : IDisposable
         PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
         Assert.Equal("tester", screen.m_leftName.text);
         Assert.Equal("1180", screen.m_leftScore.text);
-        Assert.Equal("Silver", screen.m_leftGrade.text);
+        Assert.Equal("钻石", screen.m_leftGrade.text);
         Assert.Equal("rival", screen.m_rightName.text);
-        Assert.Equal("Gold", screen.m_rightGrade.text);
+        Assert.Equal("王者", screen.m_rightGrade.text);
         Assert.Equal("Public_class1", screen.m_rightlevelType.spriteName);
         Assert.Equal("-20", screen.m_openScore.text);
         Assert.Equal("+ 0", screen.m_openHornPoint.text);
