@@ -687,10 +687,6 @@ public class PvpJobsTests : IDisposable
         PushLane("onTrackPVPBattleData", "{\"BattleId\":3,\"Players\":[" + LanePlayer(7, "tester", 1, 450, 101) + ","
             + LanePlayer(10021, "rival", 0, -450, 201) + "]}");
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        // The unit art (the swordman, the two towers) as its prefabs hold it.
-        SkeletonArt("Soldier_Swordman").AddComponent<SoldierAnimation>();
-        SkeletonArt("TowerFriend");
-        SkeletonArt("TowerEnemy");
         TrackPVPManager manager = OpenLaneBattle();
         NoErrors(_errors);
         Fight.TrackPVPUIController ui = Fight.TrackPVPUIController.Instance;
