@@ -1,11 +1,11 @@
 // The meta screens (jobs J59-J65): team formation and the soldier list, soldier evolve and
 // compound, equipment, treasures, lottery and the recipe hub, the card shop, month card / VIP /
-// fund. Each screen is opened as the game opens it (the scene change, or its component with the
-// inspector references set), its buttons pressed, its requests answered by the game-server
-// stand-in over TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
+// fund. Each screen is opened as the game opens it (the scene change, or its shipped prefab as its
+// Lua panel opens it) on the shipped layouts and tables, its buttons tapped, its requests answered
+// by the game-server stand-in over TCP, and the Lua boxes it opens read back from the shipped
+// CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -20,44 +20,11 @@ public class MetaScreenJobsTests : IDisposable
     private GameDataManager _gameData;
     private SceneManager _scenes;
 
-    // Soldier kinds 1001 (star 2) and 1002 (star 3, evolve to star 1 for 500 gold at level 20).
-    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-    {
-        { "soldier", @"[
-            {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1001""},
-            {""Id"":1002,""BaseId"":20,""Star"":3,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":4,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1002""}]" },
-        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
-        { "soldierevolve", @"[
-            {""Id"":1,""SId"":1001,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":2,""SId"":1002,""Star"":0,""AttrAdd"":0.1,""EvolveLevel"":20,""EvolveGold"":500,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":3,""SId"":1002,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0},
-            {""Id"":4,""SId"":1001,""Star"":1,""AttrAdd"":0.2,""EvolveLevel"":25,""EvolveGold"":900,""DevoItems"":""-1"",""DevoNum"":0}]" },
-        // The base attack and HP technologies open at level 99, so they add nothing here.
-        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":1,""SmallIcon"":1},{""Id"":8,""Level"":99,""Icon"":1,""SmallIcon"":1}]" },
-        // Draw 2: one soldier for 100 diamonds, no daily limit.
-        { "lottery", @"[{""Id"":2,""Name"":""lot2"",""CostType"":2,""Cost"":100,""DiscCost"":0,""Quantity"":1,""Time"":-1,""Weight"":1,""Open"":1,""SN"":1}]" },
-        // Weapon 3001 (part 1): attack +10, +2 per equipment level.
-        { "equipment", @"[{""Id"":3001,""Name"":""e3001"",""Icon"":1,""Parts"":1,""Price"":10,""MaxLv"":20,""Star"":1,
-            ""Attributes1"":""Atk"",""Value1"":10.0,""Growth1"":2.0,""Attributes2"":""-1"",""Value2"":0.0,""Growth2"":0.0,
-            ""Attributes3"":""-1"",""Value3"":0.0,""Growth3"":0.0}]" },
-        // Treasure 1 (chapter 1) is made of fragments 11, 12 and 13 (one star each).
-        { "treasure", @"[{""Id"":1,""Name"":""t1"",""Desc"":""d1"",""ChapName"":""c1"",""Icon"":1,""FrB1Id"":1,""FrB2Id"":2,""FrB3Id"":3}]" },
-        { "fragment", @"[{""Id"":11,""Name"":""f11"",""Icon"":11,""Star"":1,""BaseId"":1,""TrId"":1},
-            {""Id"":12,""Name"":""f12"",""Icon"":12,""Star"":1,""BaseId"":2,""TrId"":1},
-            {""Id"":13,""Name"":""f13"",""Icon"":13,""Star"":1,""BaseId"":3,""TrId"":1}]" },
-        // A level-3 soldier sells for 30 gold at star 2 and 45 at star 3.
-        { "soldierprice", @"[{""Id"":3,""Star1"":20,""Star2"":30,""Star3"":45,""Star4"":60,""Star5"":80,""Star6"":100,""Star7"":120,""Star8"":150}]" },
-    };
-
     public MetaScreenJobsTests()
     {
         TestWorld.Reset();
         _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
         _server.Start(0);
         CreateManagers();
     }
@@ -98,109 +65,36 @@ public class MetaScreenJobsTests : IDisposable
     }
 
     /// <summary>
-    /// Soldiers 1 (kind 1001) and 2 (kind 1002) stand in team A, slots 0 and 1; soldier 3 (kind
-    /// 1001) stands in no team. All are level 3.
+    /// Soldiers 1 (swordsman 500101) and 2 (archer 500201) stand in team A, slots 0 and 1; soldier 3
+    /// (swordsman) stands in no team. All are level 3, one star.
     /// </summary>
     private void LoadSoldiers()
     {
         NetManager.CommonDataReq.OnResponePlayerSoldiers(Reply("connector.soldierHandler.sendPlayerSoldier", @"{
             ""FightCapacity"":300,
             ""Soldiers"":[
-                {""Id"":1,""KeyId"":1001,""Star"":2,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
-                {""Id"":2,""KeyId"":1002,""Star"":3,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":4.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
-                {""Id"":3,""KeyId"":1001,""Star"":2,""Level"":3,""MaxLv"":30,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
+                {""Id"":1,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+                {""Id"":2,""KeyId"":500201,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":4.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+                {""Id"":3,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
             ]}"));
     }
 
-    /// <summary>
-    /// A screen as its scene holds it: T on an inactive root under the scene's camera, the
-    /// references the test sets, the other inspector references blank children (as the scene
-    /// manager makes them), then activated so that Awake sees them.
-    /// </summary>
-    private T OpenScreen<T>(Action<T> setReferences) where T : Component
+    /// <summary>A player's tap on the object at path below the scene's screen.</summary>
+    private void Tap(string path)
     {
-        GameObject root = new GameObject(typeof(T).Name);
-        root.SetActive(false);
-        GameObject camera = new GameObject("Camera");
-        camera.tag = "MainCamera";
-        camera.layer = LayerMask.NameToLayer("UI");
-        camera.transform.parent = root.transform;
-        camera.AddComponent<Camera>();
-        camera.AddComponent<UICamera>();
-        T screen = root.AddComponent<T>();
-        setReferences(screen);
-        Blank(screen);
-        root.SetActive(true);
-        EngineLoop.Step();
-        return screen;
-    }
-
-    private static void Blank(Component c)
-    {
-        typeof(SceneManager).GetMethod("MakeReferences", BindingFlags.Static | BindingFlags.NonPublic)
-            .Invoke(null, new object[] { c, 0 });
-    }
-
-    private static T Part<T>(Component parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        T part = go.AddComponent<T>();
-        Blank(part);
-        return part;
-    }
-
-    /// <summary>
-    /// A star row holds eight star sprites.
-    /// </summary>
-    private static void Stars(StarLevelController stars)
-    {
-        stars.m_spriteList = new List<UISprite>();
-        for (int i = 0; i < 8; i++)
-        {
-            stars.m_spriteList.Add(Part<UISprite>(stars, "Star" + i));
-        }
+        UICamera.Notify(_scenes.SceneRoot.transform.Find(path).gameObject, "OnClick", null);
     }
 
     // ----------------------------------------------------------------------------------------
     // J59 team formation, soldier list, sell
 
-    /// <summary>
-    /// The team screen with its five slots and a horizontal list of four recycled cards.
-    /// </summary>
-    private TeamController OpenTeamScreen()
-    {
-        return OpenScreen<TeamController>(team =>
-        {
-            team.members = new List<TeamMember>();
-            for (int i = 0; i < 5; i++)
-            {
-                TeamMember member = Part<TeamMember>(team, "Member" + i);
-                member.memberIndex = i;
-                member.gameObject.AddComponent<UIEventListener>();
-                member.gameObject.AddComponent<UIPlaySound>();
-                Stars(member.m_Level);
-                team.members.Add(member);
-            }
-            team.scrollView = Part<UIScrollView>(team, "scrollView");
-            team.scrollView.gameObject.AddComponent<UIPanel>();
-            team.scrollView.movement = UIScrollView.Movement.Horizontal;
-            team.wrapContent = Part<UIWrapContent>(team.scrollView, "wrapContent");
-            for (int i = 0; i < 4; i++)
-            {
-                SoldierCard card = Part<SoldierCard>(team.wrapContent, "Card" + i);
-                card.gameObject.AddComponent<UIDragScrollView>();
-                card.gameObject.AddComponent<UIPlaySound>();
-                Stars(card.m_starSprite);
-            }
-        });
-    }
-
     [Fact]
     public void J59_TeamScreen_DragIntoSlots_SavesFormationWhenLeaving()
     {
         LoadSoldiers();
-        TeamController team = OpenTeamScreen();
+        _scenes.ChangeScene(GameScene.Team);
+        EngineLoop.Step();
+        TeamController team = _scenes.SceneRoot.GetComponent<TeamController>();
         NoErrors(_errors);
         Assert.Same(_gameData.GetPlayerSoldier(1), team.members[0].GetSoldier());
         Assert.Same(_gameData.GetPlayerSoldier(2), team.members[1].GetSoldier());
@@ -208,21 +102,28 @@ public class MetaScreenJobsTests : IDisposable
         Assert.Equal("3/250", team.totalLabel.text);
 
         // Soldier 3 dragged up from the list onto slot 2: its kind already stands in slot 0.
-        SoldierCard card3 = Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 3);
-        card3.OnDrag(new Vector2(0, 20));
-        team.members[2].OnDrop(card3.gameObject);
+        GameObject card3 = Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 3).gameObject;
+        GameObject slot2 = _scenes.SceneRoot.transform.Find("Members/Member2").gameObject;
+        UICamera.Notify(card3, "OnPress", true);
+        UICamera.Notify(card3, "OnDrag", new Vector2(0, 20));
+        UICamera.hoveredObject = slot2;
+        UICamera.Notify(slot2, "OnDrop", card3);
+        UICamera.Notify(card3, "OnPress", false);
         Assert.Null(team.members[2].GetSoldier());
         Assert.Equal("TeamController_warn3", CtrlArg("MessageBox", 1));
 
         // Soldier 1 dragged from slot 0 onto slot 3.
-        team.members[0].OnDragStart();
-        team.members[3].OnDrop(team.members[0].gameObject);
+        GameObject slot0 = team.members[0].gameObject;
+        UICamera.Notify(slot0, "OnDragStart", null);
+        UICamera.hoveredObject = team.members[3].gameObject;
+        UICamera.Notify(team.members[3].gameObject, "OnDrop", slot0);
+        UICamera.Notify(slot0, "OnDragEnd", null);
         Assert.Null(team.members[0].GetSoldier());
         Assert.Same(_gameData.GetPlayerSoldier(1), team.members[3].GetSoldier());
 
         // Leaving asks to save; the player confirms and the screen leaves once the server agrees.
         _server.SetReply("connector.soldierHandler.saveFormation", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
-        team.OnReturnButtonClick();
+        UICamera.Notify(_scenes.SceneRoot.transform.Find("ReturnButton").gameObject, "OnClick", null);
         Assert.Equal("TeamController_tips2", CtrlArg("MessageBox", 1));
         ((Action<bool, string>)CtrlArg("MessageBox", 2))(true, null);
         string body = Sent(_server, "connector.soldierHandler.saveFormation");
@@ -245,18 +146,17 @@ public class MetaScreenJobsTests : IDisposable
 
         // The hub asks for the draw counters and opens the lottery screen with the reply.
         Answer(_server, "connector.lotteryHandler.getLottery", "{\"SoldierFriendTime\":1,\"EquipFriendTime\":0}");
-        _scenes.SceneRoot.GetComponent<RecipeController>().OnClickLottery();
+        Tap("LotteryButton");
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
         Assert.Equal(1, _gameData.GetLotteryTimeData().SoldierFriendTime);
 
-        // The screen's draw node for draw 2; a click draws and the result scene shows the gain.
-        GameObject nodeObject = new GameObject("LotteryNode2");
-        nodeObject.SetActive(false);
-        nodeObject.transform.parent = _scenes.SceneRoot.transform;
-        nodeObject.AddComponent<LotteryNode>().m_LotteryId = 2;
-        nodeObject.SetActive(true);
+        // The screen shows the soldier draws of the table (2 to 4; 1 is the friend draw); a tap on
+        // the gold draw draws and the result scene shows the gain.
+        EngineLoop.Step();
+        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery1").gameObject.activeSelf);
+        Assert.False(_scenes.SceneRoot.transform.Find("Soldier/Lottery5").gameObject.activeSelf);
         Answer(_server, "connector.lotteryHandler.lottery", "[{\"Type\":3,\"KeyId\":0,\"Num\":250,\"BackId\":-1}]");
-        UICamera.Notify(nodeObject, "OnClick", null);
+        Tap("Soldier/Lottery2");
 
         string body = Sent(_server, "connector.lotteryHandler.lottery");
         Assert.Contains("\"ID\":2", body);
@@ -319,24 +219,21 @@ public class MetaScreenJobsTests : IDisposable
     public void J65_VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
     {
         PlayerDataManager.GetInstance().SetServerLongTime(1000000);
-        VIP vip = OpenScreen<VIP>(panel =>
-        {
-            panel.m_transforms = new List<Transform> { Part<Transform>(panel, "Buy"), Part<Transform>(panel, "Active") };
-            Part<UILabel>(panel.m_transforms[1], "ActivityDesc");
-        });
+        // The VIP page as the activity panel opens it.
+        VIP vip = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("VIP")).GetComponent<VIP>();
         // No VIP yet: the buy view.
         Assert.True(vip.m_transforms[0].gameObject.activeSelf);
         Assert.False(vip.m_transforms[1].gameObject.activeSelf);
 
         // 50 diamonds do not pay for it: no request, a warning.
-        vip.OnBuyButtonClick();
+        UICamera.Notify(vip.transform.Find("Buy/BuyButton").gameObject, "OnClick", null);
         Assert.Equal("warn_money", CtrlArg("MessageBox", 1));
         Assert.DoesNotContain(_server.Received, m => m.Route == "connector.shopHandler.buyVIP");
 
         // With 300 the request goes out; the reply's end time (a day and more ahead) is shown.
         _gameData.GetPlayerInfo().Diamond = 300;
         Answer(_server, "connector.shopHandler.buyVIP", "1090000");
-        vip.OnBuyButtonClick();
+        UICamera.Notify(vip.transform.Find("Buy/BuyButton").gameObject, "OnClick", null);
         Sent(_server, "connector.shopHandler.buyVIP");
         Assert.True(RunFramesUntil(() => vip.m_transforms[1].gameObject.activeSelf));
         Assert.False(vip.m_transforms[0].gameObject.activeSelf);
@@ -407,75 +304,54 @@ public class MetaScreenJobsTests : IDisposable
 
     /// <summary>
     /// The evolve screen for soldier soldierId, as the soldier screen opens it (the id in the
-    /// shared scene data), under the scene's UI root, which holds the scene's Lua behaviour; the
-    /// Lua prefabs it builds (material entries, the result view) carry their scripts.
+    /// shared scene data).
     /// </summary>
     private SoldierEvolveController OpenEvolveScreen(int soldierId)
     {
-        GameObject entry = Resources.Load<GameObject>("UpgradeStarPrefab");
-        Blank(entry.AddComponent<EvolveUpgradeInfo>());
-        CompoundResultView result = Resources.Load<GameObject>("CompoundEvolveResult").AddComponent<CompoundResultView>();
-        result.m_starGrid = Part<StarLevelController>(result, "m_starGrid");
-        Stars(result.m_starGrid);
-        Blank(result);
-
         SceneShardData.GetInstance().SetInt("SoldierId", soldierId);
-        return OpenScreen<SoldierEvolveController>(screen =>
-        {
-            GameObject uiRoot = new GameObject(GameScene.SoldierCompound);
-            uiRoot.AddComponent<LuaBehaviour>().OnInit(GameScene.SoldierCompound);
-            uiRoot.AddComponent<GetLuaBehaviour>();
-            screen.transform.parent = uiRoot.transform;
-
-            Transform preview = Part<Transform>(screen, "Preview");
-            Part<UISprite>(Part<Transform>(preview, "Image"), "Sprite");
-            Part<UISprite>(preview.FindChild("Image"), "EvolveSprite");
-            screen.m_soldierPreview = new List<Transform> { preview };
-            screen.StarTemp = Part<StarLevelController>(screen, "StarTemp");
-            Stars(screen.StarTemp);
-            screen.m_UpgradeSoldierStar = Part<StarLevelController>(screen, "m_UpgradeSoldierStar");
-            Stars(screen.m_UpgradeSoldierStar);
-            screen.m_UpgradeStarScrollView = Part<UIPanel>(screen, "m_UpgradeStarScrollView").gameObject;
-            screen.m_Grid = Part<UIGrid>(screen.m_UpgradeStarScrollView.transform, "Grid");
-        });
+        _scenes.ChangeScene(GameScene.SoldierCompound);
+        EngineLoop.Step();
+        return _scenes.SceneRoot.GetComponent<SoldierEvolveController>();
     }
 
     [Fact]
     public void J60_Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
     {
-        TestWorld.InsertSqliteRows(new[] { "INSERT INTO soldierupgrade (Id, Grade, Lv, Exp) VALUES (1, 2, 20, 200)" });
+        // Soldier 1 at its cap (level 5): the breakthrough costs 500 gold and one evolve stone.
         LoadSoldiers();
-        PlayerSoldier soldier = _gameData.GetPlayerSoldier(1);
-        soldier.lv = 20;
+        _gameData.GetPlayerSoldier(1).lv = 5;
         SoldierEvolveController screen = OpenEvolveScreen(1);
         Assert.True(screen.m_UpgradePanel.activeSelf);
         Assert.False(screen.m_EvolvePanel.activeSelf);
+        // The breakthrough's evolve counts, before and after, on the shared short star badge.
+        Assert.Equal("1", _scenes.SceneRoot.transform.Find("Main/UpgradePanel/After/Star").GetComponentInChildren<UILabel>().text);
+        Assert.Equal("CL_2001", _scenes.SceneRoot.transform.Find("Main/UpgradePanel/Stuff0/Normal/Icon").GetComponent<UISprite>().spriteName);
 
         // The list offers soldier 3 only (same kind, in no team); picking it shows the gold cost.
-        screen.OnClickAddBut();
+        Tap("Main/UpgradePanel/AddButton");
         EvolveUpgradeInfo entry = Assert.Single(screen.m_EvolveList);
         Assert.Same(_gameData.GetPlayerSoldier(3), entry.m_playerSoldier);
         UICamera.Notify(entry.gameObject, "OnClick", null);
         Assert.True(entry.m_SelectMark.activeSelf);
-        screen.OnClickConfirmBut();
+        Tap("Main/OpenUpgrade/Confirm");
         Assert.Equal("500", screen.m_UpgradeNeedGold.text);
 
         // Evolving sends soldier 3 as material; the reply removes it and the result view shows the
         // soldier one evolve step on, its cap 5 levels higher.
-        Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":20,\"Evolve\":1}");
-        screen.OnEvolveButtonClick();
+        Answer(_server, "connector.soldierHandler.addSoldierExp", "{\"Exp\":50,\"Level\":5,\"Evolve\":1}");
+        Tap("Main/UpgradePanel/EvolveButton");
         string body = Sent(_server, "connector.soldierHandler.addSoldierExp");
         Assert.Contains("\"TYPE\":2", body);
         Assert.Contains("\"SOLDIERID\":1", body);
         Assert.Contains("\"SOLDIERS\":[3]", body);
         Assert.True(RunFramesUntil(() => screen.transform.parent.GetComponentInChildren<CompoundResultView>() != null));
         CompoundResultView result = screen.transform.parent.GetComponentInChildren<CompoundResultView>();
-        Assert.Equal("20", result.levelLabel.text);
-        Assert.Equal("/35", result.maxLvLabel.text);
+        Assert.Equal("5", result.levelLabel.text);
+        Assert.Equal("/10", result.maxLvLabel.text);
         Assert.True(result.m_showObj.activeSelf);
         Assert.Null(_gameData.GetPlayerSoldier(3));
         Assert.Equal(1, _gameData.GetPlayerSoldier(1).evolve);
-        Assert.Equal(35, _gameData.GetPlayerSoldier(1).maxLv);
+        Assert.Equal(10, _gameData.GetPlayerSoldier(1).maxLv);
         Assert.Same(_gameData.GetPlayerSoldier(1), SoldierEvolveController.m_waitingEvolveSoldier);
         NoErrors(_errors);
     }
@@ -483,92 +359,17 @@ public class MetaScreenJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J62 treasure collection
 
-    /// <summary>
-    /// The child at path (names split by '/') under parent, made with T when missing.
-    /// </summary>
-    private static T At<T>(Transform parent, string path) where T : Component
-    {
-        foreach (string name in path.Split('/'))
-        {
-            parent = parent.FindChild(name) ?? Part<Transform>(parent, name);
-        }
-        return parent.GetComponent<T>() ?? parent.gameObject.AddComponent<T>();
-    }
-
-    /// <summary>
-    /// The treasure screen as its scene holds it: the page strip (one chapter page with its three
-    /// fragment slots, chest and stars) carrying the collection and the page controller, its tween
-    /// calling back the page controller, the arrow buttons and the swipe area.
-    /// </summary>
-    private TreasurePosController OpenTreasureScreen()
-    {
-        GameObject strip = new GameObject("Strip");
-        strip.SetActive(false);
-        strip.transform.parent = _scenes.SceneRoot.transform;
-        Transform page = Part<Transform>(strip.transform, "Chapter1");
-        At<UILabel>(page, "TreaTopUI/stageName/Label");
-        foreach (string info in new[] { "TreaName", "TreaDesc", "Percent" })
-        {
-            At<UILabel>(page, "TreaTopUI/TreaInformation/" + info);
-        }
-        At<UISprite>(page, "TreaTopUI/TreaInformation/TreaInfo");
-        for (int i = 0; i < 9; i++)
-        {
-            At<UISprite>(page, "TreaTopUI/TreaInformation/TreaTopStarInfo/Star" + i);
-        }
-        At<SkeletonAnimation>(page, "TreaTopUI/stageOpenDoor/DoorSpine").gameObject.AddComponent<UIPlaySound>();
-        At<Transform>(page, "TreaTopUI/stageOpenDoor/Rotation").gameObject.SetActive(false);
-        foreach (string slot in new[] { "TreaPieceLeft", "TreaPieceMiddle", "TreaPieceRight" })
-        {
-            string at = "TreaMiddleUI/" + slot + "/";
-            At<UILabel>(page, at + "LabelName");
-            At<Transform>(page, at + "pieceContentShow/MarkSprite");
-            At<UISprite>(page, at + "pieceContentShow/TreaPiece").gameObject.SetActive(false);
-            for (int i = 0; i < 3; i++)
-            {
-                At<UISprite>(page, at + "pieceContentShow/StarShow/Star" + i);
-            }
-            At<Transform>(page, at + "PieceAni").gameObject.SetActive(false);
-        }
-
-        TreasureUIController collection = strip.AddComponent<TreasureUIController>();
-        Blank(collection);
-        collection.m_Particle.AddComponent<ParticleSystem>();
-        collection.m_LeftBut.AddComponent<BoxCollider>();
-        collection.m_LeftBut.AddComponent<UISprite>();
-        collection.m_LeftBut.AddComponent<UIPlaySound>();
-        collection.m_LeftBut.AddComponent<ClickLeftAction>();
-        collection.m_RightBut.AddComponent<BoxCollider>();
-        collection.m_RightBut.AddComponent<UISprite>();
-        collection.m_RightBut.AddComponent<UIPlaySound>();
-        collection.m_RightBut.AddComponent<ClickRightAction>();
-        collection.m_ExitBut.AddComponent<BoxCollider>();
-        TweenPosition tween = strip.AddComponent<TweenPosition>();
-        tween.enabled = false;
-        TreasurePosController pages = strip.AddComponent<TreasurePosController>();
-        pages.m_fanyeLeft = collection.m_LeftBut;
-        pages.m_fanyeRight = collection.m_RightBut;
-        pages.m_Particle = collection.m_Particle;
-        Blank(pages);
-        tween.onFinished.Add(new EventDelegate(pages.OnFinished));
-        TreaDragAction swipe = Part<TreaDragAction>(_scenes.SceneRoot.transform, "DragArea");
-        swipe.m_ClickLeft = collection.m_LeftBut;
-        swipe.m_ClickRight = collection.m_RightBut;
-        strip.SetActive(true);
-        EngineLoop.Step();
-        return pages;
-    }
-
     [Fact]
     public void J62_TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
     {
-        // Fragment 11 is new, 12 and 13 were seen: the chest is complete and new.
+        // Treasure 1's fragment 11 is new, 21 and 31 were seen (one star each): the chest is complete and new.
         NetManager.CommonDataReq.OnResponeGetTreasureData(Reply("connector.itemHandler.sendPlayerTreasure",
-            "[{\"TrId\":1,\"Fr1Id\":11,\"Fr2Id\":12,\"Fr3Id\":13,\"Label1\":1,\"Label2\":0,\"Label3\":0}]"));
+            "[{\"TrId\":1,\"Fr1Id\":11,\"Fr2Id\":21,\"Fr3Id\":31,\"Label1\":1,\"Label2\":0,\"Label3\":0}]"));
         // The treasure scene, entered from the lobby.
         _scenes.ChangeScene(GameScene.Lobby);
         _scenes.ChangeScene("Treasure");
-        TreasurePosController pages = OpenTreasureScreen();
+        EngineLoop.Step();
+        TreasurePosController pages = TreasurePosController.Instance;
         TreasureUIController collection = TreasureUIController.Instance;
         Transform page = collection.transform.GetChild(0);
         Transform newPiece = page.FindChild("TreaMiddleUI/TreaPieceLeft/pieceContentShow/TreaPiece");
@@ -579,27 +380,27 @@ public class MetaScreenJobsTests : IDisposable
         Assert.False(collection.m_ExitBut.GetComponent<BoxCollider>().enabled);
         Assert.True(RunFramesUntil(() => collection.m_ExitBut.GetComponent<BoxCollider>().enabled));
         Assert.True(newPiece.gameObject.activeSelf);
-        Assert.Equal("bws_11", newPiece.GetComponent<UISprite>().spriteName);
+        Assert.Equal("Treasure_stars_1", newPiece.parent.Find("StarShow/Star0").GetComponent<UISprite>().spriteName);
         Assert.True(collection.m_Particle.activeSelf);
         Assert.Equal(0, PlayerDataManager.GetInstance().GetTreasures()[0].Label1);
 
         // A swipe to the left turns to page 2, the left arrow to page 1 again.
-        TreaDragAction swipe = _scenes.SceneRoot.GetComponentInChildren<TreaDragAction>();
+        GameObject swipe = _scenes.SceneRoot.transform.Find("DragArea").gameObject;
         Input.SimulateMousePosition(new Vector3(500, 100, 0));
-        swipe.SendMessage("OnPress", true);
+        UICamera.Notify(swipe, "OnPress", true);
         Input.SimulateMousePosition(new Vector3(300, 100, 0));
-        swipe.SendMessage("OnPress", false);
+        UICamera.Notify(swipe, "OnPress", false);
         Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
         Assert.Equal(-1136f, pages.transform.localPosition.x);
         Assert.Equal("Treasure_fanye_1", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
-        UICamera.Notify(collection.m_LeftBut, "OnClick", null);
+        Tap("LeftBut");
         Assert.True(RunFramesUntil(() => TreasurePosController.IsNotPlay));
         Assert.Equal(0f, pages.transform.localPosition.x);
         Assert.Equal("Treasure_fanye_2", collection.m_LeftBut.GetComponent<UISprite>().spriteName);
 
         // Leaving sends the treasure seen; the reply asks for the data versions.
         Answer(_server, "connector.itemHandler.resetTreasureLabel", "{}");
-        pages.OnReturnButtonClick();
+        Tap("ExitBut");
         Assert.Contains("\"TREASURES\":[1]", Sent(_server, "connector.itemHandler.resetTreasureLabel"));
         Sent(_server, "connector.playerHandler.getDataVersion");
         NoErrors(_errors);
