@@ -6,7 +6,6 @@
 // TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -65,59 +64,17 @@ public class PvpJobsTests : IDisposable
     }
 
     /// <summary>
-    /// Sets each public GameObject or component field of c to a child named after it, as the prefab
-    /// holds it: a GameObject part carries the components given, a component part is of the field's
-    /// type (the game's own components get their parts too, one level down).
-    /// </summary>
-    private static void FillParts(Component c, Type[] partComponents, int depth = 0)
-    {
-        foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = f.FieldType;
-            if ((t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract
-                || f.GetValue(c) as UnityEngine.Object != null)
-            {
-                continue;
-            }
-            GameObject part = Child(c.gameObject, f.Name);
-            if (t == typeof(GameObject))
-            {
-                foreach (Type pt in partComponents)
-                {
-                    part.AddComponent(pt);
-                }
-                f.SetValue(c, part);
-            }
-            else
-            {
-                Component pc = t == typeof(Transform) ? part.transform : part.AddComponent(t);
-                f.SetValue(c, pc);
-                if (depth == 0 && t.Assembly == typeof(InstancePVP).Assembly)
-                {
-                    FillParts(pc, partComponents, depth + 1);
-                }
-            }
-        }
-    }
-
-    /// <summary>
-    /// The loaded placeholder of a row prefab, given the row component T with its parts.
-    /// </summary>
-    private static T RowPrefab<T>(string name, params Type[] partComponents) where T : Component
-    {
-        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject(name);
-        T row = prefab.AddComponent<T>();
-        FillParts(row, partComponents);
-        return row;
-    }
-
-    /// <summary>
-    /// A player's tap on the object at path below the current scene's screen.
+    /// A player's tap on the object at path below the current scene's screen (or below root).
     /// </summary>
     private void Tap(string path)
     {
-        Transform target = _scenes.SceneRoot.transform.Find(path);
-        Assert.True(target != null, "no " + path + " on " + _scenes.SceneRoot.name);
+        Tap(_scenes.SceneRoot.transform, path);
+    }
+
+    private static void Tap(Transform root, string path)
+    {
+        Transform target = root.Find(path);
+        Assert.True(target != null, "no " + path + " on " + root.name);
         UICamera.Notify(target.gameObject, "OnClick", null);
     }
 
@@ -235,7 +192,7 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("Arena_Dan1", reward.m_rankIcon.spriteName);
         Assert.Equal("20", reward.m_LeftValue.text);
         Answer(_server, "connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
-        UICamera.Notify(reward.transform.Find("Receive").gameObject, "OnClick", null);
+        Tap(reward.transform, "Receive");
         Assert.Contains("\"ID\":31", Sent(_server, "connector.battleHandler.getReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         Assert.Empty(PlayerDataManager.GetInstance().PVPRewardList.Value);
@@ -538,16 +495,6 @@ public class PvpJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J58 friends screen
 
-    private static GameObject WithChildren(GameObject parent, string name, params string[] children)
-    {
-        GameObject go = Child(parent, name);
-        foreach (string c in children)
-        {
-            Child(go, c);
-        }
-        return go;
-    }
-
     [Fact]
     public void J58_FriendsScreen_ListsHelpsAcceptsDeletesAndVisits()
     {
@@ -560,33 +507,12 @@ public class PvpJobsTests : IDisposable
             new Friend { playerId = 11, nick = "ann", level = 30, canHelp = 1 },
         });
         PlayerDataManager.GetInstance().SetFriendApplyDate(new List<FriendApply>());
-        RowPrefab<FriendEveryInfo>("FriendNew");
-        RowPrefab<FriendEveryInfo>("ApplyInfo");
-        GameObject apply = GetLuaBehaviour.LuaInstance.GetGameObject("ApplyInfo");
-        Child(apply, "CancleBut");
-        Child(apply, "AcceptBut");
 
-        // The screen as its prefab holds it.
-        GameObject go = new GameObject("Friend");
-        go.SetActive(false);
-        FriendController friends = go.AddComponent<FriendController>();
-        FillParts(friends, new Type[0]);
-        WithChildren(friends.RightShow, "NoBindingPanel");
-        WithChildren(friends.RightShow, "ShowInfo");
-        WithChildren(friends.RightShow, "SupportView");
-        for (int i = 1; i <= 3; i++)
-        {
-            GameObject slot = WithChildren(friends.LeftShow, "Reward" + i, "RewardShow");
-            Child(slot, "RewardHead").AddComponent<UISprite>();
-            Child(slot, "RewardValue").AddComponent<UISprite>();
-            Child(slot, "OneShow").AddComponent<UISprite>();
-            Child(slot, "NumValue").AddComponent<UILabel>();
-            Child(slot, "Value").AddComponent<UILabel>();
-        }
-        GameObject reward = friends.LeftShow.transform.GetChild(0).gameObject;
-        go.SetActive(true);
+        // The friends screen as its panel opens it.
+        FriendController friends = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Friend")).GetComponent<FriendController>();
         EngineLoop.Step();
         NoErrors(_errors);
+        Transform reward = friends.LeftShow.transform.Find("Reward1");
 
         // Friends by level, then the bind cell; the invite reward of 3 invites is reached.
         Transform grid = friends.friendGrid.transform;
@@ -595,14 +521,14 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("ann", ann.m_NameLabel.text);
         Assert.True(ann.SelectHelp.activeSelf);
         Assert.Equal("2", friends.ApplyFriendNum.text);
-        Assert.Equal("Shop_zuanshi_1", reward.transform.Find("RewardValue").GetComponent<UISprite>().spriteName);
-        Assert.Equal("钻石X50", reward.transform.Find("Value").GetComponent<UILabel>().text);
-        Assert.True(reward.transform.Find("RewardShow").gameObject.activeSelf);
+        Assert.Equal("Shop_zuanshi_1", reward.Find("RewardValue").GetComponent<UISprite>().spriteName);
+        Assert.Equal("钻石X50", reward.Find("Value").GetComponent<UILabel>().text);
+        Assert.True(reward.Find("RewardShow").gameObject.activeSelf);
         Assert.True(friends.friendHeartShow.activeSelf);
 
         // Helping ann: the reward reaches the player and the box, and she can't be helped again.
         Answer(_server, "connector.friendHandler.helpFriend", @"[{""Type"":2,""KeyId"":0,""Num"":5,""BackId"":-1}]");
-        ann.OnClickHelp();
+        Tap(ann.transform, "SelectHelp");
         Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.helpFriend"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 55));
         Assert.True(ann.NoSelectHelp.activeSelf);
@@ -613,13 +539,13 @@ public class PvpJobsTests : IDisposable
 
         // Applications: accepting one makes him a friend.
         Answer(_server, "connector.friendHandler.sendApplyData", @"[{""friendId"":13,""nick"":""cid"",""headId"":1,""level"":5}]");
-        friends.ClickClickFriendApply();
+        Tap(friends.transform, "Page1/ApplyButton");
         Assert.True(RunFramesUntil(() => friends.friendApplyGrid.transform.childCount == 1));
         Assert.True(friends.ClickFriendPanel.activeSelf);
         Assert.False(friends.friendHeartShow.activeSelf);
         FriendEveryInfo cid = friends.friendApplyGrid.transform.GetChild(0).GetComponent<FriendEveryInfo>();
         Answer(_server, "connector.friendHandler.disposeApplication", "{}");
-        cid.OnClickAccept();
+        Tap(cid.transform, "AcceptBut");
         Assert.Contains("\"MARK\":1", Sent(_server, "connector.friendHandler.disposeApplication"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate().Count == 3));
         Assert.Empty(PlayerDataManager.GetInstance().GetFriendApplyDate());
