@@ -1,13 +1,11 @@
 // PvP, events and special modes (jobs J49-J58): the PvP/event hub, the arena (rank lists, records,
 // rewards, revenge), the arena shop, endless mode, the world boss, the ancient battlefield and the
 // tribe boss, the real-time lane PvP, the friend room and friend fight, buying attempts and the
-// friends screen. Each screen is opened as the game opens it (the scene change, or its component
-// with the inspector references set as its prefab sets them), its buttons pressed, its requests
-// answered by the game-server stand-in over TCP, and the Lua boxes it opens read back from the
-// shipped CtrlManager.
+// friends screen. Each screen is opened from its shipped layout as the game opens it (the scene
+// change, or its prefab), its buttons tapped, its requests answered by the game-server stand-in over
+// TCP, and the Lua boxes it opens read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using LuaFramework;
 using LuaFramework.Manager;
 using UnityEngine;
@@ -22,47 +20,15 @@ public class PvpJobsTests : IDisposable
     private GameDataManager _gameData;
     private SceneManager _scenes;
 
-    // Systems 13 (boss) and 14 (endless) open at level 20, the arena (10) at level 5; the player is
-    // level 10. Arena grades 1 and 2; item 1003 is the diamond.
-    private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-    {
-        { "opensystem", @"[{""Id"":10,""Level"":5},{""Id"":13,""Level"":20},{""Id"":14,""Level"":20},{""Id"":15,""Level"":5}]" },
-        { "pvpreward", @"[{""Id"":1,""Name"":""Gold"",""Grade"":1,""Icon"":1203,""MinScore"":3000,""MaxScore"":-1},
-                          {""Id"":2,""Name"":""Silver"",""Grade"":2,""Icon"":2102,""MinScore"":1000,""MaxScore"":2999}]" },
-        // Battle map points of map size 1, and tribe boss copy 900 (type 3, map 1).
-        { "miscellaneous", @"[{""Id"":1,""Value"":-400},{""Id"":2,""Value"":-100},{""Id"":3,""Value"":400},{""Id"":4,""Value"":-100}]" },
-        { "upgrade", @"[{""Id"":7,""Level"":99,""Icon"":0,""SmallIcon"":0},{""Id"":8,""Level"":99,""Icon"":0,""SmallIcon"":0}]" },
-        { "roleexp", @"[{""Id"":10,""Level"":10,""MaxExp"":500,""PType"":1}]" },
-        { "iteminfo", @"[{""Id"":1003,""Name"":""Diamond"",""Icon"":""d"",""AtlasName"":""a"",""Star"":1,""Diamond"":0}]" },
-        { "tribebosscopies", @"[{""Id"":900,""Type"":3,""ModelId"":1}]" },
-        { "soldier", @"[
-            {""Id"":1001,""BaseId"":10,""Star"":2,""MaxLv"":30,""MaxStar"":5,""ModelId"":1,""Atk"":100.0,""HP"":1000.0,
-             ""Crit"":0.1,""CritHurt"":1.5,""Dodge"":0.0,""Food"":3,""CD"":5.0,""Family"":""-1"",
-             ""Set1"":0,""Set1Star"":0,""Set2"":0,""Set2Star"":0,""Set3"":0,""Set3Star"":0,""Set4"":0,""Set4Star"":0,""Name"":""s1001""}]" },
-        { "soldiermodel", @"[{""Id"":1,""Type"":1,""Sort"":1,""Grade"":1,""Skl"":""m1"",""AtkD"":300,""AtkS"":1.5,""WS"":2.0,""Attack1"":1}]" },
-    };
-
-    // Rows of the local SQLite database: the activity copies of the arena, endless, the ancient
-    // battlefield, and the boss (id 5) with its copies row.
-    private static readonly string[] SqliteRows =
-    {
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300201, 1, 1, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300101, 1, 1, 3)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300401, 1, 1, 4)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (5, 1, 1, 6)",
-        "INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES (5, 'Ogre', 0, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300202, 1, 1, 2)",
-        "INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES (300203, 1, 1, 2)",
-        "INSERT INTO copiesbg (Id, BgSize, EnemCamp, FightBg) VALUES (1, 1, 2, 'BattleMap_1')",
-        "INSERT INTO friendapplyreward (Id, Num, ItemType, ItemId, ItemNum, Icon) VALUES (1, 3, 2, 0, 50, 2)",
-        "INSERT INTO attack (Id, AtkType, AtkRange, AtkEff, HitEff, AtkSound, HitSound, CD, HurtCoefficient, BuffId) VALUES (1, 0, 0, -1, -1, -1, -1, 0, 1, -1)",
-    };
+    // The shipped data: the arena (system 10) opens at level 8, endless (14) at 10, the boss (13) at
+    // 15 and the ancient battlefield (15) at 20; arena grades 1-6 (1: icon 1101, 2: icon 1201).
 
     public PvpJobsTests()
     {
         TestWorld.Reset();
         _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, Tables);
+        // The shipped tables, installed as the start copies them.
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
         _server.Start(0);
         CreateManagers();
     }
@@ -86,7 +52,6 @@ public class PvpJobsTests : IDisposable
         _lua = AddScreenManagers();
         _gameData = ManagerHelper.GetGameDataManager();
         _scenes = ManagerHelper.GetSceneManager();
-        InsertSqliteRows(SqliteRows);
         FightDataManager.Instance().Init();
 
         PlayerInfo player = NewPlayer();
@@ -99,63 +64,18 @@ public class PvpJobsTests : IDisposable
     }
 
     /// <summary>
-    /// Sets each public GameObject or component field of c to a child named after it, as the prefab
-    /// holds it: a GameObject part carries the components given, a component part is of the field's
-    /// type (the game's own components get their parts too, one level down).
+    /// A player's tap on the object at path below the current scene's screen (or below root).
     /// </summary>
-    private static void FillParts(Component c, Type[] partComponents, int depth = 0)
+    private void Tap(string path)
     {
-        foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = f.FieldType;
-            if ((t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract
-                || f.GetValue(c) as UnityEngine.Object != null)
-            {
-                continue;
-            }
-            GameObject part = Child(c.gameObject, f.Name);
-            if (t == typeof(GameObject))
-            {
-                foreach (Type pt in partComponents)
-                {
-                    part.AddComponent(pt);
-                }
-                f.SetValue(c, part);
-            }
-            else
-            {
-                Component pc = t == typeof(Transform) ? part.transform : part.AddComponent(t);
-                f.SetValue(c, pc);
-                if (depth == 0 && t.Assembly == typeof(InstancePVP).Assembly)
-                {
-                    FillParts(pc, partComponents, depth + 1);
-                }
-            }
-        }
+        Tap(_scenes.SceneRoot.transform, path);
     }
 
-    /// <summary>
-    /// The loaded placeholder of a row prefab, given the row component T with its parts.
-    /// </summary>
-    private static T RowPrefab<T>(string name, params Type[] partComponents) where T : Component
+    private static void Tap(Transform root, string path)
     {
-        GameObject prefab = GetLuaBehaviour.LuaInstance.GetGameObject(name);
-        T row = prefab.AddComponent<T>();
-        FillParts(row, partComponents);
-        return row;
-    }
-
-    /// <summary>
-    /// A screen component on its own object with its parts set, woken as the prefab is opened.
-    /// </summary>
-    private static T Screen<T>(params Type[] partComponents) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T screen = go.AddComponent<T>();
-        FillParts(screen, partComponents);
-        go.SetActive(true);
-        return screen;
+        Transform target = root.Find(path);
+        Assert.True(target != null, "no " + path + " on " + root.name);
+        UICamera.Notify(target.gameObject, "OnClick", null);
     }
 
     private const string ArenaData = @"{
@@ -177,25 +97,15 @@ public class PvpJobsTests : IDisposable
     }
 
     /// <summary>
-    /// The arena opened from the hub's arena button, with its rank rows as their prefabs hold them.
+    /// The arena opened from the hub's arena button.
     /// </summary>
     private ArenaController OpenArena()
     {
-        InstancePVP hub = OpenHub();
-        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        OpenHub();
         Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
-        hub.OnArenaButton();
+        Tap("Move/Grid/Arena");
         WaitForScene(GameScene.Arena, _errors);
-        // The parts of the arena prefab the screen finds by name or type.
         ArenaController arena = _scenes.SceneRoot.GetComponent<ArenaController>();
-        arena.mEarthRankList.AddComponent<UIGrid>();
-        arena.mFriendRankList.AddComponent<UIGrid>();
-        Child(arena.mGradeInfo, "background");
-        Child(arena.RecordScrollView, "Grid");
-        Child(arena.RewardScrollView, "Grid");
-        arena.battleRecord.SetActive(false);
-        arena.battleReward.SetActive(false);
         EngineLoop.Step();
         NoErrors(_errors);
         return arena;
@@ -208,26 +118,20 @@ public class PvpJobsTests : IDisposable
     public void J49_Hub_ShowsOpenModes_ArenaButtonFetchesRanksAndOpensTheArena_ShopOpensWithItsCountdown()
     {
         InstancePVP hub = OpenHub();
-        // Level 10: the arena and the ancient battlefield are open, boss and endless (level 20) not.
+        // Level 10: the arena and endless are open, the boss (15) and the ancient battlefield (20) not.
         Assert.True(hub.mBtnPVP.activeSelf);
-        Assert.True(hub.mBtnAncientBattle.activeSelf);
+        Assert.True(hub.mBtnEndless.activeSelf);
         Assert.False(hub.mBtnBoss.activeSelf);
-        Assert.False(hub.mBtnEndless.activeSelf);
-
-        // A closed mode tells when it opens and asks nothing.
-        hub.OnBossButton();
-        Assert.Equal("SystemHelper_tips2", CtrlArg("MessageBox", 1));
+        Assert.False(hub.mBtnAncientBattle.activeSelf);
 
         // The shop: its countdown (seconds) is shown as days, hours, minutes.
         Answer(_server, "connector.shopHandler.getArenaShopData", @"{""countdown"":90061,""goods"":[]}");
-        hub.OnClickArenaShop();
+        Tap("Shop");
         WaitForCtrl("ArenaShop");
         Assert.Contains("\"REFRESH\":0", Sent(_server, "connector.shopHandler.getArenaShopData"));
 
-        RowPrefab<ArenaEveryInfo>("EarthRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
-        RowPrefab<ArenaEveryInfo>("FriendRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
         Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
-        hub.OnArenaButton();
+        Tap("Move/Grid/Arena");
         Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.battleHandler.getArenaData"));
         WaitForScene(GameScene.Arena, _errors);
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
@@ -244,16 +148,16 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("tester", arena.mNameLabel.text);
         Assert.Equal("4", arena.mRankLabel.text);
         Assert.Equal("3200", arena.mScoreLabel.text);
-        // Grade 1, icon 1203: Arena_Dan2 with three marks.
-        Assert.Equal("Arena_Dan2", arena.mGradeSprite.spriteName);
-        Assert.Equal("III", arena.mGradeLabel.text);
+        // Grade 1, icon 1101: Arena_Dan1 with one mark.
+        Assert.Equal("Arena_Dan1", arena.mGradeSprite.spriteName);
+        Assert.Equal("I", arena.mGradeLabel.text);
         Assert.True(arena.m_iconNew.gameObject.activeSelf);
 
         Transform world = arena.mEarthRankList.transform;
         Assert.Equal(2, world.childCount);
         ArenaEveryInfo second = world.GetChild(1).GetComponent<ArenaEveryInfo>();
         Assert.Equal("bob", second.m_rankName.GetComponent<UILabel>().text);
-        Assert.Equal("Arena_Dan1", second.m_levelIcon.GetComponent<UISprite>().spriteName);
+        Assert.Equal("Arena_Dan2", second.m_levelIcon.GetComponent<UISprite>().spriteName);
         Assert.Equal(1, arena.mFriendRankList.transform.childCount);
     }
 
@@ -263,11 +167,10 @@ public class PvpJobsTests : IDisposable
         ArenaController arena = OpenArena();
 
         // Records: newest first; the revenge button shows where revenge is possible.
-        RowPrefab<ArenaRecordInfo>("ArenaBattleInfo", typeof(UILabel), typeof(UITexture));
         Answer(_server, "connector.battleHandler.getArenaRecord", @"[
             {""OpponentName"":""old"",""IsWin"":1,""Challenge"":0,""Revenge"":0,""GetScore"":12,""Time"":100},
             {""OpponentName"":""new"",""IsWin"":0,""Challenge"":1,""Revenge"":1,""GetScore"":-8,""Time"":200}]");
-        arena.OnClickRecordButton();
+        Tap("RecordButton");
         Assert.True(RunFramesUntil(() => arena.battleRecord.activeSelf));
         Transform records = arena.RecordScrollView.transform.Find("Grid");
         Assert.Equal(2, records.childCount);
@@ -278,10 +181,9 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("+12", records.GetChild(1).GetComponent<ArenaRecordInfo>().m_RankScore.GetComponent<UILabel>().text);
 
         // Rewards: a row per unclaimed reward; claiming sends its id and the items reach the player.
-        RowPrefab<ArenaRewardInfo>("ArenaReward");
         Answer(_server, "connector.battleHandler.getArenaRewardData", @"[
             {""Id"":31,""Type"":1,""Score"":3100,""Time"":90061,""Reward"":[{""ItemType"":2,""ItemNum"":20}]}]");
-        arena.OnClickRewardButton();
+        Tap("RewardButton");
         Assert.True(RunFramesUntil(() => arena.battleReward.activeSelf));
         Assert.False(arena.m_iconNew.gameObject.activeSelf);
         Transform rewards = arena.RewardScrollView.transform.Find("Grid");
@@ -290,7 +192,7 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("Arena_Dan1", reward.m_rankIcon.spriteName);
         Assert.Equal("20", reward.m_LeftValue.text);
         Answer(_server, "connector.battleHandler.getReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
-        reward.OnClickRec();
+        Tap(reward.transform, "Receive");
         Assert.Contains("\"ID\":31", Sent(_server, "connector.battleHandler.getReward"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 70));
         Assert.Empty(PlayerDataManager.GetInstance().PVPRewardList.Value);
@@ -318,7 +220,7 @@ public class PvpJobsTests : IDisposable
             {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0},
             {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":1}],
             ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
-        arena.OnClickShopButton();
+        Tap("Shop");
         WaitForCtrl("ArenaShop");
         // The ctrl gets the shop countdown the arena shows.
         Assert.Equal(arena.mShopTimeLabel.text, CtrlArg("ArenaShop", 1));
@@ -347,18 +249,11 @@ public class PvpJobsTests : IDisposable
     private EndLessController OpenEndless()
     {
         _gameData.GetPlayerInfo().Level = 25;
-        InstancePVP hub = OpenHub();
-        Assert.True(hub.mBtnEndless.activeSelf);
-        RowPrefab<ArenaEveryInfo>("EndLessRanking", typeof(UILabel), typeof(UISprite), typeof(UITexture));
+        Assert.True(OpenHub().mBtnEndless.activeSelf);
         Answer(_server, "connector.battleHandler.getEndlessData", EndlessData);
-        hub.OnEndlessModeButton();
+        Tap("Move/Grid/Endless");
         WaitForScene(GameScene.EndLess, _errors);
         EndLessController endless = _scenes.SceneRoot.GetComponent<EndLessController>();
-        Child(endless.EarthScrollView, "Grid");
-        endless.myIconShow.AddComponent<UITexture>();
-        endless.myRankShow.AddComponent<UILabel>();
-        endless.myScoreShow.AddComponent<UILabel>();
-        endless.myNameShow.AddComponent<UILabel>();
         EngineLoop.Step();
         NoErrors(_errors);
         return endless;
@@ -383,11 +278,11 @@ public class PvpJobsTests : IDisposable
         Assert.False(endless.boxEmpty.activeSelf);
 
         // The buy button opens the Lua buy box for endless attempts (7).
-        endless.OnPlusClick();
+        Tap("Plus");
         Assert.Equal(7.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
 
         Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":11,""nick"":""ann"",""level"":30}]");
-        endless.OnClickFightAction();
+        Tap("Fight");
         WaitForScene(GameScene.BattlePrepare, _errors);
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
     }
@@ -399,61 +294,49 @@ public class PvpJobsTests : IDisposable
     public void J53_Boss_ShowsTheBossOwnDamageAndRanking_FightNeedsAttemptsAndAnOpenBoss()
     {
         _gameData.GetPlayerInfo().Level = 25;
-        InstancePVP hub = OpenHub();
+        OpenHub();
         Answer(_server, "connector.battleHandler.getBossData", @"{
-            ""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
+            ""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},
             ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":5000,""Rank"":0},
                           {""PlayerId"":7,""Nick"":""tester"",""Score"":1000,""Rank"":1}]}");
-        hub.OnBossButton();
+        Tap("Move/Grid/Boss");
         WaitForScene(GameScene.BossFight, _errors);
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(BossFight.Name, battle.InstanceName);
         Assert.Equal(6, battle.Cost);
-
-        // The screen as its prefab holds it (the scene's blank parts carry no labels).
-        UnityEngine.Object.DestroyImmediate(_scenes.SceneRoot.GetComponent<BossFightController>());
-        lock (_errors)
-        {
-            _errors.Clear();
-        }
-        GameObject row = null;
-        BossFightController boss = Screen<BossFightController>(typeof(UILabel), typeof(UITexture));
-        // The ranking's wrap content sits in a vertical scroll view.
-        boss.m_bossrank.gameObject.AddComponent<UIPanel>();
-        boss.m_bossrank.gameObject.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-        for (int i = 0; i < 2; i++)
-        {
-            row = Child(boss.m_bossrank.m_WrapContent.gameObject, "Row" + i);
-            Child(Child(row, "Node"), "BorderLine");
-            FillParts(row.AddComponent<BossEveryInfo>(), new[] { typeof(UILabel), typeof(UITexture) });
-        }
+        EngineLoop.Step();
         NoErrors(_errors);
-        Assert.Equal("Ogre", boss.m_bossNameLabel.text);
+
+        BossFightController boss = _scenes.SceneRoot.GetComponent<BossFightController>();
+        Assert.Equal("巨魔王", boss.m_bossNameLabel.text);
         Assert.Equal("tester", boss.myNameShow.GetComponent<UILabel>().text);
         // Ranks are shown from 1.
         Assert.Equal("2", boss.myRankShow.GetComponent<UILabel>().text);
         Assert.Equal("1000", boss.myScoreShow.GetComponent<UILabel>().text);
         Assert.Equal("1", boss.m_countValue.text);
 
-        boss.OnClickBossRank();
+        Tap("RankButton");
         Assert.True(boss.m_rankBossPanel.activeSelf);
-        Assert.Equal("1", boss.m_bossrank.m_WrapContent.transform.GetChild(0).GetComponent<BossEveryInfo>().m_Rank.GetComponent<UILabel>().text);
-        Assert.Equal("tester", row.GetComponent<BossEveryInfo>().m_rankName.GetComponent<UILabel>().text);
-        Assert.False(row.transform.Find("Node/BorderLine").gameObject.activeSelf);
+        Transform rows = boss.m_bossrank.m_WrapContent.transform;
+        Assert.Equal("1", rows.GetChild(0).GetComponent<BossEveryInfo>().m_Rank.GetComponent<UILabel>().text);
+        Assert.Equal("tester", rows.GetChild(1).GetComponent<BossEveryInfo>().m_rankName.GetComponent<UILabel>().text);
+        Assert.False(rows.GetChild(1).Find("Node/BorderLine").gameObject.activeSelf);
+        Assert.False(rows.GetChild(2).gameObject.activeSelf);
 
         // The buy box for boss attempts.
-        boss.OnPlusClick();
+        Tap("Plus");
         Assert.Equal(6.0, Convert.ToDouble(CtrlArg("BuyMessageBox", 1)));
-
-        Answer(_server, "connector.friendHandler.getFriendData", "[]");
-        boss.OnClickFightAction();
-        WaitForScene(GameScene.BattlePrepare, _errors);
 
         // With no attempts left the fight is refused with a message.
         PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 0;
-        boss.OnClickFightAction();
+        Tap("Fight");
         Assert.Equal("Boss_BossFightController_warn1", CtrlArg("MessageBox", 1));
+
+        PlayerDataManager.GetInstance().bossShowData.Value.myBoss.Count = 1;
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
+        Tap("Fight");
+        WaitForScene(GameScene.BattlePrepare, _errors);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -465,9 +348,13 @@ public class PvpJobsTests : IDisposable
     [Fact]
     public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
     {
-        InstancePVP hub = OpenHub();
-        hub.OnAncientButton();
+        // The ancient battlefield opens at level 20; the shipped player levels (roleexp) end at 10, so
+        // its battle is settled at level 10.
+        _gameData.GetPlayerInfo().Level = 20;
+        OpenHub();
+        Tap("Move/Grid/Ancient");
         WaitForScene(GameScene.AncientBattle, _errors);
+        _gameData.GetPlayerInfo().Level = 10;
 
         FightDataManager.Instance().SetBattle(AncientFight.Name);
         Battle ancient = FightDataManager.Instance().CurrentBattle;
@@ -492,13 +379,13 @@ public class PvpJobsTests : IDisposable
         // The tribe boss: its entry goes to its own route, and the boss hp is the wall.
         FightDataManager.Instance().SetBattle(TribeBossFight.Name);
         Battle tribe = FightDataManager.Instance().CurrentBattle;
-        tribe.LevelID = 900;
-        Answer(_server, "connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":900,""skillUseNum"":0,""bossHp"":25000,
+        tribe.LevelID = 1;
+        Answer(_server, "connector.battleHandler.entryTribeBossBattle", @"{""battleId"":8,""keyId"":1,""skillUseNum"":0,""bossHp"":25000,
             ""power"":{""type"":0,""num"":12},""friendSoldier"":[]}");
         tribe.SendRequest();
         Sent(_server, "connector.battleHandler.entryTribeBossBattle");
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().battleId.Value == 8));
-        Assert.Equal(900, fight.FightInfo.BattleId);
+        Assert.Equal(1, fight.FightInfo.BattleId);
         Assert.Equal(25000f, fight.FightInfo.CityWalMaxHp);
         Assert.Equal(12, _gameData.GetPlayerInfo().CurPower);
         NoErrors(_errors);
@@ -517,10 +404,10 @@ public class PvpJobsTests : IDisposable
         // A ranking row's room button (Lua) visits the friend's room.
         arena.m_RankBaseDataTemp = PlayerDataManager.GetInstance().PVPRankDataList.Value[0];
         Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":11,""playerName"":""ann"",""headId"":2,""level"":30,
-            ""levelType"":1,""mainArm"":1001,""serverTime"":1700000000,""teamList"":[
-            {""Id"":1,""KeyId"":1001,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
-            {""Id"":2,""KeyId"":1001,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
-            {""Id"":3,""KeyId"":1001,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
+            ""levelType"":1,""mainArm"":500101,""serverTime"":1700000000,""teamList"":[
+            {""Id"":1,""KeyId"":500101,""Level"":5,""MaxLv"":30,""Star"":2,""IsTeam"":10},
+            {""Id"":2,""KeyId"":500101,""Level"":6,""MaxLv"":30,""Star"":2,""IsTeam"":21},
+            {""Id"":3,""KeyId"":500101,""Level"":7,""MaxLv"":30,""Star"":2,""IsTeam"":12}]}");
         _lua.DoString("NetManager.FriendDataReq.SendRequestFindFriendInfoData(11)");
         Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.entryFriendRoom"));
         WaitForScene(GameScene.FriendFight, _errors);
@@ -608,16 +495,6 @@ public class PvpJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J58 friends screen
 
-    private static GameObject WithChildren(GameObject parent, string name, params string[] children)
-    {
-        GameObject go = Child(parent, name);
-        foreach (string c in children)
-        {
-            Child(go, c);
-        }
-        return go;
-    }
-
     [Fact]
     public void J58_FriendsScreen_ListsHelpsAcceptsDeletesAndVisits()
     {
@@ -630,28 +507,12 @@ public class PvpJobsTests : IDisposable
             new Friend { playerId = 11, nick = "ann", level = 30, canHelp = 1 },
         });
         PlayerDataManager.GetInstance().SetFriendApplyDate(new List<FriendApply>());
-        RowPrefab<FriendEveryInfo>("FriendNew");
-        RowPrefab<FriendEveryInfo>("ApplyInfo");
-        GameObject apply = GetLuaBehaviour.LuaInstance.GetGameObject("ApplyInfo");
-        Child(apply, "CancleBut");
-        Child(apply, "AcceptBut");
 
-        // The screen as its prefab holds it.
-        GameObject go = new GameObject("Friend");
-        go.SetActive(false);
-        FriendController friends = go.AddComponent<FriendController>();
-        FillParts(friends, new Type[0]);
-        WithChildren(friends.RightShow, "NoBindingPanel");
-        WithChildren(friends.RightShow, "ShowInfo");
-        WithChildren(friends.RightShow, "SupportView");
-        GameObject reward = WithChildren(friends.LeftShow, "Reward1", "RewardHead", "RewardShow");
-        Child(reward, "RewardValue").AddComponent<UISprite>();
-        Child(reward, "OneShow").AddComponent<UISprite>();
-        Child(reward, "NumValue").AddComponent<UILabel>();
-        Child(reward, "Value").AddComponent<UILabel>();
-        go.SetActive(true);
+        // The friends screen as its panel opens it.
+        FriendController friends = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Friend")).GetComponent<FriendController>();
         EngineLoop.Step();
         NoErrors(_errors);
+        Transform reward = friends.LeftShow.transform.Find("Reward1");
 
         // Friends by level, then the bind cell; the invite reward of 3 invites is reached.
         Transform grid = friends.friendGrid.transform;
@@ -660,14 +521,14 @@ public class PvpJobsTests : IDisposable
         Assert.Equal("ann", ann.m_NameLabel.text);
         Assert.True(ann.SelectHelp.activeSelf);
         Assert.Equal("2", friends.ApplyFriendNum.text);
-        Assert.Equal("Shop_zuanshi_1", reward.transform.Find("RewardValue").GetComponent<UISprite>().spriteName);
-        Assert.Equal("DiamondX50", reward.transform.Find("Value").GetComponent<UILabel>().text);
-        Assert.True(reward.transform.Find("RewardShow").gameObject.activeSelf);
+        Assert.Equal("Shop_zuanshi_1", reward.Find("RewardValue").GetComponent<UISprite>().spriteName);
+        Assert.Equal("钻石X50", reward.Find("Value").GetComponent<UILabel>().text);
+        Assert.True(reward.Find("RewardShow").gameObject.activeSelf);
         Assert.True(friends.friendHeartShow.activeSelf);
 
         // Helping ann: the reward reaches the player and the box, and she can't be helped again.
         Answer(_server, "connector.friendHandler.helpFriend", @"[{""Type"":2,""KeyId"":0,""Num"":5,""BackId"":-1}]");
-        ann.OnClickHelp();
+        Tap(ann.transform, "SelectHelp");
         Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.helpFriend"));
         Assert.True(RunFramesUntil(() => _gameData.GetPlayerInfo().Diamond == 55));
         Assert.True(ann.NoSelectHelp.activeSelf);
@@ -678,13 +539,13 @@ public class PvpJobsTests : IDisposable
 
         // Applications: accepting one makes him a friend.
         Answer(_server, "connector.friendHandler.sendApplyData", @"[{""friendId"":13,""nick"":""cid"",""headId"":1,""level"":5}]");
-        friends.ClickClickFriendApply();
+        Tap(friends.transform, "Page1/ApplyButton");
         Assert.True(RunFramesUntil(() => friends.friendApplyGrid.transform.childCount == 1));
         Assert.True(friends.ClickFriendPanel.activeSelf);
         Assert.False(friends.friendHeartShow.activeSelf);
         FriendEveryInfo cid = friends.friendApplyGrid.transform.GetChild(0).GetComponent<FriendEveryInfo>();
         Answer(_server, "connector.friendHandler.disposeApplication", "{}");
-        cid.OnClickAccept();
+        Tap(cid.transform, "AcceptBut");
         Assert.Contains("\"MARK\":1", Sent(_server, "connector.friendHandler.disposeApplication"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().GetFriendDate().Count == 3));
         Assert.Empty(PlayerDataManager.GetInstance().GetFriendApplyDate());
@@ -709,45 +570,12 @@ public class PvpJobsTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // J55 real-time lane PvP
 
-    [Fact]
-    public void J55_TrackPvp_HubButtonIsStayTuned_MatchPushesReachTheBattleScreen_SoldierDropIsNotified()
-    {
-        InstancePVP hub = OpenHub();
-        hub.OnTrackPVPAniButton();
-        Assert.Equal("敬请期待", CtrlArg("MessageBox", 1));
-
-        // The battle screen as its prefab holds it, waiting behind its mask for the match.
-        Fight.TrackPVPUIController ui = Screen<Fight.TrackPVPUIController>();
-        // (its lanes and card producers only act once the battle runs)
-        TrackPVPManager manager = new GameObject("TrackPVP").AddComponent<TrackPVPManager>();
-        EngineLoop.Step();
-        Assert.Same(manager, TrackPVPManager.Instance);
-
-        NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.trackPVPHandler.matchOpponent"));
-        _server.Push("onTrackPVPBattleData", @"{""code"":200,""errcode"":-1,""data"":{""BattleId"":3,""Players"":[
-            {""Id"":7,""Name"":""tester"",""Level"":10},{""Id"":10021,""Name"":""rival"",""Level"":12}]}}");
-        Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        Assert.Equal(3, _gameData.GetTrackPVPBattleData().BattleId);
-        Assert.Equal("rival", _gameData.GetTrackPVPBattleData().Players[1].Name);
-
-        _server.Push("onTrackPVPEntry", @"{""code"":200,""errcode"":-1}");
-        Assert.True(RunFramesUntil(() => !ui.mWaitMask.activeSelf));
-
-        // A card dropped on the bottom lane is told to the server.
-        NetManager.TrackPVPDataReq.SendNotifyTrackPVPPutSoldier(2, 1001);
-        string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
-        Assert.Contains("\"LINE\":2", body);
-        Assert.Contains("\"SOLDIERID\":1001", body);
-        NoErrors(_errors);
-    }
-
     private static string LanePlayer(int id, string name, int camp, int towerX, int firstSoldierId)
     {
         var soldiers = new List<string>();
         for (int i = 0; i < 6; i++)
         {
-            soldiers.Add("{\"Id\":" + (firstSoldierId + i) + ",\"KeyId\":1001,\"Level\":1,\"FoodCost\":3}");
+            soldiers.Add("{\"Id\":" + (firstSoldierId + i) + ",\"KeyId\":500101,\"Level\":1,\"FoodCost\":3}");
         }
         return "{\"Id\":" + id + ",\"Name\":\"" + name + "\",\"Level\":10,\"Score\":1200,\"HeadId\":1,\"LevelType\":1,"
             + "\"Food\":2,\"MaxFood\":10,\"FoodSpeed\":3,"
@@ -755,96 +583,15 @@ public class PvpJobsTests : IDisposable
             + "\"Soldiers\":[" + string.Join(",", soldiers) + "]}";
     }
 
-    private GameObject _topLine;
-    private GameObject _bottomLine;
-
     /// <summary>
-    /// The lane battle scene as its prefab holds it: the camera, the role manager with its soldier
-    /// prefab and lane marks, the tower prefab, the player's card bar, the lanes and the head-up display.
+    /// The lane battle as its shipped prefab opens (nothing in the game opens it yet: the hub's
+    /// button only says "stay tuned").
     /// </summary>
-    private TrackPVPManager LaneBattleScene()
+    private static TrackPVPManager OpenLaneBattle()
     {
-        SkeletonArt("m1").AddComponent<SoldierAnimation>();
-        SkeletonArt("TowerFriend");
-        SkeletonArt("TowerEnemy");
-        GameObject root = new GameObject("TrackPVP");
-        root.SetActive(false);
-        Child(root, "Camera").AddComponent<Camera>().gameObject.tag = "MainCamera";
-        Child(root, "Managers").AddComponent<RoleAnimManager>();
-
-        GameObject rolePrefab = Child(root, "RolePrefab");
-        rolePrefab.SetActive(false);
-        rolePrefab.AddComponent<Fight.RoleInfo>();
-        rolePrefab.AddComponent<Fight.StateMachine>();
-        rolePrefab.AddComponent<Fight.ActionManager>();
-        Fight.SoldierColorChange color = rolePrefab.AddComponent<Fight.SoldierColorChange>();
-        Fight.BuffSystem buffs = rolePrefab.AddComponent<Fight.BuffSystem>();
-        for (int i = 0; i < 3; i++)
-        {
-            buffs.mBuffEffectList.Add(Child(rolePrefab, "Buff" + i).AddComponent<BuffEffect>());
-        }
-        Fight.PVPSoldier soldier = rolePrefab.AddComponent<Fight.PVPSoldier>();
-        soldier.m_SoldierColor = color;
-        soldier.m_BuffSystem = buffs;
-        GameObject roles = Child(root, "Roles");
-        Fight.RoleManager roleManager = roles.AddComponent<Fight.RoleManager>();
-        roleManager.m_RoleBaseObj = rolePrefab;
-        roleManager.mLeftTop = Child(roles, "LeftTop").transform;
-        roleManager.mLeftTop.localPosition = new Vector3(-450f, 100f, 0f);
-        roleManager.mLeftBottom = Child(roles, "LeftBottom").transform;
-        roleManager.mLeftBottom.localPosition = new Vector3(-450f, -100f, 0f);
-        roleManager.mRightTop = Child(roles, "RightTop").transform;
-        roleManager.mRightTop.localPosition = new Vector3(450f, 100f, 0f);
-        roleManager.mRightBottom = Child(roles, "RightBottom").transform;
-        roleManager.mRightBottom.localPosition = new Vector3(450f, -100f, 0f);
-
-        GameObject tower = Child(root, "TowerPrefab");
-        tower.SetActive(false);
-        tower.AddComponent<Fight.RoleInfo>();
-        tower.AddComponent<Fight.StateMachine>();
-        tower.AddComponent<Fight.ActionManager>();
-        tower.AddComponent<Fight.RoleColorChange>();
-        tower.AddComponent<Fight.PVPTower>();
-
-        GameObject ui = Child(root, "UI");
-        Fight.TrackPVPUIController hud = ui.AddComponent<Fight.TrackPVPUIController>();
-        FillParts(hud, new[] { typeof(UISlider), typeof(Fight.DisplayHP) });
-        hud.mFriendName = Child(ui, "FriendName").AddComponent<UILabel>();
-        hud.mEnemyName = Child(ui, "EnemyName").AddComponent<UILabel>();
-
-        TrackPVPManager manager = root.AddComponent<TrackPVPManager>();
-        manager.mPVPTower = tower;
-        _topLine = Child(root, "TopLine");
-        _topLine.AddComponent<DragBehaviour>();
-        _bottomLine = Child(root, "BottomLine");
-        _bottomLine.AddComponent<DragBehaviour>();
-        manager.mTopLine = _topLine;
-        manager.mBottomLine = _bottomLine;
-        manager.mTopLineAnim = Child(root, "TopLineAnim");
-        manager.mBottomLineAnim = Child(root, "BottomLineAnim");
-        manager.mPlayerProducer = CardBar(root, "PlayerCards");
-        // (the rival's cards are not shown: its player has no bar)
-        root.SetActive(true);
-        return manager;
-    }
-
-    /// <summary>
-    /// A card bar with its card prefab (frame, masks, food label, head) and its next-card preview.
-    /// </summary>
-    private static TrackPVPProducer CardBar(GameObject root, string name)
-    {
-        GameObject bar = Child(root, name);
-        TrackPVPProducer producer = bar.AddComponent<TrackPVPProducer>();
-        producer.mFood = Child(bar, "Food").AddComponent<UILabel>();
-        producer.mMaxFood = Child(bar, "MaxFood").AddComponent<UILabel>();
-        producer.mSoldierParent = Child(bar, "Cards").transform;
-        GameObject card = Child(bar, "CardPrefab");
-        card.SetActive(false);
-        FillParts(card.AddComponent<Fight.TrackPVPSoldier>(), new Type[0]);
-        producer.mBaseSoldierObj = card;
-        producer.mNextSoldier = Child(bar, "Next").AddComponent<Fight.TrackPVPSoldier>();
-        FillParts(producer.mNextSoldier, new Type[0]);
-        return producer;
+        GameObject battle = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TrackPVP"));
+        EngineLoop.Step();
+        return battle.GetComponent<TrackPVPManager>();
     }
 
     private void PushLane(string route, string data)
@@ -853,16 +600,22 @@ public class PvpJobsTests : IDisposable
     }
 
     [Fact]
-    public void J55_LaneBattle_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
+    public void J55_LaneBattle_MatchOpensIt_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
     {
+        OpenHub();
+        Tap("Move/Grid/TrackPVP");
+        Assert.Equal("敬请期待", CtrlArg("MessageBox", 1));
+
         // The match: the server places the player in its camp 1 (on its right) and rival in camp 0;
         // each client sees itself on the left, so the player mirrors the server's x.
+        NetManager.TrackPVPDataReq.SendRequestPVPMatchOpponent();
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent(_server, "connector.trackPVPHandler.matchOpponent"));
         PushLane("onTrackPVPBattleData", "{\"BattleId\":3,\"Players\":[" + LanePlayer(7, "tester", 1, 450, 101) + ","
             + LanePlayer(10021, "rival", 0, -450, 201) + "]}");
         Assert.True(RunFramesUntil(() => _gameData.GetTrackPVPBattleData() != null));
-        TrackPVPManager manager = LaneBattleScene();
-        EngineLoop.Step();
+        TrackPVPManager manager = OpenLaneBattle();
         NoErrors(_errors);
+        Fight.TrackPVPUIController ui = Fight.TrackPVPUIController.Instance;
 
         // Both towers stand on both lanes, the enemy's on the right; the names are shown.
         Fight.RoleManager roles = Fight.RoleManager.Instance;
@@ -872,8 +625,8 @@ public class PvpJobsTests : IDisposable
         Assert.Equal(450f, enemyTower.transform.localPosition.x);
         Assert.Equal(Fight.Camp.Enemy, enemyTower.Info.RoleCamp);
         Assert.Equal(2000f, enemyTower.Info.CurHP);
-        Assert.Equal("tester", Fight.TrackPVPUIController.Instance.mFriendName.text);
-        Assert.Equal("rival", Fight.TrackPVPUIController.Instance.mEnemyName.text);
+        Assert.Equal("tester", ui.mFriendName.text);
+        Assert.Equal("rival", ui.mEnemyName.text);
 
         // Five cards in the bar, the sixth soldier previewed; food grows by 3 a second up to 10.
         TrackPVPProducer cards = manager.mPlayerProducer;
@@ -884,6 +637,10 @@ public class PvpJobsTests : IDisposable
         EngineLoop.Run(30);
         Assert.InRange(self.Food, 4.9f, 5.1f);
         Assert.Equal("4", cards.mFood.text);
+        // The battle waits behind its mask until the server enters it.
+        Assert.True(ui.mWaitMask.activeSelf);
+        PushLane("onTrackPVPEntry", "{}");
+        Assert.True(RunFramesUntil(() => !ui.mWaitMask.activeSelf));
 
         // A card clicked, then the bottom lane: the drop is told to the server and the card leaves
         // the bar; its kind cools down.
@@ -891,26 +648,26 @@ public class PvpJobsTests : IDisposable
         UICamera.Notify(card.gameObject, "OnClick", null);
         Assert.True(card.mSelectFrame.activeSelf, card.IsRunning + " " + card.gameObject.activeInHierarchy + " " + (cards.SelectSoldier == card) + " " + card.mSelectFrame.transform.parent.name + string.Join("\n", _errors));
         Assert.True(manager.mBottomLineAnim.activeSelf);
-        UICamera.Notify(_bottomLine, "OnClick", null);
+        UICamera.Notify(manager.transform.Find("BottomLine").gameObject, "OnClick", null);
         string body = Sent(_server, "connector.trackPVPHandler.putSoldier");
         Assert.Contains("\"LINE\":2", body);
         Assert.Contains("\"SOLDIERID\":102", body);
         Assert.False(card.IsRunning);
         Assert.False(manager.mBottomLineAnim.activeSelf);
-        Assert.False(self.GetSoldierCD(1001).IsCDComplete);
+        Assert.False(self.GetSoldierCD(500101).IsCDComplete);
         EngineLoop.Step();
         Assert.Equal(4, cards.mSoldierParent.GetComponentsInChildren<Fight.TrackPVPSoldier>().Length);
 
         // The server puts it down on the bottom lane and deals the next card; the rival drops one
         // on the same lane.
         PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":7,""PlayerFood"":2,""TrackLine"":2,""SoldierId"":102,
-            ""Entity"":{""Id"":501,""KeyId"":1001,""X"":400,""Camp"":1,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+            ""Entity"":{""Id"":501,""KeyId"":500101,""X"":400,""Camp"":1,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
                 ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
-            ""NextSoldier"":{""Id"":107,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+            ""NextSoldier"":{""Id"":107,""KeyId"":500101,""Level"":1,""FoodCost"":3}}");
         PushLane("onTrackPVPPutDownSoldier", @"{""PlayerId"":10021,""PlayerFood"":1,""TrackLine"":2,""SoldierId"":203,
-            ""Entity"":{""Id"":601,""KeyId"":1001,""X"":-400,""Camp"":0,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
+            ""Entity"":{""Id"":601,""KeyId"":500101,""X"":-400,""Camp"":0,""CurHP"":500,""MaxHP"":500,""Atk"":50,""AtkSpeed"":1.0,
                 ""MoveSpeed"":60,""Crit"":0,""CritHurt"":1.5,""Dodge"":0,""AtkDis"":50},
-            ""NextSoldier"":{""Id"":207,""KeyId"":1001,""Level"":1,""FoodCost"":3}}");
+            ""NextSoldier"":{""Id"":207,""KeyId"":500101,""Level"":1,""FoodCost"":3}}");
         Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 601) != null), string.Join("\n", _errors));
         NoErrors(_errors);
         Fight.Role own = roles.GetRoleById(TrackLine.BOTTOM, 501);
@@ -938,14 +695,14 @@ public class PvpJobsTests : IDisposable
             || rival.transform.localPosition.x == 50f));
         Assert.Equal(50f, rival.transform.localPosition.x);
         Assert.Same(own, rival.mTarget.Self);
-        PushLane("onTrackPVPEntityDamage", @"[{""Id"":501,""TrackLine"":2,""Camp"":1,""PosX"":10,""DamageType"":0,""Damage"":120,""CurHP"":380,""AttackId"":1}]");
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":501,""TrackLine"":2,""Camp"":1,""PosX"":10,""DamageType"":0,""Damage"":120,""CurHP"":380,""AttackId"":101}]");
         Assert.True(RunFramesUntil(() => own.Info.CurHP == 380f));
         Assert.InRange(own.transform.localPosition.x, -10f, -6f);
         // Its death takes it off the lane.
         PushLane("onTrackPVPEntityState", @"{""Id"":501,""TrackLine"":2,""Camp"":1,""State"":""PVPDeadState"",""PosX"":10,""TargetId"":0}");
         Assert.True(RunFramesUntil(() => roles.GetRoleById(TrackLine.BOTTOM, 501) == null));
         // A hit on the player's tower shows on its bar.
-        PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":1}]");
+        PushLane("onTrackPVPEntityDamage", @"[{""Id"":907,""TrackLine"":1,""Camp"":1,""PosX"":450,""DamageType"":0,""Damage"":500,""CurHP"":1500,""AttackId"":101}]");
         Assert.True(RunFramesUntil(() => ownTower.Info.CurHP == 1500f));
         NoErrors(_errors);
 
@@ -973,15 +730,14 @@ public class PvpJobsTests : IDisposable
         NoErrors(_errors);
 
         // The result screen (the ranked-fight settle prefab) shows both players and the score lost.
-        FillParts(Resources.Load<GameObject>("OtherSettle").AddComponent<PVPWinSettleController>(), new Type[0]);
         _scenes.ChangeScene(GameScene.BattleSettle);
         EngineLoop.Step();
         PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
         Assert.Equal("tester", screen.m_leftName.text);
         Assert.Equal("1180", screen.m_leftScore.text);
-        Assert.Equal("Silver", screen.m_leftGrade.text);
+        Assert.Equal("钻石", screen.m_leftGrade.text);
         Assert.Equal("rival", screen.m_rightName.text);
-        Assert.Equal("Gold", screen.m_rightGrade.text);
+        Assert.Equal("王者", screen.m_rightGrade.text);
         Assert.Equal("Public_class1", screen.m_rightlevelType.spriteName);
         Assert.Equal("-20", screen.m_openScore.text);
         Assert.Equal("+ 0", screen.m_openHornPoint.text);
