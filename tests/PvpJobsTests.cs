@@ -348,13 +348,11 @@ public class PvpJobsTests : IDisposable
     [Fact]
     public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
     {
-        // The ancient battlefield opens at level 20; the shipped player levels (roleexp) end at 10, so
-        // its battle is settled at level 10.
+        // The ancient battlefield opens at level 20.
         _gameData.GetPlayerInfo().Level = 20;
         OpenHub();
         Tap("Move/Grid/Ancient");
         WaitForScene(GameScene.AncientBattle, _errors);
-        _gameData.GetPlayerInfo().Level = 10;
 
         FightDataManager.Instance().SetBattle(AncientFight.Name);
         Battle ancient = FightDataManager.Instance().CurrentBattle;
