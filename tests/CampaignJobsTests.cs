@@ -6,7 +6,6 @@
 // stand-in over TCP, and the Lua boxes they open read back from the shipped CtrlManager.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Fight;
 using LuaFramework;
 using LuaFramework.Manager;
@@ -502,30 +501,6 @@ public class CampaignJobsTests : IDisposable
     }
 
     /// <summary>
-    /// A screen prefab with its component and each part as a child named after its field.
-    /// </summary>
-    private static T ScreenPrefab<T>(GameObject prefab) where T : Component
-    {
-        if (prefab.GetComponent<T>() != null)
-        {
-            return prefab.GetComponent<T>();
-        }
-        T screen = prefab.AddComponent<T>();
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.FieldType == typeof(GameObject))
-            {
-                f.SetValue(screen, Child(prefab, f.Name));
-            }
-            else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)
-            {
-                f.SetValue(screen, Child(prefab, f.Name).AddComponent(f.FieldType));
-            }
-        }
-        return screen;
-    }
-
-    /// <summary>
     /// The result scene as the settlement opens it, started with the given roll for the pack offer
     /// (below chance offers it).
     /// </summary>
@@ -749,13 +724,12 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(1080, _gameData.GetPlayerInfo().Gold);
 
         // The result scene opens the ranked-fight screen; the 30 % roll offers pack 100008.
-        PVPWinSettleController ranked = ScreenPrefab<PVPWinSettleController>(Resources.Load<GameObject>("OtherSettle"));
         BattleSettleController result = OpenResult(0, 30);
         Assert.Equal("2=0=120;7=2001=5", CtrlArg("FightPackShop", 1));
         Assert.Equal(18, Convert.ToInt32(CtrlArg("FightPackShop", 2)));
         ((EventDelegate)CtrlArg("FightPackShop", 4)).Execute();
         Assert.Equal(50, _gameData.GetPlayerInfo().Diamond);
-        ranked = result.m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
+        PVPWinSettleController ranked = result.m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
         Assert.NotNull(ranked);
         EngineLoop.Run(2);
         NoErrors(_errors);
@@ -768,16 +742,16 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal(1, ranked.m_SoldierGrid.transform.childCount);
         Assert.False(ranked.m_SoldierGrid.transform.GetChild(0).Find("ExpNode").gameObject.activeSelf);
 
-        // The click fetches the boss data and returns to the boss screen.
+        // The tap fetches the boss data and returns to the boss screen.
         Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":5,""Flag"":1,""Duration"":0},
             ""myBoss"":{""Rank"":2,""Harm"":4200,""Count"":0,""BuyBossC"":0},""rankList"":[]}");
-        ranked.OnClick();
+        Tap(ranked.gameObject);
         Sent(_server, "connector.battleHandler.getBossData");
         WaitForScene(GameScene.BossFight, _errors);
     }
 
     [Fact]
-    public void J48_RankedResult_NoSecondShowRequest_OnASecondClick()
+    public void J48_RankedResult_NoSecondShowRequest_OnASecondTap()
     {
         FightDataManager.Instance().SetBattle(BossFight.Name);
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
@@ -785,11 +759,10 @@ public class CampaignJobsTests : IDisposable
         NetManager.BossDataReq.SendRequestGetBossSettle(10, new List<int>(), 0);
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
         Assert.Equal(1000, _gameData.GetPlayerInfo().Gold);
-        ScreenPrefab<PVPWinSettleController>(Resources.Load<GameObject>("OtherSettle"));
         PVPWinSettleController ranked = OpenResult(99, 30).m_BattleSettle.GetComponentInChildren<PVPWinSettleController>();
         Assert.Null(CtrlArg("FightPackShop", 1));
-        ranked.OnClick();
-        ranked.OnClick();
+        Tap(ranked.gameObject);
+        Tap(ranked.gameObject);
         Sent(_server, "connector.battleHandler.getBossData");
         EngineLoop.Run(5);
         Assert.Equal(1, Count("connector.battleHandler.getBossData"));
