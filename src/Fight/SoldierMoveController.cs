@@ -21,11 +21,6 @@ namespace Fight
             get { return m_Instance; }
         }
 
-        public bool IsMagnet
-        {
-            get { return m_MagnetTime > 0f; }
-        }
-
         void Awake()
         {
             m_Instance = this;

@@ -15,11 +15,6 @@ namespace Fight
         private RoleState m_GlobalState = null;
         private string m_DefaultState = string.Empty;
 
-        public RoleState CurrentState
-        {
-            get { return m_CurrentState; }
-        }
-
         public void AddHaveState(RoleState state)
         {
             m_HaveStates[state.GetClassName()] = state;

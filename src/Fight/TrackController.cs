@@ -10,11 +10,6 @@ namespace Fight
     {
         private TrackDB m_TrackData = null;
 
-        public TrackDB TrackData
-        {
-            get { return m_TrackData; }
-        }
-
         public void Init(TrackDB data)
         {
             m_TrackData = data;

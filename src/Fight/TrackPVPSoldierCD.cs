@@ -26,11 +26,6 @@ namespace Fight
             }
         }
 
-        public float CDPercent
-        {
-            get { return m_IsCDComplete || m_CDTime <= 0f ? 1f : m_Time / m_CDTime; }
-        }
-
         public void Init(int keyId, float cdTime)
         {
             m_KeyId = keyId;

@@ -421,12 +421,6 @@ return B
                 backMap.Remove(o);
         }
 
-        /// <summary>Number of live handles (objects Lua still references).</summary>
-        public int ObjectCount
-        {
-            get { return objects.Count; }
-        }
-
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         static int CollectObject(IntPtr L)
         {

@@ -207,8 +207,6 @@ public class UIProgressBar : UIWidgetContainer
     protected UIWidget mFG;
     protected float mValue = 1f;
 
-    public UIWidget foregroundWidget { get { return mFG; } set { mFG = value; } }
-    public UIWidget backgroundWidget { get { return mBG; } set { mBG = value; } }
 
     /// <summary>The bar's value, kept within 0..1; a change runs onChange.</summary>
     public float value

@@ -27,18 +27,6 @@ public class UIGrid : UIWidgetContainer
 
     protected bool mReposition = false;
 
-    /// <summary>Asks for a Reposition on the next Update.</summary>
-    public bool repositionNow
-    {
-        set
-        {
-            if (value)
-            {
-                mReposition = true;
-                enabled = true;
-            }
-        }
-    }
 
     protected virtual void Start()
     {

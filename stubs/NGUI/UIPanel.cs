@@ -40,13 +40,6 @@ public class UIPanel : UIRect
         }
     }
 
-    /// <summary>Clip region before the offset: centre x, y and size z (width), w (height).</summary>
-    public Vector4 baseClipRegion
-    {
-        get { return mClipRange; }
-        set { mClipRange = value; }
-    }
-
     /// <summary>Centre of the visible region in the panel's local space.</summary>
     public Vector2 clipCenter
     {
@@ -98,7 +91,6 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
-    public bool isDragging { get { return mPressed && mDragStarted; } }
 
     /// <summary>Speed the content keeps moving with after a drag or scroll (per 1/60 s).</summary>
     public Vector3 currentMomentum

@@ -41,13 +41,6 @@ public abstract class UITweener : MonoBehaviour
         }
     }
 
-    /// <summary>Progress 0..1 of the tween.</summary>
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
-    }
-
     protected virtual void Update()
     {
         float delta = ignoreTimeScale ? RealTime.deltaTime : Time.deltaTime;

@@ -1,6 +1,5 @@
 // Stand-in for the SimpleJSON copy shipped with the QuickSDK plug-in (quicksdk.SimpleJSON.JSONNode).
-// src/quicksdk/SimpleJSON/JSON.cs only calls JSONNode.Parse; this is a small JSON reader whose nodes
-// answer the plain look-ups (node["key"], node[i], Value, Count).
+// src/quicksdk/SimpleJSON/JSON.cs only calls JSONNode.Parse; this is a small JSON reader.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,34 +32,6 @@ namespace quicksdk.SimpleJSON
             if (pos != aJSON.Length) throw new FormatException("JSON: unexpected text at " + pos);
             return node;
         }
-
-        /// <summary>The member of an object by key; null when missing or when this is not an object.</summary>
-        public JSONNode this[string aKey]
-        {
-            get
-            {
-                if (fields == null) return null;
-                foreach (KeyValuePair<string, JSONNode> f in fields)
-                    if (f.Key == aKey) return f.Value;
-                return null;
-            }
-        }
-
-        /// <summary>The element of an array (or the n-th member of an object); null when out of range.</summary>
-        public JSONNode this[int aIndex]
-        {
-            get
-            {
-                if (items != null) return aIndex >= 0 && aIndex < items.Count ? items[aIndex] : null;
-                if (fields != null) return aIndex >= 0 && aIndex < fields.Count ? fields[aIndex].Value : null;
-                return null;
-            }
-        }
-
-        public int Count { get { return items != null ? items.Count : fields != null ? fields.Count : 0; } }
-
-        /// <summary>The text of a string, number or bool; empty for null, arrays and objects.</summary>
-        public string Value { get { return text ?? string.Empty; } }
 
         private static void SkipSpace(string s, ref int pos)
         {

@@ -45,7 +45,6 @@ namespace UnityEngine
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
-        public static float realtimeSinceStartup { get { return (float)s_Clock.Elapsed.TotalSeconds; } }
 
         static float s_TimeScale = 1f;
         public static float timeScale
@@ -142,7 +141,6 @@ namespace UnityEngine
 
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return false; } }
         public static int targetFrameRate { get; set; } = -1;
         public static string version { get { return "1.0"; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
@@ -204,7 +202,5 @@ namespace UnityEngine
             }
         }
 
-        public static string deviceModel { get { return "PC"; } }
-        public static string operatingSystem { get { return RuntimeInformation.OSDescription; } }
     }
 }

@@ -71,6 +71,5 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
         public static Vector3 mousePosition { get { return s_MousePosition; } }
-        public static int touchCount { get { return 0; } }
     }
 }
