@@ -219,8 +219,8 @@ public class MetaScreenJobsTests : IDisposable
     public void J65_VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
     {
         PlayerDataManager.GetInstance().SetServerLongTime(1000000);
-        // The VIP page as the activity panel opens it.
-        VIP vip = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("VIP")).GetComponent<VIP>();
+        // The VIP panel the Lobby's VIP button opens (its prefab, by name).
+        VIP vip = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("VIPPanel")).GetComponent<VIP>();
         // No VIP yet: the buy view.
         Assert.True(vip.m_transforms[0].gameObject.activeSelf);
         Assert.False(vip.m_transforms[1].gameObject.activeSelf);

@@ -3,7 +3,8 @@
 // roulette. The screens' requests go over the game's own connection to the game-server stand-in
 // (in-process, on a free port of 127.0.0.1), whose replies come from the reply table the test
 // gives; the static tables and the screens' layouts are the shipped ones; the Lua boot scripts answer
-// the calls into Lua.
+// the calls into Lua. The panels (login rewards, options, tasks, collection) open from the Lobby after
+// the login, as the player opens them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,44 +44,43 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void LoginReward_OnlyTheReachedDayIsClaimable_ClaimAddsItAndOpensTheRewardBox()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        // The login asks for the day rewards; the Lobby's button opens the panel whose Lua fills a
+        // day cell from each reward.
+        ToLobby(new Dictionary<string, string>
         {
-            { "connector.activityHandler.sendPlayerLoginReward", Ok(@"{""day"":3,""rewardInfo"":[
+            { "connector.activityHandler.sendPlayerLoginReward", Ok(@"{""day"":2,""rewardInfo"":[
                 {""Day"":1,""GetR"":0,""ItemType"":3,""ItemId"":0,""ItemNum"":100},
-                {""Day"":3,""GetR"":1,""ItemType"":2,""ItemId"":0,""ItemNum"":20},
-                {""Day"":4,""GetR"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500}]}") },
+                {""Day"":2,""GetR"":1,""ItemType"":2,""ItemId"":0,""ItemNum"":20},
+                {""Day"":3,""GetR"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500}]}") },
             { "connector.activityHandler.getLoginReward", Ok(@"[{""Type"":2,""KeyId"":0,""Num"":20}]") },
         });
-        NetManager.DaysRewardDataReq.SendReqeustGetDaysRewardData();
-        Assert.Equal(-1, AwaitReply("connector.activityHandler.sendPlayerLoginReward"));
         List<RewardInfo> rewards = _gameData.GetLoginRewardList();
-        Assert.Equal(3, _gameData.GetLogin7Day());
-
-        // The panel's day cells, each filled by Lua from its reward.
-        Reword day1 = Cell(rewards[0]);
-        Reword day3 = Cell(rewards[1]);
-        Reword day4 = Cell(rewards[2]);
+        Assert.Equal(2, _gameData.GetLogin7Day());
+        Tap("Lobby/LoginReward");
+        Transform days = Panel("LoginRewardPanel").Find("Days");
+        Reword day1 = days.Find("Day1").GetComponent<Reword>();
+        Reword day2 = days.Find("Day2").GetComponent<Reword>();
+        Reword day3 = days.Find("Day3").GetComponent<Reword>();
         Assert.True(day1.mReciviedAnim.activeSelf);
         Assert.False(day1.selectedBack.activeSelf);
-        Assert.True(day3.selectedBack.activeSelf);
-        Assert.False(day3.mReciviedAnim.activeSelf);
-        Assert.Equal("MailReward_1", day3.mSprite.spriteName);
-        Assert.Equal("20", day3.txtNum.text);
-        Assert.False(day4.selectedBack.activeSelf);
+        Assert.True(day2.selectedBack.activeSelf);
+        Assert.False(day2.mReciviedAnim.activeSelf);
+        Assert.Equal("MailReward_1", day2.mSprite.spriteName);
+        Assert.Equal("20", day2.txtNum.text);
+        Assert.False(day3.selectedBack.activeSelf);
 
-        // Day 4 is not reached and day 1 is taken: nothing is sent.
-        Tap(day4.gameObject);
-        Tap(day1.gameObject);
+        // Day 3 is not reached and day 1 is taken: nothing is sent.
         Tap(day3.gameObject);
+        Tap(day1.gameObject);
+        Tap(day2.gameObject);
         Assert.True(TestWorld.RunFramesUntil(() => rewards[1].GetR == 0));
         Assert.Single(_server.Received.FindAll(m => m.Route == "connector.activityHandler.getLoginReward"));
-        Assert.Contains("\"DAY\":3", Sent("connector.activityHandler.getLoginReward"));
+        Assert.Contains("\"DAY\":2", Sent("connector.activityHandler.getLoginReward"));
         Assert.Equal(70, _gameData.GetPlayerInfo().Diamond);
 
         // The stamp plays, then the reward box shows the day's reward.
-        Assert.True(day3.mReciviedAnim.activeSelf);
-        Assert.False(day3.selectedBack.activeSelf);
+        Assert.True(day2.mReciviedAnim.activeSelf);
+        Assert.False(day2.selectedBack.activeSelf);
         Assert.True(TestWorld.RunFramesUntil(() => (bool)Lua("return CtrlManager.GetCtrl('RewardBox') ~= nil")[0]));
         List<CommonItem> shown = (List<CommonItem>)Lua("return CtrlManager.GetCtrl('RewardBox').args[1]")[0];
         Assert.Equal(2, shown[0].Type);
@@ -93,27 +93,27 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void OptionHead_PickedHeadIsSentAndShownOnceTheServerAccepts()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        ToLobby(new Dictionary<string, string>
         {
             { "connector.playerHandler.resetHead", Ok("{}") },
         });
-        // The head page, as the profile's change-head button opens it.
-        GameObject option = Open("Option");
-        option.transform.Find("Head").gameObject.SetActive(true);
+        // The Lobby's options panel; the profile's change-head button opens the head page.
+        Tap("Lobby/Option");
+        Transform option = Panel("OptionPanel");
+        Tap("OptionPanel/Profile/Buttons/ChangeHead");
         EngineLoop.Step();
-        Transform nodes = option.transform.Find("Head/HeadNode");
+        Transform nodes = option.Find("Head/HeadNode");
         Assert.True(nodes.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
 
         GameObject third = nodes.GetChild(2).gameObject;
         Tap(third);
         Assert.True(third.transform.FindChild("SpriteLight3").gameObject.activeSelf);
         Assert.False(nodes.GetChild(0).FindChild("SpriteLight3").gameObject.activeSelf);
-        Tap(option.transform.Find("Head/Confirm").gameObject);
+        Tap("OptionPanel/Head/Confirm");
 
         Assert.True(TestWorld.RunFramesUntil(() => _gameData.GetPlayerInfo().HeadId == 1003));
         Assert.Contains("\"HEADID\":1003", Sent("connector.playerHandler.resetHead"));
-        Texture lobbyHead = option.transform.Find("LobbyHead").GetComponent<UITexture>().mainTexture;
+        Texture lobbyHead = option.Find("LobbyHead").GetComponent<UITexture>().mainTexture;
         Assert.Equal("PlayerHead1003", lobbyHead.name);
         Assert.Equal("MessageBox", Lua("return CtrlManager.GetCtrl('MessageBox').name")[0]);
     }
@@ -124,8 +124,7 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void TaskList_FirstTabShowsItsTasks_FinishedFirst_AndClaimingEndsTheTask()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        ToLobby(new Dictionary<string, string>
         {
             { "connector.taskHandler.getTaskData", Ok(@"{""task"":[
                 {""id"":11,""Type"":2,""status"":0,""progress"":3},
@@ -134,10 +133,9 @@ public class ServiceJobsTests : IDisposable
                 ""endTask"":[],""monthDay"":4}") },
             { "connector.taskHandler.getTaskReward", Ok(@"[{""Type"":3,""KeyId"":0,""Num"":100}]") },
         });
-        NetManager.TaskDataReq.SendRequestTask();
-        Assert.Equal(-1, AwaitReply("connector.taskHandler.getTaskData"));
-
-        TaskPanelController tasks = Open("Task").GetComponent<TaskPanelController>();
+        // The Lobby's button asks for the tasks; their reply opens the panel.
+        Tap("Lobby/Task");
+        TaskPanelController tasks = Panel("TaskPanel").GetComponent<TaskPanelController>();
         List<TaskModelController> rows = tasks.m_TaskModelList.ConvertAll(r => r.GetComponent<TaskModelController>());
         EngineLoop.Step();
 
@@ -164,8 +162,7 @@ public class ServiceJobsTests : IDisposable
     [Fact]
     public void Collection_RewardsAddDiamondsAndMarkTheSoldierAndGroup_AFriendsAlbumLocksTheMonsterTab()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        ToLobby(new Dictionary<string, string>
         {
             { "connector.soldierHandler.getCollectionData", Ok(@"{""soldierData"":[{""SId"":1001,""Reward"":1},{""SId"":1002,""Reward"":0}],
                 ""groupData"":[{""GroupId"":1}]}") },
@@ -173,11 +170,20 @@ public class ServiceJobsTests : IDisposable
             { "connector.soldierHandler.getGroupReward", Ok(@"{""GroupId"":2,""Reward"":50}") },
             { "connector.friendHandler.friendCollection", Ok(@"{""soldierData"":[{""SId"":1003,""Reward"":0}]}") },
         });
-        NetManager.CollectionDataReq.SendRequestCollectionData();
-        Assert.Equal(-1, AwaitReply("connector.soldierHandler.getCollectionData"));
+        // The Lobby's button asks for the player's own album; its reply opens the panel, whose tabs
+        // switch by click.
+        Tap("Lobby/Collection");
+        TabController tabs = Panel("CollectionPanel").GetComponent<TabController>();
         Assert.True(CollectionDataManager.GetInstance().GetSoldierGroupData(1).IsGetReward);
         Assert.Null(CollectionDataManager.GetInstance().GetSoldierGroupData(2));
-        Assert.False(CollectionDataManager.GetInstance().IsFriend);
+        EngineLoop.Step();
+        Assert.True(tabs.m_MonsterCollect.GetComponent<BoxCollider>().enabled);
+        Assert.True(tabs.m_TabWindow[0].activeSelf);
+        Tap(tabs.m_ButtonList[1]);
+        Assert.True(tabs.m_TabWindow[1].activeSelf);
+        Assert.False(tabs.m_TabWindow[0].activeSelf);
+        Assert.True(tabs.m_NormalState[0].activeSelf);
+        Assert.True(tabs.m_SelectState[1].activeSelf);
 
         NetManager.CollectionDataReq.SendRequestGetSoldierAward(1001);
         Assert.Equal(-1, AwaitReply("connector.soldierHandler.getMaxLevelReward"));
@@ -189,19 +195,17 @@ public class ServiceJobsTests : IDisposable
         Assert.Equal(130, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(2, PlayerDataManager.GetInstance().CollectionGroupDataList.Value.Count);
 
-        // A friend's album: the monster tab can't be clicked; the tabs switch by click.
+        // The return button leads back to the Lobby; a friend's album, opened as the Lobby opens the
+        // panel, can't open the monster tab.
+        Tap("CollectionPanel/Return");
+        Assert.True(TestWorld.RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find("CollectionPanel") == null));
         NetManager.FriendDataReq.SendRequestFriendTCollectInfoData(20001);
         Assert.Equal(-1, AwaitReply("connector.friendHandler.friendCollection"));
         Assert.True(CollectionDataManager.GetInstance().IsFriend);
-        TabController tabs = Open("Collection").GetComponent<TabController>();
+        Lua("CtrlManager.CreateCtrl('Collection', 'Collection')");
+        tabs = Panel("CollectionPanel").GetComponent<TabController>();
         EngineLoop.Step();
         Assert.False(tabs.m_MonsterCollect.GetComponent<BoxCollider>().enabled);
-        Assert.True(tabs.m_TabWindow[0].activeSelf);
-        UICamera.Notify(tabs.m_ButtonList[1], "OnClick", null);
-        Assert.True(tabs.m_TabWindow[1].activeSelf);
-        Assert.False(tabs.m_TabWindow[0].activeSelf);
-        Assert.True(tabs.m_NormalState[0].activeSelf);
-        Assert.True(tabs.m_SelectState[1].activeSelf);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -530,21 +534,44 @@ public class ServiceJobsTests : IDisposable
     }
 
     /// <summary>
-    /// The shipped prefab name, opened by its Lua panel under the UI camera.
+    /// The game started as the Player starts it, the login button tapped (the shipped server entry
+    /// pointed at the stand-in, whose entry reply is a player of level 10 with 1000 gold, 50 diamonds
+    /// and head 1001; the other replies given: route → reply body) and run to the Lobby.
     /// </summary>
-    private static GameObject Open(string name)
+    private void ToLobby(Dictionary<string, string> replies)
     {
-        return NGUITools.AddChild(GameObject.FindWithTag("MainCamera"), Resources.Load<GameObject>(name));
+        _server.SetReply("connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
+            ""Nick"":""tester"",""Level"":10,""CurExp"":37,""Gold"":1000,""Diamond"":50,""HeadId"":1001}}"));
+        _server.SetReply("connector.battleHandler.getCopiesData", Ok(@"{""chapter"":[],""specialInfo"":[],""star"":[]}"));
+        _server.SetReply("connector.playerHandler.getDataVersion", Ok(@"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}"));
+        foreach (KeyValuePair<string, string> reply in replies)
+        {
+            _server.SetReply(reply.Key, reply.Value);
+        }
+        _server.Start(0);
+        TestWorld.StartGame();
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
+        EngineLoop.Step();
+        Tap("Login/LoginButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Lobby), "not in the Lobby");
+        EngineLoop.Step();
+        _lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
+        _gameData = ManagerHelper.GetGameDataManager();
     }
 
-    /// <summary>
-    /// A day cell of the login reward panel, filled by Lua from its reward.
-    /// </summary>
-    private static Reword Cell(RewardInfo reward)
+    /// <summary>Runs frames until the panel is up under the UI camera.</summary>
+    private static Transform Panel(string name)
     {
-        Reword cell = Open("Reword").GetComponent<Reword>();
-        cell.Init(reward, reward.ItemType, reward.ItemId, reward.ItemNum);
-        return cell;
+        Assert.True(TestWorld.RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(name) != null), "no panel " + name);
+        return GameObject.FindWithTag("MainCamera").transform.Find(name);
+    }
+
+    /// <summary>A tap on the object at path below the UI camera.</summary>
+    private static void Tap(string path)
+    {
+        Transform button = GameObject.FindWithTag("MainCamera").transform.Find(path);
+        Assert.True(button != null, "no " + path);
+        Tap(button.gameObject);
     }
 
     private static void Tap(GameObject go)
