@@ -4,6 +4,7 @@
 require "Logic/CtrlManager"
 require "Logic/UIHelper"
 require "Logic/Functions"
+require "Logic/DataChangeSystem"
 require "Controller/StoryAnimationCtrl"
 require "Controller/Loading"
 require "Controller/Lobby"
