@@ -124,6 +124,8 @@ public class CampaignJobsTests : IDisposable
     [Fact]
     public void J33_CampaignMap_ShowsChaptersAroundTheCurrentStage_LocksAndStars_HardTabSwapsTheMaps()
     {
+        // The friend list (as its reply sets it): a friend has reached stage 3.
+        PlayerDataManager.GetInstance().SetFriendDate(new List<Friend> { new Friend { playerId = 11, headId = 1, dupNow = 3 } });
         InstanceScene scene = OpenCampaign();
 
         // Chapters 1 and 2 are loaded; chapter 2 lies under the cloud, chapter 1 is open.
@@ -153,6 +155,14 @@ public class CampaignJobsTests : IDisposable
         Assert.Equal("active1_1", jump.breakAnim.AnimationName);
         Assert.Equal(0f, stage3.levelButton.defaultColor.a);
         Assert.Equal(1, scene.mapManager.GetCurChapter());
+
+        // The friend's head on stage 3; asking for help sends the request, the reply marks it used.
+        FriendHeadDeal heads = stage3.GetComponentInChildren<FriendHeadDeal>();
+        Assert.Equal(1, CountActive(heads.transform));
+        Answer(_server, "connector.friendHandler.helpFriend", "[]");
+        Tap(heads.m_Heads[0].HelpButton);
+        Assert.Contains("\"FRIENDID\":11", Sent(_server, "connector.friendHandler.helpFriend"));
+        Assert.True(RunFramesUntil(() => heads.m_Heads[0].HelpButton.transform.Find("NoShow").gameObject.activeSelf));
 
         // The hard tab needs DiffProgress past 20015 only for tab 3: tab 3 is refused with a message.
         scene.ChangeType(3);
