@@ -507,7 +507,7 @@ public class PvpJobsTests : IDisposable
         PlayerDataManager.GetInstance().SetFriendApplyDate(new List<FriendApply>());
 
         // The friends screen as its panel opens it.
-        FriendController friends = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Friend")).GetComponent<FriendController>();
+        FriendController friends = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("FriendPanel")).GetComponent<FriendController>();
         EngineLoop.Step();
         NoErrors(_errors);
         Transform reward = friends.LeftShow.transform.Find("Reward1");
