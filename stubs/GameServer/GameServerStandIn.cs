@@ -8,7 +8,7 @@
 //   login.loginHandler.entry      {"code":200,"errcode":-1,"data":{"guid":"<player id>","host":"127.0.0.1","port":<its own port>}}
 //                                 the player id is given per UID of the request (10001, 10002, ...)
 //   connector.entryHandler.entry  {"code":200,"errcode":-1,"data":{"Status":1,"ServerTime":<unix seconds>,
-//                                 "Player":{"GUID":"<guid>","Id":<player id>,"Level":1}}} (a new player)
+//                                 "Player":{"GUID":"<guid>","Id":<player id>,"Nick":"player<id>","Level":1}}} (a new player)
 //   any other route               the body of the reply table (route -> reply body), else {"code":500}
 // A route in the reply table is answered from the table, the built-in routes included.
 // Every request and notify is recorded (Received); Push sends a push to every connected client.
@@ -242,6 +242,7 @@ public class GameServerStandIn : IDisposable
                     JsonObject player = new JsonObject();
                     player["GUID"] = guid;
                     player["Id"] = id;
+                    player["Nick"] = "player" + id;
                     player["Level"] = 1;
                     JsonObject data = new JsonObject();
                     data["Status"] = 1;
