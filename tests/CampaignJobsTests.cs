@@ -13,14 +13,8 @@ using UnityEngine;
 using Xunit;
 using static TestWorld;
 
-public class CampaignJobsTests : IDisposable
+public class CampaignJobsTests : ScreenJobsTests
 {
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-    private LuaScriptMgr _lua;
-    private GameDataManager _gameData;
-    private SceneManager _scenes;
-
     // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2; the
     // hard stages 20001-20006 mirror them. The boss event (12) opens at level 12, formation (16) at
     // level 3, the lose screen's retry through the support picker (17) at level 5; the player is
@@ -28,49 +22,20 @@ public class CampaignJobsTests : IDisposable
 
     public CampaignJobsTests()
     {
-        TestWorld.Reset();
-        _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
-        _server.Start(0);
-        CreateManagers();
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _lua.Destroy();
-        _server.Stop();
-    }
-
-    // ----------------------------------------------------------------------------------------
-    // helpers
-
-    /// <summary>
-    /// The managers with the Lua controllers loaded, the connection to the stand-in open, and a
-    /// level-10 player who has reached normal stage 3 with 3 stars on stage 1.
-    /// </summary>
-    private void CreateManagers()
-    {
-        _lua = AddScreenManagers();
-        _gameData = ManagerHelper.GetGameDataManager();
-        _scenes = ManagerHelper.GetSceneManager();
-
-        PlayerInfo player = NewPlayer();
-        player.Type = 1;
-        player.CurExp = 0;
+        // A player who has reached normal stage 3 with 3 stars on stage 1.
+        PlayerInfo player = _gameData.GetPlayerInfo();
         player.DupNow = 3;
         player.DiffProgress = 0;
-        _gameData.SetPlayerInfo(player);
         PlayerDataManager.GetInstance().SetPlayerCopiesData(new PlayerCopiesData
         {
             chapter = new List<int>(),
             specialInfo = new List<SpecialInfoData>(),
             star = new List<NormalCopiesData> { new NormalCopiesData { copiesId = 1, star = 3 } },
         });
-
-        ConnectTo(_server);
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
     }
+
+    // ----------------------------------------------------------------------------------------
+    // helpers
 
     private int Count(string route)
     {

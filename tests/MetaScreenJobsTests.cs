@@ -12,51 +12,10 @@ using UnityEngine;
 using Xunit;
 using static TestWorld;
 
-public class MetaScreenJobsTests : IDisposable
+public class MetaScreenJobsTests : ScreenJobsTests
 {
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-    private LuaScriptMgr _lua;
-    private GameDataManager _gameData;
-    private SceneManager _scenes;
-
-    public MetaScreenJobsTests()
-    {
-        TestWorld.Reset();
-        _errors = CaptureErrors(true);
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
-        _server.Start(0);
-        CreateManagers();
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _lua.Destroy();
-        _server.Stop();
-    }
-
     // ----------------------------------------------------------------------------------------
     // helpers
-
-    /// <summary>
-    /// The managers with the Lua controllers loaded, the connection to the stand-in open, and a
-    /// player of level 10 with 1000 gold and 50 diamonds.
-    /// </summary>
-    private void CreateManagers()
-    {
-        _lua = AddScreenManagers();
-        _gameData = ManagerHelper.GetGameDataManager();
-        _scenes = ManagerHelper.GetSceneManager();
-
-        PlayerInfo player = NewPlayer();
-        player.Type = 1;
-        player.CurExp = 0;
-        _gameData.SetPlayerInfo(player);
-
-        ConnectTo(_server);
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
-    }
 
     private static NetEventBase Reply(string route, string data)
     {

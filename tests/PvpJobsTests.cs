@@ -12,56 +12,19 @@ using UnityEngine;
 using Xunit;
 using static TestWorld;
 
-public class PvpJobsTests : IDisposable
+public class PvpJobsTests : ScreenJobsTests
 {
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-    private LuaScriptMgr _lua;
-    private GameDataManager _gameData;
-    private SceneManager _scenes;
-
     // The shipped data: the arena (system 10) opens at level 8, endless (14) at 10, the boss (13) at
     // 15 and the ancient battlefield (15) at 20; arena grades 1-6 (1: icon 1101, 2: icon 1201).
 
     public PvpJobsTests()
     {
-        TestWorld.Reset();
-        _errors = CaptureErrors(true);
-        // The shipped tables, installed as the start copies them.
-        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
-        _server.Start(0);
-        CreateManagers();
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _lua.Destroy();
-        _server.Stop();
+        // The battle modes registered.
+        FightDataManager.Instance().Init();
     }
 
     // ----------------------------------------------------------------------------------------
     // helpers
-
-    /// <summary>
-    /// The managers with the Lua controllers loaded, the battle modes registered, the connection to
-    /// the stand-in open, and a player of level 10.
-    /// </summary>
-    private void CreateManagers()
-    {
-        _lua = AddScreenManagers();
-        _gameData = ManagerHelper.GetGameDataManager();
-        _scenes = ManagerHelper.GetSceneManager();
-        FightDataManager.Instance().Init();
-
-        PlayerInfo player = NewPlayer();
-        player.Type = 1;
-        player.CurExp = 0;
-        _gameData.SetPlayerInfo(player);
-
-        ConnectTo(_server);
-        Assert.True(RunFramesUntil(() => _server.ConnectionCount == 1));
-    }
 
     /// <summary>
     /// A player's tap on the object at path below the current scene's screen (or below root).

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using LuaFramework;
+using LuaFramework.Manager;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// What the screens' jobs tests share: a fresh world with the shipped tables installed, the server
+/// stand-in, the managers with the Lua controllers loaded (TestWorld.AddScreenManagers), and a
+/// level-10 player (TestWorld.NewPlayer, no experience) connected to the stand-in.
+/// </summary>
+public abstract class ScreenJobsTests : IDisposable
+{
+    protected readonly GameServerStandIn _server = new GameServerStandIn();
+    protected readonly List<string> _errors;
+    protected readonly LuaScriptMgr _lua;
+    protected readonly GameDataManager _gameData;
+    protected readonly SceneManager _scenes;
+
+    protected ScreenJobsTests()
+    {
+        TestWorld.Reset();
+        _errors = TestWorld.CaptureErrors(true);
+        TestWorld.InstallSharedConfig(Application.persistentDataPath, new Dictionary<string, string>());
+        _server.Start(0);
+        _lua = TestWorld.AddScreenManagers();
+        _gameData = ManagerHelper.GetGameDataManager();
+        _scenes = ManagerHelper.GetSceneManager();
+        PlayerInfo player = TestWorld.NewPlayer();
+        player.Type = 1;
+        player.CurExp = 0;
+        _gameData.SetPlayerInfo(player);
+        TestWorld.ConnectTo(_server);
+        Assert.True(TestWorld.RunFramesUntil(() => _server.ConnectionCount == 1));
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _lua.Destroy();
+        _server.Stop();
+    }
+}
