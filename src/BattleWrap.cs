@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
-/// start), with its base type's members reachable through it.
+/// start), the stage and the helper a prepare screen sets before it and the screen to return to,
+/// with its base type's members reachable through it.
 /// </summary>
 public class BattleWrap
 {
@@ -13,7 +14,12 @@ public class BattleWrap
 			new LuaMethod("SendRequest", SendRequest),
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("LastScene", get_LastScene, null),
+			new LuaField("LevelID", null, set_LevelID),
+			new LuaField("SupportPlayerID", null, set_SupportPlayerID),
+		};
 		LuaScriptMgr.RegisterLib(L, "Battle", typeof(Battle), regs, fields, typeof(object));
 	}
 
@@ -30,6 +36,27 @@ public class BattleWrap
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		Battle obj = (Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle");
 		obj.SendRequest();
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_LastScene(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).LastScene);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_LevelID(IntPtr L)
+	{
+		((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).LevelID = (int)LuaScriptMgr.GetNumber(L, 3);
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_SupportPlayerID(IntPtr L)
+	{
+		((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).SupportPlayerID = (int)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 }

@@ -407,5 +407,7 @@ public static partial class DelegateFactory {
         // Lookup is by exact key, so this is the last line to extend when a new delegate type is
         // exposed to scripts.
         dict.Add(typeof(Spine.AnimationState.StartEndDelegate), new DelegateFactory.DelegateValue(Spine_AnimationState_StartEndDelegate));
+        dict.Add(typeof(SupportSelectController.SupportSelectDelegate), new DelegateFactory.DelegateValue(SupportSelectController_SupportSelectDelegate));
+        dict.Add(typeof(SupportSelectController.ReturnDelegate), new DelegateFactory.DelegateValue(SupportSelectController_ReturnDelegate));
     }
 }

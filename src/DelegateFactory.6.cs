@@ -2437,4 +2437,29 @@ public static partial class DelegateFactory
         };
         return d;
     }
+
+    public static Delegate SupportSelectController_SupportSelectDelegate(LuaFunction func)
+    {
+        SupportSelectController.SupportSelectDelegate d = (SupportPlayer support) =>
+        {
+            int top = func.BeginPCall();
+            IntPtr l = func.GetLuaState();
+            LuaScriptMgr.PushObject(l, support);
+            func.PCall(top, 1);
+            func.EndPCall(top);
+        };
+        return d;
+    }
+
+    public static Delegate SupportSelectController_ReturnDelegate(LuaFunction func)
+    {
+        SupportSelectController.ReturnDelegate d = () =>
+        {
+            int top = func.BeginPCall();
+            IntPtr l = func.GetLuaState();
+            func.PCall(top, 0);
+            func.EndPCall(top);
+        };
+        return d;
+    }
 }

@@ -664,6 +664,9 @@ public static class LuaBinder
 			case "PlayerInfoWrap":
 				PlayerInfoWrap.Register(L);
 				break;
+			case "PlayerDataManagerWrap":
+				PlayerDataManagerWrap.Register(L);
+				break;
 			case "PlayerPrefsWrap":
 				PlayerPrefsWrap.Register(L);
 				break;
@@ -741,6 +744,12 @@ public static class LuaBinder
 				break;
 			case "SpringPanelWrap":
 				SpringPanelWrap.Register(L);
+				break;
+			case "SupportPlayerWrap":
+				SupportPlayerWrap.Register(L);
+				break;
+			case "SupportSelectControllerWrap":
+				SupportSelectControllerWrap.Register(L);
 				break;
 			// This label starts with a lowercase letter, so only the exact name "string" reaches
 			// it; "String" matches nothing and is still recorded.

@@ -290,7 +290,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J37_SupportPicker_ListsFriendsByLevel_SelectingOneHandsItToTheStart_MercenaryWarnsOnGold()
+    public void J37_SupportPicker_ListsFriendsByLevel_SelectingOneClearsTheOther_MercenaryWarnsOnGold()
     {
         InstanceScene scene = OpenCampaign();
         Tap(Node(scene, 1, 1).levelButton.gameObject);
@@ -313,18 +313,12 @@ public class CampaignJobsTests : ScreenJobsTests
         Assert.Equal("bob", first.nameLabel.text);
         Assert.Equal("Lv.30", first.levelLabel.text);
 
-        // Selecting one clears the other; the start hands the selected friend to the screen's owner.
-        SupportPlayer started = null;
-        bool startedCalled = false;
-        picker.supportSelectCallback = s => { started = s; startedCalled = true; };
+        // Selecting one clears the other (the start, through the scene's Lua: CampaignWalkTests).
         Tap(first.gameObject);
         Tap(second.gameObject);
         Assert.False(first.GetSelectState());
         Assert.True(second.light.gameObject.activeSelf);
         Assert.Equal("Instance_diban_2", second.background.spriteName);
-        Tap("Start");
-        Assert.True(startedCalled);
-        Assert.Equal(11, started.playerID);
 
         // Switching shows the mercenaries; a mercenary dearer than the player's gold only warns.
         Tap("Switch");
@@ -497,7 +491,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J48_WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems_ThenBackToTheMap()
+    public void J48_WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems()
     {
         _gameData.GetPlayerInfo().Level = 9;
         Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":0,
@@ -529,10 +523,6 @@ public class CampaignJobsTests : ScreenJobsTests
         Tap(notice.confirmButton.gameObject);
         WaitForCtrl("BattleRewardBox");
         Assert.Equal(60, _gameData.GetPlayerInfo().MaxPower);
-
-        // The reward box reports back: the campaign map opens again.
-        ((EventDelegate)CtrlArg("BattleRewardBox", 2)).Execute();
-        WaitForScene(GameScene.Instance, _errors);
     }
 
     [Fact]
@@ -741,5 +731,161 @@ public class CampaignJobsTests : ScreenJobsTests
         Sent(_server, "connector.battleHandler.getBossData");
         EngineLoop.Run(5);
         Assert.Equal(1, Count("connector.battleHandler.getBossData"));
+    }
+}
+
+/// <summary>
+/// The campaign walked as a player walks it: the game started from the boot scene, logged in on the
+/// server stand-in as a level-10 player who has reached stage 3 (3 stars on stage 1) with the
+/// swordsman in team A, the map opened from the Lobby, the shipped Lua screens and boxes tapped.
+/// </summary>
+public class CampaignWalkTests : IDisposable
+{
+    // Stage 1's wave: one imp; the troll chief (a boss) for a battle the player loses.
+    private const string ImpWave = "AQAAAAAAAAApIwAAAQAAAA==";
+    private const string BossWave = "AQAAAAAAAAArIwAAAQAAAA==";
+
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _errors;
+
+    public CampaignWalkTests()
+    {
+        TestWorld.Reset();
+        _server.Start(0);
+        StartGame();
+        _errors = CaptureErrors(true);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _server.Stop();
+    }
+
+    /// <summary>A tap on the active object whose path below the UI camera ends with path.</summary>
+    private static void Tap(string path)
+    {
+        Transform target = Array.Find(UnityEngine.Object.FindObjectsOfType<Transform>(),
+            t => t.gameObject.activeInHierarchy && ("/" + Path(t)).EndsWith("/" + path));
+        Assert.True(target != null, "no " + path);
+        UICamera.Notify(target.gameObject, "OnClick", null);
+    }
+
+    private static string Path(Transform t)
+    {
+        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+    }
+
+    /// <summary>Runs frames until the panel is up under the UI camera.</summary>
+    private static Transform Panel(string name)
+    {
+        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(name) != null), "no panel " + name);
+        return GameObject.FindWithTag("MainCamera").transform.Find(name);
+    }
+
+    /// <summary>Logged in, through the Lobby's Campaign button to the map, its stage buttons shown.</summary>
+    private void ToMap()
+    {
+        Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,
+            ""Nick"":""player10001"",""Type"":1,""Level"":10,""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
+            ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
+        Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,
+            ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
+        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[{""copiesId"":1,""star"":3}]}");
+        Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
+        EngineLoop.Step();
+        Tap("Login/LoginButton");
+        WaitForScene(GameScene.Lobby, _errors);
+        EngineLoop.Step();
+        Tap("Lobby/Campaign");
+        WaitForScene(GameScene.Instance, _errors);
+        EngineLoop.Run(40);
+    }
+
+    /// <summary>Stage 1 entered from its prepare box with wave; the battle scene is up.</summary>
+    private void EnterStage1(string wave)
+    {
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":1,""keyId"":1,""skillUseNum"":0,""power"":{""type"":0,""num"":54},
+            ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Tap("Level1/Button");
+        Panel("InstancePreparePanel");
+        Tap("InstancePreparePanel/Start");
+        WaitForScene(GameScene.Fight, _errors);
+    }
+
+    [Fact]
+    public void J48_StageWon_TheRewardBoxShowsTheItemsWon_ItsOkLeadsBackToTheMap()
+    {
+        ToMap();
+        EnterStage1(ImpWave);
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":1,""Star"":3,""SettleData"":{
+            ""Player"":{""Type"":1,""Level"":10,""CurExp"":120,""CurPower"":54,""MaxPower"":60,""Gold"":1500,""Diamond"":50},
+            ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
+        Assert.True(EngineLoop.RunUntil(() => Fight.LocalPlayer.Instance.Food >= 2f, 300));
+        Tap("Barracks/Barrack0");
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 3000), string.Join("\n", _errors));
+        EngineLoop.Step();
+
+        Tap("Settle/WinSettle");
+        Assert.Equal("2=0 x5", Panel("BattleRewardBoxPanel").Find("Items").GetComponent<UILabel>().text);
+        Tap("BattleRewardBoxPanel/Ok");
+        WaitForScene(GameScene.Instance, _errors);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J37_StageLost_RetryPicksAFriend_StartEntersTheStageWithHim_TheBattleOpens()
+    {
+        ToMap();
+        EnterStage1(BossWave);
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
+        Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
+        EngineLoop.Step();
+
+        Tap("LoseSettle/Restart");
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        EngineLoop.Run(2);
+        Tap("FriendSelectBox(Clone)");
+        Tap("BattlePrepare/Start");
+        string entry = Sent(_server, "connector.battleHandler.entryCopies", 1);
+        Assert.Contains("\"COPIESID\":1", entry);
+        Assert.Contains("\"FRIEND\":10002", entry);
+        Assert.Equal(10002, PlayerDataManager.GetInstance().GetSupportPlayer().playerID);
+        WaitForScene(GameScene.Fight, _errors);
+    }
+
+    [Fact]
+    public void J35_GoldVault_PrepareShowsItsRecords_StartOpensTheVaultBattle()
+    {
+        ToMap();
+        Answer(_server, "connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":1,""GoldRecord"":800,""DiamondRecord"":5}");
+        Tap("Level2/Button");
+        WaitForScene(GameScene.GoldFightPrepare, _errors);
+        Transform prepare = ManagerHelper.GetSceneManager().SceneRoot.transform;
+        Assert.Equal("800", prepare.Find("Gold").GetComponent<UILabel>().text);
+        Assert.Equal("5", prepare.Find("Diamond").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":2,""keyId"":2,""skillUseNum"":0,""power"":{""type"":0,""num"":54},
+            ""friendSoldier"":[],""monster"":{""Monster1"":""" + ImpWave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Tap("GoldFightPrepare/Start");
+        Assert.Contains("\"COPIESID\":2", Sent(_server, "connector.battleHandler.entryCopies"));
+        WaitForScene(GameScene.GoldFight, _errors);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J34_ChapterChest_TheItemsClaimedShowInTheRewardBox_OkClosesIt()
+    {
+        ToMap();
+        Tap("ChapterRewardButton");
+        Answer(_server, "connector.activityHandler.getChapterReward", @"[{""Type"":2,""KeyId"":0,""Num"":20,""BackId"":-1}]");
+        Tap("ChapterRewardPanel/101");
+        Transform box = Panel("RewardBoxPanel");
+        Assert.Equal("2=0 x20", box.Find("Items").GetComponent<UILabel>().text);
+        Tap("RewardBoxPanel/Ok");
+        Assert.True(RunFramesUntil(() => box == null));
+        NoErrors(_errors);
     }
 }

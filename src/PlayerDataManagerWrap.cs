@@ -1,0 +1,46 @@
+using System;
+
+/// <summary>
+/// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
+/// scene's script keeps the chosen helper for the battle, with its base type's members reachable
+/// through it.
+/// </summary>
+public class PlayerDataManagerWrap
+{
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetInstance", GetInstance),
+			new LuaMethod("SetSupportData", SetSupportData),
+			new LuaMethod("GetClassType", GetClassType),
+		};
+		LuaField[] fields = new LuaField[] { };
+		LuaScriptMgr.RegisterLib(L, "PlayerDataManager", typeof(PlayerDataManager), regs, fields, typeof(object));
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, typeof(PlayerDataManager));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetInstance(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 0);
+		LuaScriptMgr.PushObject(L, PlayerDataManager.GetInstance());
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int SetSupportData(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		SupportPlayer arg0 = (SupportPlayer)LuaScriptMgr.GetNetObject(L, 2, typeof(SupportPlayer));
+		obj.SetSupportData(arg0);
+		return 0;
+	}
+}
