@@ -117,23 +117,19 @@ public class BattleTests : IDisposable
     }
 
     /// <summary>
-    /// Builds the game's SQLite database from the shipped schema and puts the given rows in it.
+    /// Builds the game's SQLite database from the shipped schema and seed.
     /// </summary>
-    private void LoadDatabase(params string[] inserts)
+    private static void LoadDatabase()
     {
         SQLiteDataManager.GetInstance().LoadConfig();
-        TestWorld.InsertSqliteRows(inserts);
     }
 
-    private static string BuffRow(int id, int type, int mount, float interval, int touchNum,
-        string att1, int fixed1, int percent1, string att2 = "none", int fixed2 = 0, int percent2 = 0)
+    /// <summary>A buff row (a lasting one, no effect) with its first two attributes.</summary>
+    private static void InsertBuff(int id, string att1, int fixed1, int percent1)
     {
-        return "INSERT INTO buff (Id, Type, Mount, Interval, TouchNum, EffectId, "
-            + "Attributes1, FixedValue1, Percent1, Attributes2, FixedValue2, Percent2, "
-            + "Attributes3, Attributes4, Attributes5) VALUES ("
-            + id + ", " + type + ", " + mount + ", " + interval.ToString(System.Globalization.CultureInfo.InvariantCulture)
-            + ", " + touchNum + ", -1, '" + att1 + "', " + fixed1 + ", " + percent1 + ", '" + att2 + "', " + fixed2 + ", " + percent2
-            + ", 'none', 'none', 'none')";
+        TestWorld.InsertSqliteRow("INSERT INTO buff (Id, Type, Mount, Interval, TouchNum, EffectId, Attributes1, FixedValue1, "
+            + "Percent1, Attributes2, FixedValue2, Percent2, Attributes3, Attributes4, Attributes5) "
+            + "VALUES (@p0, 0, 4, -1, 0, -1, @p1, @p2, @p3, 'none', 0, 0, 'none', 'none', 'none')", id, att1, fixed1, percent1);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -354,7 +350,9 @@ public class BattleTests : IDisposable
     [Fact]
     public void MoveSpeedBuff_AddsAPercentOfTheBaseSpeed_AndRemovingItRestoresTheSpeed()
     {
-        LoadDatabase(BuffRow(103, 0, 4, -1f, 0, "movespeed", 0, 25), BuffRow(104, 0, 4, -1f, 0, "maxhp", 500, 0));
+        LoadDatabase();
+        InsertBuff(103, "movespeed", 0, 25);
+        InsertBuff(104, "maxhp", 500, 0);
         RecordingRole role;
         BuffSystem buffs = MakeBuffedRole(out role);
 

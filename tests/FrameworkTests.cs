@@ -125,10 +125,9 @@ public class FrameworkTests : IDisposable
         Assert.NotNull(language);
         Assert.Contains("loadStreamingAssets", System.Text.Encoding.UTF8.GetString(language));
 
-        // Art does not ship: a prefab loads as a blank placeholder named after it.
+        // A prefab loads from its shipped layout.
         GameObject map = res.LoadGameObject("Map_1");
-        Assert.NotNull(map);
-        Assert.Equal("Map_1", map.name);
+        Assert.NotNull(map.GetComponent<ChapterMap>());
         Assert.Null(res.LoadBundle("Map_1", false));
     }
 
@@ -182,9 +181,8 @@ public class FrameworkTests : IDisposable
     /// <summary>
     /// The screens a logged-in player opens from the lobby, each through a scene change: the screen
     /// object stands under the scene's UI camera with its Lua behaviour and C# screen on it, and no
-    /// screen's Awake or Start throws. Arena, EndLess, BossFight (labels on their GameObject parts),
-    /// BattlePrepare (children found by name), Team and SoldierCompound (list slots), Instance (map
-    /// prefabs) need prefab contents the art would give, so they are left out here.
+    /// screen's Awake or Start throws. The other scenes need their screen's data first; their jobs'
+    /// tests open them.
     /// </summary>
     [Fact]
     public void TheScreensReachedFromTheLobbyOpenUnderTheUICameraWithoutErrors()

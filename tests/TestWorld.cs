@@ -172,22 +172,6 @@ public static class TestWorld
         }
     }
 
-    /// <summary>Runs the given SQL rows on the game's SQLite database.</summary>
-    public static void InsertSqliteRows(IEnumerable<string> rows)
-    {
-        using (SqliteConnection connection = OpenDatabase())
-        {
-            foreach (string row in rows)
-            {
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = row;
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
-    }
-
     /// <summary>
     /// Runs one SQL statement on the game's SQLite database (built by DBDataManager.OnInit); the values
     /// go as the parameters @p0, @p1, ...
@@ -414,44 +398,6 @@ public static class TestWorld
             Thread.Sleep(2);
             return DateTime.UtcNow > end;
         }, int.MaxValue) && done();
-    }
-
-    /// <summary>
-    /// The loaded placeholder of an art prefab given the Spine skeleton (an atlas material; skeletonJson,
-    /// when given, lists the animations that matter) and the layer setter its prefab carries; a prefab
-    /// that has them already is returned as it is.
-    /// </summary>
-    public static GameObject SkeletonArt(string name, string skeletonJson = null)
-    {
-        GameObject prefab = Resources.Load<GameObject>(name);
-        if (prefab.GetComponent<SkeletonAnimation>() == null)
-        {
-            AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
-            atlas.materials = new[] { new Material(Shader.Find("Spine/Skeleton")) };
-            SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
-            data.atlasAsset = atlas;
-            if (skeletonJson != null)
-            {
-                data.skeletonJSON = BundledText(name + ".json", skeletonJson);
-            }
-            prefab.AddComponent<SkeletonAnimation>().skeletonDataAsset = data;
-            prefab.AddComponent<ChangeLayer>();
-        }
-        return prefab;
-    }
-
-    // A text asset as an asset bundle holds it.
-    static TextAsset BundledText(string name, string text)
-    {
-        using (MemoryStream stream = new MemoryStream())
-        {
-            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open()))
-            {
-                writer.Write(text);
-            }
-            return AssetBundle.LoadFromMemory(stream.ToArray()).LoadAsset<TextAsset>(name);
-        }
     }
 
     /// <summary>
