@@ -11,6 +11,7 @@ public class BattleWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("SendRequest", SendRequest),
+			new LuaMethod("Reset", Reset),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -30,6 +31,16 @@ public class BattleWrap
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		Battle obj = (Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle");
 		obj.SendRequest();
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Reset(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		Battle obj = (Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle");
+		int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
+		obj.Reset(arg0);
 		return 0;
 	}
 }

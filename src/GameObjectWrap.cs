@@ -10,6 +10,7 @@ public class GameObjectWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("SetActive", SetActive),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[]
@@ -44,5 +45,15 @@ public class GameObjectWrap
 
 		LuaScriptMgr.Push(L, (UnityEngine.Object)obj.transform);
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int SetActive(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.GameObject obj = (UnityEngine.GameObject)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UnityEngine.GameObject");
+		bool arg0 = LuaScriptMgr.GetBoolean(L, 2);
+		obj.SetActive(arg0);
+		return 0;
 	}
 }

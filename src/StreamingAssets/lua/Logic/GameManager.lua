@@ -8,6 +8,8 @@ require "Logic/DataChangeSystem"
 require "Controller/StoryAnimationCtrl"
 require "Controller/Loading"
 require "Controller/Lobby"
+require "Controller/Arena"
+require "Controller/AncientBattle"
 
 GameManager = {}
 
