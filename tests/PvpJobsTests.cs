@@ -173,36 +173,6 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J51 arena shop
-
-    [Fact]
-    public void J51_ArenaShop_OpensFromTheArenaWithItsGoods_BuyingSendsTheGoodsId()
-    {
-        ArenaController arena = OpenArena();
-        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
-            {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0},
-            {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":1}],
-            ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
-        Tap("Shop");
-        WaitForCtrl("ArenaShop");
-        // The ctrl gets the shop countdown the arena shows.
-        Assert.Equal(arena.mShopTimeLabel.text, CtrlArg("ArenaShop", 1));
-
-        // The Lua shop reads the goods and buys one.
-        object[] goods = _lua.DoString(@"
-            local list = LuaFramework.LuaHelper.GetGameDataManager():GetArenaShopList()
-            return list.Count, list:get_Item(1).CostNum");
-        Assert.Equal(2.0, Convert.ToDouble(goods[0]));
-        Assert.Equal(90.0, Convert.ToDouble(goods[1]));
-        Assert.Equal(3600, _gameData.GetArenaShopLocal().countdown);
-        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}");
-        _lua.DoString("LuaFramework.LuaNetworkHelper.SendRequestPvpBuy(2)");
-        Assert.Contains("\"GOODSID\":2", Sent(_server, "connector.shopHandler.buyArenaGoods"));
-        Assert.True(RunFramesUntil(() => _gameData.GetArenaItemData() != null));
-        NoErrors(_errors);
-    }
-
-    // ----------------------------------------------------------------------------------------
     // J52 endless mode
 
     private const string EndlessData = @"{""curTime"":0,
@@ -704,6 +674,123 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Equal("+ 0", screen.m_openHornPoint.text);
         Assert.Equal("running2", screen.PvpSettleAnim.AnimationName);
         Assert.True(screen.m_pvpSettleObj.activeSelf);
+        NoErrors(_errors);
+    }
+}
+
+/// <summary>
+/// The PvP jobs walked as the Player runs them: the game started from the boot scene, logged in on
+/// the server stand-in as a level-20 player (every mode open), the PvP hub opened from the Lobby and
+/// the screens' buttons tapped, the Lua panels and scene scripts the shipped ones.
+/// </summary>
+public class PvpWalkTests : IDisposable
+{
+    private readonly GameServerStandIn _server = new GameServerStandIn();
+    private readonly List<string> _errors;
+
+    public PvpWalkTests()
+    {
+        TestWorld.Reset();
+        _server.Start(0);
+        StartGame();
+        _errors = CaptureErrors(true);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _server.Stop();
+    }
+
+    private static Transform Screen(string path)
+    {
+        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(path) != null), "no " + path);
+        return GameObject.FindWithTag("MainCamera").transform.Find(path);
+    }
+
+    private static void Tap(string path)
+    {
+        UICamera.Notify(Screen(path).gameObject, "OnClick", null);
+    }
+
+    /// <summary>Logged in, through the Loading scene to the Lobby, and its PvP button tapped.</summary>
+    private void ToHub()
+    {
+        Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1765000000,
+            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10}}");
+        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
+        Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
+        EngineLoop.Step();
+        Tap("Login/LoginButton");
+        WaitForScene(GameScene.Lobby, _errors);
+        Tap("Lobby/PVP");
+        WaitForScene(GameScene.InstancePVP, _errors);
+    }
+
+    /// <summary>The hub's arena button, answered with the arena's ranks.</summary>
+    private void ToArena()
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.getArenaData", @"{""own"":{""PlayerId"":10001,""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
+            ""rankList"":[],""ownFriend"":{""PlayerId"":10001,""Rank"":1,""Score"":3200,""Grade"":1},""friendList"":[],
+            ""settleTime"":1765000000,""shopTime"":90061,""rewardFlag"":0,""winTimes"":0}");
+        Tap("InstancePVP/Move/Grid/Arena");
+        WaitForScene(GameScene.Arena, _errors);
+    }
+
+    [Fact]
+    public void J50_Arena_IntroduceShowsTheGradesScores_FightGoesToTheBattlePreparationForTheArena()
+    {
+        ToArena();
+        Tap("Arena/Introduce");
+        UILabel grade2 = Screen("ArenaIntroducePanel/Grid/Line2/Obj1/Value").GetComponent<UILabel>();
+        Assert.True(RunFramesUntil(() => grade2.text == "2000"));
+        Tap("ArenaIntroducePanel/Close");
+
+        Tap("Arena/Fight");
+        Sent(_server, "connector.friendHandler.getFriendData", 1);
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J51_ArenaShop_ListsTheGoodsWithTheShopCountdown_BuyingMarksTheGoodsSold()
+    {
+        ToArena();
+        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
+            {""Id"":1,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":1},
+            {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":0}],
+            ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
+        Tap("Arena/Shop");
+        Transform shop = Screen("ArenaShopPanel");
+        Assert.Equal("1天1小时1分", shop.Find("Time").GetComponent<UILabel>().text);
+        Assert.Equal("90", shop.Find("Goods/2/Cost").GetComponent<UILabel>().text);
+        Assert.True(shop.Find("Goods/1/Sold").gameObject.activeSelf);
+        Assert.False(shop.Find("Goods/2/Sold").gameObject.activeSelf);
+        Assert.False(shop.Find("Goods/3").gameObject.activeSelf);
+
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}");
+        Tap("ArenaShopPanel/Goods/2/Buy");
+        Assert.Contains("\"GOODSID\":2", Sent(_server, "connector.shopHandler.buyArenaGoods"));
+        Assert.True(RunFramesUntil(() => shop.Find("Goods/2/Sold").gameObject.activeSelf));
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J54_AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
+    {
+        ToHub();
+        Tap("InstancePVP/Move/Grid/Ancient");
+        WaitForScene(GameScene.AncientBattle, _errors);
+        Tap("AncientBattle/Fight");
+        Sent(_server, "connector.friendHandler.getFriendData", 1);
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        Battle battle = FightDataManager.Instance().CurrentBattle;
+        Assert.Equal(AncientFight.Name, battle.InstanceName);
+        Assert.Equal(4, battle.Cost);
         NoErrors(_errors);
     }
 }
