@@ -2,8 +2,8 @@ using System;
 
 /// <summary>
 /// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
-/// start), the stage and the helper a prepare screen sets before it and the screen to return to,
-/// with its base type's members reachable through it.
+/// start), Reset, the stage and the helper a prepare screen sets before it and the screen to return
+/// to, with its base type's members reachable through it.
 /// </summary>
 public class BattleWrap
 {
@@ -12,6 +12,7 @@ public class BattleWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("SendRequest", SendRequest),
+			new LuaMethod("Reset", Reset),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[]
@@ -57,6 +58,16 @@ public class BattleWrap
 	static int set_SupportPlayerID(IntPtr L)
 	{
 		((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).SupportPlayerID = (int)LuaScriptMgr.GetNumber(L, 3);
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Reset(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		Battle obj = (Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle");
+		int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
+		obj.Reset(arg0);
 		return 0;
 	}
 }

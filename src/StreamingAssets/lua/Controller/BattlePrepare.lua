@@ -1,5 +1,6 @@
 -- The BattlePrepare scene's screen (the support picker, SupportSelectController; reached from the
--- campaign map, the lose screen's retry, and the arena, endless and boss screens): start keeps the
+-- campaign map, the lose screen's retry, and the arena, endless, boss and ancient battlefield
+-- screens): start keeps the
 -- chosen friend or mercenary (none when nothing is selected) for the current battle and sends the
 -- battle's entry request, whose reply opens the battle scene; the return buttons go back to the
 -- battle's own screen.
@@ -11,6 +12,7 @@ local entries = {
     'connector.battleHandler.entryPVP',
     'connector.battleHandler.entryEndless',
     'connector.battleHandler.entryBoss',
+    'connector.battleHandler.entryBattlefield',
 }
 
 -- The return buttons that the picker's C# leaves to its owner.

@@ -10,6 +10,8 @@ require "Controller/Loading"
 require "Controller/Lobby"
 require "Controller/BattlePrepare"
 require "Controller/GoldFightPrepare"
+require "Controller/Arena"
+require "Controller/AncientBattle"
 
 GameManager = {}
 
