@@ -1,9 +1,8 @@
 -- The BattlePrepare scene's screen (the support picker, SupportSelectController; reached from the
 -- campaign map, the lose screen's retry, and the arena, endless, boss and ancient battlefield
--- screens): start keeps the
--- chosen friend or mercenary (none when nothing is selected) for the current battle and sends the
--- battle's entry request, whose reply opens the battle scene; the return buttons go back to the
--- battle's own screen.
+-- screens): start keeps the chosen friend or mercenary (none when nothing is selected) for the
+-- current battle and sends the battle's entry request, whose reply opens the battle scene; the
+-- return buttons go back to the battle's own screen.
 BattlePrepare = {}
 
 -- The entry replies of the battles the picker starts.
