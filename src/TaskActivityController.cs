@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The activity panel: the activity groups on the left (TaskLeftEveryInfo rows) and the tasks of the
-/// selected group on the right (TaskActivityWarpController).
+/// selected group on the right (TaskActivityWarpController). It opens on the activity task data the
+/// lobby asked for, whose open activities make the groups.
 /// </summary>
 public class TaskActivityController : MonoBehaviour
 {
@@ -15,6 +16,7 @@ public class TaskActivityController : MonoBehaviour
     void Awake()
     {
         instance = this;
+        TaskActivityDataManager.GetInstance().InitData();
     }
 
     /// <summary>

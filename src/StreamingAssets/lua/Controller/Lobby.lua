@@ -1,7 +1,7 @@
 -- The Lobby scene's screen: one button per screen the lobby leads to. A scene button changes to its
--- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail
--- and the collection first ask for their data, whose reply opens them (as the recipe screen does for
--- the lottery).
+-- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail,
+-- the collection and the activities first ask for their data, whose reply opens them (as the recipe
+-- screen does for the lottery).
 Lobby = {}
 
 -- Button name -> the scene it opens.
@@ -36,6 +36,8 @@ local requests = {
         'connector.mailHandler.getMailData', function() CtrlManager.CreateCtrl('Mail', 'Mail') end },
     Collection = { function() NetManager.CollectionDataReq.SendRequestCollectionData() end,
         'connector.soldierHandler.getCollectionData', function() CtrlManager.CreateCtrl('Collection', 'Collection') end },
+    Activity = { function() NetManager.TaskDataReq.SendRequestActivity() end,
+        'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
 }
 
 function Lobby.Awake(obj)
