@@ -1,0 +1,10 @@
+-- A help text (CtrlManager "Shared"/"Information", UIMessageBox.ShowInformation: its kind, title and
+-- text, e.g. the friends screen's question marks); the close button closes it.
+InformationPanel = {}
+
+function InformationPanel.Awake(obj)
+    local args = CtrlManager.GetCtrl('Information').args
+    label(obj, 'Title').text = tostring(args[2])
+    label(obj, 'Content').text = tostring(args[3])
+    behaviour(obj):AddClick(child(obj, 'Close'), function() destroy(obj) end)
+end
