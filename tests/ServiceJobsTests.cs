@@ -1,10 +1,10 @@
 // The game's services and meta screens run for real: stamina timers, local reminders, sounds, UI
-// widgets, the 7-day login rewards, tasks, collection, technology, guide, options, mail and the
-// roulette. The screens' requests go over the game's own connection to the game-server stand-in
+// widgets, the 7-day login rewards, tasks, activities, collection, technology, guide, options, mail,
+// the roulette and the team screen's boxes. The screens' requests go over the game's own connection to the game-server stand-in
 // (in-process, on a free port of 127.0.0.1), whose replies come from the reply table the test
 // gives; the static tables and the screens' layouts are the shipped ones; the Lua boot scripts answer
-// the calls into Lua. The panels (login rewards, options, tasks, collection) open from the Lobby after
-// the login, as the player opens them.
+// the calls into Lua. The panels (login rewards, options, tasks, activities, collection) and the team
+// screen open from the Lobby after the login, as the player opens them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -492,6 +492,118 @@ public class ServiceJobsTests : IDisposable
         PlayerPrefs.SetInt(AppConst.AppPrefix + "SoundEffect", 0);
         sounds.PlaySound(Fight.SoundType.Attack, 101);
         Assert.Single(source.oneShotsPlayed);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J59 / J60 the team screen's soldier boxes
+
+    /// <summary>
+    /// Swordsman 1 (level 5) and archer 2 (level 3) stand in team A; swordsman 3 and archer 4
+    /// (level 1) stand in no team.
+    /// </summary>
+    private const string Soldiers = @"{""FightCapacity"":300,""Soldiers"":[
+        {""Id"":1,""KeyId"":500101,""Star"":1,""Level"":5,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":2.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+        {""Id"":2,""KeyId"":500201,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+        {""Id"":3,""KeyId"":500101,""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":2.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
+        {""Id"":4,""KeyId"":500201,""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}";
+
+    /// <summary>
+    /// The Lobby's team button: the team screen with the soldiers of the login, the player holding
+    /// gold.
+    /// </summary>
+    private TeamController ToTeam(int gold, Dictionary<string, string> replies)
+    {
+        replies["connector.entryHandler.entry"] = Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
+            ""Level"":10,""Gold"":" + gold + @",""ATeamList"":[1,2,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1]}}");
+        replies["connector.soldierHandler.sendPlayerSoldier"] = Ok(Soldiers);
+        ToLobby(replies);
+        Tap("Lobby/Team");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Team));
+        EngineLoop.Step();
+        return GameObject.FindWithTag("MainCamera").GetComponentInChildren<TeamController>();
+    }
+
+    [Fact]
+    public void TeamSoldierInfo_EvolveOpensTheEvolveScreenOnTheSoldier_WhoseBreakthroughWantsTheGoldLacking()
+    {
+        ToTeam(300, new Dictionary<string, string>());
+        // The archer's slot opens its box; its evolve button the evolve screen on it.
+        Tap("Team/Members/Member1");
+        Transform info = Panel("TeamSoldierInfoPanel");
+        Assert.Equal("弓手", info.Find("Name").GetComponent<UILabel>().text);
+        Assert.Equal("3/5", info.Find("Level").GetComponent<UILabel>().text);
+        Tap("TeamSoldierInfoPanel/Evolve");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.SoldierCompound));
+        Assert.Same(_gameData.GetPlayerSoldier(2), SoldierEvolveController.m_waitingEvolveSoldier);
+        Assert.Null(GameObject.FindWithTag("MainCamera").transform.Find("TeamSoldierInfoPanel"));
+
+        // The spare archer picked, the breakthrough's 500 gold are lacking: the box says so and
+        // nothing is sent.
+        Tap("SoldierCompound/Main/UpgradePanel/AddButton");
+        Tap(Assert.Single(SoldierEvolveController.m_instance.m_EvolveList).gameObject);
+        Tap("SoldierCompound/Main/OpenUpgrade/Confirm");
+        Tap("SoldierCompound/Main/UpgradePanel/EvolveButton");
+        Assert.Equal("金币不足", Panel("CostNotEnoughMessageBoxPanel").Find("Text").GetComponent<UILabel>().text);
+        Assert.DoesNotContain(_server.Received, m => m.Route == "connector.soldierHandler.addSoldierExp");
+    }
+
+    [Fact]
+    public void TeamSale_ALockedSoldierCannotBePicked_TheCostBoxSellsTheOther()
+    {
+        TeamController team = ToTeam(1000, new Dictionary<string, string>
+        {
+            { "connector.soldierHandler.lockSoldier", Ok("1") },
+            { "connector.soldierHandler.sellSoldier", Ok("60") },
+        });
+        SoldierCard[] cards = team.wrapContent.GetComponentsInChildren<SoldierCard>();
+        GameObject card3 = Array.Find(cards, c => c.GetSoldier().id == 3).gameObject;
+        GameObject card4 = Array.Find(cards, c => c.GetSoldier().id == 4).gameObject;
+
+        // Swordsman 3 locked from its box.
+        Tap(card3);
+        Panel("TeamSoldierInfoPanel");
+        Tap("TeamSoldierInfoPanel/Lock");
+        Assert.Equal(-1, AwaitReply("connector.soldierHandler.lockSoldier"));
+        Assert.Contains("\"SOLDIERID\":3", Sent("connector.soldierHandler.lockSoldier"));
+        Tap("TeamSoldierInfoPanel/Close");
+
+        // In sell mode the locked card is passed over; the archer is sold for 60 gold once the cost
+        // box is confirmed.
+        Tap("Team/SellModeButton");
+        Tap(card3);
+        Tap(card4);
+        Tap("Team/SellButton");
+        Transform cost = Panel("CostMessageBoxPanel");
+        Assert.Equal("出售1名士兵", cost.Find("Title").GetComponent<UILabel>().text);
+        Assert.Equal("60", cost.Find("Cost").GetComponent<UILabel>().text);
+        Tap("CostMessageBoxPanel/Ok");
+        Assert.Equal(-1, AwaitReply("connector.soldierHandler.sellSoldier"));
+        Assert.Contains("\"SOLDIERS\":[4]", Sent("connector.soldierHandler.sellSoldier"));
+        Assert.Null(_gameData.GetPlayerSoldier(4));
+        Assert.NotNull(_gameData.GetPlayerSoldier(3));
+        Assert.Equal(1060, _gameData.GetPlayerInfo().Gold);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J67 activities
+
+    [Fact]
+    public void Activities_TheLobbyButtonOpensTheOpenGroups_AFinishedTaskMarksItsGroupAndTheLobby()
+    {
+        ToLobby(new Dictionary<string, string>
+        {
+            { "connector.taskHandler.getActTaskData", Ok(@"{""curMission"":[{""id"":201,""status"":1,""progress"":1},{""id"":101,""status"":0,""progress"":0}],
+                ""finished"":[],""openActivity"":[2]}") },
+        });
+        Tap("Lobby/Activity");
+        Transform groups = Panel("ActivityPanel").Find("Scroll/Wrap");
+        EngineLoop.Step();
+        TaskLeftEveryInfo first = groups.Find("Group0").GetComponent<TaskLeftEveryInfo>();
+        Assert.Equal(2, first.getQuest.MGroup);
+        Assert.Equal("Activity_Icon2", first.m_leftIcon.spriteName);
+        Assert.True(first.m_NewIcon.gameObject.activeSelf);
+        Assert.True(GameObject.FindWithTag("MainCamera").transform.Find("Lobby/ActivityNew").gameObject.activeSelf);
+        Assert.Null(groups.Find("Group1").GetComponent<TaskLeftEveryInfo>().getQuest);
     }
 
     // ----------------------------------------------------------------------------------------
