@@ -664,6 +664,9 @@ public static class LuaBinder
 			case "PlayerInfoWrap":
 				PlayerInfoWrap.Register(L);
 				break;
+			case "ModuleDataList_CommonItemWrap":
+				ModuleDataList_CommonItemWrap.Register(L);
+				break;
 			case "PlayerDataManagerWrap":
 				PlayerDataManagerWrap.Register(L);
 				break;

@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
-/// scene's script keeps the chosen helper for the battle, with its base type's members reachable
+/// scene's script keeps the chosen helper for the battle, and LotteryResultData, the draw the lottery's
+/// result scene lists, with its base type's members reachable
 /// through it.
 /// </summary>
 public class PlayerDataManagerWrap
@@ -15,7 +16,7 @@ public class PlayerDataManagerWrap
 			new LuaMethod("SetSupportData", SetSupportData),
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
 		LuaScriptMgr.RegisterLib(L, "PlayerDataManager", typeof(PlayerDataManager), regs, fields, typeof(object));
 	}
 
@@ -42,5 +43,13 @@ public class PlayerDataManagerWrap
 		SupportPlayer arg0 = (SupportPlayer)LuaScriptMgr.GetNetObject(L, 2, typeof(SupportPlayer));
 		obj.SetSupportData(arg0);
 		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_LotteryResultData(IntPtr L)
+	{
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		LuaScriptMgr.PushObject(L, obj.LotteryResultData);
+		return 1;
 	}
 }

@@ -97,8 +97,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     // J63 lottery and the recipe hub
 
     [Fact]
-    public void J63_RecipeHubOpensLottery_DrawGoesToResultScene()
+    public void J63_RecipeHubOpensLottery_DrawShowsResultScene_ReturnGoesBack()
     {
+        // The scenes' Lua tables, as the start loads them.
+        _lua.DoFile("Logic/GameManager");
         LoadSoldiers();
         _scenes.ChangeScene(GameScene.Recipe);
         EngineLoop.Step();
@@ -124,6 +126,12 @@ public class MetaScreenJobsTests : ScreenJobsTests
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.LotteryResult));
         Assert.Equal(1250, _gameData.GetPlayerInfo().Gold);
         Assert.Single(PlayerDataManager.GetInstance().LotteryResultData.Value);
+
+        // The result scene lists the draw; its return button goes back to the lottery screen.
+        EngineLoop.Step();
+        Assert.Equal("3=0 x250", _scenes.SceneRoot.transform.Find("Items").GetComponent<UILabel>().text);
+        Tap("ReturnButton");
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lottery));
         NoErrors(_errors);
     }
 
