@@ -10,31 +10,12 @@ using UnityEngine;
 using Xunit;
 using static TestWorld;
 
-public class LuaScreensTests : IDisposable
+public class LuaScreensTests : WalkTests
 {
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-
-    public LuaScreensTests()
+    /// <summary>Logged in, run to the Loading scene.</summary>
+    private new void LogIn()
     {
-        TestWorld.Reset();
-        _server.Start(0);
-        StartGame();
-        _errors = CaptureErrors(true);
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _server.Stop();
-    }
-
-    /// <summary>The login button tapped (the shipped server entry pointed at the stand-in), run to the Loading scene.</summary>
-    private void LogIn()
-    {
-        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
-        EngineLoop.Step();
-        Tap("Login/LoginButton");
+        base.LogIn();
         WaitForScene(GameScene.Loading, _errors);
     }
 
@@ -46,21 +27,6 @@ public class LuaScreensTests : IDisposable
         LogIn();
         WaitForScene(GameScene.Lobby, _errors);
         EngineLoop.Step();
-    }
-
-    /// <summary>A tap on the object at path below the UI camera, as UICamera delivers a click.</summary>
-    private static void Tap(string path)
-    {
-        Transform button = GameObject.FindWithTag("MainCamera").transform.Find(path);
-        Assert.True(button != null, "no " + path);
-        UICamera.Notify(button.gameObject, "OnClick", null);
-    }
-
-    /// <summary>Runs frames until the panel is up under the UI camera.</summary>
-    private static Transform Panel(string name)
-    {
-        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(name) != null), "no panel " + name);
-        return GameObject.FindWithTag("MainCamera").transform.Find(name);
     }
 
     [Fact]

@@ -683,36 +683,8 @@ public class PvpJobsTests : ScreenJobsTests
 /// the server stand-in as a level-20 player (every mode open), the PvP hub opened from the Lobby and
 /// the screens' buttons tapped, the Lua panels and scene scripts the shipped ones.
 /// </summary>
-public class PvpWalkTests : IDisposable
+public class PvpWalkTests : WalkTests
 {
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-
-    public PvpWalkTests()
-    {
-        TestWorld.Reset();
-        _server.Start(0);
-        StartGame();
-        _errors = CaptureErrors(true);
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _server.Stop();
-    }
-
-    private static Transform Screen(string path)
-    {
-        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(path) != null), "no " + path);
-        return GameObject.FindWithTag("MainCamera").transform.Find(path);
-    }
-
-    private static void Tap(string path)
-    {
-        UICamera.Notify(Screen(path).gameObject, "OnClick", null);
-    }
-
     /// <summary>Logged in, through the Loading scene to the Lobby, and its PvP button tapped.</summary>
     private void ToHub()
     {
@@ -721,9 +693,7 @@ public class PvpWalkTests : IDisposable
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         Answer(_server, "connector.friendHandler.getFriendData", "[]");
-        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
-        EngineLoop.Step();
-        Tap("Login/LoginButton");
+        LogIn();
         WaitForScene(GameScene.Lobby, _errors);
         Tap("Lobby/PVP");
         WaitForScene(GameScene.InstancePVP, _errors);
@@ -745,7 +715,7 @@ public class PvpWalkTests : IDisposable
     {
         ToArena();
         Tap("Arena/Introduce");
-        UILabel grade2 = Screen("ArenaIntroducePanel/Grid/Line2/Obj1/Value").GetComponent<UILabel>();
+        UILabel grade2 = Panel("ArenaIntroducePanel/Grid/Line2/Obj1/Value").GetComponent<UILabel>();
         Assert.True(RunFramesUntil(() => grade2.text == "2000"));
         Tap("ArenaIntroducePanel/Close");
 
@@ -765,7 +735,7 @@ public class PvpWalkTests : IDisposable
             {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":10,""CostType"":14,""CostNum"":90,""State"":0}],
             ""cost"":20,""costType"":2,""nextCost"":40,""nextCostType"":2,""countdown"":3600}");
         Tap("Arena/Shop");
-        Transform shop = Screen("ArenaShopPanel");
+        Transform shop = Panel("ArenaShopPanel");
         Assert.Equal("1天1小时1分", shop.Find("Time").GetComponent<UILabel>().text);
         Assert.Equal("90", shop.Find("Goods/2/Cost").GetComponent<UILabel>().text);
         Assert.True(shop.Find("Goods/1/Sold").gameObject.activeSelf);

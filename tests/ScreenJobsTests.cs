@@ -42,3 +42,48 @@ public abstract class ScreenJobsTests : IDisposable
         _server.Stop();
     }
 }
+
+/// <summary>
+/// What the walks share: the game started from the boot scene as the Player starts it, the server
+/// stand-in, and a player's taps.
+/// </summary>
+public abstract class WalkTests : IDisposable
+{
+    protected readonly GameServerStandIn _server = new GameServerStandIn();
+    protected readonly List<string> _errors;
+
+    protected WalkTests()
+    {
+        TestWorld.Reset();
+        _server.Start(0);
+        TestWorld.StartGame();
+        _errors = TestWorld.CaptureErrors(true);
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        _server.Stop();
+    }
+
+    /// <summary>Runs frames until an object stands at path below the UI camera.</summary>
+    protected static Transform Panel(string path)
+    {
+        Assert.True(TestWorld.RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(path) != null), "no " + path);
+        return GameObject.FindWithTag("MainCamera").transform.Find(path);
+    }
+
+    /// <summary>A tap on the object at path below the UI camera, as UICamera delivers a click.</summary>
+    protected static void Tap(string path)
+    {
+        UICamera.Notify(Panel(path).gameObject, "OnClick", null);
+    }
+
+    /// <summary>The login button tapped, the shipped server entry pointed at the stand-in.</summary>
+    protected void LogIn()
+    {
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
+        EngineLoop.Step();
+        Tap("Login/LoginButton");
+    }
+}
