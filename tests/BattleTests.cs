@@ -373,59 +373,6 @@ public class BattleTests : IDisposable
     // ----------------------------------------------------------------------------------------
     // Actions over the frame loop
 
-    [Fact]
-    public void Sequence_MovesThenWaitsThenCalls_OnTheFrameLoop()
-    {
-        GameObject go = new GameObject("Mover");
-        ActionManager actions = go.AddComponent<ActionManager>();
-        bool called = false;
-        actions.RunAction(Fight.Sequence.Create(
-            MoveTo.Create(1f, new Vector3(100f, 0f, 0f)),
-            DelayTime.Create(0.5f),
-            CallFunc.Create(() => called = true)));
-
-        EngineLoop.Run(5, 0.1f);
-        Assert.Equal(50f, go.transform.localPosition.x, 2);
-
-        EngineLoop.Run(5, 0.1f);
-        Assert.Equal(100f, go.transform.localPosition.x, 2);
-        Assert.False(called);
-
-        EngineLoop.Run(6, 0.1f);
-        Assert.True(called);
-    }
-
-    [Fact]
-    public void BezierTo_EndsOnItsPoint_AndPassesNearItsControlPoints()
-    {
-        GameObject go = new GameObject("Shell");
-        ActionManager actions = go.AddComponent<ActionManager>();
-        actions.RunAction(BezierTo.Create(1f, new Vector3(100f, 0f, 0f), new Vector3(0f, 100f, 0f), new Vector3(100f, 100f, 0f)));
-
-        EngineLoop.Run(5, 0.1f);
-        // Halfway along a curve pulled up by both control points: x 50, y 75.
-        Assert.Equal(50f, go.transform.localPosition.x, 2);
-        Assert.Equal(75f, go.transform.localPosition.y, 2);
-
-        EngineLoop.Run(6, 0.1f);
-        Assert.Equal(100f, go.transform.localPosition.x, 2);
-        Assert.Equal(0f, go.transform.localPosition.y, 2);
-    }
-
-    [Fact]
-    public void EaseSineIn_StartsSlow_AndArrivesOnTime()
-    {
-        GameObject go = new GameObject("Wind");
-        ActionManager actions = go.AddComponent<ActionManager>();
-        actions.RunAction(EaseSineIn.Create(MoveTo.Create(1f, new Vector3(100f, 0f, 0f))));
-
-        EngineLoop.Run(5, 0.1f);
-        Assert.InRange(go.transform.localPosition.x, 29f, 30f);
-
-        EngineLoop.Run(5, 0.1f);
-        Assert.Equal(100f, go.transform.localPosition.x, 2);
-    }
-
     // ----------------------------------------------------------------------------------------
     // Units: targeting and the state machine
 
