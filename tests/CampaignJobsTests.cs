@@ -784,10 +784,10 @@ public class CampaignWalkTests : IDisposable
     }
 
     /// <summary>Logged in, through the Lobby's Campaign button to the map, its stage buttons shown.</summary>
-    private void ToMap()
+    private void ToMap(int level = 10)
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,
-            ""Nick"":""player10001"",""Type"":1,""Level"":10,""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
+            ""Nick"":""player10001"",""Type"":1,""Level"":" + level + @",""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
             ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
         Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,
             ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
@@ -803,23 +803,23 @@ public class CampaignWalkTests : IDisposable
         EngineLoop.Run(40);
     }
 
-    /// <summary>Stage 1 entered from its prepare box with wave; the battle scene is up.</summary>
-    private void EnterStage1(string wave)
+    /// <summary>The stage entered from its prepare box with wave; the battle scene is up.</summary>
+    private void EnterStage(int stage, string wave)
     {
-        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":1,""keyId"":1,""skillUseNum"":0,""power"":{""type"":0,""num"":54},
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
             ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
-        Tap("Level1/Button");
+        Tap("Level" + stage + "/Button");
         Panel("InstancePreparePanel");
         Tap("InstancePreparePanel/Start");
         WaitForScene(GameScene.Fight, _errors);
     }
 
     [Fact]
-    public void J48_StageWon_TheRewardBoxShowsTheItemsWon_ItsOkLeadsBackToTheMap()
+    public void J48_CurrentStageWon_TheRewardBoxShowsTheItemsWon_ItsOkLeadsBackToTheMap_StarsKept_TheNextStageOpens()
     {
         ToMap();
-        EnterStage1(ImpWave);
-        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":1,""Star"":3,""SettleData"":{
+        EnterStage(3, ImpWave);
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":3,""IsWin"":1,""Star"":2,""SettleData"":{
             ""Player"":{""Type"":1,""Level"":10,""CurExp"":120,""CurPower"":54,""MaxPower"":60,""Gold"":1500,""Diamond"":50},
             ""Reward"":[{""Type"":3,""KeyId"":0,""Num"":500}],""SettleItem"":[{""Type"":2,""KeyId"":0,""Num"":5}],""Soldiers"":[]}}");
         Assert.True(EngineLoop.RunUntil(() => Fight.LocalPlayer.Instance.Food >= 2f, 300));
@@ -831,6 +831,11 @@ public class CampaignWalkTests : IDisposable
         Assert.Equal("2=0 x5", Panel("BattleRewardBoxPanel").Find("Items").GetComponent<UILabel>().text);
         Tap("BattleRewardBoxPanel/Ok");
         WaitForScene(GameScene.Instance, _errors);
+        EngineLoop.Run(40);
+        Assert.Equal(4, ManagerHelper.GetGameDataManager().GetPlayerInfo().DupNow);
+        LevelNode[] nodes = ManagerHelper.GetSceneManager().SceneRoot.GetComponentsInChildren<LevelNode>();
+        Assert.True(Array.Find(nodes, n => n.GetCopiesId() == 4).unlockState);
+        Assert.True(Array.Find(nodes, n => n.GetCopiesId() == 3).starGrid.transform.GetChild(1).gameObject.activeSelf);
         NoErrors(_errors);
     }
 
@@ -838,7 +843,7 @@ public class CampaignWalkTests : IDisposable
     public void J37_StageLost_RetryPicksAFriend_StartEntersTheStageWithHim_TheBattleOpens()
     {
         ToMap();
-        EnterStage1(BossWave);
+        EnterStage(1, BossWave);
         Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
         Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
         Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
@@ -853,6 +858,20 @@ public class CampaignWalkTests : IDisposable
         Assert.Contains("\"COPIESID\":1", entry);
         Assert.Contains("\"FRIEND\":10002", entry);
         Assert.Equal(10002, PlayerDataManager.GetInstance().GetSupportPlayer().playerID);
+        WaitForScene(GameScene.Fight, _errors);
+    }
+
+    [Fact]
+    public void J46_StageLost_BelowTheSupportPickerLevel_RetryEntersTheStageAgain_TheBattleOpens()
+    {
+        ToMap(4);
+        EnterStage(1, BossWave);
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
+        EngineLoop.Step();
+
+        Tap("LoseSettle/Restart");
+        Assert.Contains("\"COPIESID\":1", Sent(_server, "connector.battleHandler.entryCopies", 1));
         WaitForScene(GameScene.Fight, _errors);
     }
 

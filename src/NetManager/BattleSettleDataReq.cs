@@ -63,8 +63,42 @@ namespace NetManager
                     : battle == TribeBossFight.Name ? SettleType.Settle_Boss : SettleType.Settle_Fight;
                 BattleResult result = BattleResult.Create(type, netData.data);
                 PlayerDataManager.GetInstance().BattleResult.SetValue(result);
+                if (netData.data.IsWin == 1 && (battle == NormalFight.Name || battle == GoldFight.Name))
+                {
+                    SaveProgress(netData.data.BattleId, netData.data.Star);
+                }
             }
             EventHelper.OnRespone("connector.battleHandler.settlement", netData.errcode);
+        }
+
+        /// <summary>
+        /// A won stage keeps its best stars; winning the furthest open stage of its difficulty opens
+        /// the next one (DupNow, DiffProgress or SuperProgress), which the map shows unlocking when it
+        /// opens again.
+        /// </summary>
+        private static void SaveProgress(int copiesId, int star)
+        {
+            PlayerDataManager.GetInstance().SetNormalCopiesData(copiesId, star);
+            PlayerInfo info = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+            int diff = SQLiteDataManager.GetInstance().GetCopiesDBData(copiesId).DupDiff;
+            int progress = diff == 1 ? info.DupNow : diff == 2 ? info.DiffProgress : info.SuperProgress;
+            if (copiesId < progress)
+            {
+                return;
+            }
+            if (diff == 1)
+            {
+                info.DupNow = copiesId + 1;
+            }
+            else if (diff == 2)
+            {
+                info.DiffProgress = copiesId + 1;
+            }
+            else
+            {
+                info.SuperProgress = copiesId + 1;
+            }
+            SceneShardData.GetInstance().SetInt("unlockCopiesId", copiesId + 1);
         }
     }
 }
