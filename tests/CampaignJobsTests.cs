@@ -739,49 +739,11 @@ public class CampaignJobsTests : ScreenJobsTests
 /// server stand-in as a level-10 player who has reached stage 3 (3 stars on stage 1) with the
 /// swordsman in team A, the map opened from the Lobby, the shipped Lua screens and boxes tapped.
 /// </summary>
-public class CampaignWalkTests : IDisposable
+public class CampaignWalkTests : WalkTests
 {
     // Stage 1's wave: one imp; the troll chief (a boss) for a battle the player loses.
     private const string ImpWave = "AQAAAAAAAAApIwAAAQAAAA==";
     private const string BossWave = "AQAAAAAAAAArIwAAAQAAAA==";
-
-    private readonly GameServerStandIn _server = new GameServerStandIn();
-    private readonly List<string> _errors;
-
-    public CampaignWalkTests()
-    {
-        TestWorld.Reset();
-        _server.Start(0);
-        StartGame();
-        _errors = CaptureErrors(true);
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        _server.Stop();
-    }
-
-    /// <summary>A tap on the active object whose path below the UI camera ends with path.</summary>
-    private static void Tap(string path)
-    {
-        Transform target = Array.Find(UnityEngine.Object.FindObjectsOfType<Transform>(),
-            t => t.gameObject.activeInHierarchy && ("/" + Path(t)).EndsWith("/" + path));
-        Assert.True(target != null, "no " + path);
-        UICamera.Notify(target.gameObject, "OnClick", null);
-    }
-
-    private static string Path(Transform t)
-    {
-        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
-    }
-
-    /// <summary>Runs frames until the panel is up under the UI camera.</summary>
-    private static Transform Panel(string name)
-    {
-        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(name) != null), "no panel " + name);
-        return GameObject.FindWithTag("MainCamera").transform.Find(name);
-    }
 
     /// <summary>Logged in, through the Lobby's Campaign button to the map, its stage buttons shown.</summary>
     private void ToMap(int level = 10)
@@ -793,9 +755,7 @@ public class CampaignWalkTests : IDisposable
             ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[{""copiesId"":1,""star"":3}]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
-        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
-        EngineLoop.Step();
-        Tap("Login/LoginButton");
+        LogIn();
         WaitForScene(GameScene.Lobby, _errors);
         EngineLoop.Step();
         Tap("Lobby/Campaign");

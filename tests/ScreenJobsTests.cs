@@ -73,10 +73,21 @@ public abstract class WalkTests : IDisposable
         return GameObject.FindWithTag("MainCamera").transform.Find(path);
     }
 
-    /// <summary>A tap on the object at path below the UI camera, as UICamera delivers a click.</summary>
+    /// <summary>
+    /// A tap, as UICamera delivers a click, on the active object whose path ends with path, once
+    /// frames have brought it up.
+    /// </summary>
     protected static void Tap(string path)
     {
-        UICamera.Notify(Panel(path).gameObject, "OnClick", null);
+        Transform target = null;
+        Assert.True(TestWorld.RunFramesUntil(() => (target = Array.Find(UnityEngine.Object.FindObjectsOfType<Transform>(),
+            t => t.gameObject.activeInHierarchy && ("/" + Path(t)).EndsWith("/" + path))) != null), "no " + path);
+        UICamera.Notify(target.gameObject, "OnClick", null);
+    }
+
+    private static string Path(Transform t)
+    {
+        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
     }
 
     /// <summary>The login button tapped, the shipped server entry pointed at the stand-in.</summary>
