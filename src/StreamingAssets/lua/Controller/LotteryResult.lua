@@ -1,16 +1,12 @@
 -- The lottery's result scene (LotteryResult, opened by the Lottery screen on the draw's reply): the
 -- items drawn (PlayerDataManager.LotteryResultData, already the player's), one line each (type, key
--- id and number); return goes back to the Lottery screen.
+-- id and number, as the reward box shows them); return goes back to the Lottery screen.
+require "View/Shared/RewardBoxPanel"
+
 LotteryResult = {}
 
 function LotteryResult.Awake(obj)
-    local items = PlayerDataManager.GetInstance().LotteryResultData.Value
-    local lines = {}
-    for i = 0, items.Count - 1 do
-        local item = items:get_Item(i)
-        lines[#lines + 1] = item.Type .. '=' .. item.KeyId .. ' x' .. item.Num
-    end
-    label(obj, 'Items').text = table.concat(lines, '\n')
+    RewardBoxPanel.Show(obj, PlayerDataManager.GetInstance().LotteryResultData.Value)
     behaviour(obj):AddClick(child(obj, 'ReturnButton'), function()
         LuaFramework.LuaHelper.GetSceneManager():ChangeSceneWithAnim('Lottery')
     end)
