@@ -158,24 +158,13 @@ public class FrameworkTests : IDisposable
     }
 
     /// <summary>
-    /// The option screen's sound page as its prefab holds it (inspector fields set).
+    /// The option screen's settings page from the shipped options panel, opened.
     /// </summary>
     private static OptionSoundController OpenOptionScreen()
     {
-        GameObject page = new GameObject("OptionSound");
-        page.SetActive(false);
-        OptionSoundController options = page.AddComponent<OptionSoundController>();
-        options.OpenMusicLeft = TestWorld.Child(page, "OpenMusicLeft");
-        options.OpenMusicRight = TestWorld.Child(page, "OpenMusicRight");
-        options.OpenShowHPLeft = TestWorld.Child(page, "OpenShowHPLeft");
-        options.OpenShowHPRight = TestWorld.Child(page, "OpenShowHPRight");
-        options.OpenSoundLeft = TestWorld.Child(page, "OpenSoundLeft");
-        options.OpenSoundRight = TestWorld.Child(page, "OpenSoundRight");
-        options.m_languagePanel = TestWorld.Child(page, "LanguagePanel");
-        options.objBtnLanguage = TestWorld.Child(page, "LanguageBut");
-        options.versionNum = TestWorld.Child(page, "VersionNum").AddComponent<UILabel>();
+        GameObject page = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("OptionPanel").transform.Find("Settings").gameObject);
         page.SetActive(true);
-        return options;
+        return page.GetComponent<OptionSoundController>();
     }
 
     /// <summary>
