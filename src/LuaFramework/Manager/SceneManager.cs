@@ -1,7 +1,4 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 namespace LuaFramework.Manager
@@ -10,37 +7,15 @@ namespace LuaFramework.Manager
     /// Changes between the game's scenes (GameScene). No engine scenes exist here: a scene is its UI
     /// camera (tagged MainCamera, which panels are put under) and, under the camera as a panel is, the
     /// scene's screen object built on the change, named after the scene, holding a LuaBehaviour for
-    /// the scene's Lua table with GetLuaBehaviour (the prefabs screens ask Lua for), and the screen
-    /// controller of the scene when C# has one. The scene's layout (Layouts/Scenes/&lt;scene&gt;) holds
-    /// the screen's objects and references; a scene without one gets its controller's inspector
-    /// references as blank children. The controllers expect that stand: TeamController and BattleSettleController
+    /// the scene's Lua table with GetLuaBehaviour (the prefabs screens ask Lua for), and what the
+    /// scene's layout (Layouts/Scenes/&lt;scene&gt;) holds: the screen's objects, the screen controller
+    /// of the scene when C# has one, and their references. The controllers expect that stand: TeamController and BattleSettleController
     /// take the LuaBehaviour from their own object, SoldierEvolveController opens its effect and
     /// result views on its parent. Changing scene destroys the objects of the scene left, as loading
     /// a scene does; DontDestroyOnLoad objects (GameManager, LoadingDataTip) stay.
     /// </summary>
     public class SceneManager : View
     {
-        /// <summary>
-        /// The C# screen of each scene that has one; the others are Lua screens (or, for the battle
-        /// scenes, built by the fight code).
-        /// </summary>
-        static readonly Dictionary<string, Type> s_SceneControllers = new Dictionary<string, Type>
-        {
-            { GameScene.Login, typeof(LoginController) },
-            { GameScene.Lobby, typeof(LobbyController) },
-            { GameScene.Instance, typeof(InstanceScene) },
-            { GameScene.InstancePVP, typeof(InstancePVP) },
-            { GameScene.Arena, typeof(ArenaController) },
-            { GameScene.EndLess, typeof(EndLessController) },
-            { GameScene.BossFight, typeof(BossFightController) },
-            { GameScene.BattlePrepare, typeof(SupportSelectController) },
-            { GameScene.BattleSettle, typeof(BattleSettleController) },
-            { GameScene.Team, typeof(TeamController) },
-            { GameScene.SoldierCompound, typeof(SoldierEvolveController) },
-            { GameScene.Recipe, typeof(RecipeController) },
-            { GameScene.Lottery, typeof(LotteryController) },
-        };
-
         private object[] m_PendingScene;
 
         public string CurScene { get; private set; }
@@ -140,17 +115,9 @@ namespace LuaFramework.Manager
             LuaBehaviour luaBehaviour = root.AddComponent<LuaBehaviour>();
             root.AddComponent<GetLuaBehaviour>();
 
-            // The scene's layout, where it ships, holds the screen's objects and references; else they are blanks.
-            Type controller;
-            bool laid = Layout.Apply("Scenes/" + scene, root);
-            if (s_SceneControllers.TryGetValue(scene, out controller) && !laid)
-            {
-                MakeReferences(root.AddComponent(controller), 0);
-            }
-            else if (controller != null && root.GetComponent(controller) == null)
-            {
-                root.AddComponent(controller);
-            }
+            // The scene's layout holds the screen's objects, its C# controller if it has one, and their
+            // references.
+            Layout.Apply("Scenes/" + scene, root);
 
             root.SetActive(true);
             luaBehaviour.OnInit(scene);
@@ -168,61 +135,6 @@ namespace LuaFramework.Manager
             camera.AddComponent<Camera>();
             camera.AddComponent<UICamera>();
             return camera;
-        }
-
-        /// <summary>
-        /// Sets each unset public GameObject or component field of c to a blank child named after the
-        /// field, carrying a component of the field's type (the game's own components made so get
-        /// their references too, one level down), and each unset list, array or string to an empty
-        /// one.
-        /// </summary>
-        static void MakeReferences(Component c, int depth)
-        {
-            FieldInfo[] fields = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
-            for (int i = 0; i < fields.Length; i++)
-            {
-                FieldInfo f = fields[i];
-                Type t = f.FieldType;
-                if (f.IsInitOnly)
-                {
-                    continue;
-                }
-                // Unset lists, arrays and strings load empty, as the engine deserialises them.
-                if (f.GetValue(c) == null && (t == typeof(string) || t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))))
-                {
-                    f.SetValue(c, t == typeof(string) ? (object)string.Empty : t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
-                    continue;
-                }
-                if ((t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) || t.IsAbstract)
-                {
-                    continue;
-                }
-                if (f.GetValue(c) as UnityEngine.Object != null)
-                {
-                    continue;
-                }
-
-                GameObject child = new GameObject(f.Name);
-                child.layer = c.gameObject.layer;
-                child.transform.parent = c.transform;
-                if (t == typeof(GameObject))
-                {
-                    f.SetValue(c, child);
-                }
-                else if (t == typeof(Transform))
-                {
-                    f.SetValue(c, child.transform);
-                }
-                else
-                {
-                    Component part = child.AddComponent(t);
-                    f.SetValue(c, part);
-                    if (depth == 0 && t.Assembly == typeof(SceneManager).Assembly)
-                    {
-                        MakeReferences(part, depth + 1);
-                    }
-                }
-            }
         }
     }
 }
