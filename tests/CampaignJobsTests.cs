@@ -42,19 +42,6 @@ public class CampaignJobsTests : ScreenJobsTests
         return _server.Received.FindAll(m => m.Route == route).Count;
     }
 
-    /// <summary>
-    /// A player's tap on go, or on the object at path below the scene's screen.
-    /// </summary>
-    private static void Tap(GameObject go)
-    {
-        UICamera.Notify(go, "OnClick", null);
-    }
-
-    private void Tap(string path)
-    {
-        Tap(_scenes.SceneRoot.transform.Find(path).gameObject);
-    }
-
     // ----------------------------------------------------------------------------------------
     // the campaign map
 

@@ -38,12 +38,6 @@ public class MetaScreenJobsTests : ScreenJobsTests
             ]}"));
     }
 
-    /// <summary>A player's tap on the object at path below the scene's screen.</summary>
-    private void Tap(string path)
-    {
-        UICamera.Notify(_scenes.SceneRoot.transform.Find(path).gameObject, "OnClick", null);
-    }
-
     // ----------------------------------------------------------------------------------------
     // J59 team formation, soldier list, sell
 

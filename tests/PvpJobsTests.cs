@@ -26,21 +26,6 @@ public class PvpJobsTests : ScreenJobsTests
     // ----------------------------------------------------------------------------------------
     // helpers
 
-    /// <summary>
-    /// A player's tap on the object at path below the current scene's screen (or below root).
-    /// </summary>
-    private void Tap(string path)
-    {
-        Tap(_scenes.SceneRoot.transform, path);
-    }
-
-    private static void Tap(Transform root, string path)
-    {
-        Transform target = root.Find(path);
-        Assert.True(target != null, "no " + path + " on " + root.name);
-        UICamera.Notify(target.gameObject, "OnClick", null);
-    }
-
     private const string ArenaData = @"{
         ""own"":{""PlayerId"":7,""Nick"":""tester"",""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
         ""rankList"":[{""PlayerId"":11,""Nick"":""ann"",""Rank"":1,""Score"":5000,""Grade"":1,""Lv"":30},

@@ -41,6 +41,26 @@ public abstract class ScreenJobsTests : IDisposable
         _lua.Destroy();
         _server.Stop();
     }
+
+    /// <summary>A player's tap on go, as UICamera delivers a click.</summary>
+    protected static void Tap(GameObject go)
+    {
+        UICamera.Notify(go, "OnClick", null);
+    }
+
+    /// <summary>A player's tap on the object at path below root.</summary>
+    protected static void Tap(Transform root, string path)
+    {
+        Transform target = root.Find(path);
+        Assert.True(target != null, "no " + path + " on " + root.name);
+        Tap(target.gameObject);
+    }
+
+    /// <summary>A player's tap on the object at path below the current scene's screen.</summary>
+    protected void Tap(string path)
+    {
+        Tap(_scenes.SceneRoot.transform, path);
+    }
 }
 
 /// <summary>

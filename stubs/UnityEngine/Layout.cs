@@ -114,8 +114,12 @@ namespace UnityEngine
             if (target is Component)
                 for (Type t = target.GetType(); t != null && t.Namespace != "UnityEngine"; t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(Members))
-                        if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && f.GetValue(target) == null && Empty(f.FieldType) != null)
-                            f.SetValue(target, Empty(f.FieldType));
+                    {
+                        object empty;
+                        if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && f.GetValue(target) == null
+                            && (empty = Empty(f.FieldType)) != null)
+                            f.SetValue(target, empty);
+                    }
         }
 
         static object Empty(Type t)
