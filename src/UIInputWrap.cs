@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds UIInput to Lua as "UIInput". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds UIInput to Lua as "UIInput": the typed value the input box hands on, with its base type's members reachable
+/// through it.
 /// </summary>
 public class UIInputWrap
 {
@@ -12,7 +12,10 @@ public class UIInputWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("value", get_value, set_value),
+		};
 		LuaScriptMgr.RegisterLib(L, "UIInput", typeof(UIInput), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
@@ -21,5 +24,29 @@ public class UIInputWrap
 	{
 		LuaScriptMgr.Push(L, typeof(UIInput));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_value(IntPtr L)
+	{
+		UIInput obj = (UIInput)LuaScriptMgr.GetLuaObject(L, 1);
+
+		if (obj == null)
+			LuaInterface.LuaDLL.luaL_error(L, "attempt to index value on a nil value");
+
+		LuaScriptMgr.Push(L, obj.value);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_value(IntPtr L)
+	{
+		UIInput obj = (UIInput)LuaScriptMgr.GetLuaObject(L, 1);
+
+		if (obj == null)
+			LuaInterface.LuaDLL.luaL_error(L, "attempt to index value on a nil value");
+
+		obj.value = LuaScriptMgr.GetString(L, 3);
+		return 0;
 	}
 }

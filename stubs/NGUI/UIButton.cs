@@ -316,4 +316,12 @@ public class UIInput : MonoBehaviour
             }
         }
     }
+
+    /// <summary>The return key: runs onSubmit with this input as current.</summary>
+    public void Submit()
+    {
+        current = this;
+        try { EventDelegate.Execute(onSubmit); }
+        finally { current = null; }
+    }
 }
