@@ -118,6 +118,35 @@ public class ServiceJobsTests : IDisposable
         Assert.Equal("MessageBox", Lua("return CtrlManager.GetCtrl('MessageBox').name")[0]);
     }
 
+    [Fact]
+    public void OptionName_TypedInTheInputBox_IsCheckedThenSentAndShown()
+    {
+        ToLobby(new Dictionary<string, string>
+        {
+            { "connector.playerHandler.resetNick", Ok("{}") },
+        });
+        Tap("Lobby/Option");
+        Transform option = Panel("OptionPanel");
+        string[] warnings = { "warn_input2", "warn_input4", null };
+        string[] names = { "ab", "xadminx", "hero01" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            // The change-name button opens the input box; its OK hands the typed text to the check.
+            Tap("OptionPanel/Profile/Buttons/ChangeName");
+            Transform box = Panel("InputBoxPanel");
+            box.Find("Input").GetComponent<UIInput>().value = names[i];
+            Tap(box.Find("Ok").gameObject);
+            EngineLoop.Step();
+            if (warnings[i] != null)
+            {
+                Assert.Equal(Localization.Get(warnings[i]), Lua("return CtrlManager.GetCtrl('MessageBox').args[1]")[0]);
+            }
+        }
+        Assert.True(TestWorld.RunFramesUntil(() => option.Find("Profile/Name").GetComponent<UILabel>().text == "hero01"));
+        Assert.Single(_server.Received.FindAll(m => m.Route == "connector.playerHandler.resetNick"));
+        Assert.Contains("hero01", Sent("connector.playerHandler.resetNick"));
+    }
+
     // ----------------------------------------------------------------------------------------
     // J67 tasks
 
