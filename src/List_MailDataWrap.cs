@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// Binds System.Collections.Generic.List<MailData> to Lua as "List_MailData". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds System.Collections.Generic.List<MailData> to Lua as "List_MailData": the Count and the
+/// indexer (get_Item) that the mail panel walking the mail list needs, with its base type's members
+/// reachable through it.
 /// </summary>
 public class List_MailDataWrap
 {
@@ -10,9 +11,10 @@ public class List_MailDataWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("get_Item", get_Item),
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[] { new LuaField("Count", get_Count, null) };
 		LuaScriptMgr.RegisterLib(L, "List_MailData", typeof(System.Collections.Generic.List<MailData>), regs, fields, typeof(object));
 	}
 
@@ -20,6 +22,24 @@ public class List_MailDataWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<MailData>));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Count(IntPtr L)
+	{
+		System.Collections.Generic.List<MailData> obj = (System.Collections.Generic.List<MailData>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List<MailData>");
+		LuaScriptMgr.Push(L, obj.Count);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Item(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		System.Collections.Generic.List<MailData> obj = (System.Collections.Generic.List<MailData>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List<MailData>");
+		int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
+		LuaScriptMgr.PushObject(L, obj[arg0]);
 		return 1;
 	}
 }

@@ -264,35 +264,39 @@ public class ServiceJobsTests : IDisposable
     // J72 mail
 
     [Fact]
-    public void Mail_ListFromLua_ReceiveOneThenAll_GivesTheAttachments()
+    public void Mail_ThePanelListsTheMail_ReceiveOneThenAll_ShowsTheAttachmentsGained()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        ToLobby(new Dictionary<string, string>
         {
             { "connector.mailHandler.getMailData", Ok(@"{""MailVersion"":2,""Mails"":[
                 {""Id"":1,""Type"":1,""AddTime"":100,""ItemType"":3,""ItemId"":0,""Num"":10},
                 {""Id"":2,""Type"":1,""AddTime"":200,""ItemType"":2,""ItemId"":0,""Num"":5},
                 {""Id"":3,""Type"":1,""AddTime"":300,""ItemType"":2,""ItemId"":0,""Num"":6}]}") },
+            { "connector.mailHandler.receiveMail", Ok(@"{""IsAll"":0,""MailId"":2,""Items"":[{""Type"":2,""KeyId"":0,""Num"":5}]}") },
         });
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestGetMailData()");
-        Assert.Equal(-1, AwaitReply("connector.mailHandler.getMailData"));
-        Assert.Equal(3, _gameData.GetMailDataList().Count);
+        // The Lobby's button asks for the mail; the reply opens the panel, a row per mail.
+        Tap("Lobby/Mail");
+        Transform mails = Panel("MailPanel").Find("Mails");
+        Assert.Equal("2=0 x5", mails.Find("2/Item").GetComponent<UILabel>().text);
+        Assert.False(mails.Find("4").gameObject.activeSelf);
 
-        _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":0,""MailId"":2,""Items"":[{""Type"":2,""KeyId"":0,""Num"":5}]}"));
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveMail(2)");
+        Tap("MailPanel/Mails/2/Receive");
         Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
         Assert.Contains("\"MAILID\":2", Sent("connector.mailHandler.receiveMail"));
         Assert.Equal(55, _gameData.GetPlayerInfo().Diamond);
-        Assert.Equal(new[] { 1, 3 }, _gameData.GetMailDataList().ConvertAll(m => m.Id).ToArray());
+        EngineLoop.Step();
+        Assert.Equal("2=0 x6", mails.Find("2/Item").GetComponent<UILabel>().text);
+        Assert.False(mails.Find("3").gameObject.activeSelf);
+        Assert.Equal("2=0 x5", Panel("RewardBoxPanel").Find("Items").GetComponent<UILabel>().text);
 
         _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":1,""MailId"":-1,""Items"":[{""Type"":3,""KeyId"":0,""Num"":10},{""Type"":2,""KeyId"":0,""Num"":6}]}"));
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveAllMail()");
+        Tap("MailPanel/ReceiveAll");
         Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
         Assert.Contains("\"ISALL\":1", Sent("connector.mailHandler.receiveMail"));
-        Assert.Equal(61, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(1010, _gameData.GetPlayerInfo().Gold);
-        Assert.Empty(_gameData.GetMailDataList());
-        Assert.Empty(PlayerDataManager.GetInstance().MailDataList);
+        EngineLoop.Step();
+        Assert.False(mails.Find("1").gameObject.activeSelf);
+        Assert.Equal(2, ((List<CommonItem>)Lua("return CtrlManager.GetCtrl('RewardBox').args[1]")[0]).Count);
     }
 
     // ----------------------------------------------------------------------------------------

@@ -62,8 +62,8 @@ namespace NetManager
         }
 
         /// <summary>
-        /// The attachments go to the player; the mail taken (or every mail, for IsAll 1) leaves the
-        /// lists.
+        /// The attachments go to the player and show in the reward box; the mail taken (or every mail,
+        /// for IsAll 1) leaves the lists.
         /// </summary>
         public static void OnResponseReciveMail(NetEventBase ev)
         {
@@ -78,6 +78,7 @@ namespace NetManager
                     {
                         PublicTools.AddCommonItem(data.Items[i]);
                     }
+                    LuaFramework.Util.CallMethod("UIHelper", "ShowRewardBox", data.Items);
                 }
                 if (data.IsAll == 1)
                 {
