@@ -889,6 +889,12 @@ public static class LuaBinder
 			case "UIWrapContentWrap":
 				UIWrapContentWrap.Register(L);
 				break;
+			case "UpgradeBaseWrap":
+				UpgradeBaseWrap.Register(L);
+				break;
+			case "UpgradeCostWrap":
+				UpgradeCostWrap.Register(L);
+				break;
 			// This is the last case. Any name not listed above falls out of the switch with no
 			// registration, while its entry remains in wrapList.
 			case "WWWWrap":

@@ -2,9 +2,9 @@ using System;
 
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
-/// scene's script keeps the chosen helper for the battle, and LotteryResultData, the draw the lottery's
-/// result scene lists, with its base type's members reachable
-/// through it.
+/// scene's script keeps the chosen helper for the battle, LotteryResultData, the draw the lottery's
+/// result scene lists, and GetUpgradeOptionLevel, the technology levels the Upgrade scene shows, with its
+/// base type's members reachable through it.
 /// </summary>
 public class PlayerDataManagerWrap
 {
@@ -14,6 +14,7 @@ public class PlayerDataManagerWrap
 		{
 			new LuaMethod("GetInstance", GetInstance),
 			new LuaMethod("SetSupportData", SetSupportData),
+			new LuaMethod("GetUpgradeOptionLevel", GetUpgradeOptionLevel),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -43,6 +44,16 @@ public class PlayerDataManagerWrap
 		SupportPlayer arg0 = (SupportPlayer)LuaScriptMgr.GetNetObject(L, 2, typeof(SupportPlayer));
 		obj.SetSupportData(arg0);
 		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetUpgradeOptionLevel(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		UpgradeOptionType arg0 = (UpgradeOptionType)(int)LuaScriptMgr.GetNumber(L, 2);
+		LuaScriptMgr.Push(L, obj.GetUpgradeOptionLevel(arg0));
+		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

@@ -212,27 +212,33 @@ public class ServiceJobsTests : IDisposable
     // J69 technology
 
     [Fact]
-    public void Technology_LevelsFromTheServer_AndAnUpgradeRaisesOnlyItsOption()
+    public void Technology_TheUpgradeSceneRaisesTheOptionTapped_AndWantsTheGoldOfTheNextLevel()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
-        {
-            { "connector.upgradeHandler.getTechnologyData", Ok(@"{""UpSpLv"":1,""UpMaxLv"":2,""UpSkLv"":3,""UpCityLv"":4,""UpPlLv"":5,""UpCdLv"":6,""UpAtkLv"":7,""UpPoLv"":8}") },
-            { "connector.upgradeHandler.clickUpgrade", Ok("{}") },
-        });
-        NetManager.CommonDataReq.SendReqeustGetTechnologyData();
-        Assert.Equal(-1, AwaitReply("connector.upgradeHandler.getTechnologyData"));
-        PlayerDataManager data = PlayerDataManager.GetInstance();
-        Assert.Equal(4, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
-        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
+        ToLobby(new Dictionary<string, string> { { "connector.upgradeHandler.clickUpgrade", Ok("{}") } });
+        // The Recipe screen's technology button opens the scene: a row per option, level 0.
+        Tap("Lobby/Recipe");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Recipe));
+        Tap("Recipe/TechnologyButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Upgrade));
+        Transform wall = Panel("Upgrade/Options/4");
+        Assert.Equal("城墙生命", wall.Find("Name").GetComponent<UILabel>().text);
+        Assert.Equal("500", wall.Find("Cost").GetComponent<UILabel>().text);
 
-        // From Lua, as the technology screen asks: the wall HP option.
-        Lua("NetManager.UpgradeDataReq.SendRequestUpgrade(" + (int)UpgradeOptionType.CityHp + ")");
+        Tap("Upgrade/Options/4/Upgrade");
         Assert.Equal(-1, AwaitReply("connector.upgradeHandler.clickUpgrade"));
         Assert.Contains("\"TYPE\":4", Sent("connector.upgradeHandler.clickUpgrade"));
-        Assert.Equal(5, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
-        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
-        Assert.Equal(8, data.GetUpgradeOptionLevel(UpgradeOptionType.SoldierHp));
+        Assert.Equal(1, PlayerDataManager.GetInstance().GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
+        Assert.Equal("Lv.1", Panel("Upgrade/UpgradeComplete(Clone)").GetComponent<UpgradeComplete>().levelLabel.text);
+        EngineLoop.Step();
+        Assert.Equal("1", wall.Find("Level").GetComponent<UILabel>().text);
+        Assert.Equal("0", Panel("Upgrade/Options/1").Find("Level").GetComponent<UILabel>().text);
+
+        // Level 2 takes 2000 gold, more than the player's 1000: the box says so, nothing is sent.
+        Tap("Upgrade/Options/4/Upgrade");
+        Assert.Equal("金币不足", Panel("CostNotEnoughMessageBoxPanel").Find("Text").GetComponent<UILabel>().text);
+        Assert.Single(_server.Received.FindAll(m => m.Route == "connector.upgradeHandler.clickUpgrade"));
+        Tap("Upgrade/ReturnButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Recipe));
     }
 
     // ----------------------------------------------------------------------------------------

@@ -11,7 +11,8 @@ namespace NetManager
         private const string KEY_TYPE = "TYPE";
 
         /// <summary>
-        /// Option of the latest upgrade request, raised one level when its reply succeeds.
+        /// Option of the latest upgrade request, raised one level when its reply succeeds (the scene
+        /// shows UpgradeComplete on it).
         /// </summary>
         private static int _type;
 
@@ -35,6 +36,8 @@ namespace NetManager
             {
                 PlayerDataManager.GetInstance().UpgradeData.SetValue(netData.data);
                 PlayerDataManager.GetInstance().AddUpgradeOptionLevel(_type);
+                UpgradeComplete.Create(ManagerHelper.GetSceneManager().SceneRoot, SQLiteDataManager.GetInstance().GetUpgradeBaseData(_type),
+                    PlayerDataManager.GetInstance().GetUpgradeOptionLevel((UpgradeOptionType)_type));
             }
             EventHelper.OnRespone("connector.upgradeHandler.clickUpgrade", netData.errcode);
         }

@@ -15,12 +15,13 @@ CREATE TABLE monster (
     IsBoss INTEGER NOT NULL DEFAULT 0
 );
 
--- UpgradeCost: what upgrade option Type (UpgradeOptionType) gives at Level
+-- UpgradeCost: what upgrade option Type (UpgradeOptionType) gives at Level, and the gold (Cost) that Level takes
 CREATE TABLE upgradecost (
     Id INTEGER PRIMARY KEY,
     Level INTEGER NOT NULL,
     Type INTEGER NOT NULL,
-    Attribute REAL NOT NULL DEFAULT 0
+    Attribute REAL NOT NULL DEFAULT 0,
+    Cost INTEGER NOT NULL DEFAULT 0
 );
 
 -- SoldierUpgrade: exp of a soldier level (Lv) at a star (Grade)

@@ -68,16 +68,16 @@ INSERT INTO buff (Id, Type, Mount, Interval, TouchNum, EffectId, Attributes1, Fi
 INSERT INTO producebuff (Id, Attributes, FixedValue, Percent, DurTime, EffectId) VALUES
     (1, 'LimitCD', 0, -50, 10.0, 0);
 
--- What each technology option (Type, UpgradeOptionType 1-8) gives at levels 0-2.
-INSERT INTO upgradecost (Id, Level, Type, Attribute) VALUES
-    (101, 0, 1, 1.0), (102, 1, 1, 1.2), (103, 2, 1, 1.4),
-    (104, 0, 2, 20.0), (105, 1, 2, 25.0), (106, 2, 2, 30.0),
-    (107, 0, 3, 200.0), (108, 1, 3, 300.0), (109, 2, 3, 400.0),
-    (110, 0, 4, 2000.0), (111, 1, 4, 2500.0), (112, 2, 4, 3000.0),
-    (113, 0, 5, 0.0), (114, 1, 5, 5.0), (115, 2, 5, 10.0),
-    (116, 0, 6, 0.0), (117, 1, 6, 0.05), (118, 2, 6, 0.1),
-    (119, 0, 7, 0.0), (120, 1, 7, 10.0), (121, 2, 7, 20.0),
-    (122, 0, 8, 0.0), (123, 1, 8, 50.0), (124, 2, 8, 100.0);
+-- What each technology option (Type, UpgradeOptionType 1-8) gives at levels 0-2, and the gold each level takes.
+INSERT INTO upgradecost (Id, Level, Type, Attribute, Cost) VALUES
+    (101, 0, 1, 1.0, 0), (102, 1, 1, 1.2, 500), (103, 2, 1, 1.4, 2000),
+    (104, 0, 2, 20.0, 0), (105, 1, 2, 25.0, 500), (106, 2, 2, 30.0, 2000),
+    (107, 0, 3, 200.0, 0), (108, 1, 3, 300.0, 500), (109, 2, 3, 400.0, 2000),
+    (110, 0, 4, 2000.0, 0), (111, 1, 4, 2500.0, 500), (112, 2, 4, 3000.0, 2000),
+    (113, 0, 5, 0.0, 0), (114, 1, 5, 5.0, 500), (115, 2, 5, 10.0, 2000),
+    (116, 0, 6, 0.0, 0), (117, 1, 6, 0.05, 500), (118, 2, 6, 0.1, 2000),
+    (119, 0, 7, 0.0, 0), (120, 1, 7, 10.0, 500), (121, 2, 7, 20.0, 2000),
+    (122, 0, 8, 0.0, 0), (123, 1, 8, 50.0, 500), (124, 2, 8, 100.0, 2000);
 
 -- The wall cannon by technology level (UpSkLv).
 INSERT INTO artillery (Id, Level, AtkRange, CD) VALUES

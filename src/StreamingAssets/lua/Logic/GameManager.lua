@@ -13,6 +13,7 @@ require "Controller/GoldFightPrepare"
 require "Controller/Arena"
 require "Controller/AncientBattle"
 require "Controller/LotteryResult"
+require "Controller/Upgrade"
 require "Controller/BattleSettle"
 
 GameManager = {}

@@ -1,0 +1,48 @@
+-- The technology scene (Upgrade, opened by the Recipe screen's technology button): a row per upgrade
+-- option of the "upgrade" table (its text, the player's level of it and the gold the next level
+-- takes, from the upgradecost rows; none past the last level). Upgrade sends the option's upgrade
+-- when the player has the gold, else the not-enough box shows; the reply (whose handler raises the
+-- level and shows UpgradeComplete) shows the rows again. Return goes back to the Recipe.
+Upgrade = {}
+
+local GOLD = 3
+
+-- The gold of the option's next level; nil past the last level.
+local function nextCost(id)
+    local level = PlayerDataManager.GetInstance():GetUpgradeOptionLevel(id)
+    local cost = LuaFramework.LuaHelper.GetDBDataManager():GetUpgradeCostData(level + 1, id)
+    return level, cost ~= nil and cost.Cost or nil
+end
+
+local function show(obj, options)
+    for i = 0, options.Count - 1 do
+        local row = child(obj, 'Options/' .. options:get_Item(i).Id)
+        local level, cost = nextCost(options:get_Item(i).Id)
+        label(row, 'Level').text = tostring(level)
+        label(row, 'Cost').text = cost ~= nil and tostring(cost) or '-'
+    end
+end
+
+function Upgrade.Awake(obj)
+    local options = LuaFramework.LuaHelper.GetDBDataManager():GetUpgradeData()
+    for i = 0, options.Count - 1 do
+        local id = options:get_Item(i).Id
+        local row = child(obj, 'Options/' .. id)
+        label(row, 'Name').text = options:get_Item(i).Desc
+        behaviour(obj):AddClick(child(row, 'Upgrade'), function()
+            local _, cost = nextCost(id)
+            if cost ~= nil and LuaFramework.LuaHelper.isNotCostEnough(GOLD, cost) then
+                NetManager.UpgradeDataReq.SendRequestUpgrade(id)
+            end
+        end)
+    end
+    show(obj, options)
+    behaviour(obj):AddOnSocket('connector.upgradeHandler.clickUpgrade', function(data)
+        if errcode(data) == -1 then
+            show(obj, options)
+        end
+    end)
+    behaviour(obj):AddClick(child(obj, 'ReturnButton'), function()
+        LuaFramework.LuaHelper.GetSceneManager():ChangeSceneWithAnim('Recipe')
+    end)
+end
