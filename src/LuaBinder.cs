@@ -163,6 +163,9 @@ public static class LuaBinder
 			case "FightDataManagerWrap":
 				FightDataManagerWrap.Register(L);
 				break;
+			case "FromSourceControllerWrap":
+				FromSourceControllerWrap.Register(L);
+				break;
 			case "GameListenerWrap":
 				GameListenerWrap.Register(L);
 				break;

@@ -525,7 +525,10 @@ public class ServiceJobsTests : IDisposable
     {
         replies["connector.entryHandler.entry"] = Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
             ""Level"":10,""Gold"":" + gold + @",""ATeamList"":[1,2,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1]}}");
-        replies["connector.soldierHandler.sendPlayerSoldier"] = Ok(Soldiers);
+        if (!replies.ContainsKey("connector.soldierHandler.sendPlayerSoldier"))
+        {
+            replies["connector.soldierHandler.sendPlayerSoldier"] = Ok(Soldiers);
+        }
         ToLobby(replies);
         Tap("Lobby/Team");
         Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Team));
@@ -592,6 +595,43 @@ public class ServiceJobsTests : IDisposable
         Assert.Null(_gameData.GetPlayerSoldier(4));
         Assert.NotNull(_gameData.GetPlayerSoldier(3));
         Assert.Equal(1060, _gameData.GetPlayerInfo().Gold);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J74 material source
+
+    [Fact]
+    public void MaterialSource_AMaterialOfTheEvolveScreenAndOfTheBagOpensTheStagesThatDropIt()
+    {
+        // Archer 4 is at the star evolve (its box's evolve button opens the screen on it); the bag
+        // holds three evolve stones (2001).
+        TeamController team = ToTeam(1000, new Dictionary<string, string>
+        {
+            { "connector.soldierHandler.sendPlayerSoldier", Ok(Soldiers.Replace(@"""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0", @"""Evolve"":4,""Exp"":0,""Food"":3.0,""IsTeam"":0")) },
+            { "connector.itemHandler.sendPlayerItem", Ok(@"[{""Id"":101,""ItemId"":2001,""Type"":7,""Num"":3,""Level"":0,""SoldierId"":-1}]") },
+        });
+        Tap(Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 4).gameObject);
+        Panel("TeamSoldierInfoPanel");
+        Tap("TeamSoldierInfoPanel/Evolve");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.SoldierCompound));
+        EngineLoop.Step();
+
+        // Its second material, the high evolve stone, drops in stages 4 to 6 and the expedition's second.
+        Tap("SoldierCompound/Main/EvolvePanel/Stuff1");
+        Transform stages = Panel("MaterialSynthesisPanel").Find("Grid");
+        Assert.Equal(4, stages.childCount);
+        Assert.Equal("-第2-1关", stages.GetChild(0).GetComponent<CopiesInfo>().m_CopiesName.text);
+        Tap("MaterialSynthesisPanel/Close");
+
+        // The materials button: the bag's stones, whose row opens the panel on them.
+        Tap("SoldierCompound/Main/EvolvePanel/MyStuffButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.AdvancedMaterial));
+        Assert.Equal("2001 x3", Panel("AdvancedMaterial/Materials/1").Find("Item").GetComponent<UILabel>().text);
+        Assert.False(Panel("AdvancedMaterial/Materials/2").gameObject.activeSelf);
+        Tap("AdvancedMaterial/Materials/1");
+        Assert.Equal("-第1-1关", Panel("MaterialSynthesisPanel").Find("Grid").GetChild(0).GetComponent<CopiesInfo>().m_CopiesName.text);
+        Tap("AdvancedMaterial/ReturnButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.SoldierCompound));
     }
 
     // ----------------------------------------------------------------------------------------

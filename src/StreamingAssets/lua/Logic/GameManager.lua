@@ -14,6 +14,7 @@ require "Controller/Arena"
 require "Controller/AncientBattle"
 require "Controller/LotteryResult"
 require "Controller/Upgrade"
+require "Controller/AdvancedMaterial"
 require "Controller/BattleSettle"
 
 GameManager = {}
