@@ -635,6 +635,23 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
+    // J58 friends: adding one
+
+    [Fact]
+    public void AddFriend_TheInputBoxSendsThePlayerIdTyped_AndTheReplyShowsItsBox()
+    {
+        ToLobby(new Dictionary<string, string> { { "connector.friendHandler.searchFriend", Ok("{}") } });
+        Tap("Lobby/Friend");
+        Panel("FriendPanel");
+        Tap("FriendPanel/Page1/AddButton");
+        Panel("InputBoxPanel").Find("Input").GetComponent<UIInput>().value = "20001";
+        Tap("InputBoxPanel/Ok");
+        Assert.Equal(-1, AwaitReply("connector.friendHandler.searchFriend"));
+        Assert.Contains("\"TARGET\":20001", Sent("connector.friendHandler.searchFriend"));
+        Assert.Equal("添加好友成功", Panel("MessageBoxPanel").Find("Text").GetComponent<UILabel>().text);
+    }
+
+    // ----------------------------------------------------------------------------------------
     // J67 activities
 
     [Fact]

@@ -1,7 +1,16 @@
--- The friends panel (CtrlManager "Friend"/"Friend", from the lobby): FriendController runs the screen;
--- the close button closes the panel.
+-- The friends panel (CtrlManager "Friend"/"Friend", from the lobby): FriendController runs the screen
+-- (and shows the box of the add request's reply); the add button opens the input box for the player id
+-- to add and sends it; the close button closes the panel.
 FriendPanel = {}
 
 function FriendPanel.Awake(obj)
+    behaviour(obj):AddClick(child(obj, 'Page1/AddButton'), function()
+        CtrlManager.CreateCtrl('Shared', 'InputBox', '添加好友', function(ok, text)
+            local uid = tonumber(text)
+            if ok and uid ~= nil then
+                NetManager.FriendDataReq.SendRequestSearthFriendData(uid)
+            end
+        end)
+    end)
     behaviour(obj):AddClick(child(obj, 'Close'), function() destroy(obj) end)
 end
