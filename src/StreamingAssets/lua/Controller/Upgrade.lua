@@ -7,19 +7,21 @@ Upgrade = {}
 
 local GOLD = 3
 
+local function level(id)
+    return PlayerDataManager.GetInstance():GetUpgradeOptionLevel(id)
+end
+
 -- The gold of the option's next level; nil past the last level.
 local function nextCost(id)
-    local level = PlayerDataManager.GetInstance():GetUpgradeOptionLevel(id)
-    local cost = LuaFramework.LuaHelper.GetDBDataManager():GetUpgradeCostData(level + 1, id)
-    return level, cost ~= nil and cost.Cost or nil
+    local row = LuaFramework.LuaHelper.GetDBDataManager():GetUpgradeCostData(level(id) + 1, id)
+    return row ~= nil and row.Cost or nil
 end
 
 local function show(obj, options)
     for i = 0, options.Count - 1 do
-        local row = child(obj, 'Options/' .. options:get_Item(i).Id)
-        local level, cost = nextCost(options:get_Item(i).Id)
-        label(row, 'Level').text = tostring(level)
-        label(row, 'Cost').text = cost ~= nil and tostring(cost) or '-'
+        local id = options:get_Item(i).Id
+        label(obj, 'Options/' .. id .. '/Level').text = tostring(level(id))
+        label(obj, 'Options/' .. id .. '/Cost').text = tostring(nextCost(id) or '-')
     end
 end
 
@@ -30,7 +32,7 @@ function Upgrade.Awake(obj)
         local row = child(obj, 'Options/' .. id)
         label(row, 'Name').text = options:get_Item(i).Desc
         behaviour(obj):AddClick(child(row, 'Upgrade'), function()
-            local _, cost = nextCost(id)
+            local cost = nextCost(id)
             if cost ~= nil and LuaFramework.LuaHelper.isNotCostEnough(GOLD, cost) then
                 NetManager.UpgradeDataReq.SendRequestUpgrade(id)
             end
