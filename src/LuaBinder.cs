@@ -163,6 +163,9 @@ public static class LuaBinder
 			case "FightDataManagerWrap":
 				FightDataManagerWrap.Register(L);
 				break;
+			case "FromSourceControllerWrap":
+				FromSourceControllerWrap.Register(L);
+				break;
 			case "GameListenerWrap":
 				GameListenerWrap.Register(L);
 				break;
@@ -888,6 +891,12 @@ public static class LuaBinder
 				break;
 			case "UIWrapContentWrap":
 				UIWrapContentWrap.Register(L);
+				break;
+			case "UpgradeBaseWrap":
+				UpgradeBaseWrap.Register(L);
+				break;
+			case "UpgradeCostWrap":
+				UpgradeCostWrap.Register(L);
 				break;
 			// This is the last case. Any name not listed above falls out of the switch with no
 			// registration, while its entry remains in wrapList.

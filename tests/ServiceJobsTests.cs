@@ -241,27 +241,33 @@ public class ServiceJobsTests : IDisposable
     // J69 technology
 
     [Fact]
-    public void Technology_LevelsFromTheServer_AndAnUpgradeRaisesOnlyItsOption()
+    public void Technology_TheUpgradeSceneRaisesTheOptionTapped_AndWantsTheGoldOfTheNextLevel()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
-        {
-            { "connector.upgradeHandler.getTechnologyData", Ok(@"{""UpSpLv"":1,""UpMaxLv"":2,""UpSkLv"":3,""UpCityLv"":4,""UpPlLv"":5,""UpCdLv"":6,""UpAtkLv"":7,""UpPoLv"":8}") },
-            { "connector.upgradeHandler.clickUpgrade", Ok("{}") },
-        });
-        NetManager.CommonDataReq.SendReqeustGetTechnologyData();
-        Assert.Equal(-1, AwaitReply("connector.upgradeHandler.getTechnologyData"));
-        PlayerDataManager data = PlayerDataManager.GetInstance();
-        Assert.Equal(4, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
-        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
+        ToLobby(new Dictionary<string, string> { { "connector.upgradeHandler.clickUpgrade", Ok("{}") } });
+        // The Recipe screen's technology button opens the scene: a row per option, level 0.
+        Tap("Lobby/Recipe");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Recipe));
+        Tap("Recipe/TechnologyButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Upgrade));
+        Transform wall = Panel("Upgrade/Options/4");
+        Assert.Equal("城墙生命", wall.Find("Name").GetComponent<UILabel>().text);
+        Assert.Equal("500", wall.Find("Cost").GetComponent<UILabel>().text);
 
-        // From Lua, as the technology screen asks: the wall HP option.
-        Lua("NetManager.UpgradeDataReq.SendRequestUpgrade(" + (int)UpgradeOptionType.CityHp + ")");
+        Tap("Upgrade/Options/4/Upgrade");
         Assert.Equal(-1, AwaitReply("connector.upgradeHandler.clickUpgrade"));
         Assert.Contains("\"TYPE\":4", Sent("connector.upgradeHandler.clickUpgrade"));
-        Assert.Equal(5, data.GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
-        Assert.Equal(6, data.GetUpgradeOptionLevel(UpgradeOptionType.SkillCD));
-        Assert.Equal(8, data.GetUpgradeOptionLevel(UpgradeOptionType.SoldierHp));
+        Assert.Equal(1, PlayerDataManager.GetInstance().GetUpgradeOptionLevel(UpgradeOptionType.CityHp));
+        Assert.Equal("Lv.1", Panel("Upgrade/UpgradeComplete(Clone)").GetComponent<UpgradeComplete>().levelLabel.text);
+        EngineLoop.Step();
+        Assert.Equal("1", wall.Find("Level").GetComponent<UILabel>().text);
+        Assert.Equal("0", Panel("Upgrade/Options/1").Find("Level").GetComponent<UILabel>().text);
+
+        // Level 2 takes 2000 gold, more than the player's 1000: the box says so, nothing is sent.
+        Tap("Upgrade/Options/4/Upgrade");
+        Assert.Equal("金币不足", Panel("CostNotEnoughMessageBoxPanel").Find("Text").GetComponent<UILabel>().text);
+        Assert.Single(_server.Received.FindAll(m => m.Route == "connector.upgradeHandler.clickUpgrade"));
+        Tap("Upgrade/ReturnButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Recipe));
     }
 
     // ----------------------------------------------------------------------------------------
@@ -293,35 +299,39 @@ public class ServiceJobsTests : IDisposable
     // J72 mail
 
     [Fact]
-    public void Mail_ListFromLua_ReceiveOneThenAll_GivesTheAttachments()
+    public void Mail_ThePanelListsTheMail_ReceiveOneThenAll_ShowsTheAttachmentsGained()
     {
-        CreateManagers();
-        Connect(new Dictionary<string, string>
+        ToLobby(new Dictionary<string, string>
         {
             { "connector.mailHandler.getMailData", Ok(@"{""MailVersion"":2,""Mails"":[
                 {""Id"":1,""Type"":1,""AddTime"":100,""ItemType"":3,""ItemId"":0,""Num"":10},
                 {""Id"":2,""Type"":1,""AddTime"":200,""ItemType"":2,""ItemId"":0,""Num"":5},
                 {""Id"":3,""Type"":1,""AddTime"":300,""ItemType"":2,""ItemId"":0,""Num"":6}]}") },
+            { "connector.mailHandler.receiveMail", Ok(@"{""IsAll"":0,""MailId"":2,""Items"":[{""Type"":2,""KeyId"":0,""Num"":5}]}") },
         });
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestGetMailData()");
-        Assert.Equal(-1, AwaitReply("connector.mailHandler.getMailData"));
-        Assert.Equal(3, _gameData.GetMailDataList().Count);
+        // The Lobby's button asks for the mail; the reply opens the panel, a row per mail.
+        Tap("Lobby/Mail");
+        Transform mails = Panel("MailPanel").Find("Mails");
+        Assert.Equal("2=0 x5", mails.Find("2/Item").GetComponent<UILabel>().text);
+        Assert.False(mails.Find("4").gameObject.activeSelf);
 
-        _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":0,""MailId"":2,""Items"":[{""Type"":2,""KeyId"":0,""Num"":5}]}"));
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveMail(2)");
+        Tap("MailPanel/Mails/2/Receive");
         Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
         Assert.Contains("\"MAILID\":2", Sent("connector.mailHandler.receiveMail"));
         Assert.Equal(55, _gameData.GetPlayerInfo().Diamond);
-        Assert.Equal(new[] { 1, 3 }, _gameData.GetMailDataList().ConvertAll(m => m.Id).ToArray());
+        EngineLoop.Step();
+        Assert.Equal("2=0 x6", mails.Find("2/Item").GetComponent<UILabel>().text);
+        Assert.False(mails.Find("3").gameObject.activeSelf);
+        Assert.Equal("2=0 x5", Panel("RewardBoxPanel").Find("Items").GetComponent<UILabel>().text);
 
         _server.SetReply("connector.mailHandler.receiveMail", Ok(@"{""IsAll"":1,""MailId"":-1,""Items"":[{""Type"":3,""KeyId"":0,""Num"":10},{""Type"":2,""KeyId"":0,""Num"":6}]}"));
-        Lua("LuaFramework.LuaNetworkHelper.SendRequestReceiveAllMail()");
+        Tap("MailPanel/ReceiveAll");
         Assert.Equal(-1, AwaitReply("connector.mailHandler.receiveMail"));
         Assert.Contains("\"ISALL\":1", Sent("connector.mailHandler.receiveMail"));
-        Assert.Equal(61, _gameData.GetPlayerInfo().Diamond);
         Assert.Equal(1010, _gameData.GetPlayerInfo().Gold);
-        Assert.Empty(_gameData.GetMailDataList());
-        Assert.Empty(PlayerDataManager.GetInstance().MailDataList);
+        EngineLoop.Step();
+        Assert.False(mails.Find("1").gameObject.activeSelf);
+        Assert.Equal(2, ((List<CommonItem>)Lua("return CtrlManager.GetCtrl('RewardBox').args[1]")[0]).Count);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -544,7 +554,10 @@ public class ServiceJobsTests : IDisposable
     {
         replies["connector.entryHandler.entry"] = Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
             ""Level"":10,""Gold"":" + gold + @",""ATeamList"":[1,2,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1]}}");
-        replies["connector.soldierHandler.sendPlayerSoldier"] = Ok(Soldiers);
+        if (!replies.ContainsKey("connector.soldierHandler.sendPlayerSoldier"))
+        {
+            replies["connector.soldierHandler.sendPlayerSoldier"] = Ok(Soldiers);
+        }
         ToLobby(replies);
         Tap("Lobby/Team");
         Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Team));
@@ -611,6 +624,60 @@ public class ServiceJobsTests : IDisposable
         Assert.Null(_gameData.GetPlayerSoldier(4));
         Assert.NotNull(_gameData.GetPlayerSoldier(3));
         Assert.Equal(1060, _gameData.GetPlayerInfo().Gold);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J74 material source
+
+    [Fact]
+    public void MaterialSource_AMaterialOfTheEvolveScreenAndOfTheBagOpensTheStagesThatDropIt()
+    {
+        // Archer 4 is at the star evolve (its box's evolve button opens the screen on it); the bag
+        // holds three evolve stones (2001).
+        TeamController team = ToTeam(1000, new Dictionary<string, string>
+        {
+            { "connector.soldierHandler.sendPlayerSoldier", Ok(Soldiers.Replace(@"""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0", @"""Evolve"":4,""Exp"":0,""Food"":3.0,""IsTeam"":0")) },
+            { "connector.itemHandler.sendPlayerItem", Ok(@"[{""Id"":101,""ItemId"":2001,""Type"":7,""Num"":3,""Level"":0,""SoldierId"":-1}]") },
+        });
+        Tap(Array.Find(team.wrapContent.GetComponentsInChildren<SoldierCard>(), c => c.GetSoldier().id == 4).gameObject);
+        Panel("TeamSoldierInfoPanel");
+        Tap("TeamSoldierInfoPanel/Evolve");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.SoldierCompound));
+        EngineLoop.Step();
+
+        // Its second material, the high evolve stone, drops in stages 4 to 6 and the expedition's second.
+        Tap("SoldierCompound/Main/EvolvePanel/Stuff1");
+        Transform stages = Panel("MaterialSynthesisPanel").Find("Grid");
+        Assert.Equal(4, stages.childCount);
+        Assert.Equal("-第2-1关", stages.GetChild(0).GetComponent<CopiesInfo>().m_CopiesName.text);
+        Tap("MaterialSynthesisPanel/Close");
+
+        // The materials button: the bag's stones, whose row opens the panel on them.
+        Tap("SoldierCompound/Main/EvolvePanel/MyStuffButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.AdvancedMaterial));
+        Assert.Equal("2001 x3", Panel("AdvancedMaterial/Materials/1").Find("Item").GetComponent<UILabel>().text);
+        Assert.False(Panel("AdvancedMaterial/Materials/2").gameObject.activeSelf);
+        Tap("AdvancedMaterial/Materials/1");
+        Assert.Equal("-第1-1关", Panel("MaterialSynthesisPanel").Find("Grid").GetChild(0).GetComponent<CopiesInfo>().m_CopiesName.text);
+        Tap("AdvancedMaterial/ReturnButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.SoldierCompound));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J58 friends: adding one
+
+    [Fact]
+    public void AddFriend_TheInputBoxSendsThePlayerIdTyped_AndTheReplyShowsItsBox()
+    {
+        ToLobby(new Dictionary<string, string> { { "connector.friendHandler.searchFriend", Ok("{}") } });
+        Tap("Lobby/Friend");
+        Panel("FriendPanel");
+        Tap("FriendPanel/Page1/AddButton");
+        Panel("InputBoxPanel").Find("Input").GetComponent<UIInput>().value = "20001";
+        Tap("InputBoxPanel/Ok");
+        Assert.Equal(-1, AwaitReply("connector.friendHandler.searchFriend"));
+        Assert.Contains("\"TARGET\":20001", Sent("connector.friendHandler.searchFriend"));
+        Assert.Equal("添加好友成功", Panel("MessageBoxPanel").Find("Text").GetComponent<UILabel>().text);
     }
 
     // ----------------------------------------------------------------------------------------

@@ -13,6 +13,8 @@ require "Controller/GoldFightPrepare"
 require "Controller/Arena"
 require "Controller/AncientBattle"
 require "Controller/LotteryResult"
+require "Controller/Upgrade"
+require "Controller/AdvancedMaterial"
 require "Controller/BattleSettle"
 
 GameManager = {}
