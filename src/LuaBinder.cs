@@ -889,6 +889,9 @@ public static class LuaBinder
 			case "UIWrapContentWrap":
 				UIWrapContentWrap.Register(L);
 				break;
+			case "VeNoticeDataWrap":
+				VeNoticeDataWrap.Register(L);
+				break;
 			// This is the last case. Any name not listed above falls out of the switch with no
 			// registration, while its entry remains in wrapList.
 			case "WWWWrap":

@@ -1,7 +1,8 @@
 /// <summary>
 /// Operator notice reply (PlayerDataManager.veNoticeData), handed to Lua by
-/// LuaHelper.GetNoticeData; nothing in the client's C# reads its contents.
+/// LuaHelper.GetNoticeData; the notice panel (Lua "Shared/VeNotice") shows its Content.
 /// </summary>
 public class VeNoticeData
 {
+    public string Content { get; set; }
 }
