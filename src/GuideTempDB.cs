@@ -1,8 +1,10 @@
 /// <summary>
-/// Row of table "guidestep": one step (Id) of a guide (Guide).
+/// Row of table "guidestep": one step (Id) of a guide (Guide) and the text it shows (Desc, a
+/// language-table key).
 /// </summary>
 public class GuideTempDB
 {
     public int Id { get; set; }
     public int Guide { get; set; }
+    public string Desc { get; set; }
 }

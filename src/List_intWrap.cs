@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds System.Collections.Generic.List<int> to Lua as "List_int". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds System.Collections.Generic.List<int> to Lua as "List_int": Contains, which the Lobby's script
+/// asks of the guides the player has done, with its base type's members reachable through it.
 /// </summary>
 public class List_intWrap
 {
@@ -10,6 +10,7 @@ public class List_intWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("Contains", Contains),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -20,6 +21,15 @@ public class List_intWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<int>));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Contains(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		System.Collections.Generic.List<int> obj = (System.Collections.Generic.List<int>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List<int>");
+		LuaScriptMgr.Push(L, obj.Contains((int)LuaScriptMgr.GetNumber(L, 2)));
 		return 1;
 	}
 }

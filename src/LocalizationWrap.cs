@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// Binds Localization to Lua as "Localization". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds Localization to Lua as "Localization": the current language, which the LanguageLoading
+/// scene's script sets to load the chosen language's text, with its base type's members reachable
+/// through it.
 /// </summary>
 public class LocalizationWrap
 {
@@ -12,7 +13,10 @@ public class LocalizationWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("language", get_language, set_language),
+		};
 		LuaScriptMgr.RegisterLib(L, "Localization", typeof(Localization), regs, fields, typeof(object));
 	}
 
@@ -21,5 +25,19 @@ public class LocalizationWrap
 	{
 		LuaScriptMgr.Push(L, typeof(Localization));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_language(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, Localization.language);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_language(IntPtr L)
+	{
+		Localization.language = LuaScriptMgr.GetLuaString(L, 3);
+		return 0;
 	}
 }

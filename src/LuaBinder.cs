@@ -172,6 +172,12 @@ public static class LuaBinder
 			case "GoldCopiesDataWrap":
 				GoldCopiesDataWrap.Register(L);
 				break;
+			case "GuideChildDataWrap":
+				GuideChildDataWrap.Register(L);
+				break;
+			case "GuideDBWrap":
+				GuideDBWrap.Register(L);
+				break;
 			case "IEnumeratorWrap":
 				IEnumeratorWrap.Register(L);
 				break;

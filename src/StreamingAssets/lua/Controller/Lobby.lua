@@ -1,7 +1,7 @@
 -- The Lobby scene's screen: one button per screen the lobby leads to. A scene button changes to its
 -- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail,
 -- the collection and the activities first ask for their data, whose reply opens them (as the recipe
--- screen does for the lottery).
+-- screen does for the lottery). A player who lacks a guide is led through the first one he lacks.
 Lobby = {}
 
 -- Button name -> the scene it opens.
@@ -40,6 +40,38 @@ local requests = {
         'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
 }
 
+-- The first guide of the guide table that the player hasn't done starts: the guide mask shows its
+-- steps' text, the next one at each tap on it; after the last step the guide is finished (and
+-- reported to the server).
+local function startGuide(obj)
+    local gameData = LuaFramework.LuaHelper.GetGameDataManager()
+    local db = LuaFramework.LuaHelper.GetDBDataManager()
+    local done = gameData:GetCurrentGuide()
+    local guides = db:GetGuideData()
+    for i = 0, guides.Count - 1 do
+        local id = guides:get_Item(i).Id
+        if not done:Contains(id) then
+            local steps = db:GetGuideChildListByGuide(id)
+            local mask = child(obj, 'Guide')
+            local step = 0
+            local function nextStep()
+                if step == steps.Count then
+                    mask:SetActive(false)
+                    gameData:FinishGuide()
+                    return
+                end
+                label(obj, 'Guide/Text').text = steps:get_Item(step).Desc
+                step = step + 1
+            end
+            gameData:StartGuide(id)
+            mask:SetActive(true)
+            behaviour(obj):AddClick(mask, nextStep)
+            nextStep()
+            return
+        end
+    end
+end
+
 function Lobby.Awake(obj)
     local lua = behaviour(obj)
     for name, scene in pairs(scenes) do
@@ -56,4 +88,5 @@ function Lobby.Awake(obj)
             end
         end)
     end
+    startGuide(obj)
 end
