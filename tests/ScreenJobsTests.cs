@@ -110,9 +110,13 @@ public abstract class WalkTests : IDisposable
         return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
     }
 
-    /// <summary>The login button tapped, the shipped server entry pointed at the stand-in.</summary>
+    /// <summary>
+    /// The login button tapped, the shipped server entry pointed at the stand-in; the player has done
+    /// the guides, so the Lobby starts none.
+    /// </summary>
     protected void LogIn()
     {
+        _server.SetReply("connector.playerHandler.sendGuide", "{\"code\":200,\"errcode\":-1,\"data\":[1,2]}");
         ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
         EngineLoop.Step();
         Tap("Login/LoginButton");

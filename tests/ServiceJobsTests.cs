@@ -648,7 +648,8 @@ public class ServiceJobsTests : IDisposable
     /// <summary>
     /// The game started as the Player starts it, the login button tapped (the shipped server entry
     /// pointed at the stand-in, whose entry reply is a player of level 10 with 1000 gold, 50 diamonds
-    /// and head 1001; the other replies given: route → reply body) and run to the Lobby.
+    /// and head 1001 who has done the guides; the other replies given: route → reply body) and run to
+    /// the Lobby.
     /// </summary>
     private void ToLobby(Dictionary<string, string> replies)
     {
@@ -656,6 +657,7 @@ public class ServiceJobsTests : IDisposable
             ""Nick"":""tester"",""Level"":10,""CurExp"":37,""Gold"":1000,""Diamond"":50,""HeadId"":1001}}"));
         _server.SetReply("connector.battleHandler.getCopiesData", Ok(@"{""chapter"":[],""specialInfo"":[],""star"":[]}"));
         _server.SetReply("connector.playerHandler.getDataVersion", Ok(@"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}"));
+        _server.SetReply("connector.playerHandler.sendGuide", Ok("[1,2]"));
         foreach (KeyValuePair<string, string> reply in replies)
         {
             _server.SetReply(reply.Key, reply.Value);

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Color, Color32, Rect, Bounds and LayerMask (headless value types; LayerMask knows
-// Unity's built-in layers plus this game's user layer "Role" = 8).
+// Unity's built-in layers plus this game's user layers "Role" = 8 and "Guide" = 9).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -83,10 +83,10 @@ namespace UnityEngine
     {
         int m_Mask;
 
-        /// Unity's built-in layers, the UI layer, and the game's user layer "Role" (8).
+        /// Unity's built-in layers, the UI layer, and the game's user layers "Role" (8) and "Guide" (9).
         static readonly Dictionary<string, int> s_Layers = new Dictionary<string, int>
         {
-            { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 }, { "Role", 8 },
+            { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 }, { "Role", 8 }, { "Guide", 9 },
         };
 
         public int value { get { return m_Mask; } set { m_Mask = value; } }
