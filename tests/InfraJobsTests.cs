@@ -502,4 +502,130 @@ end
         Assert.False(tip.m_LoadingPanel.activeSelf);
         Assert.NotNull(LoadingDataTip.Instance);
     }
+
+    // ----------------------------------------------------------------------------------------
+    // From the Lobby: the options' notice, settings page and language (J71), task names (J67), guide (J70)
+
+    private static string Ok(string data)
+    {
+        return "{\"code\":200,\"errcode\":-1,\"data\":" + data + "}";
+    }
+
+    /// <summary>
+    /// The game started as the Player starts it, the login tapped (the shipped server entry pointed at
+    /// the stand-in, a player of level 10 who has done the guides, the replies given: route, body, ...)
+    /// and run to the Lobby.
+    /// </summary>
+    private void ToLobby(params string[] replies)
+    {
+        _server.SetReply("connector.entryHandler.entry", Ok("{\"Status\":1,\"ServerTime\":100000,\"Player\":{\"GUID\":\"10001\",\"Id\":10001,\"Nick\":\"tester\",\"Level\":10}}"));
+        _server.SetReply("connector.battleHandler.getCopiesData", Ok("{\"chapter\":[],\"specialInfo\":[],\"star\":[]}"));
+        _server.SetReply("connector.playerHandler.getDataVersion", Ok("{\"activityVersion\":0,\"taskVersion\":0,\"mailVersion\":0}"));
+        _server.SetReply("connector.playerHandler.sendGuide", Ok("[1,2]"));
+        for (int i = 0; i < replies.Length; i += 2)
+        {
+            _server.SetReply(replies[i], replies[i + 1]);
+        }
+        _server.Start(0);
+        TestWorld.StartGame();
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
+        EngineLoop.Step();
+        Tap("Login/LoginButton");
+        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Lobby), "not in the Lobby");
+        EngineLoop.Step();
+    }
+
+    /// <summary>The object at path below the UI camera, once frames have brought it up.</summary>
+    private static Transform Panel(string path)
+    {
+        Assert.True(TestWorld.RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find(path) != null), "no " + path);
+        return GameObject.FindWithTag("MainCamera").transform.Find(path);
+    }
+
+    /// <summary>A player's tap, as UICamera delivers a click, on the object at path below the UI camera.</summary>
+    private static void Tap(string path)
+    {
+        UICamera.Notify(Panel(path).gameObject, "OnClick", null);
+    }
+
+    private static string Text(string path)
+    {
+        return Panel(path).GetComponent<UILabel>().text;
+    }
+
+    [Fact]
+    public void J71_TheNoticeReplyOpensTheNoticeBoxWithItsText_CloseClosesIt()
+    {
+        ToLobby("connector.activityHandler.getVeNotice", Ok("{\"Content\":\"Maintenance at 10:00\"}"));
+        Tap("Lobby/Option");
+        Tap("OptionPanel/Profile/Buttons/Option");
+        Tap("OptionPanel/Settings/Notice");
+
+        Assert.Equal("Maintenance at 10:00", Text("VeNoticePanel/Text"));
+        Tap("VeNoticePanel/Close");
+        EngineLoop.Step();
+        Assert.True(GameObject.FindWithTag("MainCamera").transform.Find("VeNoticePanel") == null);
+    }
+
+    [Fact]
+    public void J71_ClosingTheSettingsPageShowsTheProfileAgain()
+    {
+        ToLobby();
+        Tap("Lobby/Option");
+        Transform option = Panel("OptionPanel");
+        Tap("OptionPanel/Profile/Buttons/Option");
+        Assert.False(option.Find("Profile").gameObject.activeSelf);
+
+        Tap("OptionPanel/Settings/Close");
+
+        Assert.False(option.Find("Settings").gameObject.activeSelf);
+        Assert.True(option.Find("Profile").gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void J71_ChoosingEnglish_LoadsItsTablesAndText_AndReturnsToTheLobbyInEnglish()
+    {
+        ToLobby("connector.playerHandler.sendGuide", Ok("[]"));
+        Assert.Equal("欢迎你，指挥官！点击屏幕继续。", Text("Lobby/Guide/Text"));
+        Tap("Lobby/Option");
+        Tap("OptionPanel/Profile/Buttons/Option");
+        Tap("OptionPanel/Settings/LanguageBut");
+        Tap("OptionPanel/Language/Grid/2");
+        Tap("OptionPanel/Language/Confirm");
+
+        Assert.True(TestWorld.RunFramesUntil(() => Text("Lobby/Guide/Text") == "Welcome, commander! Tap the screen to go on."));
+        Assert.Equal("English", ResourcesManager.PlayerPrefsGetString("Language", ""));
+        Assert.Equal("Not enough gold", Localization.Get("SoldierEvolveController_warn1"));
+        Assert.Equal("Swordsman", ManagerHelper.GetDBDataManager().GetSoldierBase(500101).Name);
+        TestWorld.NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J67_TaskRowsShowTheTasksNames()
+    {
+        ToLobby("connector.taskHandler.getTaskData", Ok("{\"task\":[{\"id\":12,\"Type\":2,\"status\":1,\"progress\":5}],\"endTask\":[],\"monthDay\":4}"));
+        Tap("Lobby/Task");
+
+        Assert.True(TestWorld.RunFramesUntil(() => Text("TaskPanel/Scroll/Wrap/Task0/Name") != ""));
+        Assert.Equal("招募5名士兵", Text("TaskPanel/Scroll/Wrap/Task0/Name"));
+    }
+
+    [Fact]
+    public void J70_TheLobbyLeadsThroughTheFirstGuideThePlayerLacks_StepByStep_AndReportsItsEnd()
+    {
+        ToLobby("connector.playerHandler.sendGuide", Ok("[1]"), "connector.playerHandler.addGuide", Ok("{}"));
+        Transform guide = Panel("Lobby/Guide");
+        Assert.True(guide.gameObject.activeSelf);
+        Assert.Equal(2, GuideHelpManager.GetInstance().currentId);
+        Assert.Equal("在“队伍”中挑选出战的士兵。", Text("Lobby/Guide/Text"));
+
+        Tap("Lobby/Guide");
+        Assert.Equal("完成任务可以领取丰厚奖励。", Text("Lobby/Guide/Text"));
+        Tap("Lobby/Guide");
+
+        Assert.False(guide.gameObject.activeSelf);
+        Assert.Equal(0, GuideHelpManager.GetInstance().currentId);
+        Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.playerHandler.addGuide")));
+        Assert.Contains("\"KEYID\":[2]", _server.Received.Find(m => m.Route == "connector.playerHandler.addGuide").Body);
+    }
 }
