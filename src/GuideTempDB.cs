@@ -1,6 +1,6 @@
 /// <summary>
-/// Row of table "guidestep": one step (Id) of a guide (Guide) and the text it shows (Desc, a
-/// language-table key).
+/// Row of table "guidestep": one step (Id) of a guide (Guide) and the text it shows (Desc, as the
+/// other tables' texts are: the language table translates it).
 /// </summary>
 public class GuideTempDB
 {

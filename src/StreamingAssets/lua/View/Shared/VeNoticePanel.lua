@@ -3,6 +3,6 @@
 VeNoticePanel = {}
 
 function VeNoticePanel.Awake(obj)
-    label(obj, 'Text').text = tostring(LuaFramework.LuaHelper.GetNoticeData().Content)
+    label(obj, 'Text').text = LuaFramework.LuaHelper.GetNoticeData().Content
     behaviour(obj):AddClick(child(obj, 'Close'), function() destroy(obj) end)
 end
