@@ -175,6 +175,12 @@ public static class LuaBinder
 			case "GoldCopiesDataWrap":
 				GoldCopiesDataWrap.Register(L);
 				break;
+			case "GuideChildDataWrap":
+				GuideChildDataWrap.Register(L);
+				break;
+			case "GuideDBWrap":
+				GuideDBWrap.Register(L);
+				break;
 			case "IEnumeratorWrap":
 				IEnumeratorWrap.Register(L);
 				break;
@@ -897,6 +903,9 @@ public static class LuaBinder
 				break;
 			case "UpgradeCostWrap":
 				UpgradeCostWrap.Register(L);
+				break;
+			case "VeNoticeDataWrap":
+				VeNoticeDataWrap.Register(L);
 				break;
 			// This is the last case. Any name not listed above falls out of the switch with no
 			// registration, while its entry remains in wrapList.
