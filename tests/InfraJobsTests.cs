@@ -456,7 +456,7 @@ end
 
         // Its button closes the box and connects to the chosen server's gate again.
         _server.Start(port);
-        tip.OnConnectServer();
+        UICamera.Notify(tip.mConnectState.transform.Find("Button").gameObject, "OnClick", null);
         Assert.False(tip.mMessageBox.activeSelf);
         Assert.True(TestWorld.RunFramesUntil(() => _server.Received.Exists(m => m.Route == "gate.gateHandler.entry")));
 
@@ -494,7 +494,7 @@ end
         EngineLoop.Step();
         Assert.True(tip.mLoginState.activeSelf);
 
-        tip.OnLoginGameServer();
+        UICamera.Notify(tip.mLoginState.transform.Find("Button").gameObject, "OnClick", null);
 
         Assert.False(tip.mMessageBox.activeSelf);
         Assert.NotSame(before, PlayerDataManager.GetInstance());

@@ -113,7 +113,8 @@ public static class Program
     static string Path(Transform t) { return t.parent == null ? t.name : Path(t.parent) + "/" + t.name; }
 }
 
-/// <summary>The boot scene: the camera, the UI root and the object holding GlobalGenerator.</summary>
+/// <summary>The boot scene: the camera, and the object holding GlobalGenerator (its layout, Scenes/Boot: the
+/// loading tip's overlay and boxes under a UI camera of its own, which stays, as the tip does, across scenes).</summary>
 public static class BootScene
 {
     public static GameObject Open()
@@ -123,24 +124,8 @@ public static class BootScene
         // Inactive until its children and inspector fields are set, as the scene loads them together.
         GameObject boot = new GameObject("GlobalGenerator");
         boot.SetActive(false);
-        LoadingDataTip tip = boot.AddComponent<LoadingDataTip>();
-        tip.m_LoadingPanel = Child(boot, "LoadingPanel");
-        tip.mMessageBox = Child(boot, "MessageBox");
-        tip.mConnectState = Child(tip.mMessageBox, "ConnectState");
-        tip.mExitGameState = Child(tip.mMessageBox, "ExitGameState");
-        tip.mLoginState = Child(tip.mMessageBox, "LoginState");
-        boot.AddComponent<ConfigBehaviour>();
-        boot.AddComponent<SDKListener>();
-        boot.AddComponent<LuaFramework.GlobalGenerator>();
+        Layout.Apply("Scenes/Boot", boot);
         boot.SetActive(true);
         return boot;
-    }
-
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        go.SetActive(false);
-        return go;
     }
 }
