@@ -1,6 +1,6 @@
 // Stand-in for the local-notification plug-in that NotificationManager calls (LocalNotification).
 // There is no device notification centre here: a scheduled reminder is logged and kept in a list until it
-// is cancelled, so what the game scheduled can be seen (Pending).
+// is cancelled (both logged), so what the game scheduled can be seen (Pending).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -42,7 +42,7 @@ public static class LocalNotification
 
     public static void CancelNotification(int id)
     {
-        pending.RemoveAll(n => n.id == id);
+        if (pending.RemoveAll(n => n.id == id) > 0) Debug.Log("LocalNotification: cancelled " + id);
     }
 
     public static void CancelAllNotifications()
