@@ -307,9 +307,12 @@ public static class PublicTools
         return false;
     }
 
+    /// <summary>
+    /// Logs out: the server's reply quits (LoadingDataTip.OnNetGameExit) or shows its error box.
+    /// </summary>
     public static void ExitGame()
     {
-        Application.Quit();
+        NetManager.GameExitReq.SendRequestGameExit();
     }
 
     #endregion

@@ -241,17 +241,19 @@ public class LoginJobsTests : IDisposable
     // J26 log out / quit
 
     [Fact]
-    public void J26_LogoutTellsTheServer_QuitButtonQuitsTheApp()
+    public void J26_TheOptionsQuitButtonLogsOut_TheReplyQuitsTheApp()
     {
+        StartGame();
         LoggedInPlayer();
-        NetManager.GameExitReq.SendRequestGameExit();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.entryHandler.logout"));
-        Assert.False(EngineLoop.QuitRequested);
+        _server.SetReply("connector.entryHandler.logout", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
+        ManagerHelper.GetControlManager().CreateCtrl("Option", "Option");
+        Transform quit = null;
+        Assert.True(TestWorld.RunFramesUntil(() => (quit = GameObject.FindWithTag("MainCamera").transform.Find("OptionPanel/Profile/Buttons/Quit")) != null));
 
-        GameObject panel = new GameObject("Option");
-        panel.SetActive(false);
-        panel.AddComponent<OptionController>().ClickQuitGame();
-        Assert.True(EngineLoop.QuitRequested);
+        UICamera.Notify(quit.gameObject, "OnClick", null);
+        Assert.False(EngineLoop.QuitRequested);
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.entryHandler.logout"));
+        Assert.True(TestWorld.RunFramesUntil(() => EngineLoop.QuitRequested));
     }
 
     // ----------------------------------------------------------------------------------------
