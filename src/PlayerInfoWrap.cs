@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds PlayerInfo to Lua as "PlayerInfo". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds PlayerInfo to Lua as "PlayerInfo": the type, with its base type's members reachable through it, and the
+/// stamina fields the Lobby shows (read-only).
 /// </summary>
 public class PlayerInfoWrap
 {
@@ -12,7 +12,13 @@ public class PlayerInfoWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("CurPower", get_CurPower, null),
+			new LuaField("MaxPower", get_MaxPower, null),
+			new LuaField("SpPower", get_SpPower, null),
+			new LuaField("MaxSp", get_MaxSp, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "PlayerInfo", typeof(PlayerInfo), regs, fields, typeof(object));
 	}
 
@@ -20,6 +26,34 @@ public class PlayerInfoWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(PlayerInfo));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_CurPower(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetLuaObject(L, 1)).CurPower);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_MaxPower(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetLuaObject(L, 1)).MaxPower);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_SpPower(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetLuaObject(L, 1)).SpPower);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_MaxSp(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetLuaObject(L, 1)).MaxSp);
 		return 1;
 	}
 }

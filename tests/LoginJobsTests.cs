@@ -1,7 +1,8 @@
 // Login and account, platform SDKs and money (jobs J21-J32): the server list and choice on the Login
 // screen, the SDK login in front of the server login, the version label and the return to the lobby,
 // the opening story, the post-login data sync, log out and quit, the Android SDK bridge with its pay
-// results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers.
+// results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers;
+// and the stamina the Lobby and the arena show (J16).
 // The game is started as the Player starts it (boot scene → Login scene); the SDK answers come from
 // the Android/UC stand-ins (never signed in, never paid unless the test's own TestAnswer says so),
 // the server's from the game-server stand-in over TCP.
@@ -168,6 +169,33 @@ public class LoginJobsTests : IDisposable
         Assert.Equal(new[] { "gate.gateHandler.entry", "login.loginHandler.entry", "connector.entryHandler.entry" },
             Routes().ToArray());
         Assert.Equal(SDKHelp.serverId, Util.GetInt("LastServerID1"));
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J16 stamina shown
+
+    [Fact]
+    public void J16_TheLobbyShowsStaminaAndTheTimeToItsNextPoint_TheArenaItsArenaStamina()
+    {
+        StartGame();
+        PlayerInfo player = LoggedInPlayer();
+        player.CurPower = 58;
+        player.MaxPower = 60;
+        player.SpPower = 4;
+        player.MaxSp = 4;
+        SceneManager scenes = ManagerHelper.GetSceneManager();
+        scenes.ChangeScene(GameScene.Lobby);
+        EngineLoop.Step();
+        Transform lobby = scenes.SceneRoot.transform;
+        Assert.Equal("58/60", lobby.Find("Power").GetComponent<UILabel>().text);
+        Assert.Equal("05:00", lobby.Find("Power/Time").GetComponent<UILabel>().text);
+        Assert.Equal("已满", lobby.Find("SpPower/Time").GetComponent<UILabel>().text);
+
+        player.MaxSp = 5;
+        scenes.ChangeScene(GameScene.Arena);
+        EngineLoop.Step();
+        Assert.Equal("4[ACD3F4]/5[-]", scenes.SceneRoot.transform.Find("ArenaPlayerCurrency/Pow").GetComponent<UILabel>().text);
+        Assert.Equal("60:00", scenes.SceneRoot.transform.Find("ArenaPlayerCurrency/MaxPowTag").GetComponent<UILabel>().text);
     }
 
     // ----------------------------------------------------------------------------------------

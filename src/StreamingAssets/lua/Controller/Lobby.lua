@@ -1,7 +1,7 @@
 -- The Lobby scene's screen: one button per screen the lobby leads to. A scene button changes to its
 -- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail,
 -- the collection and the activities first ask for their data, whose reply opens them (as the recipe
--- screen does for the lottery).
+-- screen does for the lottery). The stamina labels count down to the next point once a second.
 Lobby = {}
 
 -- Button name -> the scene it opens.
@@ -40,8 +40,22 @@ local requests = {
         'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
 }
 
+-- The stamina and the arena stamina, each with the time to its next point (mm:ss), or "full" at its limit.
+local function showPower(obj)
+    local player = LuaFramework.LuaHelper.GetGameDataManager():GetPlayerInfo()
+    local function show(name, cur, max, seconds)
+        label(obj, name).text = cur .. '/' .. max
+        label(obj, name .. '/Time').text = cur < max and string.format('%02d:%02d', seconds // 60, seconds % 60)
+            or behaviour(obj):GetLang('Arena_ArenaPlayerCurrencu_max')
+    end
+    show('Power', player.CurPower, player.MaxPower, LuaFramework.LuaHelper.GetPowerNextTime())
+    show('SpPower', player.SpPower, player.MaxSp, LuaFramework.LuaHelper.GetSpPowerNextTime())
+end
+
 function Lobby.Awake(obj)
     local lua = behaviour(obj)
+    showPower(obj)
+    lua:AddTimer(1, function() showPower(obj) end)
     for name, scene in pairs(scenes) do
         lua:AddClick(child(obj, name), function() changeScene(scene) end)
     end
