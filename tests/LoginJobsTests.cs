@@ -205,13 +205,8 @@ public class LoginJobsTests : IDisposable
     public void J23_VersionLabelShowsThePackagedVersion_VersionRequestWithSceneStoresFlagsAndOpensTheLobby()
     {
         StartGame();
-        GameObject node = new GameObject("Version");
-        node.SetActive(false);
-        VersionNode version = node.AddComponent<VersionNode>();
-        version.m_Version = new GameObject("Label").AddComponent<UILabel>();
-        node.SetActive(true);
-        EngineLoop.Step();
-        Assert.Equal("本地版本：1.4.0.0", version.m_Version.text);
+        Transform login = ManagerHelper.GetSceneManager().SceneRoot.transform;
+        Assert.Equal("本地版本：1.4.0.0", login.Find("Version").GetComponent<UILabel>().text);
 
         LoggedInPlayer();
         _server.SetReply("connector.playerHandler.getDataVersion",
