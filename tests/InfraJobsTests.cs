@@ -181,6 +181,13 @@ end
         Assert.Equal(ConfigManager.ClientType.DianXin, ConfigManager.type);
     }
 
+    [Fact]
+    public void J02_TheShippedConfigTurnsTheFightPackOffersOn_OverTheBootScenesInspectorValue()
+    {
+        TestWorld.StartGame();
+        Assert.True(ConfigManager.fightPackage);
+    }
+
     // ----------------------------------------------------------------------------------------
     // J03 bundle install/update at start
 
