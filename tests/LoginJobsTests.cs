@@ -1,7 +1,8 @@
 // Login and account, platform SDKs and money (jobs J21-J32): the server list and choice on the Login
 // screen, the SDK login in front of the server login, the version label and the return to the lobby,
 // the opening story, the post-login data sync, log out and quit, the Android SDK bridge with its pay
-// results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers.
+// results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers;
+// and the stamina the Lobby and the arena show (J16).
 // The game is started as the Player starts it (boot scene → Login scene); the SDK answers come from
 // the Android/UC stand-ins (never signed in, never paid unless the test's own TestAnswer says so),
 // the server's from the game-server stand-in over TCP.
@@ -171,19 +172,41 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
+    // J16 stamina shown
+
+    [Fact]
+    public void J16_TheLobbyShowsStaminaAndTheTimeToItsNextPoint_TheArenaItsArenaStamina()
+    {
+        StartGame();
+        PlayerInfo player = LoggedInPlayer();
+        player.CurPower = 58;
+        player.MaxPower = 60;
+        player.SpPower = 4;
+        player.MaxSp = 4;
+        SceneManager scenes = ManagerHelper.GetSceneManager();
+        scenes.ChangeScene(GameScene.Lobby);
+        EngineLoop.Step();
+        Transform lobby = scenes.SceneRoot.transform;
+        Assert.Equal("58/60", lobby.Find("Power").GetComponent<UILabel>().text);
+        Assert.Equal("05:00", lobby.Find("Power/Time").GetComponent<UILabel>().text);
+        Assert.Equal("已满", lobby.Find("SpPower/Time").GetComponent<UILabel>().text);
+
+        player.MaxSp = 5;
+        scenes.ChangeScene(GameScene.Arena);
+        EngineLoop.Step();
+        Assert.Equal("4[ACD3F4]/5[-]", scenes.SceneRoot.transform.Find("ArenaPlayerCurrency/Pow").GetComponent<UILabel>().text);
+        Assert.Equal("60:00", scenes.SceneRoot.transform.Find("ArenaPlayerCurrency/MaxPowTag").GetComponent<UILabel>().text);
+    }
+
+    // ----------------------------------------------------------------------------------------
     // J23 version label and the return to the lobby
 
     [Fact]
     public void J23_VersionLabelShowsThePackagedVersion_VersionRequestWithSceneStoresFlagsAndOpensTheLobby()
     {
         StartGame();
-        GameObject node = new GameObject("Version");
-        node.SetActive(false);
-        VersionNode version = node.AddComponent<VersionNode>();
-        version.m_Version = new GameObject("Label").AddComponent<UILabel>();
-        node.SetActive(true);
-        EngineLoop.Step();
-        Assert.Equal("本地版本：1.4.0.0", version.m_Version.text);
+        Transform login = ManagerHelper.GetSceneManager().SceneRoot.transform;
+        Assert.Equal("本地版本：1.4.0.0", login.Find("Version").GetComponent<UILabel>().text);
 
         LoggedInPlayer();
         _server.SetReply("connector.playerHandler.getDataVersion",
@@ -241,17 +264,19 @@ public class LoginJobsTests : IDisposable
     // J26 log out / quit
 
     [Fact]
-    public void J26_LogoutTellsTheServer_QuitButtonQuitsTheApp()
+    public void J26_TheOptionsQuitButtonLogsOut_TheReplyQuitsTheApp()
     {
+        StartGame();
         LoggedInPlayer();
-        NetManager.GameExitReq.SendRequestGameExit();
-        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.entryHandler.logout"));
-        Assert.False(EngineLoop.QuitRequested);
+        _server.SetReply("connector.entryHandler.logout", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
+        ManagerHelper.GetControlManager().CreateCtrl("Option", "Option");
+        Transform quit = null;
+        Assert.True(TestWorld.RunFramesUntil(() => (quit = GameObject.FindWithTag("MainCamera").transform.Find("OptionPanel/Profile/Buttons/Quit")) != null));
 
-        GameObject panel = new GameObject("Option");
-        panel.SetActive(false);
-        panel.AddComponent<OptionController>().ClickQuitGame();
-        Assert.True(EngineLoop.QuitRequested);
+        UICamera.Notify(quit.gameObject, "OnClick", null);
+        Assert.False(EngineLoop.QuitRequested);
+        Assert.Contains("\"GUID\":\"guid-7\"", Sent("connector.entryHandler.logout"));
+        Assert.True(TestWorld.RunFramesUntil(() => EngineLoop.QuitRequested));
     }
 
     // ----------------------------------------------------------------------------------------
