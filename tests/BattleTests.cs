@@ -520,24 +520,30 @@ public class BattleRunTests : IDisposable
         PlayerDataManager.GetInstance().SetPlayerSoldiers(new List<PlayerSoldier> { PlayerSoldier.Create(soldier) });
     }
 
-    [Fact]
-    public void CampaignBattle_FromItsEntryReply_SoldierFromTheBarracksTakesTheWall_AndTheBattleIsSettled()
+    /// <summary>
+    /// The stage chosen on the map and its entry requested; the reply sets the battle up.
+    /// </summary>
+    private void EnterStage(int stageId)
     {
-        StartPlayer();
-
-        // The stage is chosen on the map and its entry requested; the reply sets the battle up.
         FightDataManager.Instance().Init();
         FightDataManager.Instance().SetBattle(NormalFight.Name);
         Battle battle = FightDataManager.Instance().CurrentBattle;
-        battle.LevelID = StageId;
-        PlayerDataManager.GetInstance().SetBattleStageID(StageId);
-        battle.Reset(StageId);
+        battle.LevelID = stageId;
+        PlayerDataManager.GetInstance().SetBattleStageID(stageId);
+        battle.Reset(stageId);
         TestWorld.Answer(_server, "connector.battleHandler.entryCopies",
-            "{\"battleId\":7,\"keyId\":" + StageId + ",\"skillUseNum\":0,\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
+            "{\"battleId\":7,\"keyId\":" + stageId + ",\"skillUseNum\":0,\"power\":{\"type\":0,\"num\":30},\"friendSoldier\":[]," +
             "\"monster\":{\"Monster1\":\"" + ImpWave + "\",\"Monster2\":\"-1\",\"Monster3\":\"-1\"}}");
         TestWorld.ConnectTo(_server);
         battle.SendRequest();
         Assert.True(TestWorld.RunFramesUntil(() => FightData.GetInstance().LocalPlayer != null));
+    }
+
+    [Fact]
+    public void CampaignBattle_FromItsEntryReply_SoldierFromTheBarracksTakesTheWall_AndTheBattleIsSettled()
+    {
+        StartPlayer();
+        EnterStage(StageId);
         FightDataInfo fightInfo = FightData.GetInstance().FightInfo;
         Assert.Equal(StageId, fightInfo.BattleId);
         Assert.Equal(1500f, fightInfo.CityWalMaxHp);
@@ -604,6 +610,34 @@ public class BattleRunTests : IDisposable
         Assert.Contains("\"BATTLEID\":" + StageId, settle);
         Assert.Contains("\"ISWIN\":1", settle);
         Assert.Contains("\"CITYHP\":2500", settle);
+        TestWorld.NoErrors(_errors);
+    }
+
+    [Fact]
+    public void StageTowers_TheSwordsmanTakesTheFoodTowerForMoreFood_TheSoldierTowerShootsHimAndFalls()
+    {
+        StartPlayer();
+        EnterStage(4);
+        ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Fight);
+        TestWorld.WaitForScene(GameScene.Fight, _errors);
+        Transform towers = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("Roles/Towers");
+        EngineLoop.Step();
+        FoodTower food = towers.GetComponentInChildren<FoodTower>();
+        Tower tower = towers.GetComponentInChildren<Tower>();
+        Assert.Equal(-200f, food.transform.localPosition.x);
+        Assert.Equal(800f, tower.Info.CurHP);
+
+        LocalPlayer player = LocalPlayer.Instance;
+        Assert.True(EngineLoop.RunUntil(() => player.Food >= 2f, 300));
+        UICamera.Notify(towers.parent.parent.Find("BattleUI/Barracks/Barrack0").gameObject, "OnClick", null);
+        Fight.Soldier soldier = (Fight.Soldier)RoleManager.Instance.mLineTarget.RightRoleList.Find(r => r is Fight.Soldier);
+        // He captures the food tower: five more food at most.
+        Assert.True(EngineLoop.RunUntil(() => food.m_AttackCamp == Camp.Friend, 1800), Errors());
+        Assert.Equal(30, player.MaxFood);
+        // The soldier tower shoots him as he comes in reach, and falls to his blows.
+        Assert.True(EngineLoop.RunUntil(() => tower.Info.CurHP <= 0f, 3600), Errors());
+        Assert.True(soldier.Info.CurHP < soldier.Info.MaxHP);
+        Assert.False(tower.gameObject.activeSelf);
         TestWorld.NoErrors(_errors);
     }
 }

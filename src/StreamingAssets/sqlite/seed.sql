@@ -85,6 +85,15 @@ INSERT INTO artillery (Id, Level, AtkRange, CD) VALUES
     (12, 1, 120, 28.0),
     (13, 2, 140, 26.0);
 
+-- Middle towers: model 1 a food tower (Type 0, captured for Food more food), 2 a soldier tower shooting the player's
+-- units; Skl names the unit layout. Stage 4 (2-1) has one of each.
+INSERT INTO towermodel (Id, Type, Sort, Skl, AtkD, AtkS) VALUES
+    (1, 0, 1, 'TowerFriend', 0, 0),
+    (2, 1, 1, 'TowerEnemy', 250, 2.0);
+INSERT INTO towerbase (Id, CopiesId, ModelId, HP, Atk, Food, PosX, PosY) VALUES
+    (1, 4, 1, 300, 0, 5, -200, -100),
+    (2, 4, 2, 800, 20, 0, 300, -100);
+
 -- Soldier experience per star (Grade) and level: star 1 up to level 25, star 2 up to level 30 (MaxLv 5 / 10
 -- plus five levels per breakthrough).
 INSERT INTO soldierupgrade (Id, Grade, Lv, Exp, TotalExp) VALUES
