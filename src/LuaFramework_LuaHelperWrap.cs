@@ -75,6 +75,7 @@ public class LuaFramework_LuaHelperWrap
 			new LuaMethod("GetEndLessData", new LuaInterface.LuaCSFunction(GetEndLessData)),
 			new LuaMethod("isNotCostEnough", new LuaInterface.LuaCSFunction(isNotCostEnough)),
 			new LuaMethod("IsSystemOpenWithForlua", new LuaInterface.LuaCSFunction(IsSystemOpenWithForlua)),
+			new LuaMethod("IsSystemVisable", new LuaInterface.LuaCSFunction(IsSystemVisable)),
 			new LuaMethod("ChangeShader", new LuaInterface.LuaCSFunction(ChangeShader)),
 			new LuaMethod("GetNormalCopiesData", new LuaInterface.LuaCSFunction(GetNormalCopiesData)),
 			new LuaMethod("GetNoticeData", new LuaInterface.LuaCSFunction(GetNoticeData)),
@@ -676,6 +677,16 @@ public class LuaFramework_LuaHelperWrap
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		System.Int32 arg0 = (System.Int32)LuaScriptMgr.GetNumber(L, 1);
 		System.Boolean o = LuaFramework.LuaHelper.IsSystemOpenWithForlua(arg0);
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int IsSystemVisable(System.IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		System.Int32 arg0 = (System.Int32)LuaScriptMgr.GetNumber(L, 1);
+		System.Boolean o = LuaFramework.LuaHelper.IsSystemVisable(arg0);
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}

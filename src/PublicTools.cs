@@ -324,12 +324,18 @@ public static class PublicTools
     }
 
     /// <summary>
-    /// The chapter of a stage (0 for an unknown stage).
+    /// The chapter of a stage; an id past the table (the progress after the last stage of its
+    /// difficulty) answers the chapter after that stage's (0 below the table).
     /// </summary>
     public static int GetChapterCopiesIndex(int copiesId)
     {
         CopiesDB copies = ManagerHelper.GetDBDataManager().GetCopiesDBData(copiesId);
-        return copies != null ? copies.DupChap : 0;
+        if (copies != null)
+        {
+            return copies.DupChap;
+        }
+        copies = ManagerHelper.GetDBDataManager().GetCopies().FindLast(c => c.Id < copiesId);
+        return copies != null ? copies.DupChap + 1 : 0;
     }
 
     /// <summary>

@@ -750,14 +750,26 @@ public class CampaignWalkTests : WalkTests
         EngineLoop.Run(40);
     }
 
-    /// <summary>The stage entered from its prepare box with wave; the battle scene is up.</summary>
-    private void EnterStage(int stage, string wave)
+    /// <summary>The stage entered from its prepare box with wave (through the support picker, with no
+    /// helper, where the player's level opens it); the battle scene is up.</summary>
+    private void EnterStage(int stage, string wave, bool picker = true, bool friend = false)
     {
         Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
             ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
         Tap("Level" + stage + "/Button");
         Panel("InstancePreparePanel");
         Tap("InstancePreparePanel/Start");
+        if (picker)
+        {
+            WaitForScene(GameScene.BattlePrepare, _errors);
+            EngineLoop.Run(2);
+            if (friend)
+            {
+                Tap("FriendSelectBox(Clone)");
+            }
+            Tap("BattlePrepare/Start");
+        }
         WaitForScene(GameScene.Fight, _errors);
     }
 
@@ -809,10 +821,28 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
+    public void J37_PrepareStart_OpensThePicker_AHelperGoesWithThatEntryOnly()
+    {
+        ToMap();
+        EnterStage(1, ImpWave, true, true);
+        Assert.Contains("\"FRIEND\":10002", Sent(_server, "connector.battleHandler.entryCopies"));
+        EngineLoop.Run(2);
+        Tap("BattleUI/Pause");
+        Tap("Pause/Menu/Restart");
+        WaitForScene(GameScene.Instance, _errors);
+        EngineLoop.Run(40);
+
+        EnterStage(1, ImpWave);
+        Assert.Contains("\"FRIEND\":-1", Sent(_server, "connector.battleHandler.entryCopies", 1));
+        Assert.Null(PlayerDataManager.GetInstance().GetSupportPlayer());
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void J46_StageLost_BelowTheSupportPickerLevel_RetryEntersTheStageAgain_TheBattleOpens()
     {
         ToMap(4);
-        EnterStage(1, BossWave);
+        EnterStage(1, BossWave, false);
         Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
         Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
         EngineLoop.Step();

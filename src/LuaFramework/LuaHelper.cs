@@ -537,6 +537,11 @@ namespace LuaFramework
             return PublicTools.IsSystemOpenWithBox(id);
         }
 
+        public static bool IsSystemVisable(int id)
+        {
+            return PublicTools.IsSystemVisable(id);
+        }
+
         public static void ChangeShader(Material material, string shade)
         {
             material.shader = Shader.Find(shade);
