@@ -15,8 +15,8 @@ using static TestWorld;
 
 public class CampaignJobsTests : ScreenJobsTests
 {
-    // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2; the
-    // hard stages 20001-20006 mirror them. The boss event (12) opens at level 12, formation (16) at
+    // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2, and
+    // so on up to 13-15 in chapter 5; the hard stages 20001-20015 mirror them. The boss event (12) opens at level 12, formation (16) at
     // level 3, the lose screen's retry through the support picker (17) at level 5; the player is
     // level 10.
 
@@ -132,6 +132,38 @@ public class CampaignJobsTests : ScreenJobsTests
         Tap(Node(scene, 1, 1).levelButton.gameObject);
         Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J33_EveryNormalStageWon_TheProgressPastTheTableKeepsTheLastChaptersOpen()
+    {
+        _gameData.GetPlayerInfo().DupNow = 16;
+        InstanceScene scene = OpenCampaign();
+        Assert.False(Node(scene, 4, 10).GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.False(Node(scene, 5, 15).GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.True(Node(scene, 5, 15).unlockState);
+    }
+
+    [Fact]
+    public void J33_FifteenNormalStagesWon_OpenTheDifficultyTabs_AHardStageWaitsForItsNormalChapter()
+    {
+        PlayerInfo player = _gameData.GetPlayerInfo();
+        player.DupNow = 13;
+        player.DiffProgress = 20013;
+        InstanceScene scene = OpenCampaign(2);
+        Assert.False(scene.btnType2.gameObject.activeSelf);
+        LevelNode hard = Node(scene, 5, 13);
+        Assert.Equal(20013, hard.GetCopiesId());
+        // Normal chapter 5 is not cleared yet: a hint, no prepare box.
+        Tap(hard.levelButton.gameObject);
+        Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
+
+        player.DupNow = 16;
+        scene = OpenCampaign(2);
+        Assert.True(scene.btnType2.gameObject.activeSelf);
+        Tap(Node(scene, 5, 13).levelButton.gameObject);
+        Assert.Equal(20013, Convert.ToInt32(CtrlArg("InstancePrepare", 1)));
         NoErrors(_errors);
     }
 
