@@ -2,8 +2,8 @@ using System;
 
 /// <summary>
 /// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
-/// start), Reset, the stage and the helper a prepare screen sets before it and the screen to return
-/// to, with its base type's members reachable through it.
+/// start), Reset, the stage, the helper and the prop skills a prepare screen sets before it and the
+/// screen to return to, with its base type's members reachable through it.
 /// </summary>
 public class BattleWrap
 {
@@ -20,6 +20,7 @@ public class BattleWrap
 			new LuaField("LastScene", get_LastScene, null),
 			new LuaField("LevelID", null, set_LevelID),
 			new LuaField("SupportPlayerID", null, set_SupportPlayerID),
+			new LuaField("PropSkills", null, set_PropSkills),
 		};
 		LuaScriptMgr.RegisterLib(L, "Battle", typeof(Battle), regs, fields, typeof(object));
 	}
@@ -58,6 +59,13 @@ public class BattleWrap
 	static int set_SupportPlayerID(IntPtr L)
 	{
 		((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).SupportPlayerID = (int)LuaScriptMgr.GetNumber(L, 3);
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int set_PropSkills(IntPtr L)
+	{
+		((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).PropSkills = (System.Collections.Generic.List<int>)LuaScriptMgr.GetNetObject(L, 3, typeof(System.Collections.Generic.List<int>));
 		return 0;
 	}
 

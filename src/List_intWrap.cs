@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds System.Collections.Generic.List<int> to Lua as "List_int". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds System.Collections.Generic.List<int> to Lua as "List_int": Add and Clear, by which the stage prepare box
+/// fills the prop skills taken into battle, with its base type's members reachable through it.
 /// </summary>
 public class List_intWrap
 {
@@ -10,6 +10,8 @@ public class List_intWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("Add", Add),
+			new LuaMethod("Clear", Clear),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { };
@@ -21,5 +23,23 @@ public class List_intWrap
 	{
 		LuaScriptMgr.Push(L, typeof(System.Collections.Generic.List<int>));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Add(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		System.Collections.Generic.List<int> obj = (System.Collections.Generic.List<int>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List_int");
+		obj.Add((int)LuaScriptMgr.GetNumber(L, 2));
+		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Clear(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		System.Collections.Generic.List<int> obj = (System.Collections.Generic.List<int>)LuaScriptMgr.GetNetObjectSelf(L, 1, "List_int");
+		obj.Clear();
+		return 0;
 	}
 }

@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
-/// scene's script keeps the chosen helper for the battle, and LotteryResultData, the draw the lottery's
+/// scene's script keeps the chosen helper for the battle, GetPropSkillNum and GetPropSkillInBattle, the
+/// props held and those the stage prepare box takes into battle, and LotteryResultData, the draw the lottery's
 /// result scene lists, with its base type's members reachable
 /// through it.
 /// </summary>
@@ -14,6 +15,8 @@ public class PlayerDataManagerWrap
 		{
 			new LuaMethod("GetInstance", GetInstance),
 			new LuaMethod("SetSupportData", SetSupportData),
+			new LuaMethod("GetPropSkillNum", GetPropSkillNum),
+			new LuaMethod("GetPropSkillInBattle", GetPropSkillInBattle),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -43,6 +46,24 @@ public class PlayerDataManagerWrap
 		SupportPlayer arg0 = (SupportPlayer)LuaScriptMgr.GetNetObject(L, 2, typeof(SupportPlayer));
 		obj.SetSupportData(arg0);
 		return 0;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetPropSkillNum(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		LuaScriptMgr.Push(L, obj.GetPropSkillNum((int)LuaScriptMgr.GetNumber(L, 2)));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetPropSkillInBattle(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		LuaScriptMgr.PushObject(L, obj.GetPropSkillInBattle());
+		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

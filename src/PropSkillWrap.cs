@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds PropSkill to Lua as "PropSkill". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds PropSkill to Lua as "PropSkill": its id and name, which the stage prepare box lists, with its base type's
+/// members reachable through it.
 /// </summary>
 public class PropSkillWrap
 {
@@ -12,7 +12,11 @@ public class PropSkillWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("Id", get_Id, null),
+			new LuaField("Name", get_Name, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "PropSkill", typeof(PropSkill), regs, fields, typeof(object));
 	}
 
@@ -20,6 +24,20 @@ public class PropSkillWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(PropSkill));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Id(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PropSkill)LuaScriptMgr.GetNetObjectSelf(L, 1, "PropSkill")).Id);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Name(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PropSkill)LuaScriptMgr.GetNetObjectSelf(L, 1, "PropSkill")).Name);
 		return 1;
 	}
 }

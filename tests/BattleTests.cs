@@ -640,4 +640,36 @@ public class BattleRunTests : IDisposable
         Assert.False(tower.gameObject.activeSelf);
         TestWorld.NoErrors(_errors);
     }
+
+    [Fact]
+    public void TeamSwap_WithTwoTeams_TheButtonSwapsTheBarracksToTeamB_ThenCoolsDown()
+    {
+        StartPlayer();
+        // The spearman (3 food) in team B.
+        List<PlayerSoldier> soldiers = PlayerDataManager.GetInstance().GetPlayerSoldiers();
+        soldiers.Add(PlayerSoldier.Create(new NetPlayerSoldier
+        {
+            Id = 2, KeyId = 500201, Star = 1, Level = 1, MaxLv = 5, Evolve = 0, IsTeam = 20,
+            WeaponId = -1, ArmorId = -1, OrnamentId = -1, ShoesId = -1
+        }));
+        PlayerDataManager.GetInstance().SetPlayerSoldiers(soldiers);
+        EnterStage(StageId);
+        ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Fight);
+        TestWorld.WaitForScene(GameScene.Fight, _errors);
+        Transform ui = ManagerHelper.GetSceneManager().SceneRoot.transform.Find("BattleUI");
+        EngineLoop.Step();
+        GameObject swap = ui.Find("Skill/TeamChange").gameObject;
+        Assert.True(swap.activeSelf);
+        Assert.Equal("2", ui.Find("Barracks/Barrack0/FoodLabel").GetComponent<UILabel>().text);
+
+        UICamera.Notify(swap, "OnClick", null);
+        Assert.False(LocalPlayer.Instance.UseATeam);
+        Assert.Equal("3", ui.Find("Barracks/Barrack0/FoodLabel").GetComponent<UILabel>().text);
+        Assert.True(ui.Find("Skill/TeamChange/A").gameObject.activeSelf);
+        Assert.True(ui.Find("Skill/TeamChangeAnim").gameObject.activeSelf);
+        GameObject mask = ui.Find("Skill/TeamChange/Mask").gameObject;
+        Assert.True(mask.activeSelf);
+        Assert.True(EngineLoop.RunUntil(() => !mask.activeSelf, 900), Errors());
+        TestWorld.NoErrors(_errors);
+    }
 }

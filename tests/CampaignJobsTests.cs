@@ -22,10 +22,12 @@ public class CampaignJobsTests : ScreenJobsTests
 
     public CampaignJobsTests()
     {
-        // A player who has reached normal stage 3 with 3 stars on stage 1.
+        // A player who has reached normal stage 3 with 3 stars on stage 1, with empty teams.
         PlayerInfo player = _gameData.GetPlayerInfo();
         player.DupNow = 3;
         player.DiffProgress = 0;
+        player.ATeamList = new List<int> { -1, -1, -1, -1, -1 };
+        player.BTeamList = new List<int> { -1, -1, -1, -1, -1 };
         PlayerDataManager.GetInstance().SetPlayerCopiesData(new PlayerCopiesData
         {
             chapter = new List<int>(),
@@ -769,7 +771,7 @@ public class CampaignWalkTests : WalkTests
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,
             ""Nick"":""player10001"",""Type"":1,""Level"":" + level + @",""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
-            ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
+            ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""PropSk3"":1,""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
         Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,
             ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[{""copiesId"":1,""star"":3}]}");
@@ -784,13 +786,17 @@ public class CampaignWalkTests : WalkTests
 
     /// <summary>The stage entered from its prepare box with wave (through the support picker, with no
     /// helper, where the player's level opens it); the battle scene is up.</summary>
-    private void EnterStage(int stage, string wave, bool picker = true, bool friend = false)
+    private void EnterStage(int stage, string wave, bool picker = true, bool friend = false, string prop = null)
     {
         Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
             ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
         Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
         Tap("Level" + stage + "/Button");
         Panel("InstancePreparePanel");
+        if (prop != null)
+        {
+            Tap("Props/" + prop);
+        }
         Tap("InstancePreparePanel/Start");
         if (picker)
         {
@@ -867,6 +873,25 @@ public class CampaignWalkTests : WalkTests
         EnterStage(1, ImpWave);
         Assert.Contains("\"FRIEND\":-1", Sent(_server, "connector.battleHandler.entryCopies", 1));
         Assert.Null(PlayerDataManager.GetInstance().GetSupportPlayer());
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J41_PropPickedInThePrepareBox_GoesWithTheEntry_ItsButtonCastsTheTornado_WithTheBarracksBuff()
+    {
+        ToMap();
+        EnterStage(3, ImpWave, true, false, "Prop3");
+        Assert.Contains("\"PROPS\":[3]", Sent(_server, "connector.battleHandler.entryCopies"));
+        List<Role> enemies = RoleManager.Instance.GetTargetListByCamp(TrackLine.NONE, Camp.Friend);
+        Assert.True(EngineLoop.RunUntil(() => enemies.Exists(r => r is Fight.Soldier), 300));
+        Role imp = enemies.Find(r => r is Fight.Soldier);
+        BattleSoldier barrack = LocalPlayer.Instance.GetBattleSoldier(0);
+        float cd = barrack.CDTime;
+
+        Tap("Skill/Skill3");
+        Assert.False(imp.Info.GetCanAttack());
+        Assert.Equal(cd / 2, barrack.CDTime, 2);
+        Assert.False(Panel("Fight").Find("BattleUI/Skill/Skill3").GetComponent<BoxCollider>().enabled);
         NoErrors(_errors);
     }
 

@@ -1,16 +1,42 @@
 -- The stage prepare box (CtrlManager "Instance"/"InstancePrepare", opened by the campaign map with the
--- stage id, the stage already the current battle): start drops a helper chosen for an earlier battle and,
--- where the player's level opens the support picker (system 17), asks for the friend list, whose reply the
--- map turns into the picker; below it start sends the current battle's request, whose reply the map turns
--- into the battle scene.
+-- stage id, the stage already the current battle): it lists the prop skills of types 1-4 that the stage
+-- allows (the highest level of each) and the player holds, a tap picks or drops one; start takes the
+-- picked props into the battle (its entry sends them, the battle shows their buttons), drops a helper
+-- chosen for an earlier battle and, where the player's level opens the support picker (system 17), asks
+-- for the friend list, whose reply the map turns into the picker; below it start sends the current
+-- battle's request, whose reply the map turns into the battle scene.
 InstancePreparePanel = {}
 
 function InstancePreparePanel.Awake(obj)
-    label(obj, 'Stage').text = tostring(CtrlManager.GetCtrl('InstancePrepare').args[1])
+    local stage = CtrlManager.GetCtrl('InstancePrepare').args[1]
+    label(obj, 'Stage').text = tostring(stage)
+    local player = PlayerDataManager.GetInstance()
+    local picked = {}
+    for type = 1, 4 do
+        local prop = child(obj, 'Props/Prop' .. type)
+        local skill = LuaFramework.LuaHelper.GetDBDataManager():GetMaxLevelPropSkill(stage, type)
+        local num = player:GetPropSkillNum(type)
+        if skill ~= nil and num > 0 then
+            prop:SetActive(true)
+            label(prop, 'Name').text = skill.Name .. ' x' .. num
+            behaviour(obj):AddClick(prop, function()
+                picked[type] = picked[type] == nil and skill.Id or nil
+                child(prop, 'Selected'):SetActive(picked[type] ~= nil)
+            end)
+        end
+    end
     behaviour(obj):AddClick(child(obj, 'Start'), function()
         local battle = FightDataManager.Instance().CurrentBattle
+        local props = player:GetPropSkillInBattle()
+        props:Clear()
+        for type = 1, 4 do
+            if picked[type] ~= nil then
+                props:Add(picked[type])
+            end
+        end
+        battle.PropSkills = props
         battle.SupportPlayerID = -1
-        PlayerDataManager.GetInstance():SetSupportData(nil)
+        player:SetSupportData(nil)
         if LuaFramework.LuaHelper.IsSystemVisable(17) then
             NetManager.CommonDataReq.SendRequestGetFriendInfoData()
         else
