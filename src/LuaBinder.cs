@@ -745,6 +745,9 @@ public static class LuaBinder
 			case "Spine_AnimationStateWrap":
 				Spine_AnimationStateWrap.Register(L);
 				break;
+			case "SpecialCopiesDataWrap":
+				SpecialCopiesDataWrap.Register(L);
+				break;
 			case "SpringPanelWrap":
 				SpringPanelWrap.Register(L);
 				break;

@@ -1,7 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds UnityEngine.Object to Lua as "Object": Destroy, by which a box's script closes its panel, with its base type's
+/// Binds UnityEngine.Object to Lua as "Object": Destroy, by which a box's script closes its panel, and name (read-only),
+/// with its base type's
 /// members reachable through it.
 /// </summary>
 public class ObjectWrap
@@ -13,7 +14,10 @@ public class ObjectWrap
 			new LuaMethod("Destroy", Destroy),
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("name", get_name, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "Object", typeof(UnityEngine.Object), regs, fields, typeof(object));
 	}
 
@@ -21,6 +25,14 @@ public class ObjectWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(UnityEngine.Object));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_name(IntPtr L)
+	{
+		UnityEngine.Object obj = (UnityEngine.Object)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UnityEngine.Object");
+		LuaScriptMgr.Push(L, obj.name);
 		return 1;
 	}
 

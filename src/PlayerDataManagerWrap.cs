@@ -3,7 +3,8 @@ using System;
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
 /// scene's script keeps the chosen helper for the battle, GetPropSkillNum and GetPropSkillInBattle, the
-/// props held and those the stage prepare box takes into battle, and LotteryResultData, the draw the lottery's
+/// props held and those the stage prepare box takes into battle, SetBattleStageID, the stage the special
+/// stages scene enters, and LotteryResultData, the draw the lottery's
 /// result scene lists, with its base type's members reachable
 /// through it.
 /// </summary>
@@ -17,6 +18,7 @@ public class PlayerDataManagerWrap
 			new LuaMethod("SetSupportData", SetSupportData),
 			new LuaMethod("GetPropSkillNum", GetPropSkillNum),
 			new LuaMethod("GetPropSkillInBattle", GetPropSkillInBattle),
+			new LuaMethod("SetBattleStageID", SetBattleStageID),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -64,6 +66,15 @@ public class PlayerDataManagerWrap
 		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
 		LuaScriptMgr.PushObject(L, obj.GetPropSkillInBattle());
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int SetBattleStageID(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		obj.SetBattleStageID((int)LuaScriptMgr.GetNumber(L, 2));
+		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

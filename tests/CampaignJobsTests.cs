@@ -767,14 +767,14 @@ public class CampaignWalkTests : WalkTests
     private const string BossWave = "AQAAAAAAAAArIwAAAQAAAA==";
 
     /// <summary>Logged in, through the Lobby's Campaign button to the map, its stage buttons shown.</summary>
-    private void ToMap(int level = 10)
+    private void ToMap(int level = 10, string special = "[]")
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,
             ""Nick"":""player10001"",""Type"":1,""Level"":" + level + @",""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
             ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""PropSk3"":1,""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
         Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,
             ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
-        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[{""copiesId"":1,""star"":3}]}");
+        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":" + special + @",""star"":[{""copiesId"":1,""star"":3}]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         LogIn();
         WaitForScene(GameScene.Lobby, _errors);
@@ -892,6 +892,36 @@ public class CampaignWalkTests : WalkTests
         Assert.False(imp.Info.GetCanAttack());
         Assert.Equal(cd / 2, barrack.CDTime, 2);
         Assert.False(Panel("Fight").Find("BattleUI/Skill/Skill3").GetComponent<BoxCollider>().enabled);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void SpecialStages_FromTheMap_NoEntryLeftBuysMore_AStageIsEnteredThroughThePicker()
+    {
+        ToMap(20, @"[{""chapter"":1,""entry"":[{""copiesId"":40001,""hasEnt"":0,""buyCount"":0}]}]");
+        Tap("SpecialButton");
+        WaitForScene(GameScene.InstanceChange, _errors);
+        UILabel count = Panel("InstanceChange/Stages/40001/Count").GetComponent<UILabel>();
+        Assert.Equal("0", count.text);
+        Assert.True(Panel("InstanceChange/Stages/40002/Lock").gameObject.activeSelf);
+
+        // None left: the buy box; its reply gives the entries now held.
+        Answer(_server, "connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":40001,""Diamond"":40,""HasEnt"":1,""BuyCount"":1}");
+        Tap("Stages/40001");
+        Tap("BuyMessageBoxPanel/Buy");
+        Assert.Contains("\"COPIESID\":40001", Sent(_server, "connector.battleHandler.buyEntrySpecialCopies"));
+        Assert.True(RunFramesUntil(() => count.text == "1"));
+
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":40001,""keyId"":40001,""skillUseNum"":0,""power"":{""type"":0,""num"":50},
+            ""friendSoldier"":[],""monster"":{""Monster1"":""" + ImpWave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Tap("Stages/40001");
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        EngineLoop.Run(2);
+        Tap("BattlePrepare/Start");
+        Assert.Contains("\"COPIESID\":40001", Sent(_server, "connector.battleHandler.entryCopies"));
+        WaitForScene(GameScene.Fight, _errors);
+        Assert.Equal(GameScene.SpecialLevel, FightDataManager.Instance().CurrentBattle.LastScene);
         NoErrors(_errors);
     }
 
