@@ -2,9 +2,10 @@ using System;
 
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
-/// scene's script keeps the chosen helper for the battle, LotteryResultData, the draw the lottery's
-/// result scene lists, and GetUpgradeOptionLevel, the technology levels the Upgrade scene shows, with its
-/// base type's members reachable through it.
+/// scene's script keeps the chosen helper for the battle, GetPropSkillNum and GetPropSkillInBattle, the
+/// props held and those the stage prepare box takes into battle, SetBattleStageID, the stage the special
+/// stages scene enters, LotteryResultData, the draw the lottery's result scene lists, and GetUpgradeOptionLevel,
+/// the technology levels the Upgrade scene shows, with its base type's members reachable through it.
 /// </summary>
 public class PlayerDataManagerWrap
 {
@@ -15,6 +16,9 @@ public class PlayerDataManagerWrap
 			new LuaMethod("GetInstance", GetInstance),
 			new LuaMethod("SetSupportData", SetSupportData),
 			new LuaMethod("GetUpgradeOptionLevel", GetUpgradeOptionLevel),
+			new LuaMethod("GetPropSkillNum", GetPropSkillNum),
+			new LuaMethod("GetPropSkillInBattle", GetPropSkillInBattle),
+			new LuaMethod("SetBattleStageID", SetBattleStageID),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -54,6 +58,33 @@ public class PlayerDataManagerWrap
 		UpgradeOptionType arg0 = (UpgradeOptionType)(int)LuaScriptMgr.GetNumber(L, 2);
 		LuaScriptMgr.Push(L, obj.GetUpgradeOptionLevel(arg0));
 		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetPropSkillNum(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		LuaScriptMgr.Push(L, obj.GetPropSkillNum((int)LuaScriptMgr.GetNumber(L, 2)));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetPropSkillInBattle(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		LuaScriptMgr.PushObject(L, obj.GetPropSkillInBattle());
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int SetBattleStageID(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		PlayerDataManager obj = (PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager");
+		obj.SetBattleStageID((int)LuaScriptMgr.GetNumber(L, 2));
+		return 0;
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

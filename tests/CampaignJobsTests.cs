@@ -15,17 +15,19 @@ using static TestWorld;
 
 public class CampaignJobsTests : ScreenJobsTests
 {
-    // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2; the
-    // hard stages 20001-20006 mirror them. The boss event (12) opens at level 12, formation (16) at
+    // The shipped data: normal stages 1-3 form chapter 1 (2 is the gold vault), 4-6 chapter 2, and
+    // so on up to 13-15 in chapter 5; the hard stages 20001-20015 mirror them. The boss event (12) opens at level 12, formation (16) at
     // level 3, the lose screen's retry through the support picker (17) at level 5; the player is
     // level 10.
 
     public CampaignJobsTests()
     {
-        // A player who has reached normal stage 3 with 3 stars on stage 1.
+        // A player who has reached normal stage 3 with 3 stars on stage 1, with empty teams.
         PlayerInfo player = _gameData.GetPlayerInfo();
         player.DupNow = 3;
         player.DiffProgress = 0;
+        player.ATeamList = new List<int> { -1, -1, -1, -1, -1 };
+        player.BTeamList = new List<int> { -1, -1, -1, -1, -1 };
         PlayerDataManager.GetInstance().SetPlayerCopiesData(new PlayerCopiesData
         {
             chapter = new List<int>(),
@@ -132,6 +134,38 @@ public class CampaignJobsTests : ScreenJobsTests
         Tap(Node(scene, 1, 1).levelButton.gameObject);
         Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
         Assert.Equal(NoneFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J33_EveryNormalStageWon_TheProgressPastTheTableKeepsTheLastChaptersOpen()
+    {
+        _gameData.GetPlayerInfo().DupNow = 16;
+        InstanceScene scene = OpenCampaign();
+        Assert.False(Node(scene, 4, 10).GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.False(Node(scene, 5, 15).GetComponentInParent<ChapterMap>().cloudMask.activeSelf);
+        Assert.True(Node(scene, 5, 15).unlockState);
+    }
+
+    [Fact]
+    public void J33_FifteenNormalStagesWon_OpenTheDifficultyTabs_AHardStageWaitsForItsNormalChapter()
+    {
+        PlayerInfo player = _gameData.GetPlayerInfo();
+        player.DupNow = 13;
+        player.DiffProgress = 20013;
+        InstanceScene scene = OpenCampaign(2);
+        Assert.False(scene.btnType2.gameObject.activeSelf);
+        LevelNode hard = Node(scene, 5, 13);
+        Assert.Equal(20013, hard.GetCopiesId());
+        // Normal chapter 5 is not cleared yet: a hint, no prepare box.
+        Tap(hard.levelButton.gameObject);
+        Assert.StartsWith("SystemHelper_tips1", (string)CtrlArg("MessageBox", 1));
+
+        player.DupNow = 16;
+        scene = OpenCampaign(2);
+        Assert.True(scene.btnType2.gameObject.activeSelf);
+        Tap(Node(scene, 5, 13).levelButton.gameObject);
+        Assert.Equal(20013, Convert.ToInt32(CtrlArg("InstancePrepare", 1)));
         NoErrors(_errors);
     }
 
@@ -733,14 +767,14 @@ public class CampaignWalkTests : WalkTests
     private const string BossWave = "AQAAAAAAAAArIwAAAQAAAA==";
 
     /// <summary>Logged in, through the Lobby's Campaign button to the map, its stage buttons shown.</summary>
-    private void ToMap(int level = 10)
+    private void ToMap(int level = 10, string special = "[]")
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,
             ""Nick"":""player10001"",""Type"":1,""Level"":" + level + @",""Gold"":1000,""Diamond"":50,""CurPower"":60,""MaxPower"":60,""DupNow"":3,
-            ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
+            ""MainArms"":0,""ATeamList"":[1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1],""PropSk3"":1,""UpCdLv"":1,""UpCityLv"":1,""UpMaxLv"":1,""UpSkLv"":1,""UpSpLv"":1}}");
         Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,
             ""Star"":1,""Level"":1,""MaxLv"":5,""Evolve"":0,""IsTeam"":10,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
-        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[{""copiesId"":1,""star"":3}]}");
+        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":" + special + @",""star"":[{""copiesId"":1,""star"":3}]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         LogIn();
         WaitForScene(GameScene.Lobby, _errors);
@@ -750,14 +784,30 @@ public class CampaignWalkTests : WalkTests
         EngineLoop.Run(40);
     }
 
-    /// <summary>The stage entered from its prepare box with wave; the battle scene is up.</summary>
-    private void EnterStage(int stage, string wave)
+    /// <summary>The stage entered from its prepare box with wave (through the support picker, with no
+    /// helper, where the player's level opens it); the battle scene is up.</summary>
+    private void EnterStage(int stage, string wave, bool picker = true, bool friend = false, string prop = null)
     {
         Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
             ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
         Tap("Level" + stage + "/Button");
         Panel("InstancePreparePanel");
+        if (prop != null)
+        {
+            Tap("Props/" + prop);
+        }
         Tap("InstancePreparePanel/Start");
+        if (picker)
+        {
+            WaitForScene(GameScene.BattlePrepare, _errors);
+            EngineLoop.Run(2);
+            if (friend)
+            {
+                Tap("FriendSelectBox(Clone)");
+            }
+            Tap("BattlePrepare/Start");
+        }
         WaitForScene(GameScene.Fight, _errors);
     }
 
@@ -809,10 +859,77 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
+    public void J37_PrepareStart_OpensThePicker_AHelperGoesWithThatEntryOnly()
+    {
+        ToMap();
+        EnterStage(1, ImpWave, true, true);
+        Assert.Contains("\"FRIEND\":10002", Sent(_server, "connector.battleHandler.entryCopies"));
+        EngineLoop.Run(2);
+        Tap("BattleUI/Pause");
+        Tap("Pause/Menu/Restart");
+        WaitForScene(GameScene.Instance, _errors);
+        EngineLoop.Run(40);
+
+        EnterStage(1, ImpWave);
+        Assert.Contains("\"FRIEND\":-1", Sent(_server, "connector.battleHandler.entryCopies", 1));
+        Assert.Null(PlayerDataManager.GetInstance().GetSupportPlayer());
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J41_PropPickedInThePrepareBox_GoesWithTheEntry_ItsButtonCastsTheTornado_WithTheBarracksBuff()
+    {
+        ToMap();
+        EnterStage(3, ImpWave, true, false, "Prop3");
+        Assert.Contains("\"PROPS\":[3]", Sent(_server, "connector.battleHandler.entryCopies"));
+        List<Role> enemies = RoleManager.Instance.GetTargetListByCamp(TrackLine.NONE, Camp.Friend);
+        Assert.True(EngineLoop.RunUntil(() => enemies.Exists(r => r is Fight.Soldier), 300));
+        Role imp = enemies.Find(r => r is Fight.Soldier);
+        BattleSoldier barrack = LocalPlayer.Instance.GetBattleSoldier(0);
+        float cd = barrack.CDTime;
+
+        Tap("Skill/Skill3");
+        Assert.False(imp.Info.GetCanAttack());
+        Assert.Equal(cd / 2, barrack.CDTime, 2);
+        Assert.False(Panel("Fight").Find("BattleUI/Skill/Skill3").GetComponent<BoxCollider>().enabled);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void SpecialStages_FromTheMap_NoEntryLeftBuysMore_AStageIsEnteredThroughThePicker()
+    {
+        ToMap(20, @"[{""chapter"":1,""entry"":[{""copiesId"":40001,""hasEnt"":0,""buyCount"":0}]}]");
+        Tap("SpecialButton");
+        WaitForScene(GameScene.InstanceChange, _errors);
+        UILabel count = Panel("InstanceChange/Stages/40001/Count").GetComponent<UILabel>();
+        Assert.Equal("0", count.text);
+        Assert.True(Panel("InstanceChange/Stages/40002/Lock").gameObject.activeSelf);
+
+        // None left: the buy box; its reply gives the entries now held.
+        Answer(_server, "connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":40001,""Diamond"":40,""HasEnt"":1,""BuyCount"":1}");
+        Tap("Stages/40001");
+        Tap("BuyMessageBoxPanel/Buy");
+        Assert.Contains("\"COPIESID\":40001", Sent(_server, "connector.battleHandler.buyEntrySpecialCopies"));
+        Assert.True(RunFramesUntil(() => count.text == "1"));
+
+        Answer(_server, "connector.friendHandler.getFriendData", "[]");
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":40001,""keyId"":40001,""skillUseNum"":0,""power"":{""type"":0,""num"":50},
+            ""friendSoldier"":[],""monster"":{""Monster1"":""" + ImpWave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        Tap("Stages/40001");
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        EngineLoop.Run(2);
+        Tap("BattlePrepare/Start");
+        Assert.Contains("\"COPIESID\":40001", Sent(_server, "connector.battleHandler.entryCopies"));
+        WaitForScene(GameScene.Fight, _errors);
+        Assert.Equal(GameScene.SpecialLevel, FightDataManager.Instance().CurrentBattle.LastScene);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void J46_StageLost_BelowTheSupportPickerLevel_RetryEntersTheStageAgain_TheBattleOpens()
     {
         ToMap(4);
-        EnterStage(1, BossWave);
+        EnterStage(1, BossWave, false);
         Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
         Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
         EngineLoop.Step();
