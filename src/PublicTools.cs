@@ -78,10 +78,14 @@ public static class PublicTools
     }
 
     /// <summary>
-    /// The star strip (shared prefab "StarLevel") under parent at pos.
+    /// The star strip (shared prefab "StarLevel") under parent at pos, in place of the parent's strip.
     /// </summary>
     public static void CreateSoldierStar(GameObject parent, int star, Vector3 pos, bool isNotSoldier)
     {
+        foreach (StarLevelController old in parent.GetComponentsInChildren<StarLevelController>())
+        {
+            Object.Destroy(old.gameObject);
+        }
         GameObject go = NewGameObject(ManagerHelper.GetResManager().GetSharedGameObject("StarLevel"), pos, parent);
         StarLevelController stars = go.GetComponent<StarLevelController>();
         if (stars != null)
@@ -91,10 +95,14 @@ public static class PublicTools
     }
 
     /// <summary>
-    /// The short star badge (shared prefab "StarLevelShort") under parent, showing level.
+    /// The short star badge (shared prefab "StarLevelShort") under parent, showing level, in place of the parent's badge.
     /// </summary>
     public static void CreateSoldierStarShortMode(GameObject parent, int level, int star)
     {
+        foreach (StarLevelShortController old in parent.GetComponentsInChildren<StarLevelShortController>())
+        {
+            Object.Destroy(old.gameObject);
+        }
         GameObject go = NewGameObject(ManagerHelper.GetResManager().GetSharedGameObject("StarLevelShort"), Vector3.zero, parent);
         StarLevelShortController stars = go.GetComponent<StarLevelShortController>();
         if (stars != null)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The player's current tasks as the task screen lists them, made from the task list the server
-/// sent (PlayerDataManager.TaskListData): one Quest per task, its state the task's status.
+/// sent (PlayerDataManager.TaskListData): one Quest per task not yet ended (claimed), its state the task's status.
 /// </summary>
 public class TaskDataManager
 {
@@ -23,12 +23,17 @@ public class TaskDataManager
         {
             List<Quest> quests = new List<Quest>();
             List<TaskData> tasks = PlayerDataManager.GetInstance().TaskListData.Value;
+            List<int> ended = PlayerDataManager.GetInstance().endtaskData.Value;
             if (tasks == null)
             {
                 return quests;
             }
             for (int i = 0; i < tasks.Count; i++)
             {
+                if (ended != null && ended.Contains(tasks[i].id))
+                {
+                    continue;
+                }
                 Quest quest = new Quest();
                 quest.QuestId = tasks[i].id;
                 quest.State = tasks[i].status;

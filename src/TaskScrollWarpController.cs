@@ -150,6 +150,8 @@ public class TaskScrollWarpController : MonoBehaviour {
         {
             return;
         }
+        // A row past the last task is hidden; a row with a task is shown again.
+        go.SetActive(trueIndex < m_currentTask.Count);
         if (trueIndex < m_currentTask.Count)
         {
             go.GetComponent<TaskModelController>().Refresh(m_currentTask[trueIndex]);

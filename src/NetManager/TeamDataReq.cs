@@ -14,10 +14,11 @@ namespace NetManager
         private const string KEY_TEAMB = "TEAMB";
 
         /// <summary>
-        /// Formations of the latest save request, stored on the player when the server accepts them.
+        /// Formations and main team of the latest save request, stored on the player when the server accepts them.
         /// </summary>
         private static int[] _teamA;
         private static int[] _teamB;
+        private static int _teamIndex;
 
         public TeamDataReq()
         {
@@ -27,6 +28,7 @@ namespace NetManager
         {
             _teamA = teamA;
             _teamB = teamB;
+            _teamIndex = teamIndex;
             JsonObject jsonObj = new JsonObject();
             jsonObj[KEY_GUID] = PlayerDataManager.GetInstance().GetPlayerGUID();
             jsonObj[KEY_TEAM] = teamIndex;
@@ -42,6 +44,7 @@ namespace NetManager
             {
                 PlayerDataManager.GetInstance().SetPlayerTemaA(new List<int>(_teamA));
                 PlayerDataManager.GetInstance().SetPlayerTemaB(new List<int>(_teamB));
+                ManagerHelper.GetGameDataManager().GetPlayerInfo().MainArms = _teamIndex;
             }
             EventHelper.OnRespone("connector.soldierHandler.saveFormation", netData.errcode);
         }
