@@ -733,6 +733,9 @@ public static class LuaBinder
 			case "SoldierExpInfoWrap":
 				SoldierExpInfoWrap.Register(L);
 				break;
+			case "SoldierFamilyDBWrap":
+				SoldierFamilyDBWrap.Register(L);
+				break;
 			case "SoldierFamilyInfoWrap":
 				SoldierFamilyInfoWrap.Register(L);
 				break;

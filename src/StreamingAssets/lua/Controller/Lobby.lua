@@ -26,7 +26,7 @@ local function changeScene(scene)
     LuaFramework.LuaHelper.GetSceneManager():ChangeSceneWithAnim(scene)
 end
 
--- Button name -> the request it sends, the route of its reply and what the reply opens.
+-- Button name -> the request it sends, the route of its reply and what the reply (its text) opens.
 local requests = {
     Lottery = { function() NetManager.LotteryDataReq.SendRequestLotteryInfo() end,
         'connector.lotteryHandler.getLottery', function() changeScene('Lottery') end },
@@ -35,7 +35,7 @@ local requests = {
     Mail = { function() NetManager.MailDataReq.SendRequestGetMailData() end,
         'connector.mailHandler.getMailData', function() CtrlManager.CreateCtrl('Mail', 'Mail') end },
     Collection = { function() NetManager.CollectionDataReq.SendRequestCollectionData() end,
-        'connector.soldierHandler.getCollectionData', function() CtrlManager.CreateCtrl('Collection', 'Collection') end },
+        'connector.soldierHandler.getCollectionData', function(data) CtrlManager.CreateCtrl('Collection', 'Collection', data) end },
     Activity = { function() NetManager.TaskDataReq.SendRequestActivity() end,
         'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
 }
@@ -52,7 +52,7 @@ function Lobby.Awake(obj)
         lua:AddClick(child(obj, name), request[1])
         lua:AddOnSocket(request[2], function(data)
             if errcode(data) == -1 then
-                request[3]()
+                request[3](data)
             end
         end)
     end
