@@ -25,17 +25,37 @@ public class MetaScreenJobsTests : ScreenJobsTests
 
     /// <summary>
     /// Soldiers 1 (swordsman 500101) and 2 (archer 500201) stand in team A, slots 0 and 1; soldier 3
-    /// (swordsman) stands in no team. All are level 3, one star.
+    /// (swordsman) stands in no team (or at the team mark thirdTeam). All are level 3, one star.
     /// </summary>
-    private void LoadSoldiers()
+    private void LoadSoldiers(int thirdTeam = 0)
     {
         NetManager.CommonDataReq.OnResponePlayerSoldiers(Reply("connector.soldierHandler.sendPlayerSoldier", @"{
             ""FightCapacity"":300,
             ""Soldiers"":[
                 {""Id"":1,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":10,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
                 {""Id"":2,""KeyId"":500201,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":4.0,""IsTeam"":11,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1},
-                {""Id"":3,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
+                {""Id"":3,""KeyId"":500101,""Star"":1,""Level"":3,""MaxLv"":5,""Evolve"":0,""Exp"":0,""Food"":3.0,""IsTeam"":" + thirdTeam + @",""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}
             ]}"));
+    }
+
+    /// <summary>
+    /// The Lobby's button name tapped, its request answered with data: the panel its reply opens (the
+    /// shipped Lobby and CtrlManager, through the panel manager), once it is up.
+    /// </summary>
+    private Transform OpenFromLobby(string name, string route, string data)
+    {
+        AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        _lua.DoFile("Logic/Network");
+        _lua.DoFile("Logic/GameManager");
+        _lua.DoString("CtrlManager.Init()");
+        _scenes.ChangeScene(GameScene.Lobby);
+        EngineLoop.Step();
+        Answer(_server, route, data);
+        Tap(name);
+        Transform panel = null;
+        Assert.True(RunFramesUntil(() => (panel = GameObject.FindWithTag("MainCamera").transform.Find(name + "Panel")) != null));
+        EngineLoop.Step();
+        return panel;
     }
 
     // ----------------------------------------------------------------------------------------
@@ -84,6 +104,28 @@ public class MetaScreenJobsTests : ScreenJobsTests
         Assert.Contains("\"TEAMB\":[-1,-1,-1,-1,-1]", body);
         Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lobby));
         Assert.Equal(new List<int> { -1, 2, -1, 1, -1 }, _gameData.GetPlayerInfo().ATeamList);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J59_TeamScreen_SavedTeamB_IsTheMainTeamOnReopening()
+    {
+        // Soldier 3 stands in team B; the player switches to it and saves it on leaving.
+        LoadSoldiers(20);
+        _scenes.ChangeScene(GameScene.Team);
+        EngineLoop.Step();
+        Tap("TeamSwitch");
+        _server.SetReply("connector.soldierHandler.saveFormation", "{\"code\":200,\"errcode\":-1,\"data\":{}}");
+        Tap("ReturnButton");
+        ((Action<bool, string>)CtrlArg("MessageBox", 2))(true, null);
+        Assert.Contains("\"TEAM\":1", Sent(_server, "connector.soldierHandler.saveFormation"));
+        Assert.True(RunFramesUntil(() => _scenes.CurScene == GameScene.Lobby));
+        Assert.Equal(1, _gameData.GetPlayerInfo().MainArms);
+
+        _scenes.ChangeScene(GameScene.Team);
+        EngineLoop.Step();
+        Assert.True(_scenes.SceneRoot.transform.Find("TeamSwitch/TeamB").gameObject.activeSelf);
+        Assert.Same(_gameData.GetPlayerSoldier(3), _scenes.SceneRoot.GetComponent<TeamController>().members[0].GetSoldier());
         NoErrors(_errors);
     }
 
@@ -314,6 +356,9 @@ public class MetaScreenJobsTests : ScreenJobsTests
         Assert.Equal(1, _gameData.GetPlayerSoldier(1).evolve);
         Assert.Equal(10, _gameData.GetPlayerSoldier(1).maxLv);
         Assert.Same(_gameData.GetPlayerSoldier(1), SoldierEvolveController.m_waitingEvolveSoldier);
+        // The badges show the new evolve counts in place of the old ones.
+        EngineLoop.Step();
+        Assert.Equal("1", Assert.Single(screen.m_evolveBeforeStar.GetComponentsInChildren<StarLevelShortController>()).GetComponentInChildren<UILabel>().text);
         NoErrors(_errors);
     }
 
@@ -364,6 +409,86 @@ public class MetaScreenJobsTests : ScreenJobsTests
         Tap("ExitBut");
         Assert.Contains("\"TREASURES\":[1]", Sent(_server, "connector.itemHandler.resetTreasureLabel"));
         Sent(_server, "connector.playerHandler.getDataVersion");
+        NoErrors(_errors);
+    }
+
+    // ----------------------------------------------------------------------------------------
+    // J67 tasks and activities, J68 collection
+
+    [Fact]
+    public void J67_TaskPanel_TabsSwitchTheList_AClaimShowsTheRewardAndEndsTheTask_AnErrorItsBox()
+    {
+        Transform panel = OpenFromLobby("Task", "connector.taskHandler.getTaskData", @"{""task"":[
+            {""id"":11,""Type"":2,""status"":0,""progress"":3},
+            {""id"":12,""Type"":2,""status"":1,""progress"":5},
+            {""id"":13,""Type"":1,""status"":1,""progress"":1}],""endTask"":[],""monthDay"":4}");
+        List<GameObject> rows = panel.GetComponent<TaskPanelController>().m_TaskModelList;
+        // Tab One lists the type-2 tasks, the unused rows hidden; tab Two lists task 13.
+        Assert.Equal(2, rows.FindAll(r => r.activeSelf).Count);
+        Tap(panel, "Tabs/Two");
+        TaskModelController task = Assert.Single(rows.FindAll(r => r.activeSelf)).GetComponent<TaskModelController>();
+        Assert.Equal("1", task.m_ProgressLabel.text);
+
+        Answer(_server, "connector.taskHandler.getTaskReward", "[]", 1);
+        Tap(task.m_GetButton);
+        Assert.True(RunFramesUntil(() => CtrlArg("MessageBox", 1) != null));
+        Assert.True(task.gameObject.activeSelf);
+
+        Answer(_server, "connector.taskHandler.getTaskReward", "[{\"Type\":3,\"KeyId\":0,\"Num\":100}]");
+        Tap(task.m_GetButton);
+        Assert.Contains("\"ID\":13", Sent(_server, "connector.taskHandler.getTaskReward", 1));
+        Assert.True(RunFramesUntil(() => CtrlArg("RewardBox", 1) != null));
+        Assert.Equal(100, ((List<CommonItem>)CtrlArg("RewardBox", 1))[0].Num);
+        Assert.Empty(rows.FindAll(r => r.activeSelf));
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J67_ActivityPanel_AGroupListsItsTasks_AClaimShowsTheReward()
+    {
+        Transform panel = OpenFromLobby("Activity", "connector.taskHandler.getActTaskData",
+            @"{""curMission"":[{""id"":101,""status"":1,""progress"":1},{""id"":201,""status"":0,""progress"":0}],""finished"":[],""openActivity"":[1,2]}");
+        // Group 1 (the first shown): tasks 101 (done, to claim) and 102.
+        Tap(panel, "Scroll/Wrap/Group0");
+        Transform tasks = panel.Find("Tasks");
+        Assert.Equal("1", tasks.Find("Task0/Progress").GetComponent<UILabel>().text);
+        Assert.True(tasks.Find("Task0/Get").gameObject.activeSelf);
+        Assert.False(tasks.Find("Task1/Get").gameObject.activeSelf);
+        Assert.False(tasks.Find("Task2").gameObject.activeSelf);
+
+        Answer(_server, "connector.taskHandler.getActTaskReward", "[{\"Type\":3,\"KeyId\":0,\"Num\":1000}]");
+        Tap(tasks, "Task0/Get");
+        Assert.Contains("\"ID\":101", Sent(_server, "connector.taskHandler.getActTaskReward"));
+        Assert.True(RunFramesUntil(() => CtrlArg("RewardBox", 1) != null));
+        Assert.Equal(2000, _gameData.GetPlayerInfo().Gold);
+        Assert.False(tasks.Find("Task0/Get").gameObject.activeSelf);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J68_CollectionPanel_ListsSoldiersAndGroups_ClaimsShowTheDiamonds()
+    {
+        Transform window = OpenFromLobby("Collection", "connector.soldierHandler.getCollectionData",
+            @"{""soldierData"":[{""SId"":1001,""Reward"":1},{""SId"":1002,""Reward"":2}],""groupData"":[{""GroupId"":1}]}").Find("SoldierWindow");
+        Assert.Equal("1001", window.Find("Soldiers/1/Id").GetComponent<UILabel>().text);
+        Assert.True(window.Find("Soldiers/2/Got").gameObject.activeSelf);
+        Assert.False(window.Find("Soldiers/3").gameObject.activeSelf);
+        // The shipped groups 1 (taken) and 2.
+        Assert.True(window.Find("Groups/1/Got").gameObject.activeSelf);
+        Assert.True(window.Find("Groups/2/Get").gameObject.activeSelf);
+
+        Answer(_server, "connector.soldierHandler.getMaxLevelReward", "{\"Id\":1001,\"Reward\":30}");
+        Tap(window, "Soldiers/1/Get");
+        Assert.Contains("\"SOLDIERID\":1001", Sent(_server, "connector.soldierHandler.getMaxLevelReward"));
+        Assert.True(RunFramesUntil(() => window.Find("Soldiers/1/Got").gameObject.activeSelf));
+        Assert.Equal("2=0 x30", CtrlArg("TipMessage", 1));
+        Assert.Equal(80, _gameData.GetPlayerInfo().Diamond);
+
+        Answer(_server, "connector.soldierHandler.getGroupReward", "{\"GroupId\":2,\"Reward\":50}");
+        Tap(window, "Groups/2/Get");
+        Assert.Contains("\"GROUPID\":2", Sent(_server, "connector.soldierHandler.getGroupReward"));
+        Assert.True(RunFramesUntil(() => window.Find("Groups/2/Got").gameObject.activeSelf));
+        Assert.Equal(130, _gameData.GetPlayerInfo().Diamond);
         NoErrors(_errors);
     }
 }

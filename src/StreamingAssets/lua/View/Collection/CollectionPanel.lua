@@ -42,7 +42,7 @@ local function onClaim(obj, route, rows, idField)
 end
 
 function CollectionPanel.Awake(obj)
-    local data = CtrlManager.GetCtrl('Collection').args[1]
+    local data = CtrlManager.GetCtrl('Collection').args[1] or ''
     local soldierRows, groupRows = {}, {}
     local soldiers = entries(data, 'soldierData')
     for i = 1, 4 do
