@@ -45,9 +45,11 @@ public class MetaScreenJobsTests : ScreenJobsTests
     private Transform OpenFromLobby(string name, string route, string data)
     {
         AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        AppFacade.Instance.AddManager<TimerManager>(ManagerName.Timer);
         _lua.DoFile("Logic/Network");
         _lua.DoFile("Logic/GameManager");
         _lua.DoString("CtrlManager.Init()");
+        ManagerHelper.GetGameDataManager().GetCurrentGuide().AddRange(new[] { 1, 2 });
         _scenes.ChangeScene(GameScene.Lobby);
         EngineLoop.Step();
         Answer(_server, route, data);
