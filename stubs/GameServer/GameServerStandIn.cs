@@ -11,6 +11,8 @@
 //                                 "Player":{"GUID":"<guid>","Id":<player id>,"Nick":"player<id>","Level":1}}} (a new player)
 //   any other route               the body of the reply table (route -> reply body), else {"code":500}
 // A route in the reply table is answered from the table, the built-in routes included.
+// A member named "after <route>" is an object of push route -> push body: after each reply to <route> those pushes
+// are sent, in order, e.g. "after connector.battleHandler.settlement":{"onOpenLimitTimeShop":{"code":200,"errcode":-1,"data":3600}}.
 // Every request and notify is recorded (Received); Push sends a push to every connected client.
 using System;
 using System.Collections.Generic;
@@ -121,6 +123,23 @@ public class GameServerStandIn : IDisposable
         foreach (Connection connection in Connections())
         {
             connection.Send(frame);
+        }
+    }
+
+    /// <summary>Sends the pushes that the reply table names after a reply to that route.</summary>
+    private void PushAfter(string route)
+    {
+        string table;
+        lock (_lock)
+        {
+            if (!_replies.TryGetValue("after " + route, out table))
+            {
+                return;
+            }
+        }
+        foreach (KeyValuePair<string, JsonNode> push in JsonNode.Parse(table).AsObject())
+        {
+            Push(push.Key, push.Value.ToJsonString());
         }
     }
 
@@ -336,6 +355,7 @@ public class GameServerStandIn : IDisposable
                 response["id"] = frame["id"].DeepClone();
                 response["body"] = _server.Answer(route, body);
                 Send(response);
+                _server.PushAfter(route);
             }
         }
 
