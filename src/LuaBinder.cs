@@ -652,6 +652,9 @@ public static class LuaBinder
 			case "NetManager_VersionReqWrap":
 				NetManager_VersionReqWrap.Register(L);
 				break;
+			case "NormalCopiesDataWrap":
+				NormalCopiesDataWrap.Register(L);
+				break;
 			case "NGUIToolsWrap":
 				NGUIToolsWrap.Register(L);
 				break;
@@ -835,6 +838,9 @@ public static class LuaBinder
 				break;
 			case "UILabelWrap":
 				UILabelWrap.Register(L);
+				break;
+			case "UIMessageBoxWrap":
+				UIMessageBoxWrap.Register(L);
 				break;
 			case "UIPlaySoundTimeWrap":
 				UIPlaySoundTimeWrap.Register(L);

@@ -19,10 +19,11 @@ public class LuaScreensTests : WalkTests
         WaitForScene(GameScene.Loading, _errors);
     }
 
-    /// <summary>Logged in and through the Loading scene (a new player's stages) to the Lobby.</summary>
-    private void ToLobby()
+    /// <summary>Logged in and through the Loading scene (a new player's stages, or these) to the Lobby, with these diamonds.</summary>
+    private void ToLobby(string stars = "[]", int diamond = 0)
     {
-        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
+        Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""p"",""Level"":1,""Diamond"":" + diamond + "}}");
+        Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":" + stars + "}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         LogIn();
         WaitForScene(GameScene.Lobby, _errors);
@@ -81,6 +82,23 @@ public class LuaScreensTests : WalkTests
         string entry = Sent(_server, "connector.battleHandler.entryCopies");
         Assert.Contains("\"COPIESID\":3", entry);
         Assert.Contains("\"FRIEND\":-1", entry);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void InstancePrepare_StageOfUsedUpCount_ResetSendsItsRequest_TheReplysCountShows()
+    {
+        ToLobby(@"[{""copiesId"":3,""star"":1,""battleCount"":3}]", 50);
+        FightDataManager.Instance().SetBattle(NormalFight.Name);
+        ManagerHelper.GetControlManager().CreateCtrl("Instance", "InstancePrepare", 3);
+        Assert.Equal("0/3", Panel("InstancePreparePanel").Find("Count").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.battleHandler.resetBattleCount", @"{""CopiesId"":3,""BattleCount"":0,""ResetCount"":1,""Diamond"":30}");
+        Tap("InstancePreparePanel/Reset");
+        Assert.Contains("\"COPIESID\":3", Sent(_server, "connector.battleHandler.resetBattleCount"));
+        Assert.True(RunFramesUntil(() => Panel("InstancePreparePanel").Find("Count").GetComponent<UILabel>().text == "3/3"));
+        Assert.False(Panel("InstancePreparePanel").Find("Reset").gameObject.activeSelf);
+        Assert.Equal(30, ManagerHelper.GetGameDataManager().GetPlayerInfo().Diamond);
         NoErrors(_errors);
     }
 
