@@ -697,6 +697,9 @@ public static class LuaBinder
 			case "RewordWrap":
 				RewordWrap.Register(L);
 				break;
+			case "RouletteDataDBWrap":
+				RouletteDataDBWrap.Register(L);
+				break;
 			case "RouletteDataWrap":
 				RouletteDataWrap.Register(L);
 				break;

@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds PlayerInfo to Lua as "PlayerInfo". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds PlayerInfo to Lua as "PlayerInfo": the gold and diamonds the Lua screens show (read-only), with its base
+/// type's members reachable through it.
 /// </summary>
 public class PlayerInfoWrap
 {
@@ -12,7 +12,11 @@ public class PlayerInfoWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("Gold", get_Gold, null),
+			new LuaField("Diamond", get_Diamond, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "PlayerInfo", typeof(PlayerInfo), regs, fields, typeof(object));
 	}
 
@@ -20,6 +24,20 @@ public class PlayerInfoWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(PlayerInfo));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Gold(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerInfo")).Gold);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Diamond(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerInfo")).Diamond);
 		return 1;
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds RouletteData to Lua as "RouletteData". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds RouletteData to Lua as "RouletteData": the wheel's items (table rows, read-only) that the roulette panel
+/// shows, with its base type's members reachable through it.
 /// </summary>
 public class RouletteDataWrap
 {
@@ -12,7 +12,10 @@ public class RouletteDataWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("Items", get_Items, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "RouletteData", typeof(RouletteData), regs, fields, typeof(object));
 	}
 
@@ -20,6 +23,13 @@ public class RouletteDataWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(RouletteData));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Items(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, ((RouletteData)LuaScriptMgr.GetNetObjectSelf(L, 1, "RouletteData")).Items);
 		return 1;
 	}
 }

@@ -86,6 +86,22 @@ public class LuaScreensTests : WalkTests
     }
 
     [Fact]
+    public void Lobby_RouletteButtonOpensTheWheelOnItsData_SpinShowsTheItemWonAndTheDiamondsLeft()
+    {
+        ToLobby();
+        Answer(_server, "connector.rouletteHandler.getData", @"{""OpenTime"":0,""Items"":[1,4],""GetItems"":[]}");
+        Tap("Lobby/Roulette");
+        Assert.Equal("7=2001 x2", Panel("RoulettePanel/Items/2").GetComponent<UILabel>().text);
+        Assert.False(Panel("RoulettePanel/Items/3").gameObject.activeSelf);
+
+        Answer(_server, "connector.rouletteHandler.turnOne", @"{""ItemId"":4,""Diamond"":70,""Items"":[{""Type"":7,""KeyId"":2001,""Num"":2}]}");
+        Tap("RoulettePanel/Spin");
+        Assert.True(RunFramesUntil(() => Panel("RoulettePanel/Won").GetComponent<UILabel>().text == "7=2001 x2"));
+        Assert.Equal("70", Panel("RoulettePanel/Diamond").GetComponent<UILabel>().text);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void InstancePrepare_StageOfUsedUpCount_ResetSendsItsRequest_TheReplysCountShows()
     {
         ToLobby(@"[{""copiesId"":3,""star"":1,""battleCount"":3}]", 50);

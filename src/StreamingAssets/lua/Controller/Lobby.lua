@@ -1,7 +1,7 @@
 -- The Lobby scene's screen: one button per screen the lobby leads to. A scene button changes to its
 -- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail,
--- the collection and the activities first ask for their data, whose reply opens them (as the recipe
--- screen does for the lottery).
+-- the collection, the activities and the roulette first ask for their data, whose reply opens them (as
+-- the recipe screen does for the lottery).
 Lobby = {}
 
 -- Button name -> the scene it opens.
@@ -38,6 +38,8 @@ local requests = {
         'connector.soldierHandler.getCollectionData', function() CtrlManager.CreateCtrl('Collection', 'Collection') end },
     Activity = { function() NetManager.TaskDataReq.SendRequestActivity() end,
         'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
+    Roulette = { function() LuaFramework.LuaNetworkHelper.SendRequestGetRoulette() end,
+        'connector.rouletteHandler.getData', function() CtrlManager.CreateCtrl('Roulette', 'Roulette') end },
 }
 
 function Lobby.Awake(obj)
