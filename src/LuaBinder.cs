@@ -112,6 +112,9 @@ public static class LuaBinder
 			case "CameraWrap":
 				CameraWrap.Register(L);
 				break;
+			case "CardShopDataWrap":
+				CardShopDataWrap.Register(L);
+				break;
 			case "ChangeLayerWrap":
 				ChangeLayerWrap.Register(L);
 				break;

@@ -102,6 +102,30 @@ public class LuaScreensTests : WalkTests
     }
 
     [Fact]
+    public void Lobby_CardShopButtonShowsOnTheShopsPush_ItsPanelListsTheGoods_BuyShowsThemInTheRewardBox()
+    {
+        // The replies name the shop's push after the version reply that leads to the Lobby.
+        _server.SetReply("after connector.playerHandler.getDataVersion", @"{""onOpenLimitTimeShop"":{""code"":200,""errcode"":-1,""data"":3600}}");
+        ToLobby(diamond: 40);
+        Transform button = Panel("Lobby/CardShop");
+        Assert.True(RunFramesUntil(() => button.gameObject.activeSelf));
+
+        Answer(_server, "connector.shopHandler.getReviewLimitTimeShop", @"{""Goods"":[{""Id"":1,""ItemType"":7,""ItemId"":201,""ItemNum"":2,""CostType"":2,""CostNum"":30,""State"":0}],
+            ""Cost"":20,""CostType"":2,""NextCost"":40,""NextCostType"":2,""Countdown"":3600,""Diamond"":40,""Gold"":0,""Discount"":1.0}");
+        Tap("Lobby/CardShop");
+        Assert.Equal("7=201 x2", Panel("CardShopPanel/Goods/1/Num").GetComponent<UILabel>().text);
+        Assert.Equal("01:00:00", Panel("CardShopPanel/Time").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.shopHandler.buyLimitTimeShop", @"{""Id"":1,""Goods"":null,""Diamond"":10,""Gold"":0}");
+        Tap("CardShopPanel/Goods/1/Buy");
+        Assert.Contains("\"GOODSID\":1", Sent(_server, "connector.shopHandler.buyLimitTimeShop"));
+        Assert.Equal("7=201 x2", Panel("RewardBoxPanel/Items").GetComponent<UILabel>().text);
+        Assert.True(Panel("CardShopPanel/Goods/1/Sold").gameObject.activeSelf);
+        Assert.Equal(10, ManagerHelper.GetGameDataManager().GetPlayerInfo().Diamond);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void InstancePrepare_StageOfUsedUpCount_ResetSendsItsRequest_TheReplysCountShows()
     {
         ToLobby(@"[{""copiesId"":3,""star"":1,""battleCount"":3}]", 50);

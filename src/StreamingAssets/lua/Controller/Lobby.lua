@@ -58,4 +58,21 @@ function Lobby.Awake(obj)
             end
         end)
     end
+    -- The card shop's button shows while the server has opened the shop (its push sets CardShopMark);
+    -- it asks for the shop's goods, whose reply opens the shop.
+    local cardShop, opening = child(obj, 'CardShop'), false
+    cardShop:SetActive(SceneShardData.GetInstance():GetInt('CardShopMark') == 1)
+    lua:AddOnSocket('onOpenLimitTimeShop', function(data)
+        cardShop:SetActive(SceneShardData.GetInstance():GetInt('CardShopMark') == 1)
+    end)
+    lua:AddClick(cardShop, function()
+        opening = true
+        LuaFramework.LuaNetworkHelper.SendRequestCardShop(0)
+    end)
+    lua:AddOnSocket(cardShopRoute(), function(data)
+        if opening and errcode(data) == -1 then
+            CtrlManager.CreateCtrl('CardShop', 'CardShop')
+        end
+        opening = false
+    end)
 end

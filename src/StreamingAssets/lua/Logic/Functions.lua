@@ -1,4 +1,5 @@
--- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box.
+-- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box, the
+-- card shop's route.
 
 -- The object at path below obj.
 function child(obj, path)
@@ -23,4 +24,12 @@ end
 -- The errcode of a reply's text ({"code":200,"errcode":-1,"data":...}); -1 is success.
 function errcode(data)
     return tonumber(string.match(data, '"errcode"%s*:%s*(%-?%d+)'))
+end
+
+-- The route of the card shop's goods: the review shop's in the DianXin build, as CardShopDataReq sends it.
+function cardShopRoute()
+    if tostring(ConfigManager.type) == 'DianXin' then
+        return 'connector.shopHandler.getReviewLimitTimeShop'
+    end
+    return 'connector.shopHandler.getLimitTimeShop'
 end
