@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds EquipmentDataDB to Lua as "EquipmentDataDB". No shipped script calls its members, so the type itself is registered, with
-/// its base type's members reachable through it.
+/// Binds EquipmentDataDB to Lua as "EquipmentDataDB": the name and the part (1 weapon, 2 armor, 3 ornament, 4 shoes)
+/// the soldier info box shows (read-only), with its base type's members reachable through it.
 /// </summary>
 public class EquipmentDataDBWrap
 {
@@ -12,7 +12,11 @@ public class EquipmentDataDBWrap
 		{
 			new LuaMethod("GetClassType", GetClassType),
 		};
-		LuaField[] fields = new LuaField[] { };
+		LuaField[] fields = new LuaField[]
+		{
+			new LuaField("Name", get_Name, null),
+			new LuaField("Parts", get_Parts, null),
+		};
 		LuaScriptMgr.RegisterLib(L, "EquipmentDataDB", typeof(EquipmentDataDB), regs, fields, typeof(object));
 	}
 
@@ -20,6 +24,20 @@ public class EquipmentDataDBWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(EquipmentDataDB));
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Name(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((EquipmentDataDB)LuaScriptMgr.GetNetObjectSelf(L, 1, "EquipmentDataDB")).Name);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Parts(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((EquipmentDataDB)LuaScriptMgr.GetNetObjectSelf(L, 1, "EquipmentDataDB")).Parts);
 		return 1;
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Binds PlayerInfo to Lua as "PlayerInfo": the gold and diamonds the Lua screens show (read-only), with its base
+/// Binds PlayerInfo to Lua as "PlayerInfo": the diamonds the Lua screens show (read-only), with its base
 /// type's members reachable through it.
 /// </summary>
 public class PlayerInfoWrap
@@ -14,7 +14,6 @@ public class PlayerInfoWrap
 		};
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("Gold", get_Gold, null),
 			new LuaField("Diamond", get_Diamond, null),
 		};
 		LuaScriptMgr.RegisterLib(L, "PlayerInfo", typeof(PlayerInfo), regs, fields, typeof(object));
@@ -24,13 +23,6 @@ public class PlayerInfoWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, typeof(PlayerInfo));
-		return 1;
-	}
-
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int get_Gold(IntPtr L)
-	{
-		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerInfo")).Gold);
 		return 1;
 	}
 

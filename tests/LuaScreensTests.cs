@@ -19,10 +19,11 @@ public class LuaScreensTests : WalkTests
         WaitForScene(GameScene.Loading, _errors);
     }
 
-    /// <summary>Logged in and through the Loading scene (a new player's stages, or these) to the Lobby, with these diamonds.</summary>
-    private void ToLobby(string stars = "[]", int diamond = 0)
+    /// <summary>Logged in and through the Loading scene (a new player's stages, or these) to the Lobby, with this money.</summary>
+    private void ToLobby(string stars = "[]", int diamond = 0, int gold = 0)
     {
-        Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""p"",""Level"":1,""Diamond"":" + diamond + "}}");
+        Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1767225600,""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""p"",""Level"":1,""Diamond"":"
+            + diamond + @",""Gold"":" + gold + "}}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":" + stars + "}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         LogIn();
@@ -122,6 +123,34 @@ public class LuaScreensTests : WalkTests
         Assert.Equal("7=201 x2", Panel("RewardBoxPanel/Items").GetComponent<UILabel>().text);
         Assert.True(Panel("CardShopPanel/Goods/1/Sold").gameObject.activeSelf);
         Assert.Equal(10, ManagerHelper.GetGameDataManager().GetPlayerInfo().Diamond);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void TeamSoldierInfo_ShowsTheUnwornEquipment_PutOnAndUpgradeShowTheSlotAndTheSoldiersNewAttack()
+    {
+        Answer(_server, "connector.soldierHandler.sendPlayerSoldier", @"{""FightCapacity"":100,""Soldiers"":[{""Id"":1,""KeyId"":500101,""Star"":1,""Level"":1,""MaxLv"":5,
+            ""Evolve"":0,""Exp"":0,""Food"":2.0,""IsTeam"":0,""Locked"":0,""Status"":1,""FightCapacity"":100,""WeaponId"":-1,""ArmorId"":-1,""OrnamentId"":-1,""ShoesId"":-1}]}");
+        Answer(_server, "connector.itemHandler.sendPlayerItem", @"[{""Id"":201,""ItemId"":3001,""Type"":13,""Num"":1,""Level"":3,""SoldierId"":-1}]");
+        ToLobby(gold: 500);
+        // As the team screen's card does.
+        ManagerHelper.GetControlManager().CreateCtrl("Shared", "TeamSoldierInfo", 1, false, false);
+        Assert.Equal("铁剑 Lv3", Panel("TeamSoldierInfoPanel/Bag/1/Name").GetComponent<UILabel>().text);
+        int bare = int.Parse(Panel("TeamSoldierInfoPanel/Atk").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.itemHandler.putOn", @"{""SoldierId"":1,""EquipmentId"":201,""FightCapacity"":120}");
+        Tap("TeamSoldierInfoPanel/Bag/1/On");
+        Assert.Contains("\"EQUIPMENTID\":201", Sent(_server, "connector.itemHandler.putOn"));
+        Assert.True(RunFramesUntil(() => Panel("TeamSoldierInfoPanel/Equip/1/Name").GetComponent<UILabel>().text == "铁剑 Lv3"));
+        Assert.Equal((bare + 16).ToString(), Panel("TeamSoldierInfoPanel/Atk").GetComponent<UILabel>().text);
+        Assert.Equal("3=0=300", Panel("TeamSoldierInfoPanel/Equip/1/Cost").GetComponent<UILabel>().text);
+        Assert.False(Panel("TeamSoldierInfoPanel/Bag/1").gameObject.activeSelf);
+
+        Answer(_server, "connector.itemHandler.upgrade", @"{""EquipmentId"":201,""Level"":4,""Gold"":200,""FightCapacity"":130,""DeleteItems"":[]}");
+        Tap("TeamSoldierInfoPanel/Equip/1/Upgrade");
+        Assert.True(RunFramesUntil(() => Panel("TeamSoldierInfoPanel/Equip/1/Name").GetComponent<UILabel>().text == "铁剑 Lv4"));
+        Assert.Equal("3=0=400", Panel("TeamSoldierInfoPanel/Equip/1/Cost").GetComponent<UILabel>().text);
+        Assert.Equal(200, ManagerHelper.GetGameDataManager().GetPlayerInfo().Gold);
         NoErrors(_errors);
     }
 
