@@ -112,6 +112,9 @@ public static class LuaBinder
 			case "CameraWrap":
 				CameraWrap.Register(L);
 				break;
+			case "CardShopDataWrap":
+				CardShopDataWrap.Register(L);
+				break;
 			case "ChangeLayerWrap":
 				ChangeLayerWrap.Register(L);
 				break;
@@ -661,6 +664,9 @@ public static class LuaBinder
 			case "NetManager_VersionReqWrap":
 				NetManager_VersionReqWrap.Register(L);
 				break;
+			case "NormalCopiesDataWrap":
+				NormalCopiesDataWrap.Register(L);
+				break;
 			case "NGUIToolsWrap":
 				NGUIToolsWrap.Register(L);
 				break;
@@ -702,6 +708,9 @@ public static class LuaBinder
 				break;
 			case "RewordWrap":
 				RewordWrap.Register(L);
+				break;
+			case "RouletteDataDBWrap":
+				RouletteDataDBWrap.Register(L);
 				break;
 			case "RouletteDataWrap":
 				RouletteDataWrap.Register(L);
@@ -850,6 +859,9 @@ public static class LuaBinder
 				break;
 			case "UILabelWrap":
 				UILabelWrap.Register(L);
+				break;
+			case "UIMessageBoxWrap":
+				UIMessageBoxWrap.Register(L);
 				break;
 			case "UIPlaySoundTimeWrap":
 				UIPlaySoundTimeWrap.Register(L);

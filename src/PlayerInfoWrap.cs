@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Binds PlayerInfo to Lua as "PlayerInfo": the type, with its base type's members reachable through it, and the
-/// stamina fields the Lobby shows (read-only).
+/// Binds PlayerInfo to Lua as "PlayerInfo": the type, with its base type's members reachable through it, the
+/// stamina fields the Lobby shows and the diamonds the Lua screens show (read-only).
 /// </summary>
 public class PlayerInfoWrap
 {
@@ -18,6 +18,7 @@ public class PlayerInfoWrap
 			new LuaField("MaxPower", get_MaxPower, null),
 			new LuaField("SpPower", get_SpPower, null),
 			new LuaField("MaxSp", get_MaxSp, null),
+			new LuaField("Diamond", get_Diamond, null),
 		};
 		LuaScriptMgr.RegisterLib(L, "PlayerInfo", typeof(PlayerInfo), regs, fields, typeof(object));
 	}
@@ -54,6 +55,13 @@ public class PlayerInfoWrap
 	static int get_MaxSp(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetLuaObject(L, 1)).MaxSp);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_Diamond(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, ((PlayerInfo)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerInfo")).Diamond);
 		return 1;
 	}
 }

@@ -1,8 +1,8 @@
 -- The Lobby scene's screen: one button per screen the lobby leads to. A scene button changes to its
 -- scene; a panel button opens its panel over the lobby (CtrlManager); the lottery, the tasks, the mail,
--- the collection and the activities first ask for their data, whose reply opens them (as the recipe
--- screen does for the lottery). A player who lacks a guide is led through the first one he lacks. The
--- stamina labels count down to the next point once a second.
+-- the collection, the activities and the roulette first ask for their data, whose reply opens them (as
+-- the recipe screen does for the lottery). A player who lacks a guide is led through the first one he
+-- lacks. The stamina labels count down to the next point once a second.
 Lobby = {}
 
 -- Button name -> the scene it opens.
@@ -39,6 +39,8 @@ local requests = {
         'connector.soldierHandler.getCollectionData', function(data) CtrlManager.CreateCtrl('Collection', 'Collection', data) end },
     Activity = { function() NetManager.TaskDataReq.SendRequestActivity() end,
         'connector.taskHandler.getActTaskData', function() CtrlManager.CreateCtrl('Activity', 'Activity') end },
+    Roulette = { function() LuaFramework.LuaNetworkHelper.SendRequestGetRoulette() end,
+        'connector.rouletteHandler.getData', function() CtrlManager.CreateCtrl('Roulette', 'Roulette') end },
 }
 
 -- The first guide of the guide table that the player hasn't done starts: the guide mask shows its
@@ -103,5 +105,22 @@ function Lobby.Awake(obj)
             end
         end)
     end
+    -- The card shop's button shows while the server has opened the shop (its push sets CardShopMark);
+    -- it asks for the shop's goods, whose reply opens the shop.
+    local cardShop, opening = child(obj, 'CardShop'), false
+    cardShop:SetActive(SceneShardData.GetInstance():GetInt('CardShopMark') == 1)
+    lua:AddOnSocket('onOpenLimitTimeShop', function(data)
+        cardShop:SetActive(SceneShardData.GetInstance():GetInt('CardShopMark') == 1)
+    end)
+    lua:AddClick(cardShop, function()
+        opening = true
+        LuaFramework.LuaNetworkHelper.SendRequestCardShop(0)
+    end)
+    lua:AddOnSocket(cardShopRoute(), function(data)
+        if opening and errcode(data) == -1 then
+            CtrlManager.CreateCtrl('CardShop', 'CardShop')
+        end
+        opening = false
+    end)
     startGuide(obj)
 end
