@@ -107,6 +107,8 @@ public static class TestWorld
         }
         // The one stand-in left out above: its codes back to "not signed in / unpaid" by its own hook.
         AndroidSdkActivity.TestAnswer("-1", "-1");
+        // The same rolls in every run (the battle's crits and dodges, the fight-pack offer's chance).
+        UnityEngine.Random.InitState(1);
     }
 
     // Reflection only makes sure an initializer ran once; a call to its body runs it again.
