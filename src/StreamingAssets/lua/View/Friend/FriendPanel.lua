@@ -5,7 +5,7 @@ FriendPanel = {}
 
 function FriendPanel.Awake(obj)
     behaviour(obj):AddClick(child(obj, 'Page1/AddButton'), function()
-        CtrlManager.CreateCtrl('Shared', 'InputBox', '添加好友', function(ok, text)
+        CtrlManager.CreateCtrl('Shared', 'InputBox', behaviour(obj):GetLang('Friend_add_title'), function(ok, text)
             local uid = tonumber(text)
             if ok and uid ~= nil then
                 NetManager.FriendDataReq.SendRequestSearthFriendData(uid)
