@@ -245,6 +245,6 @@ public class BossFightController : MonoBehaviour
 
     public void OnPlusClick()
     {
-        ManagerHelper.GetControlManager().CreateCtrl(new object[]{"Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT});
+        ManagerHelper.GetControlManager().CreateCtrl(new object[]{"Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT, ManagerHelper.GetDBDataManager().GetMiscellInfo(34).Value});
     }
 }

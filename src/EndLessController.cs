@@ -255,6 +255,6 @@ public class EndLessController : MonoBehaviour
 	//加号按钮
 	public void OnPlusClick()
 	{
-		ManagerHelper.GetControlManager().CreateCtrl("Shared","BuyMessageBox",7);
+		ManagerHelper.GetControlManager().CreateCtrl("Shared","BuyMessageBox",7,ManagerHelper.GetDBDataManager().GetMiscellInfo(34).Value);
 	}
 }

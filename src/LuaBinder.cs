@@ -836,6 +836,9 @@ public static class LuaBinder
 			case "UILabelWrap":
 				UILabelWrap.Register(L);
 				break;
+			case "UIMessageBoxWrap":
+				UIMessageBoxWrap.Register(L);
+				break;
 			case "UIPlaySoundTimeWrap":
 				UIPlaySoundTimeWrap.Register(L);
 				break;

@@ -674,7 +674,7 @@ public class PvpWalkTests : WalkTests
     private void ToHub()
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1765000000,
-            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10}}");
+            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10,""ArenaCurrency"":100,""Diamond"":10}}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         Answer(_server, "connector.friendHandler.getFriendData", "[]");
@@ -731,6 +731,42 @@ public class PvpWalkTests : WalkTests
         Tap("ArenaShopPanel/Goods/2/Buy");
         Assert.Contains("\"GOODSID\":2", Sent(_server, "connector.shopHandler.buyArenaGoods"));
         Assert.True(RunFramesUntil(() => shop.Find("Goods/2/Sold").gameObject.activeSelf));
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J51_J57_TooLittleCurrency_TheShopAndTheAttemptBoxCheckThePrice_ARefusalShowsItsError_ABoughtGoodsIsPaidAndGiven()
+    {
+        ToHub();
+        PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+        // The arena shop with 100 arena points: a refused buy shows its error, a bought one is paid and given.
+        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
+            {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":5,""CostType"":14,""CostNum"":90,""State"":0},
+            {""Id"":3,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0}],""countdown"":3600}");
+        Tap("InstancePVP/Shop");
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}", 3);
+        Tap("ArenaShopPanel/Goods/1/Buy");
+        Assert.Equal("金币不足", Panel("MessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Tap("MessageBoxPanel/Ok");
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}");
+        Tap("ArenaShopPanel/Goods/1/Buy");
+        Assert.True(RunFramesUntil(() => Panel("ArenaShopPanel/Goods/1/Sold").gameObject.activeSelf));
+        Assert.Equal(10, player.ArenaCurrency);
+        Assert.Equal(15, player.Diamond);
+        Tap("ArenaShopPanel/Goods/2/Buy");
+        Assert.Equal("竞技点不足", Panel("CostNotEnoughMessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Assert.Equal(2, _server.Received.FindAll(m => m.Route == "connector.shopHandler.buyArenaGoods").Count);
+        Tap("CostNotEnoughMessageBoxPanel/Close");
+        Tap("ArenaShopPanel/Close");
+
+        // An endless attempt costs 20 diamonds (miscellaneous 34).
+        Answer(_server, "connector.battleHandler.getEndlessData", @"{""curTime"":0,""friend"":[],""myEndless"":{""Score"":0,""Count"":0,""BuyEndlessC"":0}}");
+        Tap("InstancePVP/Move/Grid/Endless");
+        WaitForScene(GameScene.EndLess, _errors);
+        Tap("EndLess/Plus");
+        Tap("BuyMessageBoxPanel/Buy");
+        Assert.Equal("钻石不足", Panel("CostNotEnoughMessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Assert.DoesNotContain(_server.Received, m => m.Route == "connector.battleHandler.buyEntrySpecialCopies");
         NoErrors(_errors);
     }
 

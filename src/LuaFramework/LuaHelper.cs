@@ -507,7 +507,7 @@ namespace LuaFramework
         }
 
 		/// <summary>
-		/// Any type other than diamond or gold always fails the check and shows the not-enough box.
+		/// Any type other than diamond, gold or arena points always fails the check and shows the not-enough box.
 		/// </summary>
 		public static bool isNotCostEnough(int type, int costNum)
 		{
@@ -523,6 +523,10 @@ namespace LuaFramework
             else if (type == (int)MoneyType.GOLD)//金币
             {
                 flag = (costNum <= gold) ? true : false;
+            }
+            else if (type == (int)CostType.JingjiCoin)//竞技点
+            {
+                flag = costNum <= info.ArenaCurrency;
             }
             
             if (!flag)

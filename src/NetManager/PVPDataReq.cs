@@ -306,8 +306,14 @@ namespace NetManager
             EventHelper.OnRespone("connector.shopHandler.getArenaShopData", netData.errcode);
         }
 
+        /// <summary>
+        /// Goods id of the latest buy request, whose price and item its reply applies.
+        /// </summary>
+        private static int _goodsId;
+
         public static void SendRequestPvpBuy(int goodsId)
         {
+            _goodsId = goodsId;
             JsonObject jsonObj = new JsonObject();
             jsonObj[KEY_GUID] = PlayerDataManager.GetInstance().GetPlayerGUID();
             jsonObj[KEY_GOODSID] = goodsId;
@@ -319,7 +325,11 @@ namespace NetManager
             CommonResult<ArenaItemBuy> netData = NetCommonTools.AnalysisData<ArenaItemBuy>(ev.eventValue);
             if (netData.errcode == -1)
             {
+                netData.data.Id = _goodsId;
                 ManagerHelper.GetGameDataManager().SetArenaItemData(netData.data);
+                ArenaShopData goods = ManagerHelper.GetGameDataManager().GetArenaShop(_goodsId);
+                PublicTools.AddCommonItem(new CommonItem { Type = goods.CostType, Num = -goods.CostNum });
+                PublicTools.AddCommonItem(new CommonItem { Type = goods.ItemType, KeyId = goods.ItemId, Num = goods.ItemNum });
             }
             EventHelper.OnRespone("connector.shopHandler.buyArenaGoods", netData.errcode);
         }

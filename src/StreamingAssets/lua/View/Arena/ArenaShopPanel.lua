@@ -1,7 +1,8 @@
 -- The arena shop (CtrlManager "Arena"/"ArenaShop", opened by the PvP hub and the arena once the
 -- shop's goods are in, with the shop's countdown text): a row per goods of the game data's arena
--- shop (what it gives and its price), sold goods marked. Buy sends the goods' buy request; its reply
--- marks the goods sold.
+-- shop (what it gives and its price), sold goods marked. Buy checks the price (the not-enough box when
+-- it is too high) and sends the goods' buy request; its reply marks the goods sold, or shows a refused
+-- reply's error box.
 ArenaShopPanel = {}
 
 local ROUTE = 'connector.shopHandler.buyArenaGoods'
@@ -21,7 +22,7 @@ function ArenaShopPanel.Awake(obj)
             label(row, 'Cost').text = tostring(item.CostNum)
             child(row, 'Sold'):SetActive(item.State == 1)
             behaviour(obj):AddClick(child(row, 'Buy'), function()
-                if item.State == 0 then
+                if item.State == 0 and LuaFramework.LuaHelper.isNotCostEnough(item.CostType, item.CostNum) then
                     buying = i
                     NetManager.PVPDataReq.SendRequestPvpBuy(item.Id)
                 end
@@ -32,6 +33,8 @@ function ArenaShopPanel.Awake(obj)
         if errcode(data) == -1 and buying ~= nil then
             goods:get_Item(buying - 1).State = 1
             child(obj, 'Goods/' .. buying .. '/Sold'):SetActive(true)
+        elseif errcode(data) ~= -1 then
+            UIMessageBox.ShowErrorCodeBox(errcode(data))
         end
         buying = nil
     end)
