@@ -54,4 +54,9 @@ public class AncientFight : Battle
     {
         NetManager.PVPDataReq.SendRequestPVPFightSettle(otherPlayerId, Convert.ToInt32(isWin), useSkillList);
     }
+
+    public override void SendShowDataRequest()
+    {
+        TaskSceneJump.GetInstance().JumpScene(ESystemType.AncientBattle);
+    }
 }

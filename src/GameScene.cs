@@ -17,7 +17,7 @@ public static class GameScene
     public const string Arena = "Arena";
     public const string EndLess = "EndLess";
     public const string BossFight = "BossFight";
-    public const string Ancient = "Ancient";
+    public const string Ancient = "AncientBattle";
     public const string AncientBattle = "AncientBattle";
 
     public const string BattlePrepare = "BattlePrepare";

@@ -157,6 +157,34 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
     }
 
+    [Fact]
+    public void J50_ArenaResult_ShowsBothPlayersScoresAndGrades_ATapGoesBackToTheArena()
+    {
+        OpenArena();
+        Battle arena = FightDataManager.Instance().CurrentBattle;
+        Answer(_server, "connector.battleHandler.entryPVP", @"{""enemyInfo"":{""Id"":12,""Nick"":""bob"",""Type"":1,""Lv"":18,""Score"":1500},
+            ""enemyS"":[],""treasure"":[],""friendSoldier"":[]}");
+        arena.SendRequest();
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().pvpOtherId.Value == 12));
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":300201,""IsWin"":1,""Score"":3220,""AddScore"":20}");
+        arena.SendSettleRequest(300201, 12, true, new List<int>(), new List<int>());
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        EngineLoop.Step();
+        PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
+        Assert.True(screen.m_pvpSettleObj.activeSelf);
+        Assert.Equal("+ 20", screen.m_openScore.text);
+        Assert.Equal("tester", screen.m_leftName.text);
+        Assert.Equal("3220", screen.m_leftScore.text);
+        Assert.Equal("王者", screen.m_leftGrade.text);
+        Assert.Equal("bob", screen.m_rightName.text);
+        Assert.Equal("黄金", screen.m_rightGrade.text);
+        Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
+        screen.OnClick();
+        WaitForScene(GameScene.Arena, _errors);
+    }
+
     // ----------------------------------------------------------------------------------------
     // J52 endless mode
 
@@ -291,6 +319,13 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Contains("\"ISWIN\":1", Sent(_server, "connector.arenaHandler.checkoutArena"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
         Assert.Equal(1050, _gameData.GetPlayerInfo().Gold);
+        // Its result shows the ancient part; a tap goes back to the ancient battlefield.
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        EngineLoop.Step();
+        PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
+        Assert.True(screen.m_SuceObj.activeSelf);
+        screen.OnClick();
+        WaitForScene(GameScene.AncientBattle, _errors);
 
         // The tribe boss: its entry goes to its own route, and the boss hp is the wall.
         FightDataManager.Instance().SetBattle(TribeBossFight.Name);
@@ -782,6 +817,9 @@ public class PvpWalkTests : WalkTests
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(AncientFight.Name, battle.InstanceName);
         Assert.Equal(4, battle.Cost);
+        // The preparation's return goes back to the ancient battlefield.
+        Tap("BattlePrepare/ReturnAncient");
+        WaitForScene(GameScene.AncientBattle, _errors);
         NoErrors(_errors);
     }
 }

@@ -51,7 +51,7 @@ namespace NetManager
         /// <summary>
         /// The settlement becomes the battle result that the settle screens show; its type follows
         /// the battle: arena and friend fights settle as PvP, the tribe boss as a boss, the rest as
-        /// a fight.
+        /// a fight. A PvP result also gets both players' part (PVPDataReq.SetPvpSettleShow).
         /// </summary>
         public static void OnResponseBattleSettle(NetEventBase ev)
         {
@@ -63,6 +63,10 @@ namespace NetManager
                     : battle == TribeBossFight.Name ? SettleType.Settle_Boss : SettleType.Settle_Fight;
                 BattleResult result = BattleResult.Create(type, netData.data);
                 PlayerDataManager.GetInstance().BattleResult.SetValue(result);
+                if (type == SettleType.Settle_PVP)
+                {
+                    PVPDataReq.SetPvpSettleShow(netData.data.Score);
+                }
                 if (netData.data.IsWin == 1 && (battle == NormalFight.Name || battle == GoldFight.Name))
                 {
                     SaveProgress(netData.data.BattleId, netData.data.Star);

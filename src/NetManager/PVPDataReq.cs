@@ -112,7 +112,8 @@ namespace NetManager
             CommonResult<PVPSettleData> netData = NetCommonTools.AnalysisData<PVPSettleData>(ev.eventValue);
             if (netData.errcode == -1)
             {
-                BattleResult result = BattleResult.Create(SettleType.Settle_PVP, netData.data);
+                SettleType type = FightDataManager.Instance().CurrentBattle.InstanceName == AncientFight.Name ? SettleType.Settle_Ancient : SettleType.Settle_PVP;
+                BattleResult result = BattleResult.Create(type, netData.data);
                 // A rank gold value of -1 means there is no gold to add.
                 if (result.RankGold != -1)
                 {
@@ -121,6 +122,27 @@ namespace NetManager
                 PlayerDataManager.GetInstance().BattleResult.SetValue(result);
             }
             EventHelper.OnRespone("connector.arenaHandler.checkoutArena", netData.errcode);
+        }
+
+        /// <summary>
+        /// The two sides of the PVP result screen: the player with the score the settlement gives,
+        /// and the opponent fought; the grades follow the scores (-1 below every grade).
+        /// </summary>
+        public static void SetPvpSettleShow(int score)
+        {
+            PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+            OtherInfo other = FightData.GetInstance().OtherPlayer.Info;
+            NetPvpSettle settle = new NetPvpSettle();
+            settle.my = PvpInfo(player.Nick, player.HeadId, player.Type, player.Level, score);
+            settle.opponent = PvpInfo(other.Nick, other.HeadId, other.Type, other.Lv, other.Score);
+            PlayerDataManager.GetInstance().pvpSettleShow.SetValue(settle);
+        }
+
+        private static NetPvpInfoData PvpInfo(string name, int headId, int levelType, int level, int score)
+        {
+            PVPRankInfoDB rank = ManagerHelper.GetDBDataManager().GetRankInfoByScore(score);
+            return new NetPvpInfoData { PlayerName = name, HeadId = headId, LevelType = levelType, Level = level,
+                Score = score, Grade = rank != null ? rank.Grade : -1 };
         }
         #endregion
 
