@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// A wrapped list of the boss screen: the boss ranking (BossEveryInfo rows) or the reward ranges
-/// (BossRewardEveryInfo rows; the reward list is handed over from Lua into m_RewardList).
+/// (BossRewardEveryInfo rows; the boss screen fills m_RewardList from the boss reward rows).
 /// </summary>
 public class BossScrollWarpController : MonoBehaviour
 {

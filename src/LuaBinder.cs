@@ -103,6 +103,9 @@ public static class LuaBinder
 			case "BoneComponentWrap":
 				BoneComponentWrap.Register(L);
 				break;
+			case "bossDataWrap":
+				bossDataWrap.Register(L);
+				break;
 			case "BoxColliderWrap":
 				BoxColliderWrap.Register(L);
 				break;

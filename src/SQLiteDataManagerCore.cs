@@ -343,6 +343,14 @@ public class SQLiteDataManager
         return GetBossData(id);
     }
 
+    /// <summary>
+    /// The boss reward rows, by rank range.
+    /// </summary>
+    public List<BossReward> GetBossRewardList()
+    {
+        return Query<BossReward>("SELECT * FROM bossreward ORDER BY Id");
+    }
+
     public SoundBase GetSoundData(int id)
     {
         return QueryFirst<SoundBase>("SELECT * FROM sound WHERE Id = @p0", id);

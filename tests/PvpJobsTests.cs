@@ -806,6 +806,24 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
+    public void J53_BossHelpAndRewardBoxes_TheSkillBoxTheRewardTiersFromTheRowsAndARewardsItemBox()
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":1765003600},
+            ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},""rankList"":[]}");
+        Tap("InstancePVP/Move/Grid/Boss");
+        WaitForScene(GameScene.BossFight, _errors);
+        Tap("BossFight/SkillInfo");
+        Assert.Equal("首领召唤雷电", Panel("BossInfoPanel/Content").GetComponent<UILabel>().text);
+        Tap("BossInfoPanel/Close");
+        Tap("BossFight/RewardButton");
+        Assert.Equal("2~10", Panel("BossFight/Rewards/View/Wrap/Row1/Value").GetComponent<UILabel>().text);
+        Tap("Rewards/View/Wrap/Row0/Node2");
+        Assert.Equal("3=0 x5000", Panel("ItemInfoPanel/Item").GetComponent<UILabel>().text);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void J54_AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
     {
         ToHub();

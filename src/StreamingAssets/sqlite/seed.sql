@@ -28,6 +28,12 @@ INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES
     (1, '巨魔王', 104, 1),
     (2, '冰霜巨人', 101, 2);
 
+-- Boss rewards by rank range (item type 2 diamonds, 3 gold).
+INSERT INTO bossreward (Id, MinRank, MaxRank, ItemType1, ItemId1, ItemNum1, ItemType2, ItemId2, ItemNum2) VALUES
+    (1, 1, 1, 2, 0, 100, 3, 0, 5000),
+    (2, 2, 10, 2, 0, 50, 3, 0, 2000),
+    (3, 11, -1, 3, 0, 1000, -1, 0, 0);
+
 -- Monsters of the wave scripts (ModelId: soldiermodel 21-23); 9003 is a boss.
 INSERT INTO monster (Id, ModelId, Atk, HP, Crit, CritHurt, Dodge, IsBoss) VALUES
     (9001, 21, 60.0, 500.0, 0.05, 1.5, 0.0, 0),
