@@ -344,6 +344,14 @@ public class SQLiteDataManager
     }
 
     /// <summary>
+    /// The endless waves, in Id order.
+    /// </summary>
+    public List<EndLessMonsterGroup> GetEndLessMonsterGroupList()
+    {
+        return Query<EndLessMonsterGroup>("SELECT * FROM endlessmonstergroup ORDER BY Id");
+    }
+
+    /// <summary>
     /// The boss reward rows, by rank range.
     /// </summary>
     public List<BossReward> GetBossRewardList()

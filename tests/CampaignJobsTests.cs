@@ -551,6 +551,8 @@ public class CampaignJobsTests : ScreenJobsTests
     [Fact]
     public void J46_WallAboutToFallInABossFight_OffersARevive_ForMiscDiamonds_DecliningLetsItFall()
     {
+        // The boss (1) as the boss screen left it.
+        PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { bossInfo = new NetBossInfo { BossId = 1 } });
         EnterBattle(BossFight.Name, 5, "connector.battleHandler.entryBoss", GameScene.Fight);
         CityWall wall = RoleManager.Instance.CityWallL.GetComponent<CityWall>();
         RoleInfo info = wall.GetComponent<RoleInfo>();

@@ -91,8 +91,9 @@ public class LuaScreensTests : WalkTests
         int counted = -1;
         EventDispatcher.GetInstance().RegisterFixedEventListener("battle_count",
             ev => counted = SceneShardData.GetInstance().GetInt("Count"));
-        // As the boss screen's plus button does.
-        ManagerHelper.GetControlManager().CreateCtrl("Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT);
+        // As the boss screen's plus button does (an attempt costs 20 diamonds; the player has 50).
+        ManagerHelper.GetGameDataManager().GetPlayerInfo().Diamond = 50;
+        ManagerHelper.GetControlManager().CreateCtrl("Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT, 20);
         Panel("BuyMessageBoxPanel");
 
         Answer(_server, "connector.battleHandler.buyEntrySpecialCopies", @"{""CopiesId"":6,""Diamond"":40,""HasEnt"":2,""BuyCount"":1}");

@@ -233,6 +233,34 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
     }
 
+    private static List<Fight.Role> Enemies()
+    {
+        return Fight.RoleManager.Instance.GetRoleList(TrackLine.NONE).FindAll(r => r.Info.RoleCamp == Fight.Camp.Enemy);
+    }
+
+    [Fact]
+    public void J52_EndlessBattle_BringsTheWavesOfTheRows_EndsWhenThePlayersWallFalls_AndSettles()
+    {
+        // The waves of the shipped rows (2 imps, 3 frogs, 4 imps, ...) 10-15 s apart. No revive
+        // offer, as the boot scene's ConfigBehaviour sets it.
+        ConfigManager.fightPackage = false;
+        OpenEndless();
+        Answer(_server, "connector.battleHandler.entryEndless", @"{""battleId"":2,""keyId"":300101,""skillUseNum"":0,""power"":{""type"":1,""num"":7},""friendSoldier"":[]}");
+        FightDataManager.Instance().CurrentBattle.SendRequest();
+        Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().LocalPlayer != null));
+        Answer(_server, "connector.endlessHandler.checkoutEndless", @"{""BattleId"":300101,""IsWin"":0,""Score"":1200}");
+        _scenes.ChangeScene(GameScene.Fight);
+        EngineLoop.Step();
+        Assert.Equal(2, Enemies().Count);
+        EngineLoop.Run(30 * 11);
+        Assert.Equal(5, Enemies().Count);
+        // They take the wall; the settlement reports the waves that came.
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.endlessHandler.checkoutEndless"), 60000));
+        Assert.Matches("\"COUNT\":[3-9]", Sent(_server, "connector.endlessHandler.checkoutEndless"));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Assert.Equal(SettleType.Settle_Endless, PlayerDataManager.GetInstance().BattleResult.Value.Type);
+    }
+
     // ----------------------------------------------------------------------------------------
     // J53 world boss
 
@@ -283,6 +311,28 @@ public class PvpJobsTests : ScreenJobsTests
         Answer(_server, "connector.friendHandler.getFriendData", "[]");
         Tap("Fight");
         WaitForScene(GameScene.BattlePrepare, _errors);
+    }
+
+    [Fact]
+    public void J53_BossBattle_BringsTheBossOfTheBossRow_EndsWhenThePlayersWallFalls_AndSettles()
+    {
+        ConfigManager.fightPackage = false;
+        _gameData.GetPlayerInfo().Level = 25;
+        OpenHub();
+        Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},
+            ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},""rankList"":[]}");
+        Tap("Move/Grid/Boss");
+        WaitForScene(GameScene.BossFight, _errors);
+        Answer(_server, "connector.battleHandler.entryBoss", @"{""battleId"":3,""keyId"":5,""skillUseNum"":0,""power"":{""type"":1,""num"":4},""friendSoldier"":[]}");
+        FightDataManager.Instance().CurrentBattle.SendRequest();
+        Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().LocalPlayer != null));
+        Answer(_server, "connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":5000,""RankGold"":-1,""Reward"":[]}");
+        _scenes.ChangeScene(GameScene.Fight);
+        EngineLoop.Step();
+        Assert.True(Assert.Single(Enemies()).Info.m_IsBoss);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.bossHandler.checkoutBoss"), 60000));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Assert.Equal(SettleType.Settle_Boss, PlayerDataManager.GetInstance().BattleResult.Value.Type);
     }
 
     // ----------------------------------------------------------------------------------------

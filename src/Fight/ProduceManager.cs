@@ -9,7 +9,10 @@ namespace Fight
     /// enemy wall was first hit; interval groups, once the enemy wall's HP is at or below their
     /// percent, every m_time seconds (m_lastTime holds the last time they came). Each group brings
     /// m_num monsters of table id m_id, which start in front of the right wall, face left and
-    /// walk; each group that comes is the next wave. Clear stops production when the battle ends.
+    /// walk; each group that comes is the next wave. The endless and boss fights bring their waves
+    /// from their rows instead (m_WaveList): the endless groups one after another, round again after
+    /// the last, or the boss of the boss row; each the group's Time after the one before. Clear stops
+    /// production when the battle ends.
     /// </summary>
     public class ProduceManager : MonoBehaviour
     {
@@ -20,6 +23,8 @@ namespace Fight
         private float m_EventTime = 0f;
         private int m_Wave = 0;
         private bool m_Running = true;
+        private List<EndLessMonsterGroup> m_WaveList;
+        private float m_NextWaveTime = 0f;
 
         private static ProduceManager m_Instance = null;
         public static ProduceManager Instance
@@ -46,6 +51,16 @@ namespace Fight
             if (group.m_soldierGroup3 != null)
             {
                 m_IntervalList.AddRange(group.m_soldierGroup3);
+            }
+            string battle = FightDataManager.Instance().CurrentBattle.InstanceName;
+            if (battle == EndLessFight.Name)
+            {
+                m_WaveList = SQLiteDataManager.GetInstance().GetEndLessMonsterGroupList();
+            }
+            else if (battle == BossFight.Name)
+            {
+                BossMonsterBase boss = SQLiteDataManager.GetInstance().GetBossData(PlayerDataManager.GetInstance().bossShowData.Value.bossInfo.BossId);
+                m_WaveList = new List<EndLessMonsterGroup> { new EndLessMonsterGroup { MonsterId = boss.MonsterId, Num = 1, Time = boss.Time } };
             }
         }
 
@@ -82,6 +97,13 @@ namespace Fight
                 }
             }
 
+            if (m_WaveList != null && m_WaveList.Count > 0 && m_NextWaveTime <= m_Time)
+            {
+                EndLessMonsterGroup wave = m_WaveList[m_Wave % m_WaveList.Count];
+                m_NextWaveTime = m_Time + wave.Time;
+                CreateMonsters(wave.MonsterId, wave.Num);
+            }
+
             float wallPercent = GetEnemyWallPercent();
             for (int i = 0; i < m_IntervalList.Count; i++)
             {
@@ -100,6 +122,7 @@ namespace Fight
             m_FixedList.Clear();
             m_EventList.Clear();
             m_IntervalList.Clear();
+            m_WaveList = null;
         }
 
         private float GetEnemyWallPercent()

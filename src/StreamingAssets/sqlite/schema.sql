@@ -114,7 +114,17 @@ CREATE TABLE boss (
     Id INTEGER PRIMARY KEY,
     Name TEXT,
     SkillId INTEGER NOT NULL DEFAULT 0,
-    BottomPicture INTEGER NOT NULL DEFAULT 0
+    BottomPicture INTEGER NOT NULL DEFAULT 0,
+    MonsterId INTEGER NOT NULL DEFAULT 0,
+    Time REAL NOT NULL DEFAULT 0
+);
+
+-- EndLessMonsterGroup: the endless waves in Id order (Num monsters of MonsterId, the next Time s later)
+CREATE TABLE endlessmonstergroup (
+    Id INTEGER PRIMARY KEY,
+    MonsterId INTEGER NOT NULL,
+    Num INTEGER NOT NULL DEFAULT 1,
+    Time REAL NOT NULL DEFAULT 0
 );
 
 -- BossReward: the boss rewards of a rank range (MinRank-MaxRank), four slots (ItemType -1: empty)

@@ -23,10 +23,17 @@ INSERT INTO activitycopies (Id, ModelId, GdsType, UsePower) VALUES
     (300203, 13, 1, 2),
     (300401, 11, 1, 4);
 
--- World bosses; SkillId is a propskill id, BottomPicture picks BossBackground<n>.
-INSERT INTO boss (Id, Name, SkillId, BottomPicture) VALUES
-    (1, '巨魔王', 104, 1),
-    (2, '冰霜巨人', 101, 2);
+-- World bosses; SkillId is a propskill id, BottomPicture picks BossBackground<n>; the boss fight brings
+-- monster MonsterId, again every Time seconds.
+INSERT INTO boss (Id, Name, SkillId, BottomPicture, MonsterId, Time) VALUES
+    (1, '巨魔王', 104, 1, 9003, 30.0),
+    (2, '冰霜巨人', 101, 2, 9003, 30.0);
+
+-- The endless waves: Num monsters of MonsterId, the next wave Time seconds later, round again after the last.
+INSERT INTO endlessmonstergroup (Id, MonsterId, Num, Time) VALUES
+    (1, 9001, 2, 10.0),
+    (2, 9002, 3, 10.0),
+    (3, 9001, 4, 15.0);
 
 -- Boss rewards by rank range (item type 2 diamonds, 3 gold).
 INSERT INTO bossreward (Id, MinRank, MaxRank, ItemType1, ItemId1, ItemNum1, ItemType2, ItemId2, ItemNum2) VALUES
