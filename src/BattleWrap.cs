@@ -2,8 +2,9 @@ using System;
 
 /// <summary>
 /// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
-/// start), Reset, the stage and the helper a prepare screen sets before it and the screen to return
-/// to, with its base type's members reachable through it.
+/// start), Reset, the stage and the helper a prepare screen sets before it, the screen to return
+/// to and the prop skills taken along (the friend room's fight sends them), with its base type's
+/// members reachable through it.
 /// </summary>
 public class BattleWrap
 {
@@ -18,6 +19,7 @@ public class BattleWrap
 		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("LastScene", get_LastScene, null),
+			new LuaField("PropSkills", get_PropSkills, null),
 			new LuaField("LevelID", null, set_LevelID),
 			new LuaField("SupportPlayerID", null, set_SupportPlayerID),
 		};
@@ -44,6 +46,13 @@ public class BattleWrap
 	static int get_LastScene(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, ((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).LastScene);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_PropSkills(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, ((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).PropSkills);
 		return 1;
 	}
 

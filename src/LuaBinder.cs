@@ -166,6 +166,9 @@ public static class LuaBinder
 			case "FightDataManagerWrap":
 				FightDataManagerWrap.Register(L);
 				break;
+			case "FriendInfoDataWrap":
+				FriendInfoDataWrap.Register(L);
+				break;
 			case "GameListenerWrap":
 				GameListenerWrap.Register(L);
 				break;
@@ -174,6 +177,9 @@ public static class LuaBinder
 				break;
 			case "GoldCopiesDataWrap":
 				GoldCopiesDataWrap.Register(L);
+				break;
+			case "HashtableWrap":
+				HashtableWrap.Register(L);
 				break;
 			case "IEnumeratorWrap":
 				IEnumeratorWrap.Register(L);

@@ -2,9 +2,9 @@ using System;
 
 /// <summary>
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
-/// scene's script keeps the chosen helper for the battle, and LotteryResultData, the draw the lottery's
-/// result scene lists, with its base type's members reachable
-/// through it.
+/// scene's script keeps the chosen helper for the battle, GetFriendInfoData, the friend's room the
+/// friend room scene shows, and LotteryResultData, the draw the lottery's result scene lists, with its
+/// base type's members reachable through it.
 /// </summary>
 public class PlayerDataManagerWrap
 {
@@ -14,6 +14,7 @@ public class PlayerDataManagerWrap
 		{
 			new LuaMethod("GetInstance", GetInstance),
 			new LuaMethod("SetSupportData", SetSupportData),
+			new LuaMethod("GetFriendInfoData", GetFriendInfoData),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -32,6 +33,13 @@ public class PlayerDataManagerWrap
 	{
 		LuaScriptMgr.CheckArgsCount(L, 0);
 		LuaScriptMgr.PushObject(L, PlayerDataManager.GetInstance());
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetFriendInfoData(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, ((PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager")).GetFriendInfoData());
 		return 1;
 	}
 

@@ -874,6 +874,39 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
+    public void J56_PlayerMenuVisitsTheFriendRoom_ItShowsTheTeams_ItsFightGoesToTheBattle_TheResultComesBack()
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.getArenaData", @"{""own"":{""PlayerId"":10001,""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
+            ""rankList"":[{""PlayerId"":12,""Nick"":""bob"",""Rank"":1,""Score"":1500,""Grade"":2,""Lv"":20}],""ownFriend"":{""PlayerId"":10001,""Rank"":1,""Score"":3200,""Grade"":1},
+            ""friendList"":[],""settleTime"":1765000000,""shopTime"":90061,""rewardFlag"":0,""winTimes"":0}");
+        Tap("InstancePVP/Move/Grid/Arena");
+        WaitForScene(GameScene.Arena, _errors);
+        Tap("EarthRanking(Clone)/Head");
+        Assert.Equal("bob", Panel("PlayerInfoPanel/Name").GetComponent<UILabel>().text);
+        Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":12,""playerName"":""bob"",""level"":20,""teamList"":[
+            {""Id"":1,""KeyId"":500101,""Level"":5,""MaxLv"":5,""Star"":1,""IsTeam"":10},{""Id"":3,""KeyId"":500201,""Level"":3,""MaxLv"":5,""Star"":1,""IsTeam"":20}]}");
+        Tap("PlayerInfoPanel/Visit");
+        Assert.Contains("\"FRIENDID\":12", Sent(_server, "connector.friendHandler.entryFriendRoom"));
+        WaitForScene(GameScene.FriendFight, _errors);
+        Assert.Equal("500101 Lv.5", Panel("FriendFight/TeamA").GetComponent<UILabel>().text);
+        Assert.Equal("500201 Lv.3", Panel("FriendFight/TeamB").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.battleHandler.entryFriend", @"{""enemyInfo"":{""Id"":12,""Nick"":""bob"",""UpCityLv"":1},
+            ""enemyS"":[{""Id"":1,""KeyId"":500101,""Star"":1,""Level"":5,""MaxLv"":5,""IsTeam"":10}],""treasure"":[],""friendSoldier"":[]}");
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":300201,""IsWin"":0,""Score"":3200,""AddScore"":0}");
+        Tap("FriendFight/Fight");
+        Assert.Contains("\"FRIENDID\":12", Sent(_server, "connector.battleHandler.entryFriend"));
+        WaitForScene(GameScene.Fight, _errors);
+        Assert.Equal(FriendFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement"), 60000));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Tap("OtherSettle");
+        WaitForScene(GameScene.FriendFight, _errors);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void J54_AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
     {
         ToHub();

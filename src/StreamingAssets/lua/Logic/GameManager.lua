@@ -12,6 +12,7 @@ require "Controller/BattlePrepare"
 require "Controller/GoldFightPrepare"
 require "Controller/Arena"
 require "Controller/AncientBattle"
+require "Controller/FriendFight"
 require "Controller/LotteryResult"
 require "Controller/BattleSettle"
 
