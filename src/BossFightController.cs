@@ -193,6 +193,7 @@ public class BossFightController : MonoBehaviour
     public void OnClickRewardRank()
     {
         m_rankRewardPanel.SetActive(true);
+
         m_reward.m_RewardList = SQLiteDataManager.GetInstance().GetBossRewardList();
         m_reward.setWrapContent();
     }

@@ -126,7 +126,7 @@ namespace NetManager
 
         /// <summary>
         /// The two sides of the PVP result screen: the player with the score the settlement gives,
-        /// and the opponent fought; the grades follow the scores (-1 below every grade).
+        /// and the opponent fought; the grades follow the scores.
         /// </summary>
         public static void SetPvpSettleShow(int score)
         {
@@ -140,9 +140,8 @@ namespace NetManager
 
         private static NetPvpInfoData PvpInfo(string name, int headId, int levelType, int level, int score)
         {
-            PVPRankInfoDB rank = ManagerHelper.GetDBDataManager().GetRankInfoByScore(score);
             return new NetPvpInfoData { PlayerName = name, HeadId = headId, LevelType = levelType, Level = level,
-                Score = score, Grade = rank != null ? rank.Grade : -1 };
+                Score = score, Grade = ManagerHelper.GetDBDataManager().GetRankInfoByScore(score).Grade };
         }
         #endregion
 
