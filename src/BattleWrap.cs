@@ -2,8 +2,8 @@ using System;
 
 /// <summary>
 /// Binds Battle to Lua as "Battle": SendRequest, the entry request of the mode (a prepare box's
-/// start), Reset, the stage, the helper and the prop skills a prepare screen sets before it and the
-/// screen to return to, with its base type's members reachable through it.
+/// start), Reset, the stage, the helper and the prop skills a prepare screen sets before it (the friend room's fight
+/// sends those it holds) and the screen to return to, with its base type's members reachable through it.
 /// </summary>
 public class BattleWrap
 {
@@ -20,7 +20,7 @@ public class BattleWrap
 			new LuaField("LastScene", get_LastScene, null),
 			new LuaField("LevelID", null, set_LevelID),
 			new LuaField("SupportPlayerID", null, set_SupportPlayerID),
-			new LuaField("PropSkills", null, set_PropSkills),
+			new LuaField("PropSkills", get_PropSkills, set_PropSkills),
 		};
 		LuaScriptMgr.RegisterLib(L, "Battle", typeof(Battle), regs, fields, typeof(object));
 	}
@@ -45,6 +45,13 @@ public class BattleWrap
 	static int get_LastScene(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, ((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).LastScene);
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int get_PropSkills(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, ((Battle)LuaScriptMgr.GetNetObjectSelf(L, 1, "Battle")).PropSkills);
 		return 1;
 	}
 

@@ -194,6 +194,7 @@ public class BossFightController : MonoBehaviour
     {
         m_rankRewardPanel.SetActive(true);
 
+        m_reward.m_RewardList = SQLiteDataManager.GetInstance().GetBossRewardList();
         m_reward.setWrapContent();
     }
 
@@ -245,6 +246,6 @@ public class BossFightController : MonoBehaviour
 
     public void OnPlusClick()
     {
-        ManagerHelper.GetControlManager().CreateCtrl(new object[]{"Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT});
+        ManagerHelper.GetControlManager().CreateCtrl(new object[]{"Shared", "BuyMessageBox", (int)BuyMessageBox.BUY_TYPE.BUY_BOSSCOUNT, ManagerHelper.GetDBDataManager().GetMiscellInfo(34).Value});
     }
 }

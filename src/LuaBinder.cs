@@ -103,6 +103,9 @@ public static class LuaBinder
 			case "BoneComponentWrap":
 				BoneComponentWrap.Register(L);
 				break;
+			case "bossDataWrap":
+				bossDataWrap.Register(L);
+				break;
 			case "BoxColliderWrap":
 				BoxColliderWrap.Register(L);
 				break;
@@ -169,6 +172,9 @@ public static class LuaBinder
 			case "FromSourceControllerWrap":
 				FromSourceControllerWrap.Register(L);
 				break;
+			case "FriendInfoDataWrap":
+				FriendInfoDataWrap.Register(L);
+				break;
 			case "GameListenerWrap":
 				GameListenerWrap.Register(L);
 				break;
@@ -183,6 +189,9 @@ public static class LuaBinder
 				break;
 			case "GuideDBWrap":
 				GuideDBWrap.Register(L);
+				break;
+			case "HashtableWrap":
+				HashtableWrap.Register(L);
 				break;
 			case "IEnumeratorWrap":
 				IEnumeratorWrap.Register(L);

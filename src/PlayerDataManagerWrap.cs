@@ -4,8 +4,9 @@ using System;
 /// Binds PlayerDataManager to Lua as "PlayerDataManager": SetSupportData, by which the BattlePrepare
 /// scene's script keeps the chosen helper for the battle, GetPropSkillNum and GetPropSkillInBattle, the
 /// props held and those the stage prepare box takes into battle, SetBattleStageID, the stage the special
-/// stages scene enters, LotteryResultData, the draw the lottery's result scene lists, and GetUpgradeOptionLevel,
-/// the technology levels the Upgrade scene shows, with its base type's members reachable through it.
+/// stages scene enters, GetFriendInfoData, the friend's room the friend room scene shows, LotteryResultData,
+/// the draw the lottery's result scene lists, and GetUpgradeOptionLevel, the technology levels the Upgrade
+/// scene shows, with its base type's members reachable through it.
 /// </summary>
 public class PlayerDataManagerWrap
 {
@@ -19,6 +20,7 @@ public class PlayerDataManagerWrap
 			new LuaMethod("GetPropSkillNum", GetPropSkillNum),
 			new LuaMethod("GetPropSkillInBattle", GetPropSkillInBattle),
 			new LuaMethod("SetBattleStageID", SetBattleStageID),
+			new LuaMethod("GetFriendInfoData", GetFriendInfoData),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 		LuaField[] fields = new LuaField[] { new LuaField("LotteryResultData", get_LotteryResultData, null) };
@@ -37,6 +39,13 @@ public class PlayerDataManagerWrap
 	{
 		LuaScriptMgr.CheckArgsCount(L, 0);
 		LuaScriptMgr.PushObject(L, PlayerDataManager.GetInstance());
+		return 1;
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int GetFriendInfoData(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, ((PlayerDataManager)LuaScriptMgr.GetNetObjectSelf(L, 1, "PlayerDataManager")).GetFriendInfoData());
 		return 1;
 	}
 

@@ -157,6 +157,34 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Equal(PVPFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
     }
 
+    [Fact]
+    public void J50_ArenaResult_ShowsBothPlayersScoresAndGrades_ATapGoesBackToTheArena()
+    {
+        OpenArena();
+        Battle arena = FightDataManager.Instance().CurrentBattle;
+        Answer(_server, "connector.battleHandler.entryPVP", @"{""enemyInfo"":{""Id"":12,""Nick"":""bob"",""Type"":1,""Lv"":18,""Score"":1500},
+            ""enemyS"":[],""treasure"":[],""friendSoldier"":[]}");
+        arena.SendRequest();
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().pvpOtherId.Value == 12));
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":300201,""IsWin"":1,""Score"":3220,""AddScore"":20}");
+        arena.SendSettleRequest(300201, 12, true, new List<int>(), new List<int>());
+        Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
+
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        EngineLoop.Step();
+        PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
+        Assert.True(screen.m_pvpSettleObj.activeSelf);
+        Assert.Equal("+ 20", screen.m_openScore.text);
+        Assert.Equal("tester", screen.m_leftName.text);
+        Assert.Equal("3220", screen.m_leftScore.text);
+        Assert.Equal("王者", screen.m_leftGrade.text);
+        Assert.Equal("bob", screen.m_rightName.text);
+        Assert.Equal("黄金", screen.m_rightGrade.text);
+        Answer(_server, "connector.battleHandler.getArenaData", ArenaData);
+        screen.OnClick();
+        WaitForScene(GameScene.Arena, _errors);
+    }
+
     // ----------------------------------------------------------------------------------------
     // J52 endless mode
 
@@ -203,6 +231,34 @@ public class PvpJobsTests : ScreenJobsTests
         Tap("Fight");
         WaitForScene(GameScene.BattlePrepare, _errors);
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
+    }
+
+    private static List<Fight.Role> Enemies()
+    {
+        return Fight.RoleManager.Instance.GetRoleList(TrackLine.NONE).FindAll(r => r.Info.RoleCamp == Fight.Camp.Enemy);
+    }
+
+    [Fact]
+    public void J52_EndlessBattle_BringsTheWavesOfTheRows_EndsWhenThePlayersWallFalls_AndSettles()
+    {
+        // The waves of the shipped rows (2 imps, 3 frogs, 4 imps, ...) 10-15 s apart. No revive
+        // offer, as the boot scene's ConfigBehaviour sets it.
+        ConfigManager.fightPackage = false;
+        OpenEndless();
+        Answer(_server, "connector.battleHandler.entryEndless", @"{""battleId"":2,""keyId"":300101,""skillUseNum"":0,""power"":{""type"":1,""num"":7},""friendSoldier"":[]}");
+        FightDataManager.Instance().CurrentBattle.SendRequest();
+        Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().LocalPlayer != null));
+        Answer(_server, "connector.endlessHandler.checkoutEndless", @"{""BattleId"":300101,""IsWin"":0,""Score"":1200}");
+        _scenes.ChangeScene(GameScene.Fight);
+        EngineLoop.Step();
+        Assert.Equal(2, Enemies().Count);
+        EngineLoop.Run(30 * 11);
+        Assert.Equal(5, Enemies().Count);
+        // They take the wall; the settlement reports the waves that came.
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.endlessHandler.checkoutEndless"), 60000));
+        Assert.Matches("\"COUNT\":[3-9]", Sent(_server, "connector.endlessHandler.checkoutEndless"));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Assert.Equal(SettleType.Settle_Endless, PlayerDataManager.GetInstance().BattleResult.Value.Type);
     }
 
     // ----------------------------------------------------------------------------------------
@@ -257,6 +313,28 @@ public class PvpJobsTests : ScreenJobsTests
         WaitForScene(GameScene.BattlePrepare, _errors);
     }
 
+    [Fact]
+    public void J53_BossBattle_BringsTheBossOfTheBossRow_EndsWhenThePlayersWallFalls_AndSettles()
+    {
+        ConfigManager.fightPackage = false;
+        _gameData.GetPlayerInfo().Level = 25;
+        OpenHub();
+        Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},
+            ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},""rankList"":[]}");
+        Tap("Move/Grid/Boss");
+        WaitForScene(GameScene.BossFight, _errors);
+        Answer(_server, "connector.battleHandler.entryBoss", @"{""battleId"":3,""keyId"":5,""skillUseNum"":0,""power"":{""type"":1,""num"":4},""friendSoldier"":[]}");
+        FightDataManager.Instance().CurrentBattle.SendRequest();
+        Assert.True(RunFramesUntil(() => Fight.FightData.GetInstance().LocalPlayer != null));
+        Answer(_server, "connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":5000,""RankGold"":-1,""Reward"":[]}");
+        _scenes.ChangeScene(GameScene.Fight);
+        EngineLoop.Step();
+        Assert.True(Assert.Single(Enemies()).Info.m_IsBoss);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.bossHandler.checkoutBoss"), 60000));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Assert.Equal(SettleType.Settle_Boss, PlayerDataManager.GetInstance().BattleResult.Value.Type);
+    }
+
     // ----------------------------------------------------------------------------------------
     // J54 ancient battlefield and tribe boss
 
@@ -291,6 +369,13 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Contains("\"ISWIN\":1", Sent(_server, "connector.arenaHandler.checkoutArena"));
         Assert.True(RunFramesUntil(() => PlayerDataManager.GetInstance().BattleResult.Value != null));
         Assert.Equal(1050, _gameData.GetPlayerInfo().Gold);
+        // Its result shows the ancient part; a tap goes back to the ancient battlefield.
+        _scenes.ChangeScene(GameScene.BattleSettle);
+        EngineLoop.Step();
+        PVPWinSettleController screen = _scenes.SceneRoot.GetComponentInChildren<PVPWinSettleController>();
+        Assert.True(screen.m_SuceObj.activeSelf);
+        screen.OnClick();
+        WaitForScene(GameScene.AncientBattle, _errors);
 
         // The tribe boss: its entry goes to its own route, and the boss hp is the wall.
         FightDataManager.Instance().SetBattle(TribeBossFight.Name);
@@ -674,7 +759,7 @@ public class PvpWalkTests : WalkTests
     private void ToHub()
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1765000000,
-            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10}}");
+            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10,""ArenaCurrency"":100,""Diamond"":10}}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         Answer(_server, "connector.friendHandler.getFriendData", "[]");
@@ -735,6 +820,93 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
+    public void J51_J57_TooLittleCurrency_TheShopAndTheAttemptBoxCheckThePrice_ARefusalShowsItsError_ABoughtGoodsIsPaidAndGiven()
+    {
+        ToHub();
+        PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+        // The arena shop with 100 arena points: a refused buy shows its error, a bought one is paid and given.
+        Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
+            {""Id"":2,""ItemType"":2,""ItemId"":0,""ItemNum"":5,""CostType"":14,""CostNum"":90,""State"":0},
+            {""Id"":3,""ItemType"":3,""ItemId"":0,""ItemNum"":500,""CostType"":14,""CostNum"":30,""State"":0}],""countdown"":3600}");
+        Tap("InstancePVP/Shop");
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}", 3);
+        Tap("ArenaShopPanel/Goods/1/Buy");
+        Assert.Equal("金币不足", Panel("MessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Tap("MessageBoxPanel/Ok");
+        Answer(_server, "connector.shopHandler.buyArenaGoods", "{}");
+        Tap("ArenaShopPanel/Goods/1/Buy");
+        Assert.True(RunFramesUntil(() => Panel("ArenaShopPanel/Goods/1/Sold").gameObject.activeSelf));
+        Assert.Equal(10, player.ArenaCurrency);
+        Assert.Equal(15, player.Diamond);
+        Tap("ArenaShopPanel/Goods/2/Buy");
+        Assert.Equal("竞技点不足", Panel("CostNotEnoughMessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Assert.Equal(2, _server.Received.FindAll(m => m.Route == "connector.shopHandler.buyArenaGoods").Count);
+        Tap("CostNotEnoughMessageBoxPanel/Close");
+        Tap("ArenaShopPanel/Close");
+
+        // An endless attempt costs 20 diamonds (miscellaneous 34).
+        Answer(_server, "connector.battleHandler.getEndlessData", @"{""curTime"":0,""friend"":[],""myEndless"":{""Score"":0,""Count"":0,""BuyEndlessC"":0}}");
+        Tap("InstancePVP/Move/Grid/Endless");
+        WaitForScene(GameScene.EndLess, _errors);
+        Tap("EndLess/Plus");
+        Tap("BuyMessageBoxPanel/Buy");
+        Assert.Equal("钻石不足", Panel("CostNotEnoughMessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Assert.DoesNotContain(_server.Received, m => m.Route == "connector.battleHandler.buyEntrySpecialCopies");
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J53_BossHelpAndRewardBoxes_TheSkillBoxTheRewardTiersFromTheRowsAndARewardsItemBox()
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":1765003600},
+            ""myBoss"":{""Rank"":1,""Harm"":1000,""Count"":1,""BuyBossC"":0},""rankList"":[]}");
+        Tap("InstancePVP/Move/Grid/Boss");
+        WaitForScene(GameScene.BossFight, _errors);
+        Tap("BossFight/SkillInfo");
+        Assert.Equal("首领召唤雷电", Panel("BossInfoPanel/Content").GetComponent<UILabel>().text);
+        Tap("BossInfoPanel/Close");
+        Tap("BossFight/RewardButton");
+        Assert.Equal("2~10", Panel("BossFight/Rewards/View/Wrap/Row1/Value").GetComponent<UILabel>().text);
+        Tap("Rewards/View/Wrap/Row0/Node2");
+        Assert.Equal("3=0 x5000", Panel("ItemInfoPanel/Item").GetComponent<UILabel>().text);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J56_PlayerMenuVisitsTheFriendRoom_ItShowsTheTeams_ItsFightGoesToTheBattle_TheResultComesBack()
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.getArenaData", @"{""own"":{""PlayerId"":10001,""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
+            ""rankList"":[{""PlayerId"":12,""Nick"":""bob"",""Rank"":1,""Score"":1500,""Grade"":2,""Lv"":20}],""ownFriend"":{""PlayerId"":10001,""Rank"":1,""Score"":3200,""Grade"":1},
+            ""friendList"":[],""settleTime"":1765000000,""shopTime"":90061,""rewardFlag"":0,""winTimes"":0}");
+        Tap("InstancePVP/Move/Grid/Arena");
+        WaitForScene(GameScene.Arena, _errors);
+        Tap("EarthRanking(Clone)/Head");
+        Assert.Equal("bob", Panel("PlayerInfoPanel/Name").GetComponent<UILabel>().text);
+        Answer(_server, "connector.friendHandler.entryFriendRoom", @"{""friendId"":12,""playerName"":""bob"",""level"":20,""teamList"":[
+            {""Id"":1,""KeyId"":500101,""Level"":5,""MaxLv"":5,""Star"":1,""IsTeam"":10},{""Id"":3,""KeyId"":500201,""Level"":3,""MaxLv"":5,""Star"":1,""IsTeam"":20}]}");
+        Tap("PlayerInfoPanel/Visit");
+        Assert.Contains("\"FRIENDID\":12", Sent(_server, "connector.friendHandler.entryFriendRoom"));
+        WaitForScene(GameScene.FriendFight, _errors);
+        Assert.Equal("500101 Lv.5", Panel("FriendFight/TeamA").GetComponent<UILabel>().text);
+        Assert.Equal("500201 Lv.3", Panel("FriendFight/TeamB").GetComponent<UILabel>().text);
+
+        Answer(_server, "connector.battleHandler.entryFriend", @"{""enemyInfo"":{""Id"":12,""Nick"":""bob"",""UpCityLv"":1},
+            ""enemyS"":[{""Id"":1,""KeyId"":500101,""Star"":1,""Level"":5,""MaxLv"":5,""IsTeam"":10}],""treasure"":[],""friendSoldier"":[]}");
+        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":300201,""IsWin"":0,""Score"":3200,""AddScore"":0}");
+        Tap("FriendFight/Fight");
+        Assert.Contains("\"FRIENDID\":12", Sent(_server, "connector.battleHandler.entryFriend"));
+        WaitForScene(GameScene.Fight, _errors);
+        Assert.Equal(FriendFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement"), 60000));
+        WaitForScene(GameScene.BattleSettle, _errors);
+        Tap("OtherSettle");
+        WaitForScene(GameScene.FriendFight, _errors);
+        NoErrors(_errors);
+    }
+
+    [Fact]
     public void J54_AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
     {
         ToHub();
@@ -746,6 +918,9 @@ public class PvpWalkTests : WalkTests
         Battle battle = FightDataManager.Instance().CurrentBattle;
         Assert.Equal(AncientFight.Name, battle.InstanceName);
         Assert.Equal(4, battle.Cost);
+        // The preparation's return goes back to the ancient battlefield.
+        Tap("BattlePrepare/ReturnAncient");
+        WaitForScene(GameScene.AncientBattle, _errors);
         NoErrors(_errors);
     }
 }

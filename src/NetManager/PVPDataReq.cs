@@ -112,7 +112,8 @@ namespace NetManager
             CommonResult<PVPSettleData> netData = NetCommonTools.AnalysisData<PVPSettleData>(ev.eventValue);
             if (netData.errcode == -1)
             {
-                BattleResult result = BattleResult.Create(SettleType.Settle_PVP, netData.data);
+                SettleType type = FightDataManager.Instance().CurrentBattle.InstanceName == AncientFight.Name ? SettleType.Settle_Ancient : SettleType.Settle_PVP;
+                BattleResult result = BattleResult.Create(type, netData.data);
                 // A rank gold value of -1 means there is no gold to add.
                 if (result.RankGold != -1)
                 {
@@ -121,6 +122,26 @@ namespace NetManager
                 PlayerDataManager.GetInstance().BattleResult.SetValue(result);
             }
             EventHelper.OnRespone("connector.arenaHandler.checkoutArena", netData.errcode);
+        }
+
+        /// <summary>
+        /// The two sides of the PVP result screen: the player with the score the settlement gives,
+        /// and the opponent fought; the grades follow the scores.
+        /// </summary>
+        public static void SetPvpSettleShow(int score)
+        {
+            PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
+            OtherInfo other = FightData.GetInstance().OtherPlayer.Info;
+            NetPvpSettle settle = new NetPvpSettle();
+            settle.my = PvpInfo(player.Nick, player.HeadId, player.Type, player.Level, score);
+            settle.opponent = PvpInfo(other.Nick, other.HeadId, other.Type, other.Lv, other.Score);
+            PlayerDataManager.GetInstance().pvpSettleShow.SetValue(settle);
+        }
+
+        private static NetPvpInfoData PvpInfo(string name, int headId, int levelType, int level, int score)
+        {
+            return new NetPvpInfoData { PlayerName = name, HeadId = headId, LevelType = levelType, Level = level,
+                Score = score, Grade = ManagerHelper.GetDBDataManager().GetRankInfoByScore(score).Grade };
         }
         #endregion
 
@@ -306,8 +327,14 @@ namespace NetManager
             EventHelper.OnRespone("connector.shopHandler.getArenaShopData", netData.errcode);
         }
 
+        /// <summary>
+        /// Goods id of the latest buy request, whose price and item its reply applies.
+        /// </summary>
+        private static int _goodsId;
+
         public static void SendRequestPvpBuy(int goodsId)
         {
+            _goodsId = goodsId;
             JsonObject jsonObj = new JsonObject();
             jsonObj[KEY_GUID] = PlayerDataManager.GetInstance().GetPlayerGUID();
             jsonObj[KEY_GOODSID] = goodsId;
@@ -319,7 +346,11 @@ namespace NetManager
             CommonResult<ArenaItemBuy> netData = NetCommonTools.AnalysisData<ArenaItemBuy>(ev.eventValue);
             if (netData.errcode == -1)
             {
+                netData.data.Id = _goodsId;
                 ManagerHelper.GetGameDataManager().SetArenaItemData(netData.data);
+                ArenaShopData goods = ManagerHelper.GetGameDataManager().GetArenaShop(_goodsId);
+                PublicTools.AddCommonItem(new CommonItem { Type = goods.CostType, Num = -goods.CostNum });
+                PublicTools.AddCommonItem(new CommonItem { Type = goods.ItemType, KeyId = goods.ItemId, Num = goods.ItemNum });
             }
             EventHelper.OnRespone("connector.shopHandler.buyArenaGoods", netData.errcode);
         }

@@ -115,7 +115,28 @@ CREATE TABLE boss (
     Id INTEGER PRIMARY KEY,
     Name TEXT,
     SkillId INTEGER NOT NULL DEFAULT 0,
-    BottomPicture INTEGER NOT NULL DEFAULT 0
+    BottomPicture INTEGER NOT NULL DEFAULT 0,
+    MonsterId INTEGER NOT NULL DEFAULT 0,
+    Time REAL NOT NULL DEFAULT 0
+);
+
+-- EndLessMonsterGroup: the endless waves in Id order (Num monsters of MonsterId, the next Time s later)
+CREATE TABLE endlessmonstergroup (
+    Id INTEGER PRIMARY KEY,
+    MonsterId INTEGER NOT NULL,
+    Num INTEGER NOT NULL DEFAULT 1,
+    Time REAL NOT NULL DEFAULT 0
+);
+
+-- BossReward: the boss rewards of a rank range (MinRank-MaxRank), four slots (ItemType -1: empty)
+CREATE TABLE bossreward (
+    Id INTEGER PRIMARY KEY,
+    MinRank INTEGER NOT NULL,
+    MaxRank INTEGER NOT NULL,
+    ItemType1 INTEGER NOT NULL DEFAULT -1, ItemId1 INTEGER NOT NULL DEFAULT 0, ItemNum1 INTEGER NOT NULL DEFAULT 0,
+    ItemType2 INTEGER NOT NULL DEFAULT -1, ItemId2 INTEGER NOT NULL DEFAULT 0, ItemNum2 INTEGER NOT NULL DEFAULT 0,
+    ItemType3 INTEGER NOT NULL DEFAULT -1, ItemId3 INTEGER NOT NULL DEFAULT 0, ItemNum3 INTEGER NOT NULL DEFAULT 0,
+    ItemType4 INTEGER NOT NULL DEFAULT -1, ItemId4 INTEGER NOT NULL DEFAULT 0, ItemNum4 INTEGER NOT NULL DEFAULT 0
 );
 
 -- SoundBase
