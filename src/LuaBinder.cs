@@ -688,6 +688,9 @@ public static class LuaBinder
 			case "PlayerInfoWrap":
 				PlayerInfoWrap.Register(L);
 				break;
+			case "MiscellaneousWrap":
+				MiscellaneousWrap.Register(L);
+				break;
 			case "ModuleDataList_CommonItemWrap":
 				ModuleDataList_CommonItemWrap.Register(L);
 				break;

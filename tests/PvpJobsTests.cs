@@ -759,7 +759,8 @@ public class PvpWalkTests : WalkTests
     private void ToHub()
     {
         Answer(_server, "connector.entryHandler.entry", @"{""Status"":1,""ServerTime"":1765000000,
-            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10,""ArenaCurrency"":100,""Diamond"":10}}");
+            ""Player"":{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":20,""Type"":1,""SpPower"":10,""MaxSp"":10,""ArenaCurrency"":100,""Diamond"":10,
+            ""ATeamList"":[-1,-1,-1,-1,-1],""BTeamList"":[-1,-1,-1,-1,-1]}}");
         Answer(_server, "connector.battleHandler.getCopiesData", @"{""chapter"":[],""specialInfo"":[],""star"":[]}");
         Answer(_server, "connector.playerHandler.getDataVersion", @"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}");
         Answer(_server, "connector.friendHandler.getFriendData", "[]");

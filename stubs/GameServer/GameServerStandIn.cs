@@ -8,7 +8,8 @@
 //   login.loginHandler.entry      {"code":200,"errcode":-1,"data":{"guid":"<player id>","host":"127.0.0.1","port":<its own port>}}
 //                                 the player id is given per UID of the request (10001, 10002, ...)
 //   connector.entryHandler.entry  {"code":200,"errcode":-1,"data":{"Status":1,"ServerTime":<unix seconds>,
-//                                 "Player":{"GUID":"<guid>","Id":<player id>,"Nick":"player<id>","Level":1}}} (a new player)
+//                                 "Player":{"GUID":"<guid>","Id":<player id>,"Nick":"player<id>","Level":1,
+//                                 "ATeamList":[-1,-1,-1,-1,-1],"BTeamList":[-1,-1,-1,-1,-1]}}} (a new player, no team yet)
 //   any other route               the body of the reply table (route -> reply body), else {"code":500}
 // A route in the reply table is answered from the table, the built-in routes included.
 // A member named "after <route>" is an object of push route -> push body: after each reply to <route> those pushes
@@ -263,6 +264,8 @@ public class GameServerStandIn : IDisposable
                     player["Id"] = id;
                     player["Nick"] = "player" + id;
                     player["Level"] = 1;
+                    player["ATeamList"] = new JsonArray(-1, -1, -1, -1, -1);
+                    player["BTeamList"] = new JsonArray(-1, -1, -1, -1, -1);
                     JsonObject data = new JsonObject();
                     data["Status"] = 1;
                     data["ServerTime"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();

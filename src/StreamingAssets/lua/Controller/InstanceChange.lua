@@ -30,7 +30,7 @@ local function enter(id)
         return
     end
     if data.hasEnt <= 0 then
-        CtrlManager.CreateCtrl('Shared', 'BuyMessageBox', id)
+        CtrlManager.CreateCtrl('Shared', 'BuyMessageBox', id, LuaFramework.LuaHelper.GetDBDataManager():GetMiscellInfo(34).Value)
         return
     end
     LuaFramework.LuaHelper.FightDataManagerSetBattle('SpecialFight')
