@@ -49,19 +49,12 @@ public class FriendFight : Battle
     }
 
     /// <summary>
-    /// Passes otherPlayerId as the opponent, -1 for the three unused fields, and zero gold and
-    /// diamond.
+    /// The friend fight's own settle request (fightOver) with the friend (otherPlayerId: Win passes the
+    /// room's friend), the result and the skills used; its reply shows the PVP result.
     /// </summary>
     public override void SendSettleRequest(int battleId, int otherPlayerId, bool isWin, List<int> useSkillList, List<int> guideList)
     {
-        NetManager.BattleSettleDataReq.SendRequestBattleSettle(
-            battleId, Convert.ToInt32(isWin),
-            (int)FightData.GetInstance().CityWallHPL,
-            (int)FightData.GetInstance().FightTime,
-            useSkillList, guideList,
-            otherPlayerId,
-            -1, -1, -1,
-            0, 0);
+        NetManager.FriendDataReq.SendRequestSettleFight(otherPlayerId, Convert.ToInt32(isWin), useSkillList);
     }
 
     public override void SendShowDataRequest()

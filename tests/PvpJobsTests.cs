@@ -895,12 +895,12 @@ public class PvpWalkTests : WalkTests
 
         Answer(_server, "connector.battleHandler.entryFriend", @"{""enemyInfo"":{""Id"":12,""Nick"":""bob"",""UpCityLv"":1},
             ""enemyS"":[{""Id"":1,""KeyId"":500101,""Star"":1,""Level"":5,""MaxLv"":5,""IsTeam"":10}],""treasure"":[],""friendSoldier"":[]}");
-        Answer(_server, "connector.battleHandler.settlement", @"{""BattleId"":300201,""IsWin"":0,""Score"":3200,""AddScore"":0}");
+        Answer(_server, "connector.friendHandler.fightOver", @"{""IsWin"":0,""Score"":3200,""AddScore"":0,""RankGold"":-1,""Reward"":[]}");
         Tap("FriendFight/Fight");
         Assert.Contains("\"FRIENDID\":12", Sent(_server, "connector.battleHandler.entryFriend"));
         WaitForScene(GameScene.Fight, _errors);
         Assert.Equal(FriendFight.Name, FightDataManager.Instance().CurrentBattle.InstanceName);
-        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.battleHandler.settlement"), 60000));
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.friendHandler.fightOver"), 60000));
         WaitForScene(GameScene.BattleSettle, _errors);
         Tap("OtherSettle");
         WaitForScene(GameScene.FriendFight, _errors);
