@@ -518,28 +518,15 @@ end
         return "{\"code\":200,\"errcode\":-1,\"data\":" + data + "}";
     }
 
-    /// <summary>
-    /// The game started as the Player starts it, the login tapped (the shipped server entry pointed at
-    /// the stand-in, a player of level 10 who has done the guides, the replies given: route, body, ...)
-    /// and run to the Lobby.
-    /// </summary>
+    /// <summary>Logged in to the Lobby as a player of level 10 (TestWorld.ToLobby), the replies given: route, body, ...</summary>
     private void ToLobby(params string[] replies)
     {
-        _server.SetReply("connector.entryHandler.entry", Ok("{\"Status\":1,\"ServerTime\":100000,\"Player\":{\"GUID\":\"10001\",\"Id\":10001,\"Nick\":\"tester\",\"Level\":10}}"));
-        _server.SetReply("connector.battleHandler.getCopiesData", Ok("{\"chapter\":[],\"specialInfo\":[],\"star\":[]}"));
-        _server.SetReply("connector.playerHandler.getDataVersion", Ok("{\"activityVersion\":0,\"taskVersion\":0,\"mailVersion\":0}"));
-        _server.SetReply("connector.playerHandler.sendGuide", Ok("[1,2]"));
+        var pairs = new List<KeyValuePair<string, string>>();
         for (int i = 0; i < replies.Length; i += 2)
         {
-            _server.SetReply(replies[i], replies[i + 1]);
+            pairs.Add(new KeyValuePair<string, string>(replies[i], replies[i + 1]));
         }
-        _server.Start(0);
-        TestWorld.StartGame();
-        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
-        EngineLoop.Step();
-        Tap("Login/LoginButton");
-        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Lobby), "not in the Lobby");
-        EngineLoop.Step();
+        TestWorld.ToLobby(_server, "{\"GUID\":\"10001\",\"Id\":10001,\"Nick\":\"tester\",\"Level\":10}", pairs);
     }
 
     /// <summary>The object at path below the UI camera, once frames have brought it up.</summary>

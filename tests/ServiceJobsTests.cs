@@ -749,22 +749,8 @@ public class ServiceJobsTests : IDisposable
     /// </summary>
     private void ToLobby(Dictionary<string, string> replies)
     {
-        _server.SetReply("connector.entryHandler.entry", Ok(@"{""Status"":1,""ServerTime"":100000,""Player"":{""GUID"":""10001"",""Id"":10001,
-            ""Nick"":""tester"",""Level"":10,""CurExp"":37,""Gold"":1000,""Diamond"":50,""HeadId"":1001}}"));
-        _server.SetReply("connector.battleHandler.getCopiesData", Ok(@"{""chapter"":[],""specialInfo"":[],""star"":[]}"));
-        _server.SetReply("connector.playerHandler.getDataVersion", Ok(@"{""activityVersion"":0,""taskVersion"":0,""mailVersion"":0}"));
-        _server.SetReply("connector.playerHandler.sendGuide", Ok("[1,2]"));
-        foreach (KeyValuePair<string, string> reply in replies)
-        {
-            _server.SetReply(reply.Key, reply.Value);
-        }
-        _server.Start(0);
-        TestWorld.StartGame();
-        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = _server.Port;
-        EngineLoop.Step();
-        Tap("Login/LoginButton");
-        Assert.True(TestWorld.RunFramesUntil(() => TestWorld.CurScene() == GameScene.Lobby), "not in the Lobby");
-        EngineLoop.Step();
+        TestWorld.ToLobby(_server, @"{""GUID"":""10001"",""Id"":10001,""Nick"":""tester"",""Level"":10,""CurExp"":37,""Gold"":1000,
+            ""Diamond"":50,""HeadId"":1001}", replies);
         _lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
         _gameData = ManagerHelper.GetGameDataManager();
     }

@@ -222,6 +222,30 @@ public static class TestWorld
         return tip;
     }
 
+    /// <summary>
+    /// The game started as the Player starts it and the login tapped (the shipped server entry pointed at the
+    /// stand-in, whose entry reply is the player given, who has done the guides; no chapters nor versions; the
+    /// other replies given: route → body), run to the Lobby.
+    /// </summary>
+    public static void ToLobby(GameServerStandIn server, string player, IEnumerable<KeyValuePair<string, string>> replies)
+    {
+        server.SetReply("connector.entryHandler.entry", "{\"code\":200,\"errcode\":-1,\"data\":{\"Status\":1,\"ServerTime\":100000,\"Player\":" + player + "}}");
+        server.SetReply("connector.battleHandler.getCopiesData", "{\"code\":200,\"errcode\":-1,\"data\":{\"chapter\":[],\"specialInfo\":[],\"star\":[]}}");
+        server.SetReply("connector.playerHandler.getDataVersion", "{\"code\":200,\"errcode\":-1,\"data\":{\"activityVersion\":0,\"taskVersion\":0,\"mailVersion\":0}}");
+        server.SetReply("connector.playerHandler.sendGuide", "{\"code\":200,\"errcode\":-1,\"data\":[1,2]}");
+        foreach (KeyValuePair<string, string> reply in replies)
+        {
+            server.SetReply(reply.Key, reply.Value);
+        }
+        server.Start(0);
+        StartGame();
+        ServerDataManager.GetInstance().GetServerDataByID(SDKHelp.serverId).Port = server.Port;
+        EngineLoop.Step();
+        UICamera.Notify(GameObject.FindWithTag("MainCamera").transform.Find("Login/LoginButton").gameObject, "OnClick", null);
+        Assert.True(RunFramesUntil(() => CurScene() == GameScene.Lobby), "not in the Lobby");
+        EngineLoop.Step();
+    }
+
     /// <summary>A new (active) child object of parent.</summary>
     public static GameObject Child(GameObject parent, string name)
     {
