@@ -1,5 +1,5 @@
--- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box, the
--- card shop's route.
+-- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box, a
+-- reply's numbers, an item's line, the card shop's route.
 
 -- The object at path below obj.
 function child(obj, path)
@@ -21,9 +21,19 @@ function destroy(obj)
     GameObject.Destroy(obj)
 end
 
+-- The number of the field name in a reply's text (or in one object of it).
+function replyField(data, name)
+    return tonumber(string.match(data, '"' .. name .. '"%s*:%s*(%-?%d+)'))
+end
+
 -- The errcode of a reply's text ({"code":200,"errcode":-1,"data":...}); -1 is success.
 function errcode(data)
-    return tonumber(string.match(data, '"errcode"%s*:%s*(%-?%d+)'))
+    return replyField(data, 'errcode')
+end
+
+-- An item's line: its kind, table id and number ("3=0 x100").
+function itemText(type, id, num)
+    return type .. '=' .. id .. ' x' .. num
 end
 
 -- The route of the card shop's goods: the review shop's in the DianXin build, as CardShopDataReq sends it.

@@ -45,7 +45,7 @@ function CardShopPanel.Show(obj)
         row:SetActive(i <= goods.Count)
         if i <= goods.Count then
             local item = goods:get_Item(i - 1)
-            label(row, 'Num').text = item.ItemType .. '=' .. item.ItemId .. ' x' .. item.ItemNum
+            label(row, 'Num').text = itemText(item.ItemType, item.ItemId, item.ItemNum)
             label(row, 'Cost').text = tostring(item.CostNum)
             child(row, 'Sold'):SetActive(item.State == 1)
         end

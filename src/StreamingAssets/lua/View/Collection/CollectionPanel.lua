@@ -14,11 +14,6 @@ local function entries(data, name)
     return list
 end
 
--- The number of field name in an object's text.
-local function field(text, name)
-    return tonumber(string.match(text, '"' .. name .. '"%s*:%s*(%-?%d+)'))
-end
-
 -- Shows a row of id in its state (0 nothing, 1 to take, 2 taken); a Get on it calls claim(id).
 local function showRow(obj, row, id, state, claim)
     label(row, 'Id').text = tostring(id)
@@ -31,12 +26,12 @@ end
 local function onClaim(obj, route, rows, idField)
     behaviour(obj):AddOnSocket(route, function(data)
         if errcode(data) == -1 then
-            local row = rows[field(data, idField)]
+            local row = rows[replyField(data, idField)]
             if row ~= nil then
                 child(row, 'Get'):SetActive(false)
                 child(row, 'Got'):SetActive(true)
             end
-            UIHelper.ShowTipMessage('2=0 x' .. field(data, 'Reward'))
+            UIHelper.ShowTipMessage(itemText(2, 0, replyField(data, 'Reward')))
         end
     end)
 end
@@ -49,14 +44,14 @@ function CollectionPanel.Awake(obj)
         local row = child(obj, 'SoldierWindow/Soldiers/' .. i)
         row:SetActive(i <= #soldiers)
         if i <= #soldiers then
-            local id = field(soldiers[i], 'SId')
+            local id = replyField(soldiers[i], 'SId')
             soldierRows[id] = row
-            showRow(obj, row, id, field(soldiers[i], 'Reward'), NetManager.CollectionDataReq.SendRequestGetSoldierAward)
+            showRow(obj, row, id, replyField(soldiers[i], 'Reward'), NetManager.CollectionDataReq.SendRequestGetSoldierAward)
         end
     end
     local taken = {}
     for _, item in ipairs(entries(data, 'groupData')) do
-        taken[field(item, 'GroupId')] = true
+        taken[replyField(item, 'GroupId')] = true
     end
     local groups = LuaFramework.LuaHelper.GetDBDataManager():GetSoldierFamilyList()
     for i = 1, 2 do

@@ -44,7 +44,7 @@ function InstancePreparePanel.Awake(obj)
         end
     end)
     behaviour(obj):AddClick(child(obj, 'Close'), function() destroy(obj) end)
-    InstancePreparePanel.AddReset(obj, CtrlManager.GetCtrl('InstancePrepare').args[1])
+    InstancePreparePanel.AddReset(obj, stage)
 end
 
 -- The stage's battles left today; once they are used up, reset (for its cost in diamonds) sends the

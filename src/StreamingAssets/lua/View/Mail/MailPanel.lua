@@ -32,7 +32,7 @@ function MailPanel.Show(obj, mails)
         row:SetActive(i <= mails.Count)
         if i <= mails.Count then
             local mail = mails:get_Item(i - 1)
-            label(row, 'Item').text = mail.ItemType .. '=' .. mail.ItemId .. ' x' .. mail.Num
+            label(row, 'Item').text = itemText(mail.ItemType, mail.ItemId, mail.Num)
         end
     end
 end

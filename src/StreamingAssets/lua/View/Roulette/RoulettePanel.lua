@@ -7,7 +7,7 @@ local ROUTE = 'connector.rouletteHandler.turnOne'
 local ROWS = 8
 
 local function line(row)
-    return row.ItemType .. '=' .. row.ItemId .. ' x' .. row.ItemNum
+    return itemText(row.ItemType, row.ItemId, row.ItemNum)
 end
 
 function RoulettePanel.Awake(obj)
@@ -27,7 +27,7 @@ function RoulettePanel.Awake(obj)
             UIMessageBox.ShowErrorCodeBox(errcode(data))
             return
         end
-        local won = tonumber(string.match(data, '"ItemId"%s*:%s*(%-?%d+)'))
+        local won = replyField(data, 'ItemId')
         label(obj, 'Won').text = line(LuaFramework.LuaHelper.GetDBDataManager():GetRouletteData(won))
         label(obj, 'Diamond').text = tostring(LuaFramework.LuaHelper.GetGameDataManager():GetPlayerInfo().Diamond)
     end)

@@ -27,8 +27,8 @@ function BuyMessageBoxPanel.OnBought(obj, data)
         return
     end
     local shard = SceneShardData.GetInstance()
-    shard:SetInt('Count', tonumber(string.match(data, '"HasEnt"%s*:%s*(%-?%d+)')))
-    shard:SetInt('BuyCount', tonumber(string.match(data, '"BuyCount"%s*:%s*(%-?%d+)')))
+    shard:SetInt('Count', replyField(data, 'HasEnt'))
+    shard:SetInt('BuyCount', replyField(data, 'BuyCount'))
     LuaFramework.Manager.NetworkManager.AddCustomEvent('battle_count', -1)
     destroy(obj)
 end

@@ -4,6 +4,6 @@ ItemInfoPanel = {}
 
 function ItemInfoPanel.Awake(obj)
     local item = CtrlManager.GetCtrl('ItemInfo').args[1]
-    label(obj, 'Item').text = item.ItemType .. '=' .. item.ItemId .. ' x' .. item.ItemNum
+    label(obj, 'Item').text = itemText(item.ItemType, item.ItemId, item.ItemNum)
     behaviour(obj):AddClick(child(obj, 'Close'), function() destroy(obj) end)
 end

@@ -12,7 +12,7 @@ function RewardBoxPanel.Show(obj, items)
     local lines = {}
     for i = 0, items.Count - 1 do
         local item = items:get_Item(i)
-        lines[#lines + 1] = item.Type .. '=' .. item.KeyId .. ' x' .. item.Num
+        lines[#lines + 1] = itemText(item.Type, item.KeyId, item.Num)
     end
     label(obj, 'Items').text = table.concat(lines, '\n')
 end
