@@ -53,6 +53,8 @@ public class SDKHelp
         // after Pay(id, t, g, d, 6, 1) adds 6 to both totals.
         GameListener.BuyEvent(lastPayOrderId, lastPayGoodsType, lastPayGoodsID, lastPayGoodsDesc, lastPayPrice, lastPayCount);
         int code = evt.GetInt("code");
+        // The Lua purchase waiting for this result (UIHelper.Pay) goes on only when it is paid.
+        LuaFramework.Util.CallMethod("UIHelper", "OnPayResult", code);
         if (code == 0) {
             if (lastPayChannel == "migu" ||
                 lastPayChannel == "unipay" ||

@@ -790,8 +790,7 @@ public class CampaignWalkTests : WalkTests
     /// helper, where the player's level opens it); the battle scene is up.</summary>
     private void EnterStage(int stage, string wave, bool picker = true, bool friend = false, string prop = null)
     {
-        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
-            ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        AnswerEntry(stage, wave);
         Answer(_server, "connector.friendHandler.getFriendData", @"[{""playerId"":10002,""nick"":""ann"",""level"":12,""headId"":1}]");
         Tap("Level" + stage + "/Button");
         Panel("InstancePreparePanel");
@@ -811,6 +810,24 @@ public class CampaignWalkTests : WalkTests
             Tap("BattlePrepare/Start");
         }
         WaitForScene(GameScene.Fight, _errors);
+    }
+
+    /// <summary>The server stand-in lets the stage's entry through with wave.</summary>
+    private void AnswerEntry(int stage, string wave)
+    {
+        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":" + stage + @",""keyId"":" + stage + @",""skillUseNum"":0,""power"":{""type"":0,""num"":54},
+            ""friendSoldier"":[],""monster"":{""Monster1"":""" + wave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+    }
+
+    /// <summary>The server stand-in refuses the entry (errcode 2); tap shows its error and the screen stays.</summary>
+    private void RefusedEntry(string tap)
+    {
+        string scene = TestWorld.CurScene();
+        Answer(_server, "connector.battleHandler.entryCopies", "{}", 2);
+        Tap(tap);
+        Assert.Equal("体力不足", Panel("MessageBoxPanel/Text").GetComponent<UILabel>().text);
+        Tap("MessageBoxPanel/Ok");
+        Assert.Equal(scene, TestWorld.CurScene());
     }
 
     [Fact]
@@ -839,7 +856,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J37_StageLost_RetryPicksAFriend_StartEntersTheStageWithHim_TheBattleOpens()
+    public void J37_StageLost_RetryPicksAFriend_ARefusedEntryShowsItsError_StartEntersTheStageWithHim_TheBattleOpens()
     {
         ToMap();
         EnterStage(1, BossWave);
@@ -851,9 +868,11 @@ public class CampaignWalkTests : WalkTests
         Tap("LoseSettle/Restart");
         WaitForScene(GameScene.BattlePrepare, _errors);
         EngineLoop.Run(2);
+        RefusedEntry("BattlePrepare/Start");
+        AnswerEntry(1, BossWave);
         Tap("FriendSelectBox(Clone)");
         Tap("BattlePrepare/Start");
-        string entry = Sent(_server, "connector.battleHandler.entryCopies", 1);
+        string entry = Sent(_server, "connector.battleHandler.entryCopies", 2);
         Assert.Contains("\"COPIESID\":1", entry);
         Assert.Contains("\"FRIEND\":10002", entry);
         Assert.Equal(10002, PlayerDataManager.GetInstance().GetSupportPlayer().playerID);
@@ -928,7 +947,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J46_StageLost_BelowTheSupportPickerLevel_RetryEntersTheStageAgain_TheBattleOpens()
+    public void J46_StageLost_BelowTheSupportPickerLevel_ARefusedRetryShowsItsError_RetryEntersTheStageAgain_TheBattleOpens()
     {
         ToMap(4);
         EnterStage(1, BossWave, false);
@@ -936,13 +955,15 @@ public class CampaignWalkTests : WalkTests
         Assert.True(EngineLoop.RunUntil(() => TestWorld.CurScene() == GameScene.BattleSettle, 6000), string.Join("\n", _errors));
         EngineLoop.Step();
 
+        RefusedEntry("LoseSettle/Restart");
+        AnswerEntry(1, BossWave);
         Tap("LoseSettle/Restart");
-        Assert.Contains("\"COPIESID\":1", Sent(_server, "connector.battleHandler.entryCopies", 1));
+        Assert.Contains("\"COPIESID\":1", Sent(_server, "connector.battleHandler.entryCopies", 2));
         WaitForScene(GameScene.Fight, _errors);
     }
 
     [Fact]
-    public void J35_GoldVault_PrepareShowsItsRecords_StartOpensTheVaultBattle()
+    public void J35_GoldVault_PrepareShowsItsRecords_ARefusedStartShowsItsError_StartOpensTheVaultBattle()
     {
         ToMap();
         Answer(_server, "connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":1,""GoldRecord"":800,""DiamondRecord"":5}");
@@ -952,10 +973,10 @@ public class CampaignWalkTests : WalkTests
         Assert.Equal("800", prepare.Find("Gold").GetComponent<UILabel>().text);
         Assert.Equal("5", prepare.Find("Diamond").GetComponent<UILabel>().text);
 
-        Answer(_server, "connector.battleHandler.entryCopies", @"{""battleId"":2,""keyId"":2,""skillUseNum"":0,""power"":{""type"":0,""num"":54},
-            ""friendSoldier"":[],""monster"":{""Monster1"":""" + ImpWave + @""",""Monster2"":""-1"",""Monster3"":""-1""}}");
+        RefusedEntry("GoldFightPrepare/Start");
+        AnswerEntry(2, ImpWave);
         Tap("GoldFightPrepare/Start");
-        Assert.Contains("\"COPIESID\":2", Sent(_server, "connector.battleHandler.entryCopies"));
+        Assert.Contains("\"COPIESID\":2", Sent(_server, "connector.battleHandler.entryCopies", 1));
         WaitForScene(GameScene.GoldFight, _errors);
         NoErrors(_errors);
     }

@@ -233,6 +233,14 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Single(PlayerDataManager.GetInstance().GetFriendDate());
     }
 
+    /// <summary>Runs the battle until the player's wall offers its revive (the shipped config turns the
+    /// offers on), and gives it up.</summary>
+    private static void GiveUpTheRevive()
+    {
+        Assert.True(RunFramesUntil(() => CtrlArg("FightRevivedShop", 5) != null, 60000));
+        ((EventDelegate)CtrlArg("FightRevivedShop", 5)).Execute();
+    }
+
     private static List<Fight.Role> Enemies()
     {
         return Fight.RoleManager.Instance.GetRoleList(TrackLine.NONE).FindAll(r => r.Info.RoleCamp == Fight.Camp.Enemy);
@@ -241,9 +249,7 @@ public class PvpJobsTests : ScreenJobsTests
     [Fact]
     public void J52_EndlessBattle_BringsTheWavesOfTheRows_EndsWhenThePlayersWallFalls_AndSettles()
     {
-        // The waves of the shipped rows (2 imps, 3 frogs, 4 imps, ...) 10-15 s apart. No revive
-        // offer, as the boot scene's ConfigBehaviour sets it.
-        ConfigManager.fightPackage = false;
+        // The waves of the shipped rows (2 imps, 3 frogs, 4 imps, ...) 10-15 s apart.
         OpenEndless();
         Answer(_server, "connector.battleHandler.entryEndless", @"{""battleId"":2,""keyId"":300101,""skillUseNum"":0,""power"":{""type"":1,""num"":7},""friendSoldier"":[]}");
         FightDataManager.Instance().CurrentBattle.SendRequest();
@@ -254,7 +260,8 @@ public class PvpJobsTests : ScreenJobsTests
         Assert.Equal(2, Enemies().Count);
         EngineLoop.Run(30 * 11);
         Assert.Equal(5, Enemies().Count);
-        // They take the wall; the settlement reports the waves that came.
+        // They take the wall, once the revive it offers is given up; the settlement reports the waves that came.
+        GiveUpTheRevive();
         Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.endlessHandler.checkoutEndless"), 60000));
         Assert.Matches("\"COUNT\":[3-9]", Sent(_server, "connector.endlessHandler.checkoutEndless"));
         WaitForScene(GameScene.BattleSettle, _errors);
@@ -316,7 +323,6 @@ public class PvpJobsTests : ScreenJobsTests
     [Fact]
     public void J53_BossBattle_BringsTheBossOfTheBossRow_EndsWhenThePlayersWallFalls_AndSettles()
     {
-        ConfigManager.fightPackage = false;
         _gameData.GetPlayerInfo().Level = 25;
         OpenHub();
         Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},
@@ -330,6 +336,7 @@ public class PvpJobsTests : ScreenJobsTests
         _scenes.ChangeScene(GameScene.Fight);
         EngineLoop.Step();
         Assert.True(Assert.Single(Enemies()).Info.m_IsBoss);
+        GiveUpTheRevive();
         Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.bossHandler.checkoutBoss"), 60000));
         WaitForScene(GameScene.BattleSettle, _errors);
         Assert.Equal(SettleType.Settle_Boss, PlayerDataManager.GetInstance().BattleResult.Value.Type);
@@ -904,6 +911,67 @@ public class PvpWalkTests : WalkTests
         WaitForScene(GameScene.BattleSettle, _errors);
         Tap("OtherSettle");
         WaitForScene(GameScene.FriendFight, _errors);
+        NoErrors(_errors);
+    }
+
+    /// <summary>From the hub's button of mode (answered with data) through its fight button and the
+    /// picker into the battle of keyId, whose entry and checkout (with settlement) are answered; runs it
+    /// until the player's wall offers its revive, and gives the offer's panel.</summary>
+    private Transform ToReviveOffer(string mode, string scene, string data, int keyId, string checkout, string settlement)
+    {
+        ToHub();
+        Answer(_server, "connector.battleHandler.get" + mode + "Data", data);
+        Tap("InstancePVP/Move/Grid/" + mode);
+        WaitForScene(scene, _errors);
+        Tap(scene + "/Fight");
+        WaitForScene(GameScene.BattlePrepare, _errors);
+        Answer(_server, "connector.battleHandler.entry" + mode, @"{""battleId"":2,""keyId"":" + keyId + @",""skillUseNum"":0,""power"":{""type"":1,""num"":4},""friendSoldier"":[]}");
+        Answer(_server, checkout, settlement);
+        Tap("BattlePrepare/Start");
+        WaitForScene(GameScene.Fight, _errors);
+        Assert.True(RunFramesUntil(() => GameObject.FindWithTag("MainCamera").transform.Find("FightRevivedShopPanel") != null, 60000));
+        return Panel("FightRevivedShopPanel");
+    }
+
+    [Fact]
+    public void J46_J52_EndlessBattle_TheReviveOfferShowsItsPrice_AnUnpaidBuyRevivesNothing_GivingUpSettles()
+    {
+        Transform offer = ToReviveOffer("Endless", GameScene.EndLess,
+            @"{""curTime"":0,""friend"":[],""myEndless"":{""Score"":0,""Count"":1,""BuyEndlessC"":0}}",
+            300101, "connector.endlessHandler.checkoutEndless", @"{""BattleId"":300101,""IsWin"":0,""Score"":1200}");
+        Fight.RoleInfo wall = Fight.RoleManager.Instance.CityWallL.GetComponent<Fight.RoleInfo>();
+        float left = wall.CurHP;
+        Assert.Equal("60", offer.Find("Cost").GetComponent<UILabel>().text);
+
+        Tap("FightRevivedShopPanel/Buy");
+        EngineLoop.Run(10);
+        Assert.True(offer != null);
+        Assert.Equal(left, wall.CurHP);
+        Assert.Equal(0f, Time.timeScale);
+
+        Tap("FightRevivedShopPanel/Cancel");
+        Sent(_server, "connector.endlessHandler.checkoutEndless");
+        WaitForScene(GameScene.BattleSettle, _errors);
+        NoErrors(_errors);
+    }
+
+    [Fact]
+    public void J46_J53_BossBattle_APaidReviveRefillsTheWall_TheBattleGoesOnUntilItFalls()
+    {
+        Transform offer = ToReviveOffer("Boss", GameScene.BossFight,
+            @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},""myBoss"":{""Rank"":1,""Harm"":0,""Count"":1,""BuyBossC"":0},""rankList"":[]}",
+            5, "connector.bossHandler.checkoutBoss", @"{""IsWin"":0,""Score"":5000,""RankGold"":-1,""Reward"":[]}");
+        Fight.RoleInfo wall = Fight.RoleManager.Instance.CityWallL.GetComponent<Fight.RoleInfo>();
+
+        AndroidSdkActivity.TestAnswer("-1", "0");
+        Tap("FightRevivedShopPanel/Buy");
+        Assert.True(RunFramesUntil(() => offer == null));
+        Assert.Equal(wall.MaxHP, wall.CurHP);
+        // The SDK is up, so the battle waits behind its pause menu.
+        Tap("Pause/Menu/Continue");
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(RunFramesUntil(() => _server.Received.Exists(m => m.Route == "connector.bossHandler.checkoutBoss"), 60000));
+        WaitForScene(GameScene.BattleSettle, _errors);
         NoErrors(_errors);
     }
 

@@ -1,8 +1,8 @@
 -- The BattlePrepare scene's screen (the support picker, SupportSelectController; reached from the
 -- campaign map, the lose screen's retry, and the arena, endless, boss and ancient battlefield
 -- screens): start keeps the chosen friend or mercenary (none when nothing is selected) for the
--- current battle and sends the battle's entry request, whose reply opens the battle scene; the
--- return buttons go back to the battle's own screen.
+-- current battle and sends the battle's entry request, whose reply opens the battle scene (a refused
+-- entry shows its error box); the return buttons go back to the battle's own screen.
 BattlePrepare = {}
 
 -- The entry replies of the battles the picker starts.
@@ -46,6 +46,8 @@ function BattlePrepare.Awake(obj)
         lua:AddOnSocket(route, function(data)
             if errcode(data) == -1 then
                 changeScene(LuaFramework.LuaHelper.GetBattleName() == 'GoldFight' and 'GoldFight' or 'Fight')
+            else
+                UIMessageBox.ShowErrorCodeBox(errcode(data))
             end
         end)
     end

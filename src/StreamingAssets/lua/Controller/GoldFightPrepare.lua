@@ -1,7 +1,8 @@
 -- The gold vault's prepare scene (GoldFightPrepare, opened by the campaign map on the vault's data
 -- reply, the vault stage already the current battle): the battles fought and the best gold and
 -- diamonds taken; start sends the battle's entry request for the stage chosen on the map, whose
--- reply opens the GoldFight scene; return goes back to the map.
+-- reply opens the GoldFight scene (a refused entry shows its error box); return goes back to the
+-- map.
 GoldFightPrepare = {}
 
 local function changeScene(scene)
@@ -23,6 +24,8 @@ function GoldFightPrepare.Awake(obj)
     lua:AddOnSocket('connector.battleHandler.entryCopies', function(reply)
         if errcode(reply) == -1 then
             changeScene('GoldFight')
+        else
+            UIMessageBox.ShowErrorCodeBox(errcode(reply))
         end
     end)
 end

@@ -23,15 +23,36 @@ function UIHelper.ShowTipMessage(text)
     return CtrlManager.CreateCtrl('Shared', 'TipMessage', text)
 end
 
+-- The purchase waiting for its pay result: SDKHelp hands every result to UIHelper.OnPayResult.
+local onPaid = nil
+
+-- Pays price in the money type through the SDK; paid runs only on a paid result (code 0), so with the
+-- pay stand-in, which answers unpaid, nothing is bought.
+function UIHelper.Pay(name, moneyType, goodsId, desc, price, paid)
+    onPaid = paid
+    SDKHelp.Pay(name .. '-' .. tostring(os.time()), moneyType, tostring(goodsId), tostring(desc), price, 1)
+end
+
+function UIHelper.OnPayResult(code)
+    local paid = onPaid
+    onPaid = nil
+    if code == 0 and paid ~= nil then
+        paid()
+    end
+end
+
 -- Buying a fight pack (packId, or the items of itemStr for cost) is a purchase through the SDK, for
--- cost or, for a pack, the price its offer box shows. The pay result comes back as the SDK's event;
--- the pay stand-in answers unpaid, so nothing is bought and onBought is not called.
+-- cost or, for a pack, the price its offer box shows; onBought runs when it is paid.
 function UIHelper.BuyFightPack(behaviour, packId, itemStr, cost, onBought)
     local price = cost
     local offer = CtrlManager.GetCtrl('FightPackShop')
     if price == 0 and offer ~= nil then
         price = offer.args[2]
     end
-    SDKHelp.Pay('FightPack' .. tostring(packId) .. '-' .. tostring(os.time()), 15, tostring(packId), tostring(itemStr), price, 1)
+    UIHelper.Pay('FightPack' .. tostring(packId), 15, packId, itemStr, price, function()
+        if onBought ~= nil then
+            onBought:Execute()
+        end
+    end)
     return false
 end
