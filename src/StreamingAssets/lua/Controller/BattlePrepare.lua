@@ -44,11 +44,9 @@ function BattlePrepare.Awake(obj)
     end
     for _, route in ipairs(entries) do
         lua:AddOnSocket(route, function(data)
-            if errcode(data) == -1 then
+            whenAccepted(data, function()
                 changeScene(LuaFramework.LuaHelper.GetBattleName() == 'GoldFight' and 'GoldFight' or 'Fight')
-            else
-                UIMessageBox.ShowErrorCodeBox(errcode(data))
-            end
+            end)
         end)
     end
 end

@@ -5,10 +5,6 @@ BattleSettle = {}
 
 function BattleSettle.Awake(obj)
     behaviour(obj):AddOnSocket('connector.battleHandler.entryCopies', function(reply)
-        if errcode(reply) == -1 then
-            LuaFramework.LuaHelper.GetSceneManager():ChangeSceneWithAnim('Fight')
-        else
-            UIMessageBox.ShowErrorCodeBox(errcode(reply))
-        end
+        whenAccepted(reply, function() LuaFramework.LuaHelper.GetSceneManager():ChangeSceneWithAnim('Fight') end)
     end)
 end

@@ -22,10 +22,6 @@ function GoldFightPrepare.Awake(obj)
     end)
     lua:AddClick(child(obj, 'Return'), function() changeScene('Instance') end)
     lua:AddOnSocket('connector.battleHandler.entryCopies', function(reply)
-        if errcode(reply) == -1 then
-            changeScene('GoldFight')
-        else
-            UIMessageBox.ShowErrorCodeBox(errcode(reply))
-        end
+        whenAccepted(reply, function() changeScene('GoldFight') end)
     end)
 end

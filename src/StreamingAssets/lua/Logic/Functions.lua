@@ -1,5 +1,5 @@
 -- Helpers the screens' scripts share: the objects and labels of a screen's layout, closing a box, a
--- reply's numbers, an item's line, the card shop's route.
+-- reply's numbers and its error box, an item's line, the card shop's route.
 
 -- The object at path below obj.
 function child(obj, path)
@@ -29,6 +29,15 @@ end
 -- The errcode of a reply's text ({"code":200,"errcode":-1,"data":...}); -1 is success.
 function errcode(data)
     return replyField(data, 'errcode')
+end
+
+-- done runs when the reply succeeded (errcode -1); a refusal shows the error table's text.
+function whenAccepted(data, done)
+    if errcode(data) == -1 then
+        done()
+    else
+        UIMessageBox.ShowErrorCodeBox(errcode(data))
+    end
 end
 
 -- An item's line: its kind, table id and number ("3=0 x100").

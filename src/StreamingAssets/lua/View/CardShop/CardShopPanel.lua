@@ -23,11 +23,7 @@ function CardShopPanel.Awake(obj)
     end
     lua:AddClick(child(obj, 'Refresh'), function() LuaFramework.LuaNetworkHelper.SendRequestCardShop(1) end)
     local function answered(data)
-        if errcode(data) == -1 then
-            CardShopPanel.Show(obj)
-        else
-            UIMessageBox.ShowErrorCodeBox(errcode(data))
-        end
+        whenAccepted(data, function() CardShopPanel.Show(obj) end)
     end
     lua:AddOnSocket(cardShopRoute(), answered)
     lua:AddOnSocket(BUY, answered)

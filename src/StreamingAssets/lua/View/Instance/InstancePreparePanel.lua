@@ -61,11 +61,7 @@ function InstancePreparePanel.AddReset(obj, stage)
         end
     end)
     behaviour(obj):AddOnSocket('connector.battleHandler.resetBattleCount', function(data)
-        if errcode(data) == -1 then
-            InstancePreparePanel.ShowCount(obj, stage)
-        else
-            UIMessageBox.ShowErrorCodeBox(errcode(data))
-        end
+        whenAccepted(data, function() InstancePreparePanel.ShowCount(obj, stage) end)
     end)
 end
 

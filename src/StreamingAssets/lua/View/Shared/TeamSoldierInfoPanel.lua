@@ -57,11 +57,7 @@ function TeamSoldierInfoPanel.Awake(obj)
     end
     for _, route in ipairs(ROUTES) do
         lua:AddOnSocket(route, function(data)
-            if errcode(data) == -1 then
-                bag = TeamSoldierInfoPanel.ShowEquipment(obj, soldier)
-            else
-                UIMessageBox.ShowErrorCodeBox(errcode(data))
-            end
+            whenAccepted(data, function() bag = TeamSoldierInfoPanel.ShowEquipment(obj, soldier) end)
         end)
     end
 end
