@@ -310,7 +310,8 @@ namespace LuaFramework.Manager
         /// </summary>
         static public void AddEvent(string _event, object data, string dataMsg)
         {
-            sEvents.Enqueue(new NetEventBase(_event, data, dataMsg));
+            // The socket's threads add, the frame loop takes out: one at a time.
+            lock (sEvents) sEvents.Enqueue(new NetEventBase(_event, data, dataMsg));
         }
 
         /// <summary>
@@ -320,7 +321,7 @@ namespace LuaFramework.Manager
         {
             EventCustom ev = new EventCustom(_event);
             ev.SetInt("StateCode", code);
-            sEventCustoms.Enqueue(ev);
+            lock (sEventCustoms) sEventCustoms.Enqueue(ev);
         }
 
         void Update()
@@ -331,7 +332,8 @@ namespace LuaFramework.Manager
                 // loop runs.
                 while (sEvents.Count > 0)
                 {
-                    NetEventBase _event = sEvents.Dequeue();
+                    NetEventBase _event;
+                    lock (sEvents) _event = sEvents.Dequeue();
 
                     // A route without a handler is not an error; the event still goes to the
                     // facade below.
@@ -352,7 +354,8 @@ namespace LuaFramework.Manager
             {
                 while (sEventCustoms.Count > 0)
                 {
-                    EventCustom _event = sEventCustoms.Dequeue();
+                    EventCustom _event;
+                    lock (sEventCustoms) _event = sEventCustoms.Dequeue();
 
                     // Custom events go out only after every net event queued so far has been
                     // handled.
