@@ -99,7 +99,7 @@ public class ArenaController : MonoBehaviour
         btnShared.SetActive(ConfigManager.facebook);
     }
     /// <summary>
-    /// Runs from both Awake and Start. The season countdown targets 05:00 on the coming Sunday,
+    /// Runs from both Awake and Start. The season countdown targets 05:00 on the coming Monday,
     /// with the timestamp treated as a UTC wall clock.
     /// </summary>
     void InitTime()
@@ -118,8 +118,8 @@ public class ArenaController : MonoBehaviour
         int hours = dt.TimeOfDay.Hours;
         int minutes = dt.Minute;
         int DayCount = 0;
-        // DayOfWeek counts Sunday as 0, so on Sunday this gives 7.
-        DayCount = (7 - (int)dayOfWeek);
+        // DayOfWeek counts Sunday as 0, so on Sunday this gives 0.
+        DayCount = (7 - (int)dayOfWeek) % 7;
         if (hours >= 5)
         {
             day = DayCount;
@@ -128,7 +128,8 @@ public class ArenaController : MonoBehaviour
         }
         else 
         {
-            day = DayCount + 1;
+            // Early on Monday the reset is later the same day.
+            day = (DayCount + 1) % 7;
             hour = 5 - hours - 1;
         }
         if (minutes == 0)
