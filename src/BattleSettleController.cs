@@ -87,9 +87,8 @@ public class BattleSettleController : MonoBehaviour
         battleSettle.name = battleSettle.name.Replace("(Clone)", string.Empty);
         battleSettle.layer = this.m_BattleSettle.layer;
 
-        // result is dereferenced here without the null check used above, so a null result fails at
-        // this line.
-        string spriteName = result.IsWin == 1 ? "Fight_background_03" : "Fight_background_04";
+        // A null result is treated as not a win when picking the background.
+        string spriteName = result != null && result.IsWin == 1 ? "Fight_background_03" : "Fight_background_04";
         NGUITools.AddChild(m_Background, GetLuaBehaviour.LuaInstance.GetGameObject(spriteName));
     }
 
