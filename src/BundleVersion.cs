@@ -55,9 +55,9 @@ public class BundleVersionChecker
 {
     public BundleVersionChecker()
     {
-        // Until a save replaces it, the current version is the packaged one.
+        // The current version is the saved one; it stays null until a version has been saved.
         m_PackageVersion = BundleVersionData.Create(BundleVersion.version);
-        m_CurrentVersion = m_PackageVersion;
+        m_CurrentVersion = BundleVersionData.Create(LuaFramework.Util.GetString("Version"));
     }
     static BundleVersionChecker m_Instance = null;
 
@@ -75,7 +75,7 @@ public class BundleVersionChecker
     {
         get
         {
-            return m_CurrentVersion.GetCheckVersion();
+            return (m_CurrentVersion ?? m_PackageVersion).GetCheckVersion();
         }
     }
     BundleVersionData m_PackageVersion;
