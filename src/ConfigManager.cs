@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Globalization;
 
 /// <summary>
 /// 从配置字符串中得到数值
@@ -63,7 +64,7 @@ public class ConfigManager
         string[] txts = txt.Split(';');
         for (int i = 0; i < txts.Length; i++)
         {
-            if (string.IsNullOrEmpty(txts[i]))
+            if (string.IsNullOrEmpty(txts[i].Trim()))
             {
                 continue;
             }
@@ -136,7 +137,7 @@ public class ConfigManager
                         break;
 
                     case "System.Double":
-                        fi.SetValue(null, double.Parse(value));
+                        fi.SetValue(null, double.Parse(value, CultureInfo.InvariantCulture));
                         break;
 
                     case "System.Boolean":
