@@ -102,9 +102,9 @@ public class DisplayLabel : MonoBehaviour
             tempDamageText.obj.transform.position = targetPos;
             tempDamageText.obj.transform.Translate(0, 45 * Fight.FightData.ScaleRate, 0);
             (tempDamageText.obj.GetComponent<UILabel>() as UILabel).alpha = 1;
-            // The label prefix is chosen by isBlock when isCritical is false. The colour and scale
+            // The label prefix is chosen by isCritical. The colour and scale
             // below follow only isCritical.
-            if (!isCritical && isBlock)
+            if (isCritical)
             {
                 (tempDamageText.obj.GetComponent<UILabel>() as UILabel).text = "暴击-" + damage.ToString();
             }
