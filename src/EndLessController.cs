@@ -93,14 +93,15 @@ public class EndLessController : MonoBehaviour
 
 
         // The reset is at 05:00. After 05:00 the hours run to 05:00 of the next day: at 10:xx that
-        // is 29 - 10 - 1 = 18 h plus the minutes. Before 05:00 one more day is added.
+        // is 29 - 10 - 1 = 18 h plus the minutes. Before 05:00 one more day is added, except on
+        // Monday, when the reset is later the same day.
         if (dtHour >= 5)
         {
             day_  = tempDay;
             hour_ = (29 - dtHour) - 1;
         }else
         {
-            day_  = tempDay + 1;
+            day_  = (tempDay + 1) % 7;
             hour_ = (5 - dtHour) - 1;
         }
 
