@@ -44,8 +44,8 @@ namespace Fight
 
         public int MaxFood
         {
-            // The bonus counts toward MaxFood, but UpdateFood caps regeneration at m_MaxFood
-            // without the bonus.
+            // The bonus counts toward MaxFood, and UpdateFood caps regeneration at MaxFood
+            // including the bonus.
             get { return m_MaxFood + m_MaxFoodAddition; }
             set { m_MaxFood = value; }
         }
@@ -103,17 +103,17 @@ namespace Fight
         /// <param name="dt"></param>
         public virtual void UpdateFood(float dt)
         {
-            // At or above the base maximum regeneration stops, without lowering a value that is
+            // At or above the maximum regeneration stops, without lowering a value that is
             // already above it.
-            if (m_Food >= m_MaxFood)
+            if (m_Food >= MaxFood)
             {
                 return;
             }
 
             m_Food += m_FoodSpeed * dt;
-            // Clamp keeps Food within 0..m_MaxFood; for example Food 9.5, speed 2, dt 0.5 and max
+            // Clamp keeps Food within 0..MaxFood; for example Food 9.5, speed 2, dt 0.5 and max
             // 10 gives 10.
-            m_Food = Mathf.Clamp(m_Food, 0, m_MaxFood);
+            m_Food = Mathf.Clamp(m_Food, 0, MaxFood);
         }
 
         /// <summary>
