@@ -108,8 +108,8 @@ namespace Fight
 
         public void CreateEffect(int HashCode, int roleSort, int buffEffectId, int mount)
         {
-            // Mount 0 passes this check but gives index -1, so the valid mounts are 1 to 3.
-            if (mount <= -1 || mount > 3)
+            // The valid mounts are 1 to 3, giving indices 0 to 2.
+            if (mount <= 0 || mount > 3)
             { 
                 return;
             }
@@ -152,7 +152,7 @@ namespace Fight
 
         public void RemoveEffect(int hashCode,int mount)
         {
-            if (mount <= -1 || mount > 3)
+            if (mount <= 0 || mount > 3)
             {
                 return;
             }
