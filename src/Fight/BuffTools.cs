@@ -203,7 +203,7 @@ namespace Fight
                 }
                 else
                 {
-                    addtion = att / percent / 100f;
+                    addtion = 0f;
                 }
             }
             return addtion;
