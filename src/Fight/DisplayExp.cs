@@ -69,7 +69,7 @@ namespace Fight
             int soldierID = 0;
             int lv = 0;
             m_Label.GetComponent<UILabel>().text = "+" + m_totalAwardExp.ToString();
-            float m_expBarPro = (float)lv / (float)soldierID;
+            float m_expBarPro = soldierID != 0 ? (float)lv / (float)soldierID : 0f;
             m_heroExpBar.GetComponent<UIProgressBar>().value = m_expBarPro;
         }
 
