@@ -36,7 +36,7 @@ namespace Fight
         public void ReInit(TrackLine line, TrackPVPEntity soldier, Camp camp, RoleDirection dir, int queue = 3000)
         {
             m_ResetCount++;
-            Init(line, soldier, camp, dir, 3000);
+            Init(line, soldier, camp, dir, queue);
             EventHelper.SendEventRoleEnter(m_Id);
         }
 
