@@ -33,17 +33,17 @@ namespace Fight
                 m_ColorName = colorName;
                 if (colorName == ColorState.Normal)
                 {
-                    // The tint is set on the atlas's first material, so every skeleton sharing
-                    // that material changes colour too.
-                    m_skeletonAnimation.skeletonDataAsset.atlasAsset.materials[0].SetColor("_TintColor", Color.white);
+                    // The tint is set through a property block on this skeleton's renderer only,
+                    // so other skeletons sharing the material keep their colour.
+                    SetTint(Color.white);
                 }
                 else if (colorName == ColorState.Hit)
                 {
-                    m_skeletonAnimation.skeletonDataAsset.atlasAsset.materials[0].SetColor("_TintColor", new Color(0.9f, 0.09f, 0.17f));
+                    SetTint(new Color(0.9f, 0.09f, 0.17f));
                 }
                 else if (colorName == ColorState.Invicindle)
                 {
-                    m_skeletonAnimation.skeletonDataAsset.atlasAsset.materials[0].SetColor("_TintColor", new Color(1.0f, 0.83f, 0.0f));
+                    SetTint(new Color(1.0f, 0.83f, 0.0f));
                 }
             }
         }
@@ -69,6 +69,15 @@ namespace Fight
         void ChangeNextColorState()
         {
             ChangeColorState(m_NextColorName);
+        }
+
+        private void SetTint(Color color)
+        {
+            Renderer rend = m_skeletonAnimation.GetComponent<Renderer>();
+            MaterialPropertyBlock block = new MaterialPropertyBlock();
+            rend.GetPropertyBlock(block);
+            block.SetColor("_TintColor", color);
+            rend.SetPropertyBlock(block);
         }
 
         /// <summary>

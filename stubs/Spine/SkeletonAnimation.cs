@@ -167,6 +167,8 @@ public class SkeletonRenderer : MonoBehaviour
 
     public virtual void Awake()
     {
+        // Like the runtime's RequireComponent: a skeleton draws through its own MeshRenderer.
+        if (GetComponent<MeshRenderer>() == null) gameObject.AddComponent<MeshRenderer>();
         Reset();
     }
 

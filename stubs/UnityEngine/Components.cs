@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's built-in components: Renderer/MeshRenderer, Camera, AudioSource, AudioListener,
+// Stand-in for UnityEngine's built-in components: Renderer/MeshRenderer (with MaterialPropertyBlock), Camera, AudioSource, AudioListener,
 // Collider/BoxCollider, ParticleSystem (headless; they keep the state the game sets; nothing is drawn, heard or
 // simulated; "playing" lasts as long as the clip / system would).
 namespace UnityEngine
@@ -30,6 +30,21 @@ namespace UnityEngine
             }
             set { m_Material = value; m_Instanced = true; }
         }
+
+        MaterialPropertyBlock m_Block = new MaterialPropertyBlock();
+
+        /// Like Unity: the block holds per-renderer values drawn over the shared material's.
+        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.CopyFrom(m_Block); }
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block.CopyFrom(properties); }
+    }
+
+    public class MaterialPropertyBlock
+    {
+        System.Collections.Generic.Dictionary<string, Color> m_Colors = new System.Collections.Generic.Dictionary<string, Color>();
+
+        internal void CopyFrom(MaterialPropertyBlock source) { m_Colors = new System.Collections.Generic.Dictionary<string, Color>(source.m_Colors); }
+        public void SetColor(string name, Color value) { m_Colors[name] = value; }
+        public Color GetColor(string name) { Color c; return m_Colors.TryGetValue(name, out c) ? c : default(Color); }
     }
 
     public class MeshRenderer : Renderer { }
