@@ -126,7 +126,7 @@ namespace Fight {
         public void OnHit()
         {
             //根据等级 范围伤害
-            Artillery cityWallData = SQLiteDataManager.GetInstance().GetArtilleryDataByLel(1);
+            Artillery cityWallData = SQLiteDataManager.GetInstance().GetArtilleryDataByLel(m_Level);
 
             if (cityWallData != null)
             {
