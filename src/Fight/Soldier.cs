@@ -248,10 +248,14 @@ namespace Fight
 			{
 				m_AtkBaseList.Add(AttackBase.Create(m_SoldierModel.Attack3, this));
 			}
-			// With SkillId -1 the scheduler from a previous life is left in place.
+			// With SkillId -1 the unit has no skill scheduler.
 			if (m_SoldierModel.SkillId != -1)
 			{
 				m_SkillBase = SkillScheduler.Create (m_SoldierModel.SkillId);
+			}
+			else
+			{
+				m_SkillBase = null;
 			}
 		}
 
@@ -406,9 +410,9 @@ namespace Fight
 				return;
 			}
 			m_CoolingTime			+=	dt;
-			// Attacking unlocks once the accumulated time exceeds the model's attack speed value,
+			// Attacking unlocks once the accumulated time exceeds the unit's attack speed value,
 			// and the timer then resets to zero.
-			if (m_CoolingTime > m_SoldierModel.AtkS)
+			if (m_CoolingTime > m_RoleInfo.AttackSpeed)
 			{
 				m_isCanAttack		=	true;
 				m_CoolingTime		=	0.0f;
@@ -473,7 +477,10 @@ namespace Fight
 			if (m_RoleInfo.GetCanDamage())
 			{
 				float oldPercent	=	m_RoleInfo.CurHP/m_RoleInfo.MaxHP;
-				m_HPDisplay.AddSufferDamage(damage, m_RoleInfo.CurHP);
+				if (m_HPDisplay != null)
+				{
+					m_HPDisplay.AddSufferDamage(damage, m_RoleInfo.CurHP);
+				}
 				m_RoleInfo.CurHP	-=	damage;
 				// HP never goes below zero; death is detected by the state machine, not here.
 				m_RoleInfo.CurHP		=	Mathf.Max(m_RoleInfo.CurHP, 0);
@@ -481,7 +488,10 @@ namespace Fight
 				
 				float curPercent	=	m_RoleInfo.CurHP/m_RoleInfo.MaxHP;
 				//设置HP
-				m_HPDisplay.SetProgressValue(curPercent);
+				if (m_HPDisplay != null)
+				{
+					m_HPDisplay.SetProgressValue(curPercent);
+				}
 				//血量低于一半，进入击退状态
 				if (m_RoleInfo.GetCanRepel () && m_SoldierModel.Type != 1 &&
 				    oldPercent > 0.5f && curPercent <= 0.5f)
