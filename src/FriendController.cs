@@ -149,8 +149,8 @@ public class FriendController : MonoBehaviour
     //帮助好友
     private void OnNetHelpFriendApply(EventCustom ev)
     {
-        // helpMark is 1 only while a one-key help request is pending. It then updates every listed
-        // friend and goes back to 0 without checking ErrCode.
+        // helpMark is 1 only while a one-key help request is pending. It then goes back to 0 and,
+        // if ErrCode shows success, updates every listed friend.
         if (helpMark == 0)
         {
             int mark = ev.GetInt("ErrCode");
@@ -167,6 +167,13 @@ public class FriendController : MonoBehaviour
         else if(helpMark == 1)
         {
             helpMark = 0;
+            int mark = ev.GetInt("ErrCode");
+
+            if (mark != -1)
+            {
+                UIMessageBox.ShowErrorCodeBox(mark);
+                return;
+            }
             for (int i = 0; i < tempFriendEveryInfo.Count; i++)
             {
                 if (tempFriendEveryInfo[i] != null)
