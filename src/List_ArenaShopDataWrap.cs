@@ -959,7 +959,7 @@ public class List_ArenaShopDataWrap
 					func.PCall(num2, 2);
 					object[] array = func.PopValues(num2);
 					func.EndPCall(num2);
-					return (int)array[0];
+					return Convert.ToInt32(array[0]);
 				};
 			}
 			list.Sort(comparison);
