@@ -950,8 +950,8 @@ public class List_ArtilleryWrap
 					func.PCall(top2, 2);
 					object[] objs3 = func.PopValues(top2);
 					func.EndPCall(top2);
-					// The returned value is cast straight to Int32 without converting it first.
-					return (System.Int32)objs3[0];
+					// The returned Lua number is converted and reduced to its sign.
+					return Math.Sign(Convert.ToDouble(objs3[0]));
 				};
 			}
 
