@@ -975,7 +975,7 @@ public class List_BuffDataWrap
 					func.PCall(top, 2);
 					object[] objs2 = func.PopValues(top);
 					func.EndPCall(top);
-					return (int)objs2[0];
+					return Convert.ToInt32(objs2[0]);
 				};
 			}
 			
