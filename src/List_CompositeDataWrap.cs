@@ -952,9 +952,9 @@ public class List_CompositeDataWrap
 					func.PCall(top, 2);
 					object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					// Lua numbers arrive as double in this binding, so this unboxing cast to int
-					// can throw unless the value is already boxed as int.
-					return (int)objs[0];
+					// Lua numbers arrive as double in this binding, so the value is converted to
+					// double first and then truncated to int.
+					return (int)Convert.ToDouble(objs[0]);
 				};
 			}
 
