@@ -945,7 +945,7 @@ public class List_EquipmentDataDBWrap
 					func.PCall(top, 2);
 					System.Object[] objs1 = func.PopValues(top);
 					func.EndPCall(top);
-					return (int)objs1[0];
+					return System.Convert.ToInt32(objs1[0]);
 				};
 			}
 
