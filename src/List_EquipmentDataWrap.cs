@@ -931,9 +931,9 @@ public class List_EquipmentDataWrap
 					func.PCall(top, 2);
 					object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					// Unboxing requires the first result to arrive as a boxed Int32. Any other
-					// boxed numeric type makes this cast throw.
-					return (System.Int32)objs[0];
+					// The first result is converted to a number, and only its sign is used as the
+					// comparison result.
+					return System.Math.Sign(System.Convert.ToDouble(objs[0]));
 				};
 			}
 
