@@ -738,7 +738,7 @@ public class List_GuideDBWrap
                     func.PCall(top, 2);
                     object[] results = func.PopValues(top);
                     func.EndPCall(top);
-                    return (int)results[0];
+                    return Math.Sign(Convert.ToDouble(results[0]));
                 };
             }
 
