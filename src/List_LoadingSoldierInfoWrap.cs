@@ -950,9 +950,9 @@ public class List_LoadingSoldierInfoWrap
 				func.PCall(top, 2);
 				var ret = func.PopValues(top);
 				func.EndPCall(top);
-				// The first return value is cast to int directly. A Lua function that returns nil
-				// or a boolean makes this cast throw while the sort is running.
-				return (int)ret[0];
+				// The first return value is converted to int, whether the number arrives as an
+				// integer or as a double.
+				return System.Convert.ToInt32(ret[0]);
 				};
 			}
 
