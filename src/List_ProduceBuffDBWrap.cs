@@ -886,7 +886,7 @@ public class List_ProduceBuffDBWrap
 					func.PCall(top, 2);
 					object[] result = func.PopValues(top);
 					func.EndPCall(top);
-					return (int)result[0];
+					return Convert.ToInt32(result[0]);
 				};
 			}
 			list2.Sort(comparison);
