@@ -1014,9 +1014,9 @@ public class List_RouletteDataDBWrap
 					func.PCall(_argc, 2);
 					var _o = func.PopValues(_argc);
 					func.EndPCall(_argc);
-					// The first return value is cast to int. A return value that does not unbox to
-					// int makes the cast throw.
-					return (int)_o[0];
+					// The first return value is read as a number and only its sign is used. A
+					// return value that is not a number makes the conversion throw.
+					return System.Math.Sign(System.Convert.ToDouble(_o[0]));
 				};
 			}
 
