@@ -906,7 +906,7 @@ public class List_SkillDBWrap
 					func.PCall(top, 2);
 					object[] objs2 = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)objs2[0];
+					return System.Convert.ToInt32(objs2[0]);
 				};
 			}
 
