@@ -934,7 +934,7 @@ public class List_SoldierFamilyDBWrap
 					func.PCall(num2, 2);
 					object[] array = func.PopValues(num2);
 					func.EndPCall(num2);
-					return (int)array[0];
+					return Convert.ToInt32(array[0]);
 				};
 			}
 
