@@ -900,7 +900,7 @@ public class List_SoldierFamilyInfoWrap
 			{
 				LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
 				// The Lua comparer receives both items and must return a negative, zero or
-				// positive result. The first return value is cast directly to int.
+				// positive result. The first return value is converted to int.
 				comparison = delegate(SoldierFamilyInfo param0, SoldierFamilyInfo param1)
 				{
 					int top = func.BeginPCall();
@@ -909,7 +909,7 @@ public class List_SoldierFamilyInfoWrap
 					func.PCall(top, 2);
 					object[] values = func.PopValues(top);
 					func.EndPCall(top);
-					return (int)values[0];
+					return Convert.ToInt32(values[0]);
 				};
 			}
 			list.Sort(comparison);
