@@ -751,9 +751,9 @@ public class List_SoldierUpgradeWrap {
     
     func.EndPCall(m);
     
-    // The first Lua return value is unboxed straight to int, so a Lua comparer that returns
-    // nothing or a non-number makes the cast throw inside List.Sort.
-    return (int)n[0];
+    // The first Lua return value is converted to int, whether the number arrives as an integer
+    // or as a double.
+    return System.Convert.ToInt32(n[0]);
 };
 			}
 			c.Sort(d);
