@@ -960,8 +960,8 @@ public class List_TransportationDBWrap
 			{
 				LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
 				// The Lua comparer gets two items and must return a negative, zero or positive
-				// number. Its result is unboxed as int, so a result that arrives as another
-				// numeric type makes the cast throw.
+				// number. Its result is converted to int, so a number that arrives as another
+				// numeric type, such as a double, is accepted.
 				comparison = (TransportationDB param0, TransportationDB param1) =>
 				{
 					int top = func.BeginPCall();
@@ -972,7 +972,7 @@ public class List_TransportationDBWrap
 					func.PCall(top, 2);
 					object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					return (int)objs[0];
+					return Convert.ToInt32(objs[0]);
 				};
 			}
 
