@@ -928,7 +928,7 @@ public class List_UpgradeBaseWrap
 					func.PCall(top, 2);
 					object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)objs[0];
+					return Convert.ToInt32(objs[0]);
 				};
 			}
 
