@@ -1030,9 +1030,9 @@ public class List_YingCaiShenDataWrap
 						object[] objs2 = func.PopValues(top);
 						func.EndPCall(top);
 						// The Lua comparer must return a number. Negative, zero and positive mean
-						// less, equal and greater. The result goes through object and is then cast
-						// to int, so if the value arrives as a double, this cast throws.
-						return (int)objs2[0];
+						// less, equal and greater. The result goes through object and is then
+						// converted to int, so a value that arrives as a double is accepted.
+						return System.Convert.ToInt32(objs2[0]);
 					};
 			}
 
