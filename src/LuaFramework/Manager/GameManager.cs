@@ -134,11 +134,12 @@ namespace LuaFramework.Manager
 
       for(int i = 0; i < updateVersionArr.Length; i++)
       {
-        if(int.Parse(updateVersionArr[i]) > int.Parse(localVersionArr[i]))
+        int localPart = i < localVersionArr.Length ? int.Parse(localVersionArr[i]) : 0;
+        if(int.Parse(updateVersionArr[i]) > localPart)
         {
           return true;
         }
-        else if(int.Parse(updateVersionArr[i]) < int.Parse(localVersionArr[i]))
+        else if(int.Parse(updateVersionArr[i]) < localPart)
         {
           return false;
         }
@@ -254,6 +255,11 @@ namespace LuaFramework.Manager
         }
         facade.SendMessageCommand("UpdateMessage", Localization.Format("load", bundleArr[0]));
         WWW www = new WWW(ConfigManager.updateWebUrl + bundleArr[2] + "?" + bundleArr[1]);
+        while(!www.isDone)
+        {
+          facade.SendMessageCommand("UpdateDownloadSpeed", (www.progress * 100f).ToString("f2") + "%");
+          yield return new WaitForEndOfFrame();
+        }
         if(www.error != null)
         {
           if(errortime > 2)
@@ -268,11 +274,6 @@ namespace LuaFramework.Manager
         else
         {
           errortime = 0;
-          while(!www.isDone)
-          {
-            facade.SendMessageCommand("UpdateDownloadSpeed", (www.progress * 100f).ToString("f2") + "%");
-            yield return new WaitForEndOfFrame();
-          }
 
           facade.SendMessageCommand("UpdateDownloadSpeed", (www.progress * 100f).ToString("f2") + "%");
           facade.SendMessageCommand("UpdateMessage", Localization.Format("save", ResourcesManager.bundleDataPath + bundleArr[0]));
