@@ -324,6 +324,7 @@ public class MapManager : MonoBehaviour
                     // Destroy is deferred, so childCount is still the old count when the left-end
                     // check below runs.
                     Destroy(minChapterMap.gameObject);
+                    _listMaps.Remove(minChapterMap);
                 }
                 AddMap(nextChapter);
             }
@@ -338,6 +339,7 @@ public class MapManager : MonoBehaviour
                 if (mapView.transform.childCount >= cacheCount)
                 {
                     Destroy(maxChapterMap.gameObject);
+                    _listMaps.Remove(maxChapterMap);
                 }
                 AddMap(nextChapter);
             }
