@@ -914,7 +914,7 @@ public class PlayerDataManager
         int oldLv = playerData.Level;
         int oldDiamond = playerData.Diamond;
         int oldPower = playerData.CurPower;
-        while (ManagerHelper.GetGameDataManager().GetPlayerInfo().CurExp >= maxExp)
+        while (maxExp > 0 && ManagerHelper.GetGameDataManager().GetPlayerInfo().CurExp >= maxExp)
         {
             FeatureManager.GetInstance().SetMeetCondition(Feature.UpGrade, true);
 
