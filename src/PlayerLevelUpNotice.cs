@@ -67,12 +67,13 @@ public class PlayerLevelUpNotice : MonoBehaviour {
 	/// </summary>
 	public void OnConfirmButtonClick()
 	{
+        // Clearing the static stops a later Create from confirming an object that is already
+        // destroyed.
+        if (lastLevelupNotice == this)
+            lastLevelupNotice = null;
         if (confimCallback != null)
 			confimCallback();
 		Destroy(gameObject);
-        // Clearing the static stops a later Create from confirming an object that is already
-        // destroyed.
-        lastLevelupNotice = null;
 	}
 
     public void ShowComfimButton()
