@@ -39,6 +39,10 @@ public class ResSoldierEffect : MonoBehaviour
 
         headImage.spriteName = PublicTools.GetSoldierHeadName(model.Skl, model.Grade);
         headImage.MakePixelPerfect();
+        headImage.gameObject.SetActive(true);
+        effect.gameObject.SetActive(true);
+        effect.ResetToBeginning();
+        effect.Play();
         // The head stays visible for half a second, then hides.
         Invoke("HideImage", 0.5f);
     }
