@@ -235,7 +235,7 @@ public class SDKHelp
         using (AndroidJavaClass jc = new AndroidJavaClass(SDK_JAVA_CLASS))
         {
             Debug.LogError("CallSdkApiM"+ apiName +"SDK_JAVA_CLASS"+ SDK_JAVA_CLASS);
-            jc.Call(apiName, args);
+            jc.CallStatic(apiName, args);
         }
     }
 }
