@@ -155,7 +155,6 @@ public class PlayerSoldier
         this.deathTag = data.Status;
         this.FightCapacity = data.FightCapacity;
 
-        this.deathTag = 1;
         this.baseData = this.GetBaseData();
 
         // 图腾和炮塔处理
