@@ -8,6 +8,7 @@ public class ScrollViewWarpController : MonoBehaviour
 
     private void Awake()
     {
+        m_WrapContent.onInitializeItem = OnInitaliszeItem;
     }
 
     private void Start()
