@@ -29,12 +29,11 @@ public class SkillScreen : MonoBehaviour
         m_BackgroundRotation.transform.parent = parent.transform;
         m_BackgroundRotation.transform.localScale = Vector3.one;
         m_BackgroundRotation.transform.localPosition = Vector3.zero;
-        // Enemy casts mirror the rotation parts horizontally. Vector3.left is (-1,0,0), so y and z
-        // scale become zero as well.
+        // Enemy casts mirror the rotation parts horizontally, keeping y and z scale at one.
         if ( m_Camp == Camp.Enemy )
         {
-            m_ScreenRotation.transform.localScale = Vector3.left;
-            m_BackgroundRotation.transform.localScale = Vector3.left;
+            m_ScreenRotation.transform.localScale = new Vector3( -1, 1, 1 );
+            m_BackgroundRotation.transform.localScale = new Vector3( -1, 1, 1 );
         }
     }
 }
