@@ -87,7 +87,7 @@ public class SocketClient
                 m_pClient.request("gate.gateHandler.entry", msg, (route, data2) =>
                 {
                     int code = Convert.ToInt32(data2["code"]);
-                    // Any other result code stops the chain without raising a state event, so the
+                    // Any other result code closes the gate client and raises 104, so the
                     // caller sees no 102.
                     if (code == CGNetConst.RESULT_CODE_SUC)//连接GateServer成功
                     {
@@ -101,6 +101,11 @@ public class SocketClient
                         {
                             Manager.NetworkManager.AddCustomEvent(CGNetConst.NETWORK_STATE_CHANGE, 102);//开始连接Game服务器
                         });
+                    }
+                    else
+                    {
+                        Close();
+                        Manager.NetworkManager.AddCustomEvent(CGNetConst.NETWORK_STATE_CHANGE, 104);//连接错误
                     }
                 });
             });
