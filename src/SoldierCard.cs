@@ -107,7 +107,7 @@ public class SoldierCard : MonoBehaviour
         else if (Mode.Sell == curMode)
         {
             //已锁定兵种无法选择
-            if (soldierData.locked == 1)
+            if (soldierData.locked == 1 || soldierData.locked == 2)
                 return;
 
             if (sellMark)
@@ -132,7 +132,7 @@ public class SoldierCard : MonoBehaviour
         {
             UISpriteCursor.Clear();
             // Releasing over anything not tagged RoleObject cancels the drag.
-            if (UICamera.hoveredObject.tag.Equals("RoleObject") == false)
+            if (UICamera.hoveredObject == null || UICamera.hoveredObject.tag.Equals("RoleObject") == false)
             {
                 if (null != iSoldierCard)
                 {
