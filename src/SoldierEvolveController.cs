@@ -52,11 +52,13 @@ public class SoldierEvolveController : MonoBehaviour
     public UILabel m_evolveBeforeLevel;
     public UILabel m_evolveAfterLevel;
 
+    private EventListener m_RefreshListener;
+
     private void Awake()
     {
         EventDispatcher.GetInstance().RegisterNetEventListener("connector.soldierHandler.upSoldierStar", OnNetEvolveSoldier);
         EventDispatcher.GetInstance().RegisterNetEventListener("connector.soldierHandler.addSoldierExp", OnNetSoliderCompound);
-        EventDispatcher.GetInstance().RegisterCustomEventListener(EventDefine.REFRESHMATERIAL, OnRefreshHander);
+        m_RefreshListener = EventDispatcher.GetInstance().RegisterCustomEventListener(EventDefine.REFRESHMATERIAL, OnRefreshHander);
         m_instance = this;
 
         // The soldier id is passed in through shared scene data by whichever screen opened this
@@ -69,6 +71,7 @@ public class SoldierEvolveController : MonoBehaviour
     {
         EventDispatcher.GetInstance().UnRegisterNetEventListener("connector.soldierHandler.upSoldierStar");
         EventDispatcher.GetInstance().UnRegisterNetEventListener("connector.soldierHandler.addSoldierExp");
+        EventDispatcher.GetInstance().UnRegisterCustomEventListener(m_RefreshListener);
     }
 
     /// <summary>
@@ -194,6 +197,7 @@ public class SoldierEvolveController : MonoBehaviour
             + "[-]";
 
         // Clicking a material opens synthesis for that item id.
+        tf.GetComponent<UIButton>().onClick.Clear();
         tf.GetComponent<UIButton>().onClick.Add(new EventDelegate(delegate
         {
             ManagerHelper.GetControlManager().CreateCtrl("Shared", "MaterialSynthesis", id);
