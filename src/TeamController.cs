@@ -343,6 +343,7 @@ public class TeamController : MonoBehaviour,ISoldierCard,ITeamMember,ISoldierInf
     void OnDestroy()
     {
         EventDispatcher.GetInstance().UnRegisterNetEventListener("connector.soldierHandler.saveFormation");
+        EventDispatcher.GetInstance().UnRegisterNetEventListener("connector.soldierHandler.sellSoldier");
     }
 
     void Start()
@@ -527,8 +528,8 @@ public class TeamController : MonoBehaviour,ISoldierCard,ITeamMember,ISoldierInf
 
     public void OnSellButtonClick()
     {
-        // Registered per sell attempt. Every path through ShowSellTip and OnNetSoldierSell that
-        // ends the attempt unregisters it again.
+        // Registered per sell attempt; registering again replaces the handler. An attempt whose
+        // cost box is closed leaves it registered until OnDestroy.
         EventDispatcher.GetInstance().RegisterNetEventListener("connector.soldierHandler.sellSoldier", OnNetSoldierSell);
         ShowSellTip();
     }
