@@ -94,10 +94,10 @@ public class TeamMember : MonoBehaviour {
 
     public void OnDragEnd()
     {
-        // hoveredObject is read without a null check, so ending a drag over nothing shown by NGUI
-        // would throw here. Dropping onto another "RoleObject" leaves the drag to the drop target
+        // Ending a drag over nothing shown by NGUI cancels the drag. Dropping onto another
+        // "RoleObject" leaves the drag to the drop target
         // instead of cancelling it.
-        if (!UICamera.hoveredObject.tag.Equals("RoleObject") && iteamMember != null )
+        if ((UICamera.hoveredObject == null || !UICamera.hoveredObject.tag.Equals("RoleObject")) && iteamMember != null )
         {
             iteamMember.CancelDragSoldier();
         }
