@@ -27,6 +27,7 @@ public class TreasurePosController : MonoBehaviour {
         // This clears the "tween running" lock and shows the left arrow in its _2 state, since the
         // strip starts at the first chapter.
         IsNotPlay = true;
+        currentStage = 1;
         m_fanyeLeft.GetComponent<UISprite>().spriteName = "Treasure_fanye_2";
         treaFrag = TreasureUIController.Instance.treaFrag;
         treaFragDealWith();
