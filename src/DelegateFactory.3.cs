@@ -54,7 +54,7 @@ public static partial class DelegateFactory
             func.EndPCall(top);
             // Only the first returned value is used; extra returns are ignored. If the script
             // returns nothing, objs has no element 0 and the indexing throws inside the sort.
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -115,7 +115,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -170,7 +170,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -226,7 +226,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -280,7 +280,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -334,7 +334,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -388,7 +388,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -441,7 +441,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -495,7 +495,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -548,7 +548,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -602,7 +602,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -655,7 +655,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -708,7 +708,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -761,7 +761,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -814,7 +814,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -867,7 +867,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -920,7 +920,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -973,7 +973,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -1026,7 +1026,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -1079,7 +1079,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }
@@ -1133,7 +1133,7 @@ public static partial class DelegateFactory
             func.PCall(top, 2);
             object[] objs = func.PopValues(top);
             func.EndPCall(top);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
         return c;
     }

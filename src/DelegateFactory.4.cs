@@ -73,9 +73,8 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            // This unboxes, so the first returned value must be boxed as exactly int. Any other
-            // boxed numeric type throws InvalidCastException.
-            return (int)objs[0];
+            // The first returned value is converted, so an integer or a double both give an int.
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -120,7 +119,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over SoundBase. param0 is pushed first, and the result must be boxed as int.
+    /// Comparison over SoundBase. param0 is pushed first, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_SoundBase(LuaFunction func)
     {
@@ -133,7 +132,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -176,8 +175,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over TowerBase. Argument order follows push order, and the result must be a boxed
-    /// int.
+    /// Comparison over TowerBase. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_TowerBase(LuaFunction func)
     {
@@ -190,7 +188,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -233,8 +231,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over TowerModel. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over TowerModel. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_TowerModel(LuaFunction func)
     {
@@ -247,7 +244,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -290,8 +287,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over ChapterReward. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over ChapterReward. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_ChapterReward(LuaFunction func)
     {
@@ -304,7 +300,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -347,8 +343,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over BossReward. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over BossReward. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_BossReward(LuaFunction func)
     {
@@ -361,7 +356,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -404,8 +399,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over EndLessMonsterGroup. Argument order follows push order, and the result must
-    /// be a boxed int.
+    /// Comparison over EndLessMonsterGroup. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_EndLessMonsterGroup(LuaFunction func)
     {
@@ -418,7 +412,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -461,8 +455,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over FundReward. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over FundReward. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_FundReward(LuaFunction func)
     {
@@ -475,7 +468,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -518,8 +511,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over BuffData. Argument order follows push order, and the result must be a boxed
-    /// int.
+    /// Comparison over BuffData. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_BuffData(LuaFunction func)
     {
@@ -532,7 +524,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -575,8 +567,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over BuffEffectData. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over BuffEffectData. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_BuffEffectData(LuaFunction func)
     {
@@ -589,7 +580,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -632,8 +623,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over BossMonsterBase. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over BossMonsterBase. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_BossMonsterBase(LuaFunction func)
     {
@@ -646,7 +636,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -689,8 +679,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over AttackData. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over AttackData. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_AttackData(LuaFunction func)
     {
@@ -703,7 +692,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -746,8 +735,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over ActivityCopiesDB. Argument order follows push order, and the result must be
-    /// a boxed int.
+    /// Comparison over ActivityCopiesDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_ActivityCopiesDB(LuaFunction func)
     {
@@ -760,7 +748,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -803,8 +791,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over CopiesBGDB. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over CopiesBGDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_CopiesBGDB(LuaFunction func)
     {
@@ -817,7 +804,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -860,8 +847,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over MessageInfo. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over MessageInfo. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_MessageInfo(LuaFunction func)
     {
@@ -874,7 +860,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -917,8 +903,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over ProduceBuffDB. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over ProduceBuffDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_ProduceBuffDB(LuaFunction func)
     {
@@ -931,7 +916,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -974,8 +959,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over TrackDB. Argument order follows push order, and the result must be a boxed
-    /// int.
+    /// Comparison over TrackDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_TrackDB(LuaFunction func)
     {
@@ -988,7 +972,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -1031,8 +1015,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over TrackSoldierDB. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over TrackSoldierDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_TrackSoldierDB(LuaFunction func)
     {
@@ -1045,7 +1028,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -1088,8 +1071,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over TransportationDB. Argument order follows push order, and the result must be
-    /// a boxed int.
+    /// Comparison over TransportationDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_TransportationDB(LuaFunction func)
     {
@@ -1102,7 +1084,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -1145,8 +1127,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over FallingDB. Argument order follows push order, and the result must be a boxed
-    /// int.
+    /// Comparison over FallingDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_FallingDB(LuaFunction func)
     {
@@ -1159,7 +1140,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;
@@ -1202,8 +1183,7 @@ public static partial class DelegateFactory
     }
 
     /// <summary>
-    /// Comparison over CopiesGoldDB. Argument order follows push order, and the result must be a
-    /// boxed int.
+    /// Comparison over CopiesGoldDB. Argument order follows push order, and the result is converted to int.
     /// </summary>
     public static System.Delegate Comparison_CopiesGoldDB(LuaFunction func)
     {
@@ -1216,7 +1196,7 @@ public static partial class DelegateFactory
             func.PCall(op, 2);
             object[] objs = func.PopValues(op);
             func.EndPCall(op);
-            return (int)objs[0];
+            return Convert.ToInt32(objs[0]);
         };
 
         return fn;

@@ -53,9 +53,8 @@ public static partial class DelegateFactory {
 		// discard them.
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    // Only the first return value is used. The unboxing cast throws unless that value is boxed
-	    // exactly as an int.
-	    return (int)objs[0];
+	    // Only the first return value is used, converted to int.
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -113,7 +112,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -166,7 +165,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -219,7 +218,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -271,7 +270,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -323,7 +322,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -376,7 +375,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -428,7 +427,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -480,7 +479,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -532,7 +531,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -584,7 +583,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -636,7 +635,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -688,7 +687,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -740,7 +739,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -794,7 +793,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -846,7 +845,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -898,7 +897,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -950,7 +949,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -1002,7 +1001,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -1054,7 +1053,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
@@ -1106,7 +1105,7 @@ public static partial class DelegateFactory {
 		luafunc.PCall(top,2);
 		object[] objs = luafunc.PopValues(top);
 		luafunc.EndPCall(top);
-	    return (int)objs[0];
+	    return Convert.ToInt32(objs[0]);
 	    };
 	    return dele;
     }
