@@ -951,7 +951,7 @@ public class List_ActivityCopiesDBWrap
 					func.PCall(i,2);
 					object[] objs = func.PopValues(i);
 					func.EndPCall(i);
-					return (System.Int32)objs[0];
+					return Convert.ToInt32(objs[0]);
 				};
 			}
 

@@ -954,9 +954,9 @@ public class List_BossMonsterBaseWrap
 					func.PCall(top, 2);
 					object[] objs2 = func.PopValues(top);
 					func.EndPCall(top);
-					// The unbox needs the boxed value to really be an Int32. Whether a Lua number
-					// arrives as Int32 or as Double depends on PopValues.
-					return (System.Int32)objs2[0];
+					// A Lua number arrives as Int32 or as Double depending on PopValues; either is
+					// converted.
+					return System.Convert.ToInt32(objs2[0]);
 				};
 			}
 

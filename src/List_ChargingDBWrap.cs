@@ -987,7 +987,7 @@ public class List_ChargingDBWrap
                     func.PCall(top, 2);
                     object[] objs = func.PopValues(top);
                     func.EndPCall(top);
-                    return (int)objs[0];
+                    return System.Convert.ToInt32(objs[0]);
                 };
             }
 

@@ -975,7 +975,7 @@ public class List_CopiesDBWrap
 					func.PCall(top, 2);
 					var ret = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)ret[0];
+					return System.Convert.ToInt32(ret[0]);
 				};
 			}
 

@@ -924,7 +924,7 @@ public class List_EndLessMonsterGroupWrap
 					func.PCall(top, 2);
 					System.Object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)objs[0];
+					return Convert.ToInt32(objs[0]);
 				};
 			}
 		

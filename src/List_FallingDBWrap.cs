@@ -887,7 +887,7 @@ public class List_FallingDBWrap
 					func.PCall(top1, 2);
 					object[] objs2 = func.PopValues(top1);
 					func.EndPCall(top1);
-					return (int)objs2[0];
+					return Convert.ToInt32(objs2[0]);
 				};
 			}
 

@@ -806,7 +806,7 @@ public class List_NetCardBuyWrap {
                     func.PCall(beginPCallTop, 2);
                     object[] objs = func.PopValues(beginPCallTop);
                     func.EndPCall(beginPCallTop);
-                    return (int)objs[0];
+                    return Convert.ToInt32(objs[0]);
                 };
             }
             

@@ -876,7 +876,7 @@ public class List_NotificationDBWrap
 					func.PCall(num2, 2);
 					object[] result = func.PopValues(num2);
 					func.EndPCall(num2);
-					return (int)result[0];
+					return Convert.ToInt32(result[0]);
 				};
 			}
 			list2.Sort(comparison);

@@ -919,7 +919,7 @@ public class List_RewardInfoWrap
 					func.PCall(top, 2);
 					object[] objs = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)objs[0];
+					return System.Convert.ToInt32(objs[0]);
 				};
 			}
 

@@ -937,7 +937,7 @@ public class List_TribeContributeDBWrap
 					func.PCall(top, 2);
 					object[] objs2 = func.PopValues(top);
 					func.EndPCall(top);
-					return (System.Int32)objs2[0];
+					return Convert.ToInt32(objs2[0]);
 				};
 			}
 

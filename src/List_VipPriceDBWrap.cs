@@ -968,7 +968,7 @@ public class List_VipPriceDBWrap
 					func.PCall(action, 2);
 					object[] objs = func.PopValues(action);
 					func.EndPCall(action);
-					return (System.Int32)objs[0];
+					return Convert.ToInt32(objs[0]);
 				};
             }
 			// List.Sort is not stable, so equal elements may change their relative order.
