@@ -57,7 +57,8 @@ public class PlayerDataTests : IDisposable
 
     private const string RoleExpTable = @"[
         {""Id"":10,""Level"":10,""PType"":1,""MaxExp"":100,""Power"":5,""PowerLimit"":60,""Diamond"":10,""BuyGold"":0},
-        {""Id"":11,""Level"":11,""PType"":1,""MaxExp"":200,""Power"":5,""PowerLimit"":65,""Diamond"":10,""BuyGold"":0}
+        {""Id"":11,""Level"":11,""PType"":1,""MaxExp"":200,""Power"":5,""PowerLimit"":65,""Diamond"":10,""BuyGold"":0},
+        {""Id"":12,""Level"":12,""PType"":1,""MaxExp"":0,""Power"":5,""PowerLimit"":70,""Diamond"":10,""BuyGold"":0}
     ]";
 
     public PlayerDataTests()
@@ -225,6 +226,13 @@ public class PlayerDataTests : IDisposable
         Assert.Equal(8, _gameData.GetItemDataByKeyId(201).Num);
         Assert.Equal(1250, _gameData.GetPlayerInfo().Gold);
         Assert.Equal(70, _gameData.GetPlayerInfo().Diamond);
+
+        // Experience past the last level (MaxExp 0) stops there; the level-up notice opens under the camera.
+        new GameObject("Camera").tag = "MainCamera";
+        NetManager.FriendDataReq.OnResponseHelpFriendData(Reply("connector.friendHandler.helpFriend", @"[
+            {""Type"":10,""KeyId"":0,""Num"":300,""BackId"":-1}
+        ]"));
+        Assert.Equal(12, _gameData.GetPlayerInfo().Level);
     }
 
     // ----------------------------------------------------------------------------------------
