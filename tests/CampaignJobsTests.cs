@@ -1,4 +1,4 @@
-// The PvE campaign around the battle (jobs J33-J37, J45-J48): the chapter map with its difficulty
+// The PvE campaign around the battle: the chapter map with its difficulty
 // tabs and stage nodes, chapter star rewards, starting a campaign or gold-vault stage, the battle
 // mode registry, the pre-battle support picker, the pause menu, the pack offers, the end of a battle
 // with its settlement, and the result screens. Screens are opened as the game opens them (the scene
@@ -73,10 +73,10 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J33 campaign map
+    // campaign map
 
     [Fact]
-    public void J33_CampaignMap_ShowsChaptersAroundTheCurrentStage_LocksAndStars_HardTabSwapsTheMaps()
+    public void CampaignMap_ShowsChaptersAroundTheCurrentStage_LocksAndStars_HardTabSwapsTheMaps()
     {
         // The friend list (as its reply sets it): a friend has reached stage 3.
         PlayerDataManager.GetInstance().SetFriendDate(new List<Friend> { new Friend { playerId = 11, headId = 1, dupNow = 3 } });
@@ -138,7 +138,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J33_EveryNormalStageWon_TheProgressPastTheTableKeepsTheLastChaptersOpen()
+    public void EveryNormalStageWon_TheProgressPastTheTableKeepsTheLastChaptersOpen()
     {
         _gameData.GetPlayerInfo().DupNow = 16;
         InstanceScene scene = OpenCampaign();
@@ -148,7 +148,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J33_FifteenNormalStagesWon_OpenTheDifficultyTabs_AHardStageWaitsForItsNormalChapter()
+    public void FifteenNormalStagesWon_OpenTheDifficultyTabs_AHardStageWaitsForItsNormalChapter()
     {
         PlayerInfo player = _gameData.GetPlayerInfo();
         player.DupNow = 13;
@@ -170,13 +170,13 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J35 start a campaign or gold-vault battle
+    // start a campaign or gold-vault battle
 
     private const string EntryReply = @"{""battleId"":77,""keyId"":3,""skillUseNum"":0,""power"":{""type"":0,""num"":24},
         ""friendSoldier"":[],""monster"":{""Monster1"":""-1"",""Monster2"":""-1"",""Monster3"":""-1""}}";
 
     [Fact]
-    public void J35_StageClick_OpensThePrepareBox_GoldVaultFetchesItsData_WithoutFormationTheStageIsEntered()
+    public void StageClick_OpensThePrepareBox_GoldVaultFetchesItsData_WithoutFormationTheStageIsEntered()
     {
         InstanceScene scene = OpenCampaign();
 
@@ -227,10 +227,10 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J34 chapter star rewards
+    // chapter star rewards
 
     [Fact]
-    public void J34_ChapterChest_ShowsTheChaptersStars_ClaimSendsTheChestAndAddsItsItems()
+    public void ChapterChest_ShowsTheChaptersStars_ClaimSendsTheChestAndAddsItsItems()
     {
         InstanceScene scene = OpenCampaign();
         Tap("ChapterRewardButton");
@@ -247,10 +247,10 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J36 battle-mode registry
+    // battle-mode registry
 
     [Fact]
-    public void J36_ModeRegistry_IsFilledForTheGame_EachModeKnowsItsReturnSceneCostAndRequests()
+    public void ModeRegistry_IsFilledForTheGame_EachModeKnowsItsReturnSceneCostAndRequests()
     {
         // The registry is ready without a caller filling it; an unknown mode keeps the current one.
         FightDataManager.Instance().SetBattle(GoldFight.Name);
@@ -294,7 +294,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J37 pre-battle support selection
+    // pre-battle support selection
 
     /// <summary>
     /// The support picker of the battle preparation, reached from the current mode's screen after
@@ -311,7 +311,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J37_SupportPicker_ListsFriendsByLevel_SelectingOneClearsTheOther_MercenaryWarnsOnGold()
+    public void SupportPicker_ListsFriendsByLevel_SelectingOneClearsTheOther_MercenaryWarnsOnGold()
     {
         InstanceScene scene = OpenCampaign();
         Tap(Node(scene, 1, 1).levelButton.gameObject);
@@ -362,7 +362,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J45 pause menu
+    // pause menu
 
     /// <summary>
     /// A battle of the mode entered as its screen enters it (the entry on route answered, which
@@ -385,7 +385,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J45_Pause_FreezesTime_ContinueResumes_NoPauseDuringAGuide_RestartAndExitLeaveTheBattle()
+    public void Pause_FreezesTime_ContinueResumes_NoPauseDuringAGuide_RestartAndExitLeaveTheBattle()
     {
         Pause pause = EnterBattle(NormalFight.Name, 1, "connector.battleHandler.entryCopies", GameScene.Fight)
             .Find("BattleUI/Pause").GetComponent<Pause>();
@@ -428,10 +428,10 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J47 end of battle and settlement
+    // end of battle and settlement
 
     [Fact]
-    public void J47_BattleEnd_WinAnimationThenSettlement_ReplyUsesUpThePropsAndOpensTheResult()
+    public void BattleEnd_WinAnimationThenSettlement_ReplyUsesUpThePropsAndOpensTheResult()
     {
         // The gold vault stage was entered with prop skill 2 (type 2, two in stock).
         _gameData.GetPlayerInfo().PropSk2 = 2;
@@ -475,7 +475,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J48 result screens (and the J46 pack offer after a result)
+    // result screens (and the pack offer after a result)
 
     /// <summary>
     /// The settlement of normal stage 1 answered with reply data, as the battle sends it; the
@@ -512,7 +512,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J48_WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems()
+    public void WinResult_StarsGoldAndExperience_ClicksShowLevelUpThenItems()
     {
         _gameData.GetPlayerInfo().Level = 9;
         Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":0,
@@ -547,7 +547,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J46_J48_LoseResult_UnderThreeStarsOffersAPack_UnpaidBuysNothing_RetryGoesToTheSupportPicker()
+    public void LoseResult_UnderThreeStarsOffersAPack_UnpaidBuysNothing_RetryGoesToTheSupportPicker()
     {
         Settle(@"{""BattleId"":1,""IsWin"":0,""Star"":0,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
         BattleSettleController result = OpenResult(0);
@@ -572,7 +572,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J46_NoPackOffer_OnTheOtherRolls_OrWhenPacksAreSwitchedOff()
+    public void NoPackOffer_OnTheOtherRolls_OrWhenPacksAreSwitchedOff()
     {
         Settle(@"{""BattleId"":1,""IsWin"":0,""Star"":1,""SettleData"":{""Reward"":[],""Soldiers"":[]}}");
         OpenResult(40);
@@ -583,7 +583,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J46_WallAboutToFallInABossFight_OffersARevive_ForMiscDiamonds_DecliningLetsItFall()
+    public void WallAboutToFallInABossFight_OffersARevive_ForMiscDiamonds_DecliningLetsItFall()
     {
         // The boss (1) as the boss screen left it.
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { bossInfo = new NetBossInfo { BossId = 1 } });
@@ -611,7 +611,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J46_NormalFight_FirstHitOnTheWall_OffersTheSmallPack_UnpaidBuysNothing_DecliningResumes()
+    public void NormalFight_FirstHitOnTheWall_OffersTheSmallPack_UnpaidBuysNothing_DecliningResumes()
     {
         // The wall rolls below 5 of 1..99 for the offer.
         int seed = 0;
@@ -666,7 +666,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J48_WinResult_SoldierCardsShowTheirExperience_ClickShowsTheTreasureFragment_ThenTheItems()
+    public void WinResult_SoldierCardsShowTheirExperience_ClickShowsTheTreasureFragment_ThenTheItems()
     {
         TeamSoldier();
         Settle(@"{""BattleId"":1,""IsWin"":1,""Star"":3,""Fragment"":31,
@@ -699,7 +699,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J46_J48_BossResult_ShowsScoreGoldAndTheTeam_OffersTheBossPack_ClickReturnsToTheBoss()
+    public void BossResult_ShowsScoreGoldAndTheTeam_OffersTheBossPack_ClickReturnsToTheBoss()
     {
         TeamSoldier();
         FightDataManager.Instance().SetBattle(BossFight.Name);
@@ -739,7 +739,7 @@ public class CampaignJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J48_RankedResult_NoSecondShowRequest_OnASecondTap()
+    public void RankedResult_NoSecondShowRequest_OnASecondTap()
     {
         FightDataManager.Instance().SetBattle(BossFight.Name);
         PlayerDataManager.GetInstance().bossShowData.SetValue(new BossShowData { myBoss = new NetMyBoss() });
@@ -831,7 +831,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J48_CurrentStageWon_TheRewardBoxShowsTheItemsWon_ItsOkLeadsBackToTheMap_StarsKept_TheNextStageOpens()
+    public void CurrentStageWon_TheRewardBoxShowsTheItemsWon_ItsOkLeadsBackToTheMap_StarsKept_TheNextStageOpens()
     {
         ToMap();
         EnterStage(3, ImpWave);
@@ -856,7 +856,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J37_StageLost_RetryPicksAFriend_ARefusedEntryShowsItsError_StartEntersTheStageWithHim_TheBattleOpens()
+    public void StageLost_RetryPicksAFriend_ARefusedEntryShowsItsError_StartEntersTheStageWithHim_TheBattleOpens()
     {
         ToMap();
         EnterStage(1, BossWave);
@@ -880,7 +880,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J37_PrepareStart_OpensThePicker_AHelperGoesWithThatEntryOnly()
+    public void PrepareStart_OpensThePicker_AHelperGoesWithThatEntryOnly()
     {
         ToMap();
         EnterStage(1, ImpWave, true, true);
@@ -898,7 +898,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J41_PropPickedInThePrepareBox_GoesWithTheEntry_ItsButtonCastsTheTornado_WithTheBarracksBuff()
+    public void PropPickedInThePrepareBox_GoesWithTheEntry_ItsButtonCastsTheTornado_WithTheBarracksBuff()
     {
         ToMap();
         EnterStage(3, ImpWave, true, false, "Prop3");
@@ -947,7 +947,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J46_StageLost_BelowTheSupportPickerLevel_ARefusedRetryShowsItsError_RetryEntersTheStageAgain_TheBattleOpens()
+    public void StageLost_BelowTheSupportPickerLevel_ARefusedRetryShowsItsError_RetryEntersTheStageAgain_TheBattleOpens()
     {
         ToMap(4);
         EnterStage(1, BossWave, false);
@@ -963,7 +963,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J35_GoldVault_PrepareShowsItsRecords_ARefusedStartShowsItsError_StartOpensTheVaultBattle()
+    public void GoldVault_PrepareShowsItsRecords_ARefusedStartShowsItsError_StartOpensTheVaultBattle()
     {
         ToMap();
         Answer(_server, "connector.battleHandler.getGoldCopiesData", @"{""BattleCount"":1,""GoldRecord"":800,""DiamondRecord"":5}");
@@ -982,7 +982,7 @@ public class CampaignWalkTests : WalkTests
     }
 
     [Fact]
-    public void J34_ChapterChest_TheItemsClaimedShowInTheRewardBox_OkClosesIt()
+    public void ChapterChest_TheItemsClaimedShowInTheRewardBox_OkClosesIt()
     {
         ToMap();
         Tap("ChapterRewardButton");

@@ -1,12 +1,13 @@
-// Boot, infrastructure and the Lua bridge (jobs J01-J15), the parts the other test classes leave
-// open: the client configuration of the boot scene (J02), the bundle update at start (J03), the frame
-// calls into Lua (J04), the language's custom text and table (J06), Lua panels opened from a C#
-// controller call (J07), the LuaHelper API (J09), a Lua request whose reply reaches the Lua panel
-// (J11), Lua drag/button/timer callbacks (J12) and the network-wait overlay (J14). The game is started
+// Boot, infrastructure and the Lua bridge, the parts the other test classes leave
+// open: the client configuration of the boot scene, the bundle update at start, the frame
+// calls into Lua, the language's custom text and table, Lua panels opened from a C#
+// controller call, the LuaHelper API, a Lua request whose reply reaches the Lua panel,
+// Lua drag/button/timer callbacks and the network-wait overlay. The game is started
 // as the Player starts it (boot scene → Login scene); a panel script that the game would ship under
 // lua/View is written by the test; the game server is the stand-in over TCP (127.0.0.1, free port).
-// Covered elsewhere: J01 and J03's first install (FrameworkTests), J04/J08/J10 (LuaTests),
-// J05 (StaticDataTests), J13 (NetworkTests), J15 (PlayerDataTests).
+// Covered elsewhere: the boot and the first install (FrameworkTests), the Lua runtime and bindings
+// (LuaTests), the static data (StaticDataTests), the network (NetworkTests), the player's data
+// (PlayerDataTests).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -141,10 +142,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J02 client configuration
+    // client configuration
 
     [Fact]
-    public void J02_BootConfig_InspectorValuesThenTheBuildStringThenTheSavedLanguage()
+    public void BootConfig_InspectorValuesThenTheBuildStringThenTheSavedLanguage()
     {
         ResourcesManager.PlayerPrefsSetString("Language", "English");
         GameObject boot = new GameObject("GlobalGenerator");
@@ -167,7 +168,7 @@ end
     }
 
     [Fact]
-    public void J02_WhileTheLanguageIsLocked_NeitherTheBuildStringNorTheSavedChoiceChangesIt()
+    public void WhileTheLanguageIsLocked_NeitherTheBuildStringNorTheSavedChoiceChangesIt()
     {
         ConfigManager.allowedChangedLanguage = false;
         ResourcesManager.PlayerPrefsSetString("Language", "English");
@@ -182,17 +183,17 @@ end
     }
 
     [Fact]
-    public void J02_TheShippedConfigTurnsTheFightPackOffersOn_OverTheBootScenesInspectorValue()
+    public void TheShippedConfigTurnsTheFightPackOffersOn_OverTheBootScenesInspectorValue()
     {
         TestWorld.StartGame();
         Assert.True(ConfigManager.fightPackage);
     }
 
     // ----------------------------------------------------------------------------------------
-    // J03 bundle install/update at start
+    // bundle install/update at start
 
     [Fact]
-    public void J03_InstalledBundlesOfAnOlderVersionAreReplacedByTheShippedOnes()
+    public void InstalledBundlesOfAnOlderVersionAreReplacedByTheShippedOnes()
     {
         InstallBundles("0,0.9.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/old/"));
 
@@ -207,7 +208,7 @@ end
     }
 
     [Fact]
-    public void J03_InstalledBundlesOfANewerVersionAreKept()
+    public void InstalledBundlesOfANewerVersionAreKept()
     {
         InstallBundles("5,2.0.0", ConfigManagerEntry("serverId=9;updateWebUrl=http://127.0.0.1/new/"));
         string index = File.ReadAllText(ResourcesManager.persistentDataPath + "bundlesfiles.text");
@@ -220,10 +221,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J04 Lua VM: the frame calls after the start
+    // Lua VM: the frame calls after the start
 
     [Fact]
-    public void J04_OnceStarted_EveryFrameCallsLuasUpdateAndLateUpdate()
+    public void OnceStarted_EveryFrameCallsLuasUpdateAndLateUpdate()
     {
         TestWorld.StartGame();
         RunLua("frames, late, lastDt = 0, 0, 0 " +
@@ -239,10 +240,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J06 localisation and custom text
+    // localisation and custom text
 
     [Fact]
-    public void J06_TheSavedLanguagesTablesAndCustomTextAreUsed()
+    public void TheSavedLanguagesTablesAndCustomTextAreUsed()
     {
         ResourcesManager.PlayerPrefsSetString("Language", "English");
         InstallBundles("5,2.0.0", new Dictionary<string, Dictionary<string, string>>
@@ -286,10 +287,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J07 Lua panels (opened through a C# controller call, J08)
+    // Lua panels (opened through a C# controller call)
 
     [Fact]
-    public void J07_AControllerWhosePanelScriptShipsOpensItsPanelUnderTheUICamera()
+    public void AControllerWhosePanelScriptShipsOpensItsPanelUnderTheUICamera()
     {
         TestWorld.StartGame();
         ShipProbePanelScript();
@@ -314,7 +315,7 @@ end
     }
 
     [Fact]
-    public void J07_TwoRequestsForOnePanelInAFrameMakeOnePanel()
+    public void TwoRequestsForOnePanelInAFrameMakeOnePanel()
     {
         TestWorld.StartGame();
         ShipProbePanelScript();
@@ -330,10 +331,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J09 LuaHelper
+    // LuaHelper
 
     [Fact]
-    public void J09_CostCheckFromLua_PassesWithinTheBalance_ElseOpensTheNotEnoughBox()
+    public void CostCheckFromLua_PassesWithinTheBalance_ElseOpensTheNotEnoughBox()
     {
         TestWorld.StartGame();
         PlayerInfo player = new PlayerInfo();
@@ -352,10 +353,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J11 a Lua request; its reply reaches the Lua panel
+    // a Lua request; its reply reaches the Lua panel
 
     [Fact]
-    public void J11_ALuaRequestGoesOutWithThePlayersGuid_TheReplyReachesThePanelsSocketListener()
+    public void ALuaRequestGoesOutWithThePlayersGuid_TheReplyReachesThePanelsSocketListener()
     {
         _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
         _server.Start(0);
@@ -375,10 +376,10 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J12 Lua drag, button and timer callbacks
+    // Lua drag, button and timer callbacks
 
     [Fact]
-    public void J12_DragMessagesButtonClickAndPanelTimerCallLua()
+    public void DragMessagesButtonClickAndPanelTimerCallLua()
     {
         TestWorld.StartGame();
         ShipProbePanelScript();
@@ -417,7 +418,7 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // J14 network-wait overlay, reconnect, back key
+    // network-wait overlay, reconnect, back key
 
     /// <summary>
     /// The player logged in as the login leaves it: the player's data and the game server connection
@@ -433,7 +434,7 @@ end
     }
 
     [Fact]
-    public void J14_LuaWaitShowsTheOverlay_AnUnansweredRequestOpensTheConnectBox_ItsButtonReconnects_BackKeyQuits()
+    public void LuaWaitShowsTheOverlay_AnUnansweredRequestOpensTheConnectBox_ItsButtonReconnects_BackKeyQuits()
     {
         _server.Start(0);
         LoadingDataTip tip = TestWorld.StartGame();
@@ -473,7 +474,7 @@ end
     }
 
     [Fact]
-    public void J14_ARequestAnsweredInTimeLeavesNoConnectBox()
+    public void ARequestAnsweredInTimeLeavesNoConnectBox()
     {
         _server.SetReply("connector.rouletteHandler.getData", "{\"code\":200,\"errcode\":1003}");
         _server.Start(0);
@@ -490,7 +491,7 @@ end
     }
 
     [Fact]
-    public void J14_TheLoginBoxsButtonDropsThePlayersDataAndWaits_AndReturnsToTheLoginScene()
+    public void TheLoginBoxsButtonDropsThePlayersDataAndWaits_AndReturnsToTheLoginScene()
     {
         LoadingDataTip tip = TestWorld.StartGame();
         ManagerHelper.GetSceneManager().ChangeSceneWithAnim(GameScene.Loading);
@@ -511,7 +512,7 @@ end
     }
 
     // ----------------------------------------------------------------------------------------
-    // From the Lobby: the options' notice, settings page and language (J71), task names (J67), guide (J70)
+    // From the Lobby: the options' notice, settings page and language, task names, guide
 
     private static string Ok(string data)
     {
@@ -548,7 +549,7 @@ end
     }
 
     [Fact]
-    public void J71_TheNoticeReplyOpensTheNoticeBoxWithItsText_CloseClosesIt()
+    public void TheNoticeReplyOpensTheNoticeBoxWithItsText_CloseClosesIt()
     {
         ToLobby("connector.activityHandler.getVeNotice", Ok("{\"Content\":\"Maintenance at 10:00\"}"));
         Tap("Lobby/Option");
@@ -562,7 +563,7 @@ end
     }
 
     [Fact]
-    public void J71_ClosingTheSettingsPageShowsTheProfileAgain()
+    public void ClosingTheSettingsPageShowsTheProfileAgain()
     {
         ToLobby();
         Tap("Lobby/Option");
@@ -577,7 +578,7 @@ end
     }
 
     [Fact]
-    public void J71_ChoosingEnglish_LoadsItsTablesAndText_AndReturnsToTheLobbyInEnglish()
+    public void ChoosingEnglish_LoadsItsTablesAndText_AndReturnsToTheLobbyInEnglish()
     {
         ToLobby("connector.playerHandler.sendGuide", Ok("[]"));
         Assert.Equal("欢迎你，指挥官！点击屏幕继续。", Text("Lobby/Guide/Text"));
@@ -595,7 +596,7 @@ end
     }
 
     [Fact]
-    public void J67_TaskRowsShowTheTasksNames()
+    public void TaskRowsShowTheTasksNames()
     {
         ToLobby("connector.taskHandler.getTaskData", Ok("{\"task\":[{\"id\":12,\"Type\":2,\"status\":1,\"progress\":5}],\"endTask\":[],\"monthDay\":4}"));
         Tap("Lobby/Task");
@@ -605,7 +606,7 @@ end
     }
 
     [Fact]
-    public void J70_TheLobbyLeadsThroughTheFirstGuideThePlayerLacks_StepByStep_AndReportsItsEnd()
+    public void TheLobbyLeadsThroughTheFirstGuideThePlayerLacks_StepByStep_AndReportsItsEnd()
     {
         ToLobby("connector.playerHandler.sendGuide", Ok("[1]"), "connector.playerHandler.addGuide", Ok("{}"));
         Transform guide = Panel("Lobby/Guide");

@@ -1,4 +1,4 @@
-// Joins that nothing started, registered or handed on, and slips that gave a wrong result (issue 16):
+// Joins that nothing started, registered or handed on, and slips that gave a wrong result:
 // each test runs the job's rule through the game's own code, with the server stand-in's replies.
 using System;
 using System.Collections.Generic;
@@ -46,7 +46,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J55_MatchReply_IsRaisedForItsListeners()
+    public void MatchReply_IsRaisedForItsListeners()
     {
         int errCode = 0;
         EventDispatcher.GetInstance().RegisterFixedEventListener("connector.trackPVPHandler.matchOpponent", ev => errCode = ev.GetInt("ErrCode"));
@@ -56,7 +56,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J26_LogoutReply_AnErrorShowsItsBox_SuccessQuits()
+    public void LogoutReply_AnErrorShowsItsBox_SuccessQuits()
     {
         GameObject boot = new GameObject("GlobalGenerator");
         boot.SetActive(false);
@@ -74,7 +74,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J67_ActivityClaimReply_RecordsTheTaskAsClaimed()
+    public void ActivityClaimReply_RecordsTheTaskAsClaimed()
     {
         Answer(_server, "connector.taskHandler.getActTaskData",
             @"{""curMission"":[{""id"":41,""status"":1,""progress"":5},{""id"":42,""status"":0,""progress"":1}],""finished"":[40],""openActivity"":[]}");
@@ -90,7 +90,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J64_CardBuy_LuaWalksTheReplysGoods_AndHandsThemOn()
+    public void CardBuy_LuaWalksTheReplysGoods_AndHandsThemOn()
     {
         NetCardBuy reply = new NetCardBuy
         {
@@ -116,7 +116,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J47_SettleReply_TypeFollowsTheBattle_ArenaAsPvp_TribeBossAsBoss()
+    public void SettleReply_TypeFollowsTheBattle_ArenaAsPvp_TribeBossAsBoss()
     {
         string reply = @"{""BattleId"":8,""IsWin"":1,""Star"":0,""Score"":100,""AddScore"":0,""RankGold"":-1,""Fragment"":-1}";
         Answer(_server, "connector.battleHandler.settlement", reply);
@@ -132,7 +132,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J54_AncientSettle_TargetsTheOpponent()
+    public void AncientSettle_TargetsTheOpponent()
     {
         FightDataManager.Instance().SetBattle(AncientFight.Name);
         FightDataManager.Instance().CurrentBattle.SendSettleRequest(3, 21, true, new List<int>(), new List<int>());
@@ -140,7 +140,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J16_ArenaStaminaCountdown_RunsOnceASecond_AfterASecondLogin()
+    public void ArenaStaminaCountdown_RunsOnceASecond_AfterASecondLogin()
     {
         PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
         player.SpPower = 2;
@@ -153,7 +153,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J42_BarracksFoodCut_ShowsDown_AndNormalWhenItEnds()
+    public void BarracksFoodCut_ShowsDown_AndNormalWhenItEnds()
     {
         InsertSqliteRow("INSERT INTO producebuff (Id, Attributes, FixedValue, Percent, DurTime, EffectId) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
             2, "LimitFood", -1, 0, 2, 0);
@@ -170,7 +170,7 @@ public class JoinsTests : IDisposable
     }
 
     [Fact]
-    public void J21_LoginScreenOpenedAgain_ListsEachServerOnce()
+    public void LoginScreenOpenedAgain_ListsEachServerOnce()
     {
         SceneManager scenes = ManagerHelper.GetSceneManager();
         scenes.ChangeScene(GameScene.Login);

@@ -1,12 +1,12 @@
-// Login and account, platform SDKs and money (jobs J21-J32): the server list and choice on the Login
+// Login and account, platform SDKs and money: the server list and choice on the Login
 // screen, the SDK login in front of the server login, the version label and the return to the lobby,
 // the opening story, the post-login data sync, log out and quit, the Android SDK bridge with its pay
 // results and spending caps, share/invite/like, the UC SDK test menu and the Xiaomi/TorteLio helpers;
-// and the stamina the Lobby and the arena show (J16).
+// and the stamina the Lobby and the arena show.
 // The game is started as the Player starts it (boot scene → Login scene); the SDK answers come from
 // the Android/UC stand-ins (never signed in, never paid unless the test's own TestAnswer says so),
 // the server's from the game-server stand-in over TCP.
-// The J22 login chain (gate → login → connector) is NetworkTests.LoginChain_*.
+// The server login chain (gate → login → connector) is NetworkTests.LoginChain_*.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,10 +97,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J21 server list and choice
+    // server list and choice
 
     [Fact]
-    public void J21_ServerListFromTheShippedConfig_ChoiceIsShownRememberedAndUsedForTheLogin()
+    public void ServerListFromTheShippedConfig_ChoiceIsShownRememberedAndUsedForTheLogin()
     {
         LoginController login = StartGame();
         // The shipped server list holds the local server under the SDK's server id, shown as the choice.
@@ -137,10 +137,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J22 / J27 the SDK login in front of the server login (the server chain itself: NetworkTests)
+    // the SDK login in front of the server login (the server chain itself: NetworkTests)
 
     [Fact]
-    public void J27_SdkInitShowsTheLogin_SdkLoginFailsUntilTheTestSignsIn_ThenTheServerLoginRuns()
+    public void SdkInitShowsTheLogin_SdkLoginFailsUntilTheTestSignsIn_ThenTheServerLoginRuns()
     {
         ListenToSdk();
         LoginController login = StartGame();
@@ -172,10 +172,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J16 stamina shown
+    // stamina shown
 
     [Fact]
-    public void J16_TheLobbyShowsStaminaAndTheTimeToItsNextPoint_TheArenaItsArenaStamina()
+    public void TheLobbyShowsStaminaAndTheTimeToItsNextPoint_TheArenaItsArenaStamina()
     {
         StartGame();
         PlayerInfo player = LoggedInPlayer();
@@ -199,10 +199,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J23 version label and the return to the lobby
+    // version label and the return to the lobby
 
     [Fact]
-    public void J23_VersionLabelShowsThePackagedVersion_VersionRequestWithSceneStoresFlagsAndOpensTheLobby()
+    public void VersionLabelShowsThePackagedVersion_VersionRequestWithSceneStoresFlagsAndOpensTheLobby()
     {
         StartGame();
         Transform login = ManagerHelper.GetSceneManager().SceneRoot.transform;
@@ -220,10 +220,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J24 opening story
+    // opening story
 
     [Fact]
-    public void J24_StoryShowsTimedSubtitlesAndHandsBackToLuaWhenTheAnimationEnds()
+    public void StoryShowsTimedSubtitlesAndHandsBackToLuaWhenTheAnimationEnds()
     {
         StartGame();
         LuaScriptMgr lua = AppFacade.Instance.GetManager<LuaScriptMgr>(ManagerName.Lua);
@@ -243,10 +243,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J25 post-login data sync
+    // post-login data sync
 
     [Fact]
-    public void J25_FriendDataRequestFillsThePlayersFriendList()
+    public void FriendDataRequestFillsThePlayersFriendList()
     {
         LoggedInPlayer();
         _server.SetReply("connector.friendHandler.getFriendData",
@@ -261,10 +261,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J26 log out / quit
+    // log out / quit
 
     [Fact]
-    public void J26_TheOptionsQuitButtonLogsOut_TheReplyQuitsTheApp()
+    public void TheOptionsQuitButtonLogsOut_TheReplyQuitsTheApp()
     {
         StartGame();
         LoggedInPlayer();
@@ -280,10 +280,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J28 / J30 in-app purchase: unpaid unless the test pays; carrier spending; the purchase report
+    // in-app purchase: unpaid unless the test pays; carrier spending; the purchase report
 
     [Fact]
-    public void J28_PayIsUnpaidUnlessTheTestPays_PaidCarrierPurchaseAddsToDailyAndMonthlySpend()
+    public void PayIsUnpaidUnlessTheTestPays_PaidCarrierPurchaseAddsToDailyAndMonthlySpend()
     {
         ListenToSdk();
         StartGame();
@@ -308,10 +308,10 @@ public class LoginJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J29 share / invite / like
+    // share / invite / like
 
     [Fact]
-    public void J29_ShareInviteAndLikeReportTheirTaskTypeToTheServer()
+    public void ShareInviteAndLikeReportTheirTaskTypeToTheServer()
     {
         LoggedInPlayer();
         SDKHelp.Share("title");

@@ -1,4 +1,4 @@
-// The Lua screens that lead the jobs on (issue 15): the Loading scene's post-login requests and the
+// The Lua screens that lead the jobs on: the Loading scene's post-login requests and the
 // Lobby it leads to, the Lobby's buttons, and the Lua boxes C# opens with work to do (the stage
 // prepare box, the attempts box, the message box with its callback). The game is started as the
 // Player starts it and logged in on the game-server stand-in; the screens come from the shipped Lua

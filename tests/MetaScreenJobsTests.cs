@@ -1,4 +1,4 @@
-// The meta screens (jobs J59-J65): team formation and the soldier list, soldier evolve and
+// The meta screens: team formation and the soldier list, soldier evolve and
 // compound, equipment, treasures, lottery and the recipe hub, the card shop, month card / VIP /
 // fund. Each screen is opened as the game opens it (the scene change, or its shipped prefab as its
 // Lua panel opens it) on the shipped layouts and tables, its buttons tapped, its requests answered
@@ -61,10 +61,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J59 team formation, soldier list, sell
+    // team formation, soldier list, sell
 
     [Fact]
-    public void J59_TeamScreen_DragIntoSlots_SavesFormationWhenLeaving()
+    public void TeamScreen_DragIntoSlots_SavesFormationWhenLeaving()
     {
         LoadSoldiers();
         _scenes.ChangeScene(GameScene.Team);
@@ -110,7 +110,7 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J59_TeamScreen_SavedTeamB_IsTheMainTeamOnReopening()
+    public void TeamScreen_SavedTeamB_IsTheMainTeamOnReopening()
     {
         // Soldier 3 stands in team B; the player switches to it and saves it on leaving.
         LoadSoldiers(20);
@@ -132,10 +132,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J63 lottery and the recipe hub
+    // lottery and the recipe hub
 
     [Fact]
-    public void J63_RecipeHubOpensLottery_DrawShowsResultScene_ReturnGoesBack()
+    public void RecipeHubOpensLottery_DrawShowsResultScene_ReturnGoesBack()
     {
         // The scenes' Lua tables, as the start loads them.
         _lua.DoFile("Logic/GameManager");
@@ -174,10 +174,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J64 limited-time card shop
+    // limited-time card shop
 
     [Fact]
-    public void J64_CardShop_PushOpensIt_RefreshAndBuy()
+    public void CardShop_PushOpensIt_RefreshAndBuy()
     {
         // 5 of material 201 in the bag.
         NetManager.ItemDataReq.OnResponeGetItemData(Reply("connector.itemHandler.sendPlayerItem",
@@ -218,10 +218,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J65 month card, VIP, fund
+    // month card, VIP, fund
 
     [Fact]
-    public void J65_VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
+    public void VipPanel_BuyNeeds200Diamonds_ThenShowsTimeLeft()
     {
         PlayerDataManager.GetInstance().SetServerLongTime(1000000);
         // The VIP panel the Lobby's VIP button opens (its prefab, by name).
@@ -249,10 +249,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J61 equipment
+    // equipment
 
     [Fact]
-    public void J61_EquipmentFromLua_PutOnAndTransferChangeTheWearer_FailedUpgradeChangesNothing()
+    public void EquipmentFromLua_PutOnAndTransferChangeTheWearer_FailedUpgradeChangesNothing()
     {
         // Weapons 101 (level 5) and 102 (level 1) in the bag, worn by nobody.
         NetManager.ItemDataReq.OnResponeGetItemData(Reply("connector.itemHandler.sendPlayerItem", @"[
@@ -305,7 +305,7 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J60 soldier evolve and compound
+    // soldier evolve and compound
 
     /// <summary>
     /// The evolve screen for soldier soldierId, as the soldier screen opens it (the id in the
@@ -320,7 +320,7 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J60_Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
+    public void Breakthrough_PickSameKindSoldier_ConsumesItAndRaisesLevelCap()
     {
         // Soldier 1 at its cap (level 5): the breakthrough costs 500 gold and one evolve stone.
         LoadSoldiers();
@@ -365,10 +365,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J62 treasure collection
+    // treasure collection
 
     [Fact]
-    public void J62_TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
+    public void TreasureScreen_NewFragmentOpensChest_SwipeTurnsPages_LeavingClearsLabels()
     {
         // Treasure 1's fragment 11 is new, 21 and 31 were seen (one star each): the chest is complete and new.
         NetManager.CommonDataReq.OnResponeGetTreasureData(Reply("connector.itemHandler.sendPlayerTreasure",
@@ -415,10 +415,10 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J67 tasks and activities, J68 collection
+    // tasks and activities, collection
 
     [Fact]
-    public void J67_TaskPanel_TabsSwitchTheList_AClaimShowsTheRewardAndEndsTheTask_AnErrorItsBox()
+    public void TaskPanel_TabsSwitchTheList_AClaimShowsTheRewardAndEndsTheTask_AnErrorItsBox()
     {
         Transform panel = OpenFromLobby("Task", "connector.taskHandler.getTaskData", @"{""task"":[
             {""id"":11,""Type"":2,""status"":0,""progress"":3},
@@ -446,7 +446,7 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J67_ActivityPanel_AGroupListsItsTasks_AClaimShowsTheReward()
+    public void ActivityPanel_AGroupListsItsTasks_AClaimShowsTheReward()
     {
         Transform panel = OpenFromLobby("Activity", "connector.taskHandler.getActTaskData",
             @"{""curMission"":[{""id"":101,""status"":1,""progress"":1},{""id"":201,""status"":0,""progress"":0}],""finished"":[],""openActivity"":[1,2]}");
@@ -468,7 +468,7 @@ public class MetaScreenJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J68_CollectionPanel_ListsSoldiersAndGroups_ClaimsShowTheDiamonds()
+    public void CollectionPanel_ListsSoldiersAndGroups_ClaimsShowTheDiamonds()
     {
         Transform window = OpenFromLobby("Collection", "connector.soldierHandler.getCollectionData",
             @"{""soldierData"":[{""SId"":1001,""Reward"":1},{""SId"":1002,""Reward"":2}],""groupData"":[{""GroupId"":1}]}").Find("SoldierWindow");

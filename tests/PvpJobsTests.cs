@@ -1,4 +1,4 @@
-// PvP, events and special modes (jobs J49-J58): the PvP/event hub, the arena (rank lists, records,
+// PvP, events and special modes: the PvP/event hub, the arena (rank lists, records,
 // rewards, revenge), the arena shop, endless mode, the world boss, the ancient battlefield and the
 // tribe boss, the real-time lane PvP, the friend room and friend fight, buying attempts and the
 // friends screen. Each screen is opened from its shipped layout as the game opens it (the scene
@@ -60,10 +60,10 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J49 PvP/event hub
+    // PvP/event hub
 
     [Fact]
-    public void J49_Hub_ShowsOpenModes_ArenaButtonFetchesRanksAndOpensTheArena_ShopOpensWithItsCountdown()
+    public void Hub_ShowsOpenModes_ArenaButtonFetchesRanksAndOpensTheArena_ShopOpensWithItsCountdown()
     {
         InstancePVP hub = OpenHub();
         // Level 10: the arena and endless are open, the boss (15) and the ancient battlefield (20) not.
@@ -87,10 +87,10 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J50 arena
+    // arena
 
     [Fact]
-    public void J50_Arena_ShowsOwnGradeAndTheWorldAndFriendRankings()
+    public void Arena_ShowsOwnGradeAndTheWorldAndFriendRankings()
     {
         ArenaController arena = OpenArena();
         Assert.Equal("tester", arena.mNameLabel.text);
@@ -110,7 +110,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J50_ArenaRecordsRewardsAndRevenge()
+    public void ArenaRecordsRewardsAndRevenge()
     {
         ArenaController arena = OpenArena();
 
@@ -158,7 +158,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J50_ArenaResult_ShowsBothPlayersScoresAndGrades_ATapGoesBackToTheArena()
+    public void ArenaResult_ShowsBothPlayersScoresAndGrades_ATapGoesBackToTheArena()
     {
         OpenArena();
         Battle arena = FightDataManager.Instance().CurrentBattle;
@@ -186,7 +186,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J52 endless mode
+    // endless mode
 
     private const string EndlessData = @"{""curTime"":0,
         ""friend"":[{""PlayerId"":11,""Nick"":""ann"",""Score"":500,""Lv"":30}],
@@ -206,7 +206,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J52_Endless_ShowsFriendsRankingAndOwnAttempts_FightGoesToTheBattlePrepare()
+    public void Endless_ShowsFriendsRankingAndOwnAttempts_FightGoesToTheBattlePrepare()
     {
         EndLessController endless = OpenEndless();
         Battle battle = FightDataManager.Instance().CurrentBattle;
@@ -247,7 +247,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J52_EndlessBattle_BringsTheWavesOfTheRows_EndsWhenThePlayersWallFalls_AndSettles()
+    public void EndlessBattle_BringsTheWavesOfTheRows_EndsWhenThePlayersWallFalls_AndSettles()
     {
         // The waves of the shipped rows (2 imps, 3 frogs, 4 imps, ...) 10-15 s apart.
         OpenEndless();
@@ -269,10 +269,10 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J53 world boss
+    // world boss
 
     [Fact]
-    public void J53_Boss_ShowsTheBossOwnDamageAndRanking_FightNeedsAttemptsAndAnOpenBoss()
+    public void Boss_ShowsTheBossOwnDamageAndRanking_FightNeedsAttemptsAndAnOpenBoss()
     {
         _gameData.GetPlayerInfo().Level = 25;
         OpenHub();
@@ -321,7 +321,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J53_BossBattle_BringsTheBossOfTheBossRow_EndsWhenThePlayersWallFalls_AndSettles()
+    public void BossBattle_BringsTheBossOfTheBossRow_EndsWhenThePlayersWallFalls_AndSettles()
     {
         _gameData.GetPlayerInfo().Level = 25;
         OpenHub();
@@ -343,13 +343,13 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J54 ancient battlefield and tribe boss
+    // ancient battlefield and tribe boss
 
     private const string EnemyData = @"{""enemyInfo"":{""Id"":21,""Nick"":""foe"",""UpCityLv"":3},
         ""enemyS"":[],""treasure"":[],""friendSoldier"":[]}";
 
     [Fact]
-    public void J54_AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
+    public void AncientBattlefieldEntryAndSettle_TribeBossEntryTakesTheBossHpAsTheWall()
     {
         // The ancient battlefield opens at level 20.
         _gameData.GetPlayerInfo().Level = 20;
@@ -400,10 +400,10 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J56 friend room and friend fight
+    // friend room and friend fight
 
     [Fact]
-    public void J56_FriendRoom_SplitsTheFriendsTeams_FightAndSettleMarkTheFriendFought()
+    public void FriendRoom_SplitsTheFriendsTeams_FightAndSettleMarkTheFriendFought()
     {
         ArenaController arena = OpenArena();
         // The friend list as the login sync left it.
@@ -445,14 +445,14 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J57 buying and resetting attempts
+    // buying and resetting attempts
 
     // EventDefine (internal): the money refresh and the attempt counts' events.
     private const string RefreshMoney = "refresh_money";
     private const string BattleCount = "battle_count";
 
     [Fact]
-    public void J57_BuySpecialEntriesAndResetAStage_TheBoughtEndlessAttemptsShowOnTheScreen()
+    public void BuySpecialEntriesAndResetAStage_TheBoughtEndlessAttemptsShowOnTheScreen()
     {
         int moneyRefreshes = 0;
         EventDispatcher.GetInstance().RegisterCustomEventListener(RefreshMoney, ev => moneyRefreshes++);
@@ -501,10 +501,10 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J58 friends screen
+    // friends screen
 
     [Fact]
-    public void J58_FriendsScreen_ListsHelpsAcceptsDeletesAndVisits()
+    public void FriendsScreen_ListsHelpsAcceptsDeletesAndVisits()
     {
         OpenHub();
         _gameData.GetPlayerInfo().InNum = 3;
@@ -576,7 +576,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     // ----------------------------------------------------------------------------------------
-    // J55 real-time lane PvP
+    // real-time lane PvP
 
     private static string LanePlayer(int id, string name, int camp, int towerX, int firstSoldierId)
     {
@@ -608,7 +608,7 @@ public class PvpJobsTests : ScreenJobsTests
     }
 
     [Fact]
-    public void J55_LaneBattle_MatchOpensIt_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
+    public void LaneBattle_MatchOpensIt_PlayersTowersAndCards_DropsWalkFightAndDie_SettlementEndsItAndTheResultShowsBothPlayers()
     {
         OpenHub();
         Tap("Move/Grid/TrackPVP");
@@ -789,7 +789,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J50_Arena_IntroduceShowsTheGradesScores_FightGoesToTheBattlePreparationForTheArena()
+    public void Arena_IntroduceShowsTheGradesScores_FightGoesToTheBattlePreparationForTheArena()
     {
         ToArena();
         Tap("Arena/Introduce");
@@ -805,7 +805,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J51_ArenaShop_ListsTheGoodsWithTheShopCountdown_BuyingMarksTheGoodsSold()
+    public void ArenaShop_ListsTheGoodsWithTheShopCountdown_BuyingMarksTheGoodsSold()
     {
         ToArena();
         Answer(_server, "connector.shopHandler.getArenaShopData", @"{""goods"":[
@@ -828,7 +828,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J51_J57_TooLittleCurrency_TheShopAndTheAttemptBoxCheckThePrice_ARefusalShowsItsError_ABoughtGoodsIsPaidAndGiven()
+    public void TooLittleCurrency_TheShopAndTheAttemptBoxCheckThePrice_ARefusalShowsItsError_ABoughtGoodsIsPaidAndGiven()
     {
         ToHub();
         PlayerInfo player = ManagerHelper.GetGameDataManager().GetPlayerInfo();
@@ -864,7 +864,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J53_BossHelpAndRewardBoxes_TheSkillBoxTheRewardTiersFromTheRowsAndARewardsItemBox()
+    public void BossHelpAndRewardBoxes_TheSkillBoxTheRewardTiersFromTheRowsAndARewardsItemBox()
     {
         ToHub();
         Answer(_server, "connector.battleHandler.getBossData", @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":1765003600},
@@ -882,7 +882,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J56_PlayerMenuVisitsTheFriendRoom_ItShowsTheTeams_ItsFightGoesToTheBattle_TheResultComesBack()
+    public void PlayerMenuVisitsTheFriendRoom_ItShowsTheTeams_ItsFightGoesToTheBattle_TheResultComesBack()
     {
         ToHub();
         Answer(_server, "connector.battleHandler.getArenaData", @"{""own"":{""PlayerId"":10001,""Rank"":4,""Score"":3200,""Grade"":1,""State"":-1},
@@ -934,7 +934,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J46_J52_EndlessBattle_TheReviveOfferShowsItsPrice_AnUnpaidBuyRevivesNothing_GivingUpSettles()
+    public void EndlessBattle_TheReviveOfferShowsItsPrice_AnUnpaidBuyRevivesNothing_GivingUpSettles()
     {
         Transform offer = ToReviveOffer("Endless", GameScene.EndLess,
             @"{""curTime"":0,""friend"":[],""myEndless"":{""Score"":0,""Count"":1,""BuyEndlessC"":0}}",
@@ -956,7 +956,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J46_J53_BossBattle_APaidReviveRefillsTheWall_TheBattleGoesOnUntilItFalls()
+    public void BossBattle_APaidReviveRefillsTheWall_TheBattleGoesOnUntilItFalls()
     {
         Transform offer = ToReviveOffer("Boss", GameScene.BossFight,
             @"{""bossInfo"":{""Id"":5,""BossId"":1,""Flag"":1,""Duration"":0},""myBoss"":{""Rank"":1,""Harm"":0,""Count"":1,""BuyBossC"":0},""rankList"":[]}",
@@ -976,7 +976,7 @@ public class PvpWalkTests : WalkTests
     }
 
     [Fact]
-    public void J54_AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
+    public void AncientBattlefield_FightMakesItCurrentWithItsCostAndGoesToTheBattlePreparation()
     {
         ToHub();
         Tap("InstancePVP/Move/Grid/Ancient");

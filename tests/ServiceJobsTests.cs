@@ -39,7 +39,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J66 7-day login rewards
+    // 7-day login rewards
 
     [Fact]
     public void LoginReward_OnlyTheReachedDayIsClaimable_ClaimAddsItAndOpensTheRewardBox()
@@ -88,7 +88,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J71 options and profile
+    // options and profile
 
     [Fact]
     public void OptionHead_PickedHeadIsSentAndShownOnceTheServerAccepts()
@@ -148,7 +148,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J67 tasks
+    // tasks
 
     [Fact]
     public void TaskList_FirstTabShowsItsTasks_FinishedFirst_AndClaimingEndsTheTask()
@@ -186,7 +186,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J68 collection
+    // collection
 
     [Fact]
     public void Collection_RewardsAddDiamondsAndMarkTheSoldierAndGroup_AFriendsAlbumLocksTheMonsterTab()
@@ -238,7 +238,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J69 technology
+    // technology
 
     [Fact]
     public void Technology_TheUpgradeSceneRaisesTheOptionTapped_AndWantsTheGoldOfTheNextLevel()
@@ -271,7 +271,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J70 guide
+    // guide
 
     [Fact]
     public void Guide_DoneStepsComeFromTheServer_AndAFinishedStepIsReported()
@@ -296,7 +296,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J72 mail
+    // mail
 
     [Fact]
     public void Mail_ThePanelListsTheMail_ReceiveOneThenAll_ShowsTheAttachmentsGained()
@@ -335,7 +335,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J73 roulette
+    // roulette
 
     [Fact]
     public void Roulette_WheelFromLuaHoldsTheTableRows_ASpinSetsTheDiamondsAndGivesTheItem()
@@ -362,7 +362,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J19 pooled projectiles
+    // pooled projectiles
 
     [Fact]
     public void CastPool_ClonesTheBaseOncePerObjectInUse_AndHandsAStoredOneBackReset()
@@ -400,7 +400,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J20 generic widgets
+    // generic widgets
 
     [Fact]
     public void StarWidgets_ShowTheStarsOfTheLevel()
@@ -438,7 +438,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J16 stamina and arena stamina
+    // stamina and arena stamina
 
     [Fact]
     public void Login_StartsBothStaminaTimers_OnTheSharedServerClock()
@@ -480,7 +480,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J17 local reminders
+    // local reminders
 
     [Fact]
     public void Pause_SchedulesTheReminderTable_AndResumeCancelsThem()
@@ -506,7 +506,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J18 sound
+    // sound
 
     [Fact]
     public void BattleSoundById_PlaysTheClipOfItsSoundRow_OnlyWhileSoundIsOn()
@@ -534,7 +534,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J59 / J60 the team screen's soldier boxes
+    // the team screen's soldier boxes
 
     /// <summary>
     /// Swordsman 1 (level 5) and archer 2 (level 3) stand in team A; swordsman 3 and archer 4
@@ -627,7 +627,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J74 material source
+    // material source
 
     [Fact]
     public void MaterialSource_AMaterialOfTheEvolveScreenAndOfTheBagOpensTheStagesThatDropIt()
@@ -664,7 +664,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J58 friends: adding one
+    // friends: adding one
 
     [Fact]
     public void AddFriend_TheInputBoxSendsThePlayerIdTyped_AndTheReplyShowsItsBox()
@@ -681,7 +681,7 @@ public class ServiceJobsTests : IDisposable
     }
 
     // ----------------------------------------------------------------------------------------
-    // J67 activities
+    // activities
 
     [Fact]
     public void Activities_TheLobbyButtonOpensTheOpenGroups_AFinishedTaskMarksItsGroupAndTheLobby()
