@@ -38,7 +38,7 @@ public class DisplayLabel : MonoBehaviour
             DamageText damageText = new DamageText();
             damageText.obj = transform.GetChild(i).gameObject;
             damageText.liveTime = 0;
-            (damageText.obj.GetComponent<UILabel>() as UILabel).enabled = false;
+            damageText.obj.GetComponent<UILabel>().enabled = false;
             m_uselessList.Add(damageText);
         }
     }
@@ -52,7 +52,7 @@ public class DisplayLabel : MonoBehaviour
             tempDamageText.liveTime += Time.deltaTime;
 
             //设置透明度和位移
-            (tempDamageText.obj.GetComponent<UILabel>() as UILabel).alpha -= Time.deltaTime * 1.2f;
+            tempDamageText.obj.GetComponent<UILabel>().alpha -= Time.deltaTime * 1.2f;
             // Rises 160 units per second, multiplied by ScaleRate.
             tempDamageText.obj.transform.Translate(Vector3.up * Time.deltaTime * 0.5f * 320 * Fight.FightData.ScaleRate);
 
@@ -70,7 +70,7 @@ public class DisplayLabel : MonoBehaviour
             if (tempDamageText.liveTime > 0.6f)
             {
                 // 删除
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).enabled = false;
+                tempDamageText.obj.GetComponent<UILabel>().enabled = false;
                 m_uselessList.Add(tempDamageText);
                 m_usefulList.RemoveAt(i);
                 i--;
@@ -101,35 +101,35 @@ public class DisplayLabel : MonoBehaviour
 
             tempDamageText.obj.transform.position = targetPos;
             tempDamageText.obj.transform.Translate(0, 45 * Fight.FightData.ScaleRate, 0);
-            (tempDamageText.obj.GetComponent<UILabel>() as UILabel).alpha = 1;
+            tempDamageText.obj.GetComponent<UILabel>().alpha = 1;
             // The label prefix is chosen by isCritical. The colour and scale
             // below follow only isCritical.
             if (isCritical)
             {
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).text = "暴击-" + damage.ToString();
+                tempDamageText.obj.GetComponent<UILabel>().text = "暴击-" + damage.ToString();
             }
             else
             {
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).text = "-" + damage.ToString();
+                tempDamageText.obj.GetComponent<UILabel>().text = "-" + damage.ToString();
             }
 
             if (isCritical)
             {
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientBottom = criticalBottom;
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientTop = criticalTop;
+                tempDamageText.obj.GetComponent<UILabel>().gradientBottom = criticalBottom;
+                tempDamageText.obj.GetComponent<UILabel>().gradientTop = criticalTop;
                 // Critical numbers are drawn at 1.8x, normal ones at 1.2x.
                 tempDamageText.originalScale = Vector3.one * 1.8f;
             }
             else
             {
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientBottom = normalBottom;
-                (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientTop = normalTop;
+                tempDamageText.obj.GetComponent<UILabel>().gradientBottom = normalBottom;
+                tempDamageText.obj.GetComponent<UILabel>().gradientTop = normalTop;
                 tempDamageText.originalScale = Vector3.one * 1.2f;
             }
 
             tempDamageText.obj.transform.localScale = tempDamageText.originalScale;
             tempDamageText.liveTime = 0;
-            (tempDamageText.obj.GetComponent<UILabel>() as UILabel).enabled = true;
+            tempDamageText.obj.GetComponent<UILabel>().enabled = true;
             m_usefulList.Add(tempDamageText);
             m_uselessList.RemoveAt(index);
         }
@@ -158,17 +158,17 @@ public class DisplayLabel : MonoBehaviour
         tempDamageText.obj.transform.position = targetPos;
         // Offset is a fixed 0.2 with no ScaleRate, unlike the damage offset of 45*ScaleRate.
         tempDamageText.obj.transform.Translate(0, 0.2f, 0);
-        (tempDamageText.obj.GetComponent<UILabel>() as UILabel).alpha = 1;
+        tempDamageText.obj.GetComponent<UILabel>().alpha = 1;
         int value = -treatPoint;
-        (tempDamageText.obj.GetComponent<UILabel>() as UILabel).text = "+" + value.ToString();
+        tempDamageText.obj.GetComponent<UILabel>().text = "+" + value.ToString();
 
-        (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientBottom = treatBottom;
-        (tempDamageText.obj.GetComponent<UILabel>() as UILabel).gradientTop = treatTop;
+        tempDamageText.obj.GetComponent<UILabel>().gradientBottom = treatBottom;
+        tempDamageText.obj.GetComponent<UILabel>().gradientTop = treatTop;
         tempDamageText.originalScale = Vector3.one * 1.2f;
 
         tempDamageText.obj.transform.localScale = tempDamageText.originalScale;
         tempDamageText.liveTime = 0;
-        (tempDamageText.obj.GetComponent<UILabel>() as UILabel).enabled = true;
+        tempDamageText.obj.GetComponent<UILabel>().enabled = true;
         m_usefulList.Add(tempDamageText);
         m_uselessList.RemoveAt(index);
     }
