@@ -44,7 +44,6 @@ namespace UnityEngine
 
         internal void CopyFrom(MaterialPropertyBlock source) { m_Colors = new System.Collections.Generic.Dictionary<string, Color>(source.m_Colors); }
         public void SetColor(string name, Color value) { m_Colors[name] = value; }
-        public Color GetColor(string name) { Color c; return m_Colors.TryGetValue(name, out c) ? c : default(Color); }
     }
 
     public class MeshRenderer : Renderer { }
