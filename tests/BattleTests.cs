@@ -348,7 +348,7 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
-    public void MoveSpeedBuff_AddsAPercentOfTheBaseSpeed_AndRemovingItRestoresTheSpeed()
+    public void AttributeBuffs_MoveSpeedAddsAPercentOfTheBaseSpeed_HpHeals_AndRemovingThemRestoresTheStats()
     {
         LoadDatabase();
         InsertBuff(103, "movespeed", 0, 25);
@@ -367,6 +367,15 @@ public class BattleTests : IDisposable
 
         buffs.RemoveByBuffId(104);
         Assert.Equal(1000f, role.Info.MaxHP, 3);
+        Assert.Equal(250f, role.Info.MoveSpeed, 3);
+
+        // An hp buff of +50 heals, which ChangeHP takes as a damage of -50; removing its
+        // creator's buffs takes the 50 back and leaves the other creator's buff on.
+        InsertBuff(105, "hp", 50, 0);
+        buffs.AddBuff(7, role, 105);
+        Assert.Equal(-50, Assert.Single(role.Hits).Damage);
+        buffs.RemoveByCreaterId(7);
+        Assert.Equal(50, role.Hits[1].Damage);
         Assert.Equal(250f, role.Info.MoveSpeed, 3);
     }
 

@@ -55,6 +55,11 @@ namespace Fight
             return m_createrId;
         }
 
+        public void SetCreaterId(int createrId)
+        {
+            m_createrId = createrId;
+        }
+
         public int GetBuffId()
         {
             return m_buffId;

@@ -66,7 +66,7 @@ namespace Fight
 
         /// <summary>
         /// A buff id already present is ignored; re-applying does not refresh its duration or
-        /// stack. createrId is not stored, so GetCreaterId stays 0.
+        /// stack. The buff keeps createrId for RemoveByCreaterId.
         /// </summary>
         public void AddBuff(int createrId, Role role, int buffId)
         {
@@ -100,6 +100,7 @@ namespace Fight
            
             if (newBuff != null)
             {
+                newBuff.SetCreaterId(createrId);
                 CreateEffect(newBuff.GetHashCode(), role.Info.Sort, buffData.EffectId, buffData.Mount);
                 newBuff.OnEnter();
                 mBuffList.Add(newBuff);

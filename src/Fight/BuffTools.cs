@@ -23,10 +23,10 @@ namespace Fight
                 (role, percent, fixedValue, add) =>
                 {
                     float nHP = ChangeAtt(role.Info.CurHP, percent, fixedValue, add);
-                    // HP is routed through ChangeHP as a Buff-type delta instead of being set
-                    // directly, so damage and heal handling still run. The result is truncated to
-                    // int.
-                    role.ChangeHP(DamageType.Buff, role.Info.TrackLine, role.Info.RoleCamp, (int)(nHP - role.Info.CurHP), -1, -1);
+                    // HP is routed through ChangeHP as a Buff-type damage (old HP less new HP)
+                    // instead of being set directly, so a gain is a negative damage. The result is
+                    // truncated to int.
+                    role.ChangeHP(DamageType.Buff, role.Info.TrackLine, role.Info.RoleCamp, (int)(role.Info.CurHP - nHP), -1, -1);
 
                 });
 

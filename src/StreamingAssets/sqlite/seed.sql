@@ -68,14 +68,14 @@ INSERT INTO sound (Id, SoundName) VALUES
     (202, 'hit_arrow'),
     (203, 'hit_blunt');
 
--- Buffs: 2 knocked back by the wall cannon, 3 frozen, 4 caught by the tornado, 5 invincible, 6 poison (3 ticks).
+-- Buffs: 2 knocked back by the wall cannon, 3 frozen, 4 caught by the tornado, 5 invincible, 6 poison (3 ticks of -20 HP).
 -- Mount -1: no effect prefab is shown.
 INSERT INTO buff (Id, Type, Mount, Interval, TouchNum, EffectId, Attributes1, FixedValue1, Percent1, Attributes2, FixedValue2, Percent2, Attributes3, FixedValue3, Percent3, Attributes4, FixedValue4, Percent4, Attributes5, FixedValue5, Percent5) VALUES
     (2, 0, -1, 0.5, 0, 0, 'nomove', 0, 0, 'noatk', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0),
     (3, 0, -1, 3.0, 0, 0, 'nomove', 0, 0, 'noatk', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0),
     (4, 0, -1, 3.0, 0, 0, 'noatk', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0),
     (5, 0, -1, 5.0, 0, 0, 'nodamage', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0),
-    (6, 1, -1, 1.0, 3, 0, 'hp', 20, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0);
+    (6, 1, -1, 1.0, 3, 0, 'hp', -20, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0, 'none', 0, 0);
 
 -- Barracks buff of prop skill 3: soldiers come out at half the cooldown for 10 s.
 INSERT INTO producebuff (Id, Attributes, FixedValue, Percent, DurTime, EffectId) VALUES
