@@ -122,7 +122,7 @@ namespace Fight
 		}
 		/// <summary>
 		/// Table variant: attack distance, move speed and attack speed come from the model data
-		/// instead of battle stats.
+		/// instead of battle stats. The unit goes on the lane-less line, TrackLine.NONE.
 		/// </summary>
 		public void Init(SoldierBaseDB soldier, bool isBoss, Camp camp, RoleDirection dir, int hp = 0)
 		{
@@ -140,6 +140,7 @@ namespace Fight
 			m_Id												=	GetHashCode();
 
 			m_RoleInfo.Reset();
+			m_RoleInfo.TrackLine								=	TrackLine.NONE;
 			m_RoleInfo.RoleCamp									=	camp;
 			m_RoleInfo.RoleDirection							=	dir;
 			m_RoleInfo.Atk										=	(float)soldier.Atk;
