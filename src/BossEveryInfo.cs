@@ -28,8 +28,7 @@ public class BossEveryInfo : MonoBehaviour {
 
 	public void setEndLessEveryInfo(RankBase rankBase, int i, int j)
 	{
-		// The node is only switched on for non-null data; null still falls through and is
-		// dereferenced in updataInfoEndLess.
+		// The node is only switched on, and the row only filled, for non-null data.
 		if (rankBase != null) {
 			transform.FindChild ("Node").gameObject.SetActive(true);		
 		}
@@ -43,7 +42,9 @@ public class BossEveryInfo : MonoBehaviour {
 		}
 		m_rankBaseData = rankBase;
 		
-		updataInfoEndLess ();
+		if (rankBase != null) {
+			updataInfoEndLess ();
+		}
 	}
 
 	
