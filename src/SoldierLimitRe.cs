@@ -10,9 +10,13 @@ public class SoldierLimitRe
 
     public List<AncientSoldierLimit> AncientSoldierLimitList { get; set; }
 
+    /// <summary>
+    /// Holds the text as given: Init takes it from SoldierLimit.Desc, which has already looked the
+    /// key up.
+    /// </summary>
     public string Desc
     {
-        get { return ManagerHelper.GetDBDataManager().GetLanguage(_desc); }
+        get { return _desc; }
         set { _desc = value; }
     }
 
