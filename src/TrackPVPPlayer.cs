@@ -96,10 +96,8 @@ public class TrackPVPPlayer : MonoBehaviour
             if (battleSoldier != null)
             {
                 Soldiers.Add(battleSoldier);
+                CreateSoldierCD(battleSoldier.BaseData.Id, battleSoldier.CDTime);
             }
-            // This runs even when Create returned null, and would then throw on
-            // battleSoldier.BaseData.
-            CreateSoldierCD(battleSoldier.BaseData.Id, battleSoldier.CDTime);
         }
 
         // Init is only called from TrackPVPManager.Start, after the manager's Awake has set
