@@ -1484,7 +1484,7 @@ public class PlayerDataManager
     }
 
     /// <summary>
-    /// Only ATeamList is cleared here; BTeamList keeps its entries.
+    /// The soldier's slot is cleared to -1 in both ATeamList and BTeamList.
     /// </summary>
     public void RemoveSoldierFromTeam(int id)
     {
@@ -1493,6 +1493,13 @@ public class PlayerDataManager
             if (ManagerHelper.GetGameDataManager().GetPlayerInfo().ATeamList[i] != -1 && ManagerHelper.GetGameDataManager().GetPlayerInfo().ATeamList[i] == id)
             {
                 ManagerHelper.GetGameDataManager().GetPlayerInfo().ATeamList[i] = -1;
+            }
+        }
+        for (int i = 0; i < ManagerHelper.GetGameDataManager().GetPlayerInfo().BTeamList.Count; i++)
+        {
+            if (ManagerHelper.GetGameDataManager().GetPlayerInfo().BTeamList[i] != -1 && ManagerHelper.GetGameDataManager().GetPlayerInfo().BTeamList[i] == id)
+            {
+                ManagerHelper.GetGameDataManager().GetPlayerInfo().BTeamList[i] = -1;
             }
         }
     }
