@@ -17,6 +17,8 @@ public class MainMenu : MonoBehaviour
     private float m_fScaleWidth = 1.0f;
     private float m_fScaleHeight = 1.0f;
 
+    private EventListener _loginListener;
+
     void Awake()
     {
         m_fScaleWidth = Screen.width / m_fScreenWidth;
@@ -28,6 +30,8 @@ public class MainMenu : MonoBehaviour
 
         // Set as soon as Start runs, before the SDK reports any init result.
         isInit = true;
+        // The login result comes back through the SDK listener's SDK_LOGIN event.
+        _loginListener = EventDispatcher.GetInstance().RegisterCustomEventListener(EventDefine.SDK_LOGIN, OnSDKLoginHandler);
 
         // 设置横竖屏
         UCGameSdk.setOrientation(UCConfig.orientation);
@@ -35,6 +39,17 @@ public class MainMenu : MonoBehaviour
         UCGameSdk.setLoginUISwitch(UCConfig.loginUISwitch);
         // 初始化 SDK
         UCGameSdk.initSDK(UCConfig.debugMode, UCConfig.logLevel, UCConfig.cpid, UCConfig.gameid, UCConfig.serverid, UCConfig.servername, UCConfig.enablePayHistory, UCConfig.enableLogout);
+    }
+
+    void OnDestroy()
+    {
+        EventDispatcher.GetInstance().UnRegisterCustomEventListener(_loginListener);
+    }
+
+    // Code 0 is a successful login; any other code (failed or cancelled) leaves Enter Game shut.
+    void OnSDKLoginHandler(EventCustom ev)
+    {
+        isLogin = ev.GetInt("code") == 0;
     }
 
     // Update is called once per frame
@@ -53,8 +68,8 @@ public class MainMenu : MonoBehaviour
     {
         if (GUI.Button(new Rect(120 * m_fScaleWidth, 510 * m_fScaleHeight, 250 * m_fScaleWidth, 40 * m_fScaleHeight), "Login"))
         {
-            // Set when Login is pressed, not when the login succeeds.
-            isLogin = true;
+            // Cleared when Login is pressed, and set again only when the login succeeds.
+            isLogin = false;
             UCGameSdk.login(false, "");
         }
         if (GUI.Button(new Rect(120 * m_fScaleWidth, 570 * m_fScaleHeight, 250 * m_fScaleWidth, 40 * m_fScaleHeight), "Enter Game"))
